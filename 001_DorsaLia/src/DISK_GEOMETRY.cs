@@ -1,0 +1,15 @@
+using System.Runtime.InteropServices;
+
+namespace DorsaLia;
+
+/// <summary>
+/// Cylinders comes first as a 64-bit value; the other fields follow in declared order.
+/// </summary>
+[StructLayout(LayoutKind.Sequential)]
+public struct DISK_GEOMETRY {
+    public long Cylinders;
+    private MEDIA_TYPE MediaType;
+    private uint TracksPerCylinder;
+    private uint SectorsPerTrack;
+    private uint BytesPerSector;
+}

@@ -1,0 +1,19 @@
+using System.Runtime.InteropServices;
+
+namespace DorsaLia;
+
+/// <summary>
+/// Field order and widths define the native layout; StartingOffset and PartitionLength are 64-bit
+/// byte counts, and reordering changes every later offset.
+/// </summary>
+[StructLayout(LayoutKind.Sequential)]
+public struct PARTITION_INFORMATION {
+    public long StartingOffset;
+    public long PartitionLength;
+    public int HiddenSectors;
+    public int PartitionNumber;
+    public byte PartitionType;
+    public bool BootIndicator;
+    public bool RecognizedPartition;
+    public bool RewritePartition;
+}

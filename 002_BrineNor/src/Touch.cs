@@ -1,0 +1,9 @@
+namespace BrineNor
+{
+    /// <summary>
+    /// Placeholder type with no members.
+    /// </summary>
+    class Touch
+    {
+    }
+}
