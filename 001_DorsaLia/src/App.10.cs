@@ -15,19 +15,8 @@ using System.Management;
 
 namespace DorsaLia
 {
-	public class App
+	public partial class App
 	{
-		public static string Processor;
-		public static string ProcessorId;
-		public static string SCurGuid;
-		public static string SCurNum;
-		public static string PCurGuid;
-		public static string PCurNum;
-		public static string GSCurGuid;
-		public static string GSCurNum;
-		public static string GPCurGuid;
-		public static string GPCurNum;
-		public static string CurVol;
 		public static Password Passwords = new Password();
 		public static string CurThemeName = "";
 		public static Theme CurTheme = Theme.GetTheme(CurThemeName);

@@ -7,16 +7,6 @@ namespace DorsaLia
 {
     public partial class Business
     {
-        private static string SqlNumber(string value)
-        {
-            // Parses only to reject input that is not a plain decimal number; the parsed value is
-            // discarded and the original text is returned for concatenation into SQL. Thousands
-            // separators and exponents are not allowed, so "1,000" or "1e3" throws FormatException
-            // before any query runs.
-            decimal.Parse(value, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture);
-            return value;
-        }
-
         public static void UpdateExproc(string Ref, string Id, int Type)
         {
             Ref = SqlNumber(Ref);

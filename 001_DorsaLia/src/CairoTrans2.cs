@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Printing;
 using System.Drawing.Printing;
 using System.Collections.Generic;
 using System.Data;
@@ -8,9 +7,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Diagnostics;
 using System.Resources;
-using Dichotomy;
-using Dichotomy.Forms;
-using Dichotomy.Reports;
 using Excel = Microsoft.Office.Interop.Excel;
 using Word = Microsoft.Office.Interop.Word;
 using Microsoft.Office.Interop.Excel;

@@ -6,7 +6,6 @@ using System.Globalization;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using System.Drawing;
-using System.Printing;
 using System.Data.Sql;
 using System.Management;
 

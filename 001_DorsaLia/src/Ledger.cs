@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Globalization;
 using System.Windows.Forms;
-using System.Printing;
 using System;
 using System.Drawing.Printing;
 using System.Management;

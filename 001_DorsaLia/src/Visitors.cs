@@ -1,6 +1,4 @@
 using System;
-using CairoDesktop.Dashboards;
-using CRDLib.Binding;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Drawing;

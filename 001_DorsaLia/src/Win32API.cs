@@ -44,7 +44,7 @@ namespace DorsaLia
         }
 
         [DllImport("Advapi32.dll")]
-        public static extern bool GetCurrentHwProfileA(ref HW_PROFILE_INFO hpw);
+        public static extern bool GetCurrentHwProfileA(ref DorsaLia.HW_PROFILE_INFO hpw);
 
         [DllImport("Kernel32.dll")]
 		public static extern long GetVolumeInformationA(

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Globalization;
 using System.Collections.Generic;
-using AccDLL;
-using DBLayer;
 
 namespace DorsaLia
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DorsaLia;
-using DorsaLia.Classes;
 
 namespace BrineNor
 {

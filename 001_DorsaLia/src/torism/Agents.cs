@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data.Odbc;
 using System.Windows.Forms;
 using System.Drawing;
-using CairoDesgin;
 using System.Globalization;
 
 

@@ -1,4 +1,3 @@
-using DorsaLia.Hr;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
