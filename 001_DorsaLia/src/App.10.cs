@@ -54,6 +54,17 @@ namespace DorsaLia
 		public static string CurJob = "0";
 		public static int AllUse = 0;
 		public static int CurApplication = 0;
+		/// <summary>
+		/// Names of the CurApplication codes (the edition chosen at first start, CurApp.txt; see
+		/// Apps.InitApp and Susers). Pharma, Consultant, RealState and Attorney have no edition: they
+		/// take codes that the edition list leaves free (12 to 16).
+		/// </summary>
+		public static class ApplicationType
+		{
+			public const int Enterprise = 0, CashSimple = 0, CostCenter = 1, Contractor = 2, VirtualSchool = 2, VirtualMerchant = 3,
+				Resturant = 4, Hospital = 5, Academy = 6, Hotel = 7, MedicalClinic = 9, Clean = 23,
+				Pharma = 12, Consultant = 13, RealState = 14, Attorney = 15;
+		}
 		public static Font Arabic = new Font("Courier New", 10f, FontStyle.Bold);
 		public static Font English = new Font("Tahoma", 9f, FontStyle.Bold);
 		public static Font Default = new Font("Courier New", 9f, FontStyle.Bold);

@@ -107,6 +107,12 @@ namespace DorsaLia
             }
         }
 
+        // Folder that BackFrm writes backups into and GetBackUpStatus looks in.
+        public static string BackUpPath()
+        {
+            return System.Windows.Forms.Application.StartupPath.Substring(0, 3) + "CairoBackup\\";
+        }
+
         public static string GetBackUpStatus()
         {
  
@@ -116,7 +122,7 @@ namespace DorsaLia
                 s = "NO Backup Found";
                 if (Lang == 0) s = "لا توجد نسخة إحتياطي";
                 DateTime dt = DateTime.Now;
-                string path = System.Windows.Forms.Application.StartupPath.Substring(0, 3) + "CairoBackup\\";
+                string path = BackUpPath();
                 int i = 0;
                 while (true)
                 {

@@ -679,6 +679,44 @@ namespace DorsaLia
 			ex.Visible = true;
 			Thread.CurrentThread.CurrentCulture = MyCultureInfo;
 		}
+		/// <summary>
+		/// The Word twin of ShowExcel: opens a new visible Word document holding one table, the
+		/// headers in row 1 and the data from row 2 onward (1-based, so grid cell [0,0] goes to
+		/// table cell (2,1)). The culture is switched to en-US during the export and restored.
+		/// </summary>
+		public static void ShowWord(DataGridView grd)
+		{
+			CultureInfo MyCultureInfo = Thread.CurrentThread.CurrentCulture;
+			CultureInfo ci = CultureInfo.CreateSpecificCulture("en-US");
+			Thread.CurrentThread.CurrentCulture = ci;
+			Object oMissing = System.Reflection.Missing.Value;
+
+			WordApp.Application wd = new WordApp.Application();
+			WordApp.Document doc = wd.Documents.Add(ref oMissing, ref oMissing, ref oMissing, ref oMissing);
+			WordApp.Table tb = doc.Tables.Add(doc.Content, grd.Rows.Count + 1, grd.Columns.Count, ref oMissing, ref oMissing);
+
+			// Lang 0 means Arabic, so the table runs right to left.
+			if (Lang == 0) tb.TableDirection = WordApp.WdTableDirection.wdTableDirectionRtl;
+			try
+			{
+				for (int i = 0; i < grd.Columns.Count; i++)
+				{
+					tb.Cell(1, i + 1).Range.Text = grd.Columns[i].HeaderText;
+				}
+				for (int i = 0; i < grd.Rows.Count; i++)
+				{
+					for (int j = 0; j < grd.Columns.Count; j++)
+					{
+						if (grd.Rows[i].Cells[j].Value != null)
+							tb.Cell(i + 2, j + 1).Range.Text = grd.Rows[i].Cells[j].Value.ToString();
+					}
+				}
+			}
+			catch (Exception e)
+			{ MessageBox.Show(e.ToString()); }
+			wd.Visible = true;
+			Thread.CurrentThread.CurrentCulture = MyCultureInfo;
+		}
 		public static void MouseMove(object sender, MouseEventArgs e)
 		{
 			// Dragging only starts when the pointer has moved on both axes since the press. The

@@ -112,8 +112,8 @@ void Cmove(object sender, MouseEventArgs e)
     	}
         
         /// <summary>
-        /// Draws the chart for Type into Pic. Rect3d draws on Pic itself and leaves BackgroundImage
-        /// as it was; any other Type draws nothing.
+        /// Draws the chart for Type as Pic's BackgroundImage (Rect3d sets it inside Chart.DrawRect3d,
+        /// with the points in Pic.Tag); any other Type draws nothing.
         /// </summary>
         void DoChart()
             {

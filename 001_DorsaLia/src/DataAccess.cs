@@ -481,6 +481,72 @@ namespace DorsaLia
             return lst;
         }
 
+        // Parameterised forms: each '?' in Sql takes the next value of Args, in order.
+        public static void Exec(string Sql, string DbName, object[] Args)
+        {
+            ParamRun(Sql, DbName, Args, false);
+        }
+
+        public static string ExecVal(string Sql, string DbName, object[] Args)
+        {
+            var res = ExecQuary(Sql, DbName, Args);
+            return res.Count > 1 ? res[1][0] : "";
+        }
+
+        // Same shape as ExecQuary: row 0 holds "name:type" headers, the data rows follow.
+        public static List<List<string>> ExecQuary(string Sql, string DbName, object[] Args)
+        {
+            return ParamRun(Sql, DbName, Args, true);
+        }
+
+        private static List<List<string>> ParamRun(string Sql, string DbName, object[] Args, bool query)
+        {
+            var lst = new List<List<string>>();
+            string typ = DbName == "prndb" ? "Access" : (CurrentAccess == 0 ? DbType : sDbType);
+            // The remote (HTTP) backend takes no parameters.
+            if (typ == "AccessRemote") return lst;
+            DataBase b = DataBase.ValidateAccess(DbName, DbList, typ);
+            try
+            {
+                if (typ == "SqlServer")
+                {
+                    int n = 0;
+                    var sc = new SqlCommand(System.Text.RegularExpressions.Regex.Replace(Sql, @"\?", m => "@p" + n++), (SqlConnection)b.Conn);
+                    for (int i = 0; i < Args.Length; i++) sc.Parameters.AddWithValue("@p" + i, Args[i] ?? DBNull.Value);
+                    if (!query) { sc.ExecuteNonQuery(); return lst; }
+                    var rd = sc.ExecuteReader();
+                    while (rd.Read())
+                    {
+                        var row = new List<string>();
+                        if (lst.Count == 0) { for (int i = 0; i < rd.FieldCount; i++) row.Add(rd.GetName(i) + ":" + rd[i].GetType().ToString()); lst.Add(row); row = new List<string>(); }
+                        for (int i = 0; i < rd.FieldCount; i++) row.Add(rd[i].ToString());
+                        lst.Add(row);
+                    }
+                    rd.Close();
+                }
+                else
+                {
+                    var oc = new OleDbCommand(Sql, (OleDbConnection)b.Conn);
+                    for (int i = 0; i < Args.Length; i++) oc.Parameters.AddWithValue("@p" + i, Args[i] ?? DBNull.Value);
+                    if (!query) { oc.ExecuteNonQuery(); return lst; }
+                    var rd = oc.ExecuteReader();
+                    while (rd.Read())
+                    {
+                        var row = new List<string>();
+                        if (lst.Count == 0) { for (int i = 0; i < rd.FieldCount; i++) row.Add(rd.GetName(i) + ":" + rd[i].GetType().ToString()); lst.Add(row); row = new List<string>(); }
+                        for (int i = 0; i < rd.FieldCount; i++) row.Add(rd[i].ToString());
+                        lst.Add(row);
+                    }
+                    rd.Close();
+                }
+            }
+            catch (Exception ex)
+            {
+                if (App.RaiseError == 1) MessageBox.Show(ex.ToString());
+            }
+            return lst;
+        }
+
         // Returns database reader
         public static OleDbDataReader ExecReader(string Sql, string DbName, string DbType)
         {

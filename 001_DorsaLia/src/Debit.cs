@@ -397,7 +397,7 @@ namespace DorsaLia
 		private void InvSearch_Click(object sender, System.EventArgs e)
 		{
 			TextBox v=new TextBox();string ss="pdebit";if(Type=="2")ss="pcredit";
-			Search G=new Search(ss,Id,v);
+			Searchd G=new Searchd(ss,Id,v);
 			G.ShowDialog();
 			if(v.Text!="")GetRec(v.Text);
 		}

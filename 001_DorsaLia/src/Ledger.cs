@@ -11,6 +11,9 @@ namespace DorsaLia
 {
     public class Ledger
     {        
+        // App.Lang's values, and the kinds of ShowBalance (all accounts, parents only, details only).
+        enum lang { Arabic = 0, English = 1 }
+        public enum reports { balAll, balParent, balDetail }
         public static void LoadDefaultTree()
         {
             // The chart is seeded only when no account of type 15 exists, so running this again on

@@ -69,6 +69,16 @@ namespace DorsaLia
             Init();
         }
 
+        // Flag 1: a line table with no amount column (iteme); each line shows its total.
+        public Searchd(string table, string id, TextBox tx, int flag)
+        {
+            if (flag == 1) Amount = "total";
+            Table = table;
+            Id = id;
+            Tx = tx;
+            Init();
+        }
+
         public Searchd(string table, string id, TextBox tx, string where)
         {
             Where = where;

@@ -96,7 +96,7 @@ namespace DorsaLia
                         f2.Show();
                         break;
                     case "53":
-                        invd f3 = new invd(int.Parse(res[1][2]), 0, res[1][1]);
+                        Trans f3 = new Trans(int.Parse(res[1][2]), new System.Collections.Generic.List<Item>(), res[1][1], "");
                         f3.GetRec(res[1][3]);
                         f3.MdiParent = App.Parent;
                         f3.Show();

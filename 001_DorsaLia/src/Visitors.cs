@@ -92,7 +92,7 @@ namespace DorsaLia
             InitializeComponent();
             // Arabic switches the form to right-to-left before the theme is loaded and before the
             // labels are filled.
-            if (App.Lang == BasicFunctionality.Language.Arabic)
+            if (App.Lang == 0)
                 App.Rtl(this);
 
             App.LoadTheme(this);
@@ -125,7 +125,7 @@ namespace DorsaLia
                 // Counts the check-ins whose arr field falls in month i, in any year.
                 string mvs = DataAccess.ExecVal("select count(*) from roomchkin where month(arr)=" + i, App.AlDataName);
                 string _v ="Visitore : ";
-                if (App.Lang == BasicFunctionality.Language.Arabic) _v = "عدد ";
+                if (App.Lang == 0) _v = "عدد ";
 
                 string MV = "MV" + i;
                 Controls[M].Controls[MV].Text = _v + mvs;
@@ -134,7 +134,7 @@ namespace DorsaLia
                 if (mvs != "") _Visitors = _Visitors + Double.Parse(mvs);
 
                 _v  = "Value : ";
-                if (App.Lang == BasicFunctionality.Language.Arabic) _v = "قيمة ";
+                if (App.Lang == 0) _v = "قيمة ";
 
                 string MT = "MT" + i;
                 // The value is the sum of amount*rate over the checkout rows whose date falls in

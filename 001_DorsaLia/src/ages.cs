@@ -81,7 +81,7 @@ namespace DorsaLia
 		{
 			if (Grid1.CurrentRow!=null)
 			{
-				invd n=new invd(3,0,Grid1.CurrentRow.Cells[0].Tag.ToString());
+				Trans n=new Trans(3,new System.Collections.Generic.List<Item>(),Grid1.CurrentRow.Cells[0].Tag.ToString(),"");
 				n.GetRec(Grid1.CurrentRow.Cells[0].Value.ToString());
 				n.ShowDialog();
 			}

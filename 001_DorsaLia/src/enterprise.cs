@@ -17,6 +17,8 @@ namespace DorsaLia
         private Label label3;
         private System.Windows.Forms.ComboBox Ctype;
         public int chkflag = 0;
+        // The account type of the chart of accounts that Ledger seeds and reads (type=15, code 00010009).
+        public const int Group = 15;
 
         protected override void Dispose(bool disposing)
         {

@@ -664,7 +664,7 @@ namespace DorsaLia
         void InvSearch_Click(object sender, EventArgs e)
         {
             TextBox Outvalue = new TextBox();
-            Search sch = new Search("iteme",Id, Outvalue,1);
+            Searchd sch = new Searchd("iteme",Id, Outvalue,1);
             sch.ShowDialog();
             if (Outvalue.Text != "") GetRec(Outvalue.Text);
 

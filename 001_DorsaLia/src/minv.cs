@@ -1584,7 +1584,7 @@ namespace DorsaLia
                 case "3": s = "sinv"; break;
                 case "4": s = "rsinv"; break;
             }
-            Search frm = new Search(s, Id, x);
+            Searchd frm = new Searchd(s, Id, x);
             frm.ShowDialog();
             if (x.Text != "")
             {

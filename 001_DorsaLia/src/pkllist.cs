@@ -195,7 +195,7 @@ namespace DorsaLia
         private void button1_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            invd f = new invd(3, 0, "");
+            Trans f = new Trans(3, new List<Item>(), "", "");
             Item ac = (Item)Custs.SelectedItem;
             f.Pcode.Text = ac.Ref;
             DataBase.SetComboSelection(f.Curr, Curr);
@@ -226,7 +226,7 @@ namespace DorsaLia
                     }
                 }
             }
-            f.CalcTot();
+            f.Calc();
             f.ShowDialog();
             this.Cursor = Cursors.Default;
         }

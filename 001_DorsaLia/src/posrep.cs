@@ -895,7 +895,7 @@ namespace DorsaLia
                 }
                 else
                 {
-                    invd h = new invd(3, 0, Serial);
+                    Trans h = new Trans(3, new List<Item>(), Serial, "");
                     formgen.Show(h);
                     h.GetRec(Grid1.CurrentRow.Cells[0].Value.ToString());
                 }

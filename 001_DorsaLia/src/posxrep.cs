@@ -487,7 +487,7 @@ namespace DorsaLia
                     break;
             }
 
-            printing.prnt DForm = new printing.prnt(file, new printing.adddata(Prep));
+            prnt DForm = new prnt(file, new adddata(Prep));
             DForm.MdiParent = this.MdiParent;
             DForm.Show();
         }

@@ -108,7 +108,7 @@ namespace DorsaLia
                                 case 2:
                                 case 3:
                                 case 4:
-                                    invd frm = new invd(Type,lc,id);
+                                    Trans frm = new Trans(Type,new List<Item>(),id,"");
                                     frm.GetRec(GrRef);
                                     formgen.Show(frm);
                                     break;

@@ -760,7 +760,7 @@ namespace DorsaLia
         {
             TextBox Sertxt = new TextBox();
             String inv = "workord";
-            Search f1 = new Search(inv,Id, Sertxt);
+            Searchd f1 = new Searchd(inv,Id, Sertxt);
             f1.ShowDialog();
             if (Sertxt.Text != "") GetRec(Sertxt.Text);
         }

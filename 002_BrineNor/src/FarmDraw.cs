@@ -85,7 +85,7 @@ namespace BrineNor
                     pnlx.Size = new System.Drawing.Size(widx, lenx);
                     pnlx.Location = new System.Drawing.Point(ScalX, ScalY);
                     pnlx.Tag = Obj[i][4];
-                    App.ReadImage("pictures", "students", "reference", Obj[i][4], pnlx);
+                    App.ReadImage("pictures", "students", "reference", Obj[i][4], pnlx, "");
                     pa.Controls.Add(pnlx);
                 }
                 catch (Exception)

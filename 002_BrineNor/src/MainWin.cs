@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Diagnostics;
 using DorsaLia;
+using torism = DorsaLia.torism;
+using Maintenance = DorsaLia.Maintenance;
 
 
 namespace BrineNor
@@ -1900,7 +1902,7 @@ namespace BrineNor
                 // The help panel appears only when help text was found and the user has not chosen
                 // to hide it (hlp.txt).
                 if (ML1.Text != "" & !File.Exists("hlp.txt")) Capx.Visible = true;
-                App.CurHelp = new Help();
+                App.CurHelp = new DorsaLia.Help();
                 App.CurHelp.Show();
                 // The Help window is placed near the bottom, on the right edge for Lang 1 and on
                 // the left edge otherwise. It stays hidden until it is asked for.
@@ -1992,10 +1994,10 @@ namespace BrineNor
             userep repuser;
             Units unit;
             datachg chg;
-            datatr tr;
+            datatransfer tr;
             Colord cd;
             start st;
-            itemoffer itm;
+            ItemsOffer itm;
             bundel bun;
             chartofaccount ch;
             Curr cur;
@@ -2138,7 +2140,7 @@ namespace BrineNor
             Diploma dip;
             Halls hal;
             Teachersd teac;
-            HallReserve hallrest;
+            Challres hallrest;
             Cplanner planner;
             Subscribe subtrs;
             AttendCourse attendc;
@@ -2211,7 +2213,7 @@ namespace BrineNor
                     frm = chg;
                     break;
                 case "007":
-                    tr = new datatr();
+                    tr = new datatransfer();
                     frm = tr;
                     break;
                 case "008":
@@ -2419,14 +2421,14 @@ namespace BrineNor
                         }
                         else
                         {
-                            itm = new itemoffer();
+                            itm = new ItemsOffer();
                             frm = itm;
                             Application.DoEvents();
                         }
                     }
                     else
                     {
-                        itm = new itemoffer();
+                        itm = new ItemsOffer();
                         frm = itm;
                         Application.DoEvents();
                     }
@@ -3212,7 +3214,7 @@ namespace BrineNor
                     frm = teac;
                     break;
                 case "2023":
-                    hallrest = new HallReserve();
+                    hallrest = new Challres();
                     frm = hallrest;
                     break;
                 case "2024":
@@ -3850,10 +3852,10 @@ namespace BrineNor
             Logs logs;
             Units unit;
             datachg chg;
-            datatr tr;
+            datatransfer tr;
             Colord cd;
             start st;
-            itemoffer itm;
+            ItemsOffer itm;
             bundel bun;
             chartofaccount ch;
             Curr cur;
@@ -3980,7 +3982,7 @@ namespace BrineNor
             Diploma dip;
             Halls hal;
             Teachersd teac;
-            HallReserve hallrest;
+            Challres hallrest;
             Cplanner planner;
             Subscribe subtrs;
             AttendCourse attend;
@@ -4030,7 +4032,7 @@ namespace BrineNor
                     frm = chg;
                     break;
                 case "007":
-                    tr = new datatr();
+                    tr = new datatransfer();
                     frm = tr;
                     break;
                 case "008":
@@ -4208,14 +4210,14 @@ namespace BrineNor
                         }
                         else
                         {
-                            itm = new itemoffer();
+                            itm = new ItemsOffer();
                             frm = itm;
                             Application.DoEvents();
                         }
                     }
                     else
                     {
-                        itm = new itemoffer();
+                        itm = new ItemsOffer();
                         frm = itm;
                         Application.DoEvents();
                     }
@@ -4923,7 +4925,7 @@ namespace BrineNor
                     frm = teac;
                     break;
                 case "2023":
-                    hallrest = new HallReserve();
+                    hallrest = new Challres();
                     frm = hallrest;
                     break;
                 case "2024":

@@ -56,8 +56,8 @@ namespace BrineNor
                 switch (DorsaLia.App.CurApplication)
                 {
                     // CashSimple and CostCenter share one field layout.
-                    case DorsaLia.Application.CashSimple:
-                    case DorsaLia.Application.CostCenter:
+                    case DorsaLia.App.ApplicationType.CashSimple:
+                    case DorsaLia.App.ApplicationType.CostCenter:
                         InvRight = new InvRights(sArr[0]);
                         RepRight = new RepRights(sArr[1]);
                         AccRight = new AccRights(sArr[2]);
@@ -73,7 +73,7 @@ namespace BrineNor
                         break;
                     // Restaurant profiles must hold all seven fields. A shorter one throws
                     // IndexOutOfRangeException here.
-                    case DorsaLia.Application.Resturant:
+                    case DorsaLia.App.ApplicationType.Resturant:
                         RestRight = new Resturant(sArr[0]);
                         DelivRight = new DeliverySales(sArr[1]);
                         DataRight = new DataRights(sArr[2]);
@@ -82,7 +82,7 @@ namespace BrineNor
                         RepRight = new RepRights(sArr[5]);
                         FlagRight = new FlagRights(sArr[6]);
                         break;
-                    case DorsaLia.Application.Clean:
+                    case DorsaLia.App.ApplicationType.Clean:
                         PurchaseRight = new PurchaseRights(sArr[0]);
                         RepRight = new RepRights(sArr[1]);
                         CleanRight = new CleanRights(sArr[2]);
@@ -94,9 +94,9 @@ namespace BrineNor
                             FlagRight = new FlagRights(sArr[6]);
 
                         break;
-                    case DorsaLia.Application.VirtualSchool:
+                    case DorsaLia.App.ApplicationType.VirtualSchool:
                         break;
-                    case DorsaLia.Application.VirtualMerchant:
+                    case DorsaLia.App.ApplicationType.VirtualMerchant:
                         break;
                 }
             }
@@ -118,7 +118,7 @@ namespace BrineNor
             string profile = "";
             switch (DorsaLia.App.CurApplication)
             {
-                case DorsaLia.Application.CashSimple:
+                case DorsaLia.App.ApplicationType.CashSimple:
                     // All seven fields are always written, so a later load fills every optional
                     // slot.
                     profile = InvRight.ToString() + ":" + RepRight.ToString() + ":" + AccRight.ToString() + ":" + CashRight.ToString() + ":" + ReviewRight.ToString() + ":" + DataRight.ToString() + ":" + FlagRight.ToString();
@@ -126,26 +126,26 @@ namespace BrineNor
                     // literal.
                     DorsaLia.DataAccess.Exec("update enterprise set profile='" + profile.Replace("'", "''") + "' where serial=" + SqlSerial(), DorsaLia.App.DataName);
                     break;
-                case DorsaLia.Application.CostCenter:
+                case DorsaLia.App.ApplicationType.CostCenter:
                     profile = InvRight.ToString() + ":" + RepRight.ToString() + ":" + AccRight.ToString() + ":" + CashRight.ToString() + ":" + ReviewRight.ToString() + ":" + DataRight.ToString() + ":" + FlagRight.ToString();
                     DorsaLia.DataAccess.Exec("update enterprise set profile='" + profile.Replace("'", "''") + "' where serial=" + SqlSerial(), DorsaLia.App.DataName);
                     break;
-                case DorsaLia.Application.Resturant:
+                case DorsaLia.App.ApplicationType.Resturant:
                     profile = RestRight.ToString() + ":" + DelivRight.ToString() + ":" +
                         DataRight.ToString() + ":" + PurchaseRight.ToString() + ":" + CashRight.ToString()
                         + ":" + RepRight.ToString() + ":" + FlagRight.ToString();
                     DorsaLia.DataAccess.Exec("update enterprise set profile='" + profile.Replace("'", "''") + "' where serial=" + SqlSerial(), DorsaLia.App.DataName);
                     break;
-                case DorsaLia.Application.Clean:
+                case DorsaLia.App.ApplicationType.Clean:
                     profile = InvRight.ToString() + ":" + RepRight.ToString() + ":" +
                         CleanRight.ToString() + ":" + CashRight.ToString() + ":" + CleanPRight.ToString()
                         + ":" + DataRight.ToString() + ":" + FlagRight.ToString();
                     DorsaLia.DataAccess.Exec("update enterprise set profile='" + profile.Replace("'", "''") + "' where serial=" + SqlSerial(), DorsaLia.App.DataName);
                     break;
                 // These applications keep no profile, matching the load side.
-                case DorsaLia.Application.VirtualSchool:
+                case DorsaLia.App.ApplicationType.VirtualSchool:
                     break;
-                case DorsaLia.Application.VirtualMerchant:
+                case DorsaLia.App.ApplicationType.VirtualMerchant:
                     break;
             }
         }

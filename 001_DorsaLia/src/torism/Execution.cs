@@ -787,7 +787,7 @@ namespace DorsaLia.torism
         private void InvSearch_Click(object sender, EventArgs e)
         {
             TextBox r = new TextBox();
-            Search dlg = new Search("serexec", Id, r); dlg.ShowDialog();
+            Searchd dlg = new Searchd("serexec", Id, r); dlg.ShowDialog();
             if (r.Text != "") GetRec(r.Text);
         }
 

@@ -966,7 +966,7 @@ namespace DorsaLia.torism
         private void InvSearch_Click(object sender, EventArgs e)
         {
             TextBox temp = new TextBox();
-            Search sh = new Search("tinv", Id, temp);
+            Searchd sh = new Searchd("tinv", Id, temp);
             sh.ShowDialog();
             if (temp.Text != "")
                 GetRec(temp.Text);

@@ -771,7 +771,7 @@ namespace DorsaLia.torism
         private void Search_Click(object sender, EventArgs e)
         {
             TextBox res = new TextBox();
-            Search s = new Search("file", Id, res);
+            Searchd s = new Searchd("file", Id, res);
             s.ShowDialog();
             // The search dialog returns the chosen ref through this TextBox. If it is left empty,
             // nothing is loaded.

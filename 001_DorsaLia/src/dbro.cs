@@ -4,9 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using DorsaLia;
 
-namespace BrineNor
+namespace DorsaLia
 {
     /// <summary>
     /// Search-and-pick dialog. Enter searches by description and Escape by reference prefix. Space
