@@ -38,9 +38,9 @@ namespace DorsaLia
         public string Gcode, Comments;
         /// <summary>
         /// One row per guest; a reservation with no guests saves only the delete, which removes any
-        /// stored rows for this ref and id.
+        /// stored rows for this ref and id. The reservation and arrival forms fill and read it.
         /// </summary>
-        private List<Guest> Guests; 
+        public List<Guest> Guests; 
         /// <summary>
         /// These properties are default values, if not all values are specified their default values are attached and saved
         /// </summary>

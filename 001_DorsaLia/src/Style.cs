@@ -189,12 +189,14 @@ namespace DorsaLia
             if (App.Lang == 0) Cstyle.Items.AddRange(new object[] { "خطي", "إطار", "خطوط", "مربعات" });
             else Cstyle.Items.AddRange(new object[] { "Linear", "Inset", "Lines", "Matrix" });
             // The dialog works on a copy so that Cancel leaves the theme as it was.
-            Work = new Colors(Target.ToString());
-            Grad.Checked = Work.Type != 0;
-            Cstyle.SelectedIndex = Math.Max(0, Array.IndexOf(Styles, Work.Lbrush.Style));
-            Angle.Value = (decimal)Math.Max(-360f, Math.Min(360f, Work.Lbrush.Angle));
-            Border.Value = Math.Max(0, Math.Min(100, Work.Lbrush.Border));
-            Sized.Value = Math.Max(0, Math.Min(100, Work.Lbrush.Size));
+            // Work stays null while the controls are filled, so their change events keep off it.
+            Colors w = new Colors(Target.ToString());
+            Grad.Checked = w.Type != 0;
+            Cstyle.SelectedIndex = Math.Max(0, Array.IndexOf(Styles, w.Lbrush.Style));
+            Angle.Value = (decimal)Math.Max(-360f, Math.Min(360f, w.Lbrush.Angle));
+            Border.Value = Math.Max(0, Math.Min(100, w.Lbrush.Border));
+            Sized.Value = Math.Max(0, Math.Min(100, w.Lbrush.Size));
+            Work = w;
             ShowStyle();
         }
 

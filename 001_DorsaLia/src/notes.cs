@@ -49,6 +49,9 @@ namespace DorsaLia
                 Grid1.Columns.Add("price", "Price"); Grid1.Columns.Add("total", "Total");
             }
             Grid1.Columns[1].Width = 260; Grid1.Columns[1].ReadOnly = true; Grid1.Columns[4].ReadOnly = true;
+            // The notes report passes its detailed kinds 5-8, which are notes of kinds 1-4.
+            int k;
+            if (int.TryParse(kind, out k) && k > 4) kind = (k - 4).ToString();
             if (kind != "")
             {
                 Kind = kind;

@@ -33,7 +33,7 @@ namespace DorsaLia
         {
             Grid1.Rows.Clear();
             string w = "%" + Word.Text + "%";
-            List<List<string>> dt = DataAccess.ExecQuary("select e.ref,e.descx,i.sprice from enterprise e left join item i on i.serial=e.serial where e.type=2 and (e.ref like ? or e.descx like ?) order by e.ref",
+            List<List<string>> dt = DataAccess.ExecQuary("select e.ref,e.descx,i.sprice from enterprise AS e left join item AS i on i.serial=e.serial where e.type=2 and (e.ref like ? or e.descx like ?) order by e.ref",
                 App.DataName, new object[] { w, w });
             for (int i = 1; i < dt.Count && i <= 500; i++)
                 Grid1.Rows.Add(dt[i][0], dt[i][1], dt[i][2]);

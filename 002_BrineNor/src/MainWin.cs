@@ -1742,11 +1742,12 @@ namespace BrineNor
             {
                 logon log = new logon();
                 log.ShowDialog();
-                // Closing the logon without a user requests exit. Application.Exit does not stop
-                // this method, so the code below still runs.
+                // Closing the logon without a user requests exit and leaves this method, so nothing
+                // below runs without a user.
                 if (App.CurUser == null)
                 {
                     Application.Exit();
+                    return;
                 }
                 Program.LoadRights();
                 this.Text = ">>>>>>>>>>>>>>>>>>>>>>>>>>" + App.CurUser.Descx +"  "+App.TransName ;
@@ -2097,12 +2098,12 @@ namespace BrineNor
             treasury treas;
             feesrep frep;
             rtypes rts;
-            room rms;
+            hospital.hosproom rms;
             rstatus rsta;
             ResChk res, resx;
             chkout chtout;
             rcharge cha;
-            hospital.paid roompaid;
+            paid roompaid;
             rcharge cha1;
             Chklist chklt;
             serrep serr;
@@ -3019,7 +3020,7 @@ namespace BrineNor
                     frm = rts;
                     break;
                 case "712":
-                    rms = new room();
+                    rms = new hospital.hosproom();
                     frm = rms;
                     break;
                 case "713":
@@ -3054,7 +3055,7 @@ namespace BrineNor
                     frm = cha;
                     break;
                 case "725":
-                    roompaid = new hospital.paid();
+                    roompaid = new paid();
                     frm = roompaid;
                     break;
                 case "726":
@@ -3939,12 +3940,12 @@ namespace BrineNor
             treasury treas;
             feesrep frep;
             rtypes rts;
-            room rms;
+            hospital.hosproom rms;
             rstatus rsta;
             ResChk res, resx;
             chkout chtout;
             rcharge cha;
-            hospital.paid roompaid;
+            paid roompaid;
             rcharge cha1;
             Chklist chklt;
             serrep serr;
@@ -4732,7 +4733,7 @@ namespace BrineNor
                     frm = rts;
                     break;
                 case "712":
-                    rms = new room();
+                    rms = new hospital.hosproom();
                     frm = rms;
                     break;
                 case "713":
@@ -4765,7 +4766,7 @@ namespace BrineNor
                     frm = cha;
                     break;
                 case "725":
-                    roompaid = new hospital.paid();
+                    roompaid = new paid();
                     frm = roompaid;
                     break;
                 case "726":

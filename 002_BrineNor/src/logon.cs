@@ -149,13 +149,27 @@ namespace BrineNor
         }
 
         /// <summary>
-        /// True when the typed pin equals the pin stored for the user in users.mdb's admin table.
+        /// The pin stored for a user in users.mdb's admin table; "" when the user has none.
         /// </summary>
-        public static bool CheckPin(string serial, string pin)
+        public static string StoredPin(long ser)
+        {
+            // The remote backend takes no parameters; the serial is a parsed number there.
+            if (DataAccess.DbType == "AccessRemote")
+                return DataAccess.ExecVal("select pin from admin where serial=" + ser.ToString(), App.UserName);
+            return DataAccess.ExecVal("select pin from admin where serial=?", App.UserName, new object[] { ser });
+        }
+
+        /// <summary>
+        /// True when the typed pin equals the pin stored for the user.
+        /// </summary>
+        private static bool CheckPin(string serial, string pin)
         {
             long ser;
             if (!long.TryParse(serial, out ser)) return false;
-            string stored = DataAccess.ExecVal("select pin from admin where serial=?", App.UserName, new object[] { ser });
+            string stored = StoredPin(ser);
+            // The dialog is shown only because the administrator has a pin, so an empty one read
+            // back for him means the read failed.
+            if (ser == 99999 && stored == "") return false;
             return stored == (pin ?? "");
         }
 

@@ -136,7 +136,12 @@ namespace BrineNor
         {
             long ser;
             if (App.CurUser == null || !long.TryParse(App.CurUser.Serial, out ser)) return;
-            if (!logon.CheckPin(App.CurUser.Serial, Old.Text))
+            if (DataAccess.DbType == "AccessRemote")
+            {
+                Msg.Text = App.Lang == 0 ? "غير متاح مع البيانات البعيدة" : "Not available with remote data";
+                return;
+            }
+            if (logon.StoredPin(ser) != Old.Text)
             {
                 Msg.Text = App.Lang == 0 ? "كلمة السر الحالية غير صحيحة" : "Wrong old password";
                 return;

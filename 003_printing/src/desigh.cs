@@ -43,21 +43,28 @@ namespace printing
             ShowSection();
         }
 
-        /// <summary>Loads the layout file into the designer (a missing file starts an empty layout).</summary>
+        /// <summary>
+        /// Loads the layout file into the designer. When it is missing, the shipped layout of that name
+        /// (working folder, then the program's folder) is loaded instead; Save writes to path.
+        /// With neither, an empty layout starts.
+        /// </summary>
         public void LoadRep(string path)
         {
             Fname.Text = path;
             Rep = new PrintReport(0, 1);
             Rep.FileName = path;
+            string from = path;
+            if (!System.IO.File.Exists(from)) from = System.IO.Path.GetFileName(path.Replace('\\', '/'));
+            if (!System.IO.File.Exists(from)) from = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, from);
             try
             {
-                if (System.IO.File.Exists(path)) Rep.Load(path);
+                if (System.IO.File.Exists(from)) Rep.Load(from);
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
             }
-            string n = System.IO.Path.GetFileName(path);
+            string n = System.IO.Path.GetFileName(path.Replace('\\', '/'));
             Rtl.Checked = n.StartsWith("a", StringComparison.OrdinalIgnoreCase);
             Land.Checked = Rep.Landscape;
             ShowSection();
@@ -126,7 +133,7 @@ namespace printing
             try
             {
                 Rep.Save(Fname.Text);
-                MessageBox.Show("Saved");
+                Text = "Report Design - " + System.IO.Path.GetFileName(Fname.Text);
             }
             catch (Exception ex)
             {
