@@ -43,9 +43,8 @@ namespace DorsaLia
 
         public string Type;
         public string Pid;
-        // The record shown (null while a new one is typed) and the group new records go under.
+        // The record shown; null while a new one is typed.
         private DataItem Cur;
-        private DataItem CurGroup;
 
         public DataTree(string code, string type)
         {
@@ -67,7 +66,6 @@ namespace DorsaLia
             LoadNodes(ro);
             Tree1.AfterExpand += new TreeViewEventHandler(NodeExpand);
             Tree1.NodeMouseClick += new TreeNodeMouseClickEventHandler(NodeClick);
-            CurGroup = root;
             Clear();
         }
 
@@ -104,11 +102,7 @@ namespace DorsaLia
         {
             Tree1.SelectedNode = e.Node;
             DataItem d = (DataItem)e.Node.Tag;
-            if (d.Type == "0")
-            {
-                CurGroup = d;
-                Clear();
-            }
+            if (d.Type == "0") Clear();
             else GetRec(d.Reference);
         }
 
@@ -120,7 +114,7 @@ namespace DorsaLia
             Pprice.Text = "0";
             Sprice.Text = "0";
             Limit.Text = "0";
-            Group.Text = CurGroup.Description;
+            Group.Text = GroupNode().Text;
         }
 
         /// <summary>
@@ -235,13 +229,9 @@ namespace DorsaLia
             if (Type == "2")
             {
                 DataAccess.Exec("update enterprise set pprice=?,sprice=? where serial=?", App.DataName, new object[] { Num(Pprice.Text), Num(Sprice.Text), long.Parse(serial) });
-                ItemData it = new ItemData(serial);
-                it.Serial = serial;
-                it.Descx = Descx.Text.Trim();
-                it.Pprice = Num(Pprice.Text).ToString();
-                it.Sprice = Num(Sprice.Text).ToString();
-                it.Limit = Num(Limit.Text).ToString();
-                it.Save();
+                // A new item got its item row from Item.SaveNew; only the fields shown here change.
+                DataAccess.Exec("update item set descx=?,pprice=?,sprice=?,[limit]=? where serial=?", App.DataName,
+                    new object[] { Descx.Text.Trim(), Num(Pprice.Text), Num(Sprice.Text), Num(Limit.Text), long.Parse(serial) });
             }
             Cur = DataItem.GetBySerial(serial);
             Ref.Text = Cur.Reference;
@@ -266,8 +256,7 @@ namespace DorsaLia
             {
                 TreeNode p = null;
                 if (n != null && n.Tag != null && ((DataItem)n.Tag).Serial == d.Serial) p = n.Parent;
-                if (p != null) LoadNodes(p);
-                if (d.Type == "0") CurGroup = (DataItem)Tree1.Nodes[0].Tag;
+                if (p != null) { LoadNodes(p); Tree1.SelectedNode = p; }
                 Clear();
             }
         }

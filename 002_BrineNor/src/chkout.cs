@@ -54,53 +54,6 @@ namespace BrineNor
             return d;
         }
 
-        /// <summary>
-        /// The lines of the open stay of a room: date, reference, description, debit, credit. The
-        /// stay is charged one night per started day from arrival, at least one night.
-        /// </summary>
-        public static List<string[]> GetLines(string room, out string chkinRef)
-        {
-            List<string[]> lines = new List<string[]>();
-            chkinRef = "";
-            List<List<string>> st = DataAccess.ExecQuary("select ref,arr,price,rate from chkin where leave=0 and [unit]=?", App.AlDataName, new object[] { room });
-            if (st.Count < 2) return lines;
-            chkinRef = st[1][0];
-            DateTime arr;
-            if (!DateTime.TryParse(st[1][1], out arr)) arr = DateTime.Now;
-            int nights = (DateTime.Now.Date - arr.Date).Days;
-            if (nights < 1) nights = 1;
-            double price = 0;
-            for (int i = 1; i < st.Count; i++)
-            {
-                double rate = Dbl(st[i][3]);
-                price += Dbl(st[i][2]) * (rate == 0 ? 1 : rate);
-            }
-            lines.Add(new string[] { arr.ToShortDateString(), chkinRef, (App.Lang == 0 ? "الإقامة " : "Stay ") + nights + " x " + price, (nights * price).ToString(), "0" });
-            long ck = Num(chkinRef);
-            List<List<string>> li = DataAccess.ExecQuary("select edate,ref,descx,amount*rate from rcharge where [unit]=? and chkin=?", App.AlDataName, new object[] { room, ck });
-            for (int i = 1; i < li.Count; i++)
-                lines.Add(new string[] { App.AdjustDate(li[i][0]), li[i][1], li[i][2], li[i][3], "0" });
-            li = DataAccess.ExecQuary("select edate,ref,descx,amount*rate,typed from paid where [unit]=? and chkin=?", App.AlDataName, new object[] { room, ck });
-            for (int i = 1; i < li.Count; i++)
-            {
-                // A paid-out entry (typed 0) adds to what the guest owes; a paid-in entry pays it.
-                if (li[i][4] == "0")
-                    lines.Add(new string[] { App.AdjustDate(li[i][0]), li[i][1], li[i][2], li[i][3], "0" });
-                else
-                    lines.Add(new string[] { App.AdjustDate(li[i][0]), li[i][1], li[i][2], "0", li[i][3] });
-            }
-            return lines;
-        }
-
-        /// <summary>Balance owed for the open hotel stay of a room, "0" when the room is empty.</summary>
-        public static string GetBal(string room)
-        {
-            string ck;
-            double bal = 0;
-            foreach (string[] l in GetLines(room, out ck)) bal += Dbl(l[3]) - Dbl(l[4]);
-            return bal.ToString(App.Format);
-        }
-
         private void ShapGrid()
         {
             Grid1.Columns.Clear();
@@ -140,7 +93,7 @@ namespace BrineNor
             }
             string ck;
             double bal = 0;
-            foreach (string[] l in GetLines(room, out ck))
+            foreach (string[] l in rdetails.HotelLines(room, out ck))
             {
                 Grid1.Rows.Add(l);
                 bal += Dbl(l[3]) - Dbl(l[4]);

@@ -80,7 +80,7 @@ namespace BrineNor
                 {
                     r.Cells[4].Value = stay[1][0];
                     r.Cells[5].Value = App.AdjustDate(stay[1][1]);
-                    r.Cells[6].Value = App.CurApplication == 5 ? RoomDets.GetBal(rm[i][0]) : chkout.GetBal(rm[i][0]);
+                    r.Cells[6].Value = rdetails.GetBal(rm[i][0]);
                     r.DefaultCellStyle.BackColor = Color.Pink;
                 }
             }
