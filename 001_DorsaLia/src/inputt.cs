@@ -26,7 +26,12 @@ namespace DorsaLia
             Ctype.TabIndex = 1;
             // textBox1 sits on the inner panel; the list goes under it there.
             textBox1.Parent.Controls.Add(Ctype);
-            if (App.Lang == 0) Ctype.RightToLeft = RightToLeft.Yes;
+            // Added after the base dialog was mirrored, so it is mirrored here the same way.
+            if (App.Lang == 0)
+            {
+                Ctype.RightToLeft = RightToLeft.Yes;
+                Ctype.Left = Ctype.Parent.Width - Ctype.Width - Ctype.Left;
+            }
             Item grp = new Item("0", "", App.Lang == 0 ? "مجموعة" : "Group");
             grp.Type = "0";
             Ctype.Items.Add(grp);

@@ -23,7 +23,7 @@ namespace BrineNor.Labs
         private Label label4;
         private Label label5;
         private TextBox Request;
-        private Button Load;
+        private Button Go;
         private Label Pdesc;
         private DateTimePicker Edate;
         private ComboBox Cperson;
@@ -85,7 +85,7 @@ namespace BrineNor.Labs
             LoadDay();
         }
 
-        private void Load_Click(object sender, EventArgs e)
+        private void Go_Click(object sender, EventArgs e)
         {
             grid1.Rows.Clear();
             Pdesc.Text = "";
@@ -122,7 +122,7 @@ namespace BrineNor.Labs
                         Num(DataBase.GetComboSelection(Cperson)), request, Lab });
                 DataAccess.Exec("update requestd set flag=1 where ref=? and test=?", App.TransName, new object[] { request, Num(row.Tag.ToString()) });
             }
-            Load_Click(null, null);
+            Go_Click(null, null);
             LoadDay();
             Cursor = Cursors.Default;
         }
@@ -168,7 +168,7 @@ namespace BrineNor.Labs
             label4 = new Label();
             label5 = new Label();
             Request = new TextBox();
-            Load = new Button();
+            Go = new Button();
             Pdesc = new Label();
             Edate = new DateTimePicker();
             Cperson = new ComboBox();
@@ -214,8 +214,8 @@ namespace BrineNor.Labs
             Request.Location = new Point(105, 38);
             Request.Name = "Request";
             Request.Size = new Size(80, 20);
-            SetButton(Load, "Load", "عرض", "Load", 190, 37, 60, 22);
-            Load.Click += new EventHandler(Load_Click);
+            SetButton(Go, "Go", "عرض", "Load", 190, 37, 60, 22);
+            Go.Click += new EventHandler(Go_Click);
             SetLabel(Pdesc, "Pdesc", "", "", 105, 66, 260);
             Edate.Location = new Point(105, 90);
             Edate.Name = "Edate";
@@ -245,7 +245,7 @@ namespace BrineNor.Labs
             BackColor = Color.FromArgb(43, 72, 72);
             ClientSize = new Size(760, 470);
             Controls.Add(Request);
-            Controls.Add(Load);
+            Controls.Add(Go);
             Controls.Add(Pdesc);
             Controls.Add(Edate);
             Controls.Add(Cperson);
