@@ -56,8 +56,8 @@ namespace DorsaLia
             if (str.Count > 1)
             {
                 this.Serial = serial;
-                Code = str[1][0];
-                Reference = str[1][1];
+                Code = str[1][1];
+                Reference = str[1][0];
                 Description = str[1][2];
             }
 
@@ -93,8 +93,8 @@ namespace DorsaLia
             if (str.Count > 1)
             {
                 this.Serial = serial;
-                Code = str[1][0];
-                Reference = str[1][1];
+                Code = str[1][1];
+                Reference = str[1][0];
                 Description = str[1][2];
             }
 
