@@ -1,0 +1,2 @@
+-- data: the tables of data.mdb (see README)
+create table dummy(x long);

@@ -1,0 +1,2 @@
+-- pictures: the tables of pictures.mdb (see README)
+create table dummy(x long);

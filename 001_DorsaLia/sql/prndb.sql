@@ -1,0 +1,2 @@
+-- prndb: the tables of prndb.mdb (see README)
+create table dummy(x long);

@@ -1,0 +1,2 @@
+-- users: the tables of users.mdb (see README)
+create table dummy(x long);
