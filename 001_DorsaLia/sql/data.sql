@@ -76,6 +76,8 @@ create table roomd (beds long, reference long, utype long);
 create table services (description text(255) collate nocase, reference long, serial long);
 create table servicesd (descx text(255) collate nocase, id long, pprice double, serial long, sprice double);
 create table serviesd (descx text(255) collate nocase, id long, serial long);
+create table sheet (serial long, rowd long, typed long, descx text(100) collate nocase, calc long, bal long);
+create table sheetd (serial long, rowd long, typed long, acc long, calc long, cons long);
 create table store (area long, address text(255) collate nocase, code text(255) collate nocase,
   descx text(255) collate nocase, ref text(255) collate nocase, serial long, type long);
 create table subjects (descx text(255) collate nocase, ref long);
