@@ -12,5 +12,6 @@ case "$data" in
     *)  case "$data" in */|*\\) ;; *) data=$data/; [ "$(wc -l < dbpath.txt)" -gt 1 ] || echo "$data" > dbpath.txt ;; esac
         bash sql/makedata.sh "$data" ;;
 esac
+bash ../stubs/cups/printer.sh || echo "no printer (see README, Printing)"
 export MONO_IOMAP=all LANG=en_GB.UTF-8
 exec mono BrineNor.exe "$@"

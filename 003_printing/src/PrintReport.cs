@@ -247,6 +247,13 @@ namespace printing
         void PrintPage(object sender, PrintPageEventArgs e)
         {
             Graphics g = e.Graphics;
+            // On a printer page Mono's libgdiplus draws text in points whatever the page unit, and
+            // its clip hides text drawn into a cell: draw in points, scaled to hundredths of an inch.
+            if (Type.GetType("Mono.Runtime") != null && !((PrintDocument)sender).PrintController.IsPreview)
+            {
+                g.PageUnit = GraphicsUnit.Point;
+                g.ScaleTransform(0.72f, 0.72f);
+            }
             page++;
             float bottom = e.PageBounds.Height - FootHeight;
             float y = 0;

@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DorsaLia;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Print and preview go through prnt, as the document screens call it (the invoice screen:
+    /// prnt("etrans.xml", Prep)). The printer is CUPS's PDF queue (stubs/cups/printer.sh): queue Q
+    /// writes each job as a PDF file into ~/Q.
+    /// </summary>
+    public class PrintTests
+    {
+        static void Invoice(printing.PrintReport pr)
+        {
+            pr.SetVal("RepHeader", "Reference", "INV-4711");
+            pr.SetVal("RepHeader", "Payee", "Green Grocer");
+            pr.Dvalues.Add(new List<string> { "T-1", "Green tea", "12.50", "4", "50.00" });
+            pr.SetVal("Sumery", "Amount", "57.50");
+        }
+
+        /// <summary>The text of the new PDF in ~/queue that holds text, waiting at most a minute.</summary>
+        public static string Printed(string queue, string[] before, string text)
+        {
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), queue);
+            for (int i = 0; i < 120; i++, Thread.Sleep(500))
+            {
+                if (!Directory.Exists(dir)) continue;
+                foreach (string f in Directory.GetFiles(dir, "*.pdf").Except(before))
+                {
+                    var p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+                    string t = p.StandardOutput.ReadToEnd();
+                    p.WaitForExit();
+                    if (!t.Contains(text)) continue;
+                    File.Delete(f);
+                    return t;
+                }
+            }
+            throw new TimeoutException("no PDF with " + text + " in " + dir);
+        }
+
+        /// <summary>Runs the job; a message box that it shows (an error) is closed and fails the test.</summary>
+        public static void NoMessage(System.Action job)
+        {
+            bool box = false;
+            using (var t = new System.Windows.Forms.Timer { Interval = 1000 })
+            {
+                t.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { box = true; f.Close(); } };
+                t.Start();
+                job();
+                Application.DoEvents();
+            }
+            Assert.False(box, "the job showed a message box");
+        }
+
+        public static string[] Pdfs(string queue)
+        {
+            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), queue);
+            return Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf") : new string[0];
+        }
+
+        [Fact]
+        public void PrintWritesTheFilledInvoiceToTheDefaultPrinter()
+        {
+            App.Lang = 1;
+            string[] before = Pdfs("PDF");
+            NoMessage(() => new prnt("etrans.xml", Invoice).Print(1));
+            string t = Printed("PDF", before, "INV-4711");
+            Assert.Contains("Green Grocer", t);
+            Assert.Matches(@"T-1 +Green tea +12\.50 +4 +50\.00", t);
+            Assert.Matches(@"Net Amount : +57\.50", t);
+        }
+
+        [Fact]
+        public void PreviewOpensOnTheFilledInvoiceAndCloses()
+        {
+            App.Lang = 1;
+            NoMessage(() => new prnt("etrans.xml", Invoice).Prev());
+            var dlg = Application.OpenForms.OfType<PrintPreviewDialog>().Single();
+            Assert.True(dlg.Visible);
+            Assert.Equal("etrans", dlg.Document.DocumentName);
+            dlg.Close();
+            Application.DoEvents();
+            Assert.Empty(Application.OpenForms.OfType<PrintPreviewDialog>());
+        }
+    }
+}
