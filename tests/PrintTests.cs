@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -25,14 +26,19 @@ namespace Tests
             pr.SetVal("Sumery", "Amount", "57.50");
         }
 
-        /// <summary>The text of the new PDF in ~/queue that holds text, waiting at most a minute.</summary>
-        public static string Printed(string queue, string[] before, string text)
+        /// <summary>The PDF files in ~/queue, where that cups-pdf queue writes.</summary>
+        public static string[] Pdfs(string queue)
         {
             string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), queue);
+            return Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf") : new string[0];
+        }
+
+        /// <summary>The text of a new PDF in ~/queue that holds text, waiting at most a minute.</summary>
+        public static string Printed(string queue, string[] before, string text)
+        {
             for (int i = 0; i < 120; i++, Thread.Sleep(500))
             {
-                if (!Directory.Exists(dir)) continue;
-                foreach (string f in Directory.GetFiles(dir, "*.pdf").Except(before))
+                foreach (string f in Pdfs(queue).Except(before))
                 {
                     var p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + f + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
                     string t = p.StandardOutput.ReadToEnd();
@@ -42,7 +48,7 @@ namespace Tests
                     return t;
                 }
             }
-            throw new TimeoutException("no PDF with " + text + " in " + dir);
+            throw new TimeoutException("no PDF with " + text + " in ~/" + queue);
         }
 
         /// <summary>Runs the job; a message box that it shows (an error) is closed and fails the test.</summary>
@@ -59,19 +65,14 @@ namespace Tests
             Assert.False(box, "the job showed a message box");
         }
 
-        public static string[] Pdfs(string queue)
-        {
-            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), queue);
-            return Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf") : new string[0];
-        }
-
         [Fact]
         public void PrintWritesTheFilledInvoiceToTheDefaultPrinter()
         {
             App.Lang = 1;
-            string[] before = Pdfs("PDF");
+            string def = new PrinterSettings().PrinterName;
+            string[] before = Pdfs(def);
             NoMessage(() => new prnt("etrans.xml", Invoice).Print(1));
-            string t = Printed("PDF", before, "INV-4711");
+            string t = Printed(def, before, "INV-4711");
             Assert.Contains("Green Grocer", t);
             Assert.Matches(@"T-1 +Green tea +12\.50 +4 +50\.00", t);
             Assert.Matches(@"Net Amount : +57\.50", t);
@@ -88,6 +89,39 @@ namespace Tests
             dlg.Close();
             Application.DoEvents();
             Assert.Empty(Application.OpenForms.OfType<PrintPreviewDialog>());
+        }
+
+        /// <summary>
+        /// Delivery's invoice copies go to the printers that dprinters.txt names (the Printers
+        /// dialog), each made the default printer through App.SetDefaultPrinter (Win32_Printer).
+        /// </summary>
+        [Fact]
+        public void DeliveryPrintsEachCopyOnItsPrinter()
+        {
+            TestEnv.UseDataFolder(TestEnv.MakeDataFolder());
+            App.Lang = 1;
+            App.Demo = 0;
+            DataAccess.Exec("insert into enterprise(serial,descx,type) values(1,'Counter',53)", App.DataName);
+            DataAccess.Exec("insert into enterprise(serial,descx,type) values(2,'Kitchen',57)", App.DataName);
+            DataAccess.Exec("insert into sinv(id,ref,[time],shift) values(1,4712,'10:31',2)", App.TransName);
+            string def = new PrinterSettings().PrinterName;
+            string[] second = Pdfs("PDF2"), first = Pdfs(def);
+            File.WriteAllText("dprinters.txt", "PDF2;" + def + ";;;;");
+            try
+            {
+                var d = new Delivery();
+                d.Show();
+                d.InvRef.Text = "4712";
+                NoMessage(() => ((Button)d.Controls.Find("InvPrint", true)[0]).PerformClick());
+                d.Close();
+                Assert.Contains("10:31", Printed("PDF2", second, "4712"));
+                Assert.Contains("10:31", Printed(def, first, "4712"));
+            }
+            finally
+            {
+                File.Delete("dprinters.txt");
+                App.Demo = 1;
+            }
         }
     }
 }
