@@ -26,10 +26,11 @@ namespace Tests
             pr.SetVal("Sumery", "Amount", "57.50");
         }
 
-        /// <summary>The PDF files in ~/queue, where that cups-pdf queue writes.</summary>
+        /// <summary>The PDF files in ~/queue, where that cups-pdf queue writes (~ from /etc/passwd, as cups-pdf takes it).</summary>
         public static string[] Pdfs(string queue)
         {
-            string dir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), queue);
+            string home = File.ReadLines("/etc/passwd").Select(l => l.Split(':')).First(a => a[0] == Environment.UserName)[5];
+            string dir = Path.Combine(home, queue);
             return Directory.Exists(dir) ? Directory.GetFiles(dir, "*.pdf") : new string[0];
         }
 
