@@ -8,6 +8,8 @@ dotnet build BrineNor.sln -nologo -v q -clp:ErrorsOnly || exit 1
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 export MONO_IOMAP=all LANG=en_GB.UTF-8
+# The program's HTTP calls (its maker's servers) go to this machine, where nothing listens.
+export http_proxy=http://127.0.0.1:9 no_proxy=localhost,127.0.0.1
 xvfb-run -a mono "$runner" build/Tests.dll -noshadow -parallel none -xml build/results.xml
 status=$?
 passed=$(grep -o 'passed="[0-9]*"' build/results.xml | head -1 | tr -dc 0-9)

@@ -3500,6 +3500,7 @@ namespace BrineNor
                     wlo = new layout("", 0);
                     frm = wlo;
                     break;
+                case "414":
                 case "43":
                     wkc = new kitchen();
                     frm = wkc;
