@@ -22,9 +22,9 @@ create table custb (address text(255) collate nocase, area long, branch long, ct
   phone2 text(255) collate nocase, phone3 text(255) collate nocase, serial long, typed long);
 create table custbb (serial long);
 create table enterprise (acc long, code text(255) collate nocase, curr long, descx text(255) collate nocase,
-  edate datetime, pid text(255) collate nocase, pprice double, pprice1 double,
+  edate datetime, pid text(255) collate nocase, pprice double, pprice1 double default 0,
   profile text(255) collate nocase, ref text(255) collate nocase, serial integer primary key autoincrement,
-  sprice double, sprice1 double, spriec long, status long, type long);
+  sprice double, sprice1 double default 0, spriec long, status long, type long);
 create table groupact (id long, ref long);
 create table groupd (code text(255) collate nocase, description text(255) collate nocase, id long,
   pid text(255) collate nocase, reference text(255) collate nocase);

@@ -78,6 +78,12 @@ namespace BrineNor {
             string cnt = DataAccess.ExecVal("select count(*) from enterprise where type=2", App.DataName);
             if (cnt == "" || cnt == "0")
                 Helpp.BringToFront();
+            for (int i = 1; i < 13; i++) Choices.Controls["Gs" + i].Click += RemChoice;
+        }
+
+        /// <summary>Hides a chosen slot so DoTrans skips it, as in Invoices.</summary>
+        private void RemChoice(object sender, EventArgs e) {
+            ((Button)sender).Visible = false;
         }
 
         private void Items_Click(object sender, EventArgs e) {
