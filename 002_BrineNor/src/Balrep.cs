@@ -7,9 +7,9 @@ using DorsaLia;
 namespace BrineNor
 {
     /// <summary>
-    /// Balances report (menu 301): the current balance of every item, supplier, customer, bank
-    /// or cash box from the bal rows of the year file (items also show their value). A
-    /// double-click on an account opens its statement.
+    /// Balances report (menu 301): the current balance of every item, supplier, customer or bank
+    /// from the bal rows of the year file, through Business.GetBal (items also show their value).
+    /// A double-click on an account opens its statement.
     /// </summary>
     public class Balrep : Form
     {
@@ -29,31 +29,21 @@ namespace BrineNor
             InitializeComponent();
             if (App.Lang == 0) App.Rtl(this);
             App.LoadTheme(this);
+            // The types of Business.GetBal, which lays out the grid for each.
             if (App.Lang == 0)
             {
-                Ctype.Items.Add(new Item("2", "2", "الأصناف"));
-                Ctype.Items.Add(new Item("4", "4", "الموردين"));
-                Ctype.Items.Add(new Item("5", "5", "العملاء"));
-                Ctype.Items.Add(new Item("6", "6", "البنوك"));
-                Ctype.Items.Add(new Item("54", "54", "الخزائن"));
-                Grid1.Columns.Add("", "كود");
-                Grid1.Columns.Add("", "الإسم");
-                Grid1.Columns.Add("", "الرصيد");
-                Grid1.Columns.Add("", "القيمة");
+                Ctype.Items.Add(new Item("1", "1", "الأصناف"));
+                Ctype.Items.Add(new Item("2", "2", "الموردين"));
+                Ctype.Items.Add(new Item("3", "3", "العملاء"));
+                Ctype.Items.Add(new Item("4", "4", "البنوك"));
             }
             else
             {
-                Ctype.Items.Add(new Item("2", "2", "Items"));
-                Ctype.Items.Add(new Item("4", "4", "Suppliers"));
-                Ctype.Items.Add(new Item("5", "5", "Customers"));
-                Ctype.Items.Add(new Item("6", "6", "Banks"));
-                Ctype.Items.Add(new Item("54", "54", "Cash Boxes"));
-                Grid1.Columns.Add("", "Code");
-                Grid1.Columns.Add("", "Name");
-                Grid1.Columns.Add("", "Balance");
-                Grid1.Columns.Add("", "Value");
+                Ctype.Items.Add(new Item("1", "1", "Items"));
+                Ctype.Items.Add(new Item("2", "2", "Suppliers"));
+                Ctype.Items.Add(new Item("3", "3", "Customers"));
+                Ctype.Items.Add(new Item("4", "4", "Banks"));
             }
-            Grid1.Columns[1].Width = 280;
             Ctype.SelectedIndex = 2;
             Grid1.DoubleClick += new EventHandler(Grid1_DoubleClick);
         }
@@ -61,29 +51,14 @@ namespace BrineNor
         private void Go_Click(object sender, EventArgs e)
         {
             Cursor = Cursors.WaitCursor;
-            Grid1.Rows.Clear();
-            string type = ((Item)Ctype.SelectedItem).Serial;
-            Grid1.Columns[3].Visible = type == "2";
-            double t = 0;
-            List<List<string>> res = DataAccess.ExecQuary("select serial,sum(bal),sum(balv) from bal where typed=? group by serial", App.TransName, new object[] { int.Parse(type) });
-            for (int i = 1; i < res.Count; i++)
-            {
-                double b, v;
-                double.TryParse(res[i][1], out b);
-                double.TryParse(res[i][2], out v);
-                if (NonZero.Checked && b == 0) continue;
-                Item it = Item.GetBySerial(res[i][0]);
-                int r = Grid1.Rows.Add(it.Ref, it.Descx, b.ToString(App.Format), v.ToString(App.Format));
-                Grid1.Rows[r].Tag = res[i][0];
-                t += type == "2" ? v : b;
-            }
-            Total.Text = t.ToString(App.Format);
+            // All stores summed, non-zero balances only when checked, items valued at their average price.
+            Total.Text = Business.GetBal(Grid1, int.Parse(((Item)Ctype.SelectedItem).Serial), "", 1, "", NonZero.Checked ? 0 : -1, "0", "");
             Cursor = Cursors.Default;
         }
 
         private void Grid1_DoubleClick(object sender, EventArgs e)
         {
-            if (Grid1.CurrentRow == null || Grid1.CurrentRow.Tag == null || ((Item)Ctype.SelectedItem).Serial == "2") return;
+            if (Grid1.CurrentRow == null || Grid1.CurrentRow.Tag == null || ((Item)Ctype.SelectedItem).Serial == "1") return;
             new ShowStat(Grid1.CurrentRow.Tag.ToString()).ShowDialog();
         }
 

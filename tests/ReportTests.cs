@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing.Printing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BrineNor;
+using DorsaLia;
+using Xunit;
+using static Tests.TestEnv;
+
+namespace Tests
+{
+    /// <summary>
+    /// The shared Reports group (MC3 in Trading): each report shows the documents that Books saved
+    /// through the Business calls of the invoice, voucher and store-note screens.
+    /// </summary>
+    public class ReportTests
+    {
+        static string Tea, Rice, Sup, Cus, Store;
+        static string Today => DateTime.Now.ToString(App.DateFormat);
+
+        /// <summary>A new enterprise row of type (2 item, 4 supplier, 5 customer), as the data screens add it.</summary>
+        static string New(string type, string name) => Item.SaveNew(DataItem.GetTypeCode(type), name, type, "", "enterprise", App.DataName);
+
+        /// <summary>Saves an invoice of type (1 purchase, 3 sale) as the invoice screens do; lines are (item, qty, price, tax a unit).</summary>
+        static void Invoice(int type, string payee, params object[] lines)
+        {
+            var inv = new Invoice(type, App.TransName, "") { Date = Today, Ref = "", Payee = payee, Pdesc = Item.GetBySerial(payee).Descx, Store = Store };
+            double total = 0;
+            for (int i = 0; i < lines.Length; i += 4)
+            {
+                double q = Convert.ToDouble(lines[i + 1]), p = Convert.ToDouble(lines[i + 2]), t = Convert.ToDouble(lines[i + 3]);
+                Item it = Item.GetBySerial((string)lines[i]);
+                inv.Items.Add(new ItemDets { Item = it.Serial, Iref = it.Ref, Descx = it.Descx, Qty = q.ToString(), Price = p.ToString(), Total = (q * p).ToString(), Store = Store, Tax = t.ToString(), Basic = (p - t).ToString() });
+                total += q * p;
+            }
+            inv.Total = inv.Amount = total.ToString();
+            inv.Save("", App.CurCashId);
+        }
+
+        /// <summary>Saves a voucher of type (2 receipt, 1 payment) as the treasury screen does; a cheque number makes it a cheque.</summary>
+        static void Voucher(int type, string payee, double amount, string chkno = null)
+        {
+            var p = new Pay(type, App.TransName) { Ref = "", Payee = payee, Amount = amount.ToString(), Date = Today, Comment = " ", Pdescx = Item.GetBySerial(payee).Descx };
+            if (chkno != null)
+            {
+                p.Ptype = "1";
+                p.Cheques.Add(new ChkDets { Chkno = chkno, Amount = p.Amount, Edate = Today, Ddate = DateTime.Now.AddDays(5).ToString(App.DateFormat), Bank = "0", Id = App.CurCashId });
+            }
+            p.Save();
+        }
+
+        /// <summary>
+        /// Trading (app 0) in English: a purchase of 10 tea at 4 and 20 rice at 2.5 (90) from Tea House,
+        /// a sale of 3 tea at 6 (0.5 tax in it) and 5 rice at 4 (38) to Green Grocer, who pays 20 in
+        /// cash and 10 by cheque 777 (due in 5 days), 50 paid to Tea House, and a delivery note of 2
+        /// tea at 4 to Green Grocer. Stock: tea 5, rice 15.
+        /// </summary>
+        static MainWin Books(int app = 0, int allUse = 1)
+        {
+            Start(app, 1, allUse);
+            Store = DataAccess.ExecVal("select serial from enterprise where type=1", App.DataName);
+            Tea = New("2", "Green tea"); Rice = New("2", "Rice"); Sup = New("4", "Tea House"); Cus = New("5", "Green Grocer");
+            Invoice(1, Sup, Tea, 10, 4, 0, Rice, 20, 2.5, 0);
+            Invoice(3, Cus, Tea, 3, 6, 0.5, Rice, 5, 4, 0);
+            Voucher(2, Cus, 20);
+            Voucher(2, Cus, 10, "777");
+            Voucher(1, Sup, 50);
+            var n = new ItemNote(App.CurNoteId, "3") { Date = Today, Store = Store, Tox = Cus, Comment = " ", Total = "8", Amount = "8" };
+            n.Items.Add(new TransItemDets { Item = Tea, Descx = "Green tea", Qty = "2", Price = "4", Total = "8" });
+            n.Save();
+            return Win;
+        }
+
+        static string Ref(string serial) => Item.GetBySerial(serial).Ref;
+
+        /// <summary>The rows of a grid, cells joined by '|'.</summary>
+        static string[] Rows(Form f, string grid) => Get<DataGridView>(f, grid).Rows.Cast<DataGridViewRow>()
+            .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)))).ToArray();
+
+        static string Text(Form f, string name) => Get<Control>(f, name).Text;
+
+        /// <summary>A handler that picks the entry named text in a Choices list.</summary>
+        static System.Action<Form> Pick(string text) => f =>
+        {
+            var c = Get<ComboBox>(f, "Cchoose");
+            c.SelectedItem = c.Items.Cast<Item>().First(i => i.Descx == text);
+        };
+
+        /// <summary>Clicks the report's Excel button; returns the lines of the sheet it wrote.</summary>
+        static string[] Excel(Form f, string button)
+        {
+            string[] before = Directory.GetFiles(".", "Book*.csv");
+            Click(f, button);
+            string file = Directory.GetFiles(".", "Book*.csv").Except(before).Single();
+            return File.ReadAllLines(file);
+        }
+
+        /// <summary>Clicks the report's print button, then Print in the print window; returns the text of the printed page.</summary>
+        static string Print(Form f, string button, string text)
+        {
+            string def = new PrinterSettings().PrinterName;
+            string[] before = PrintTests.Pdfs(def);
+            Form p = Opened(() => Click(f, button));
+            Assert.IsType<prnt>(p);
+            PrintTests.NoMessage(() => Click(p, "button1"));
+            return PrintTests.Printed(def, before, text);
+        }
+
+        /// <summary>J045: Data > Reports > Balances lists item stock with its value, and customer and supplier balances.</summary>
+        [Fact]
+        public void J045_BalancesShowStockAndAccounts()
+        {
+            Books();
+            Form f = Menu(3, "301");
+            Get<ComboBox>(f, "Ctype").SelectedIndex = 0;
+            Click(f, "Go");
+            // Stock is valued at the average purchase price.
+            Assert.Equal(new[] { Ref(Tea) + "|Green tea|5|20|4", Ref(Rice) + "|Rice|15|37.5|2.5" }, Rows(f, "Grid1"));
+            Assert.Equal("57.5", Text(f, "Total"));
+            Assert.Equal(new[] { "Reference,Name,Balance,Value,Cost", Ref(Tea) + ",Green tea,5,20,4", Ref(Rice) + ",Rice,15,37.5,2.5" }, Excel(f, "Excel"));
+            Get<ComboBox>(f, "Ctype").SelectedIndex = 2;
+            Click(f, "Go");
+            Assert.Equal(new[] { Ref(Cus) + "|Green Grocer|8|" }, Rows(f, "Grid1"));
+            Assert.Equal("8", Text(f, "Total"));
+            Get<ComboBox>(f, "Ctype").SelectedIndex = 1;
+            Click(f, "Go");
+            Assert.Equal(new[] { Ref(Sup) + "|Tea House||40" }, Rows(f, "Grid1"));
+            Assert.Equal("-40", Text(f, "Total"));
+            Stop();
+        }
+
+        /// <summary>J046: Statements: the customer's invoice and payments with the running balance; it prints.</summary>
+        [Fact]
+        public void J046_StatementShowsTheCustomersDocuments()
+        {
+            Books();
+            Form f = Menu(3, "302");
+            Get<TextBox>(f, "Pcode").Text = Ref(Cus);
+            Assert.Equal("Green Grocer", Text(f, "Payee"));
+            Click(f, "RepGo");
+            string d = DateTime.Now.ToShortDateString();
+            Assert.Equal(new[] { "||||||Start Balance", "38||38||1|" + d + "|Sales ", "18|||20|1|" + d + "|Recieve   Cash", "8|||10|2|" + d + "|Recieve   Cheque" }, Rows(f, "RepGrid"));
+            Assert.Equal(new[] { "38", "30", "8", "8" }, new[] { "Debit", "Credit", "Net", "Bal" }.Select(n => Text(f, n)));
+            string t = Print(f, "RepPrint", "Green Grocer");
+            Assert.Matches(@"18 +20 +1 ", t);
+            // A code that names no account leaves the statement empty.
+            Get<TextBox>(f, "Pcode").Text = "nobody";
+            Click(f, "RepGo");
+            Assert.Equal("", Text(f, "Payee"));
+            Stop();
+        }
+
+        /// <summary>J047: Item Card: the tea's purchase, sale and delivery note with the running stock.</summary>
+        [Fact]
+        public void J047_ItemCardFollowsTheItemsMoves()
+        {
+            Books();
+            Form f = Menu(3, "303");
+            Get<TextBox>(f, "Pcode").Text = Ref(Tea);
+            Click(f, "RepGo");
+            string d = DateTime.Now.ToShortDateString();
+            Assert.Equal(new[] { "|||||Start Balance|", "10|10||1|" + d + "| Tea House Purchase|", "7||3|1|" + d + "| Green Grocer Sales|", "5||2|1|" + d + "| Green Grocer Deliver|" }, Rows(f, "RepGrid"));
+            Assert.Equal(new[] { "10", "5", "5", "5" }, new[] { "Debit", "Credit", "Net", "Bal" }.Select(n => Text(f, n)));
+            Stop();
+        }
+    }
+}
