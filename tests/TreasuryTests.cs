@@ -124,5 +124,94 @@ namespace Tests
             Assert.Equal(new[] { "Invalid Due Date" }, Dialogs(() => Click(f, "CashSave")));
             Stop();
         }
+
+        /// <summary>J032: a transfer from the cash box to a bank moves both balances; the same box on both sides is refused.</summary>
+        [Fact]
+        public void J032_MoneyTransferMovesCashToTheBank()
+        {
+            var f = Treasury();
+            Click(f, "Recieve");
+            string bank = NewPayee(f, 6, "City Bank");
+            var t = Opened(() => Click(f, "Transfere"));
+            var to = Get<ComboBox>(t, "To");
+            Assert.Equal("Treasury", Get<ComboBox>(t, "From").Text);
+            Get<TextBox>(t, "Amount").Text = "500";
+            Assert.Equal(new[] { "Invalid Data" }, Dialogs(() => Click(t, "Save")));
+            to.SelectedItem = to.Items.Cast<Item>().First(i => i.Descx == "City Bank");
+            Get<TextBox>(t, "Comment").Text = "deposit";
+            Assert.Empty(Dialogs(() => Click(t, "Save")));
+            Assert.Equal("1", Text(t, "Reference"));
+            Assert.Equal(-500, Bal("28", true));
+            Assert.Equal(500, Bal(bank));
+            Assert.Equal("deposit", DataAccess.ExecVal("select comment from monyt where ref='1'", App.TransName));
+            Dialogs(() => Click(t, "Delete"), Answer(DialogResult.Yes));
+            Assert.Equal(0, Bal(bank));
+            Stop();
+        }
+
+        /// <summary>J033: the month's loan installments (rentd) with their total; ticking Paid and saving marks them collected.</summary>
+        [Fact]
+        public void J033_InstallmentsOfTheMonthAreMarkedPaid()
+        {
+            var f = Treasury();
+            Click(f, "Pay");
+            string emp = NewPayee(f, 13, "Sam Clerk");
+            string ser = DataAccess.ExecVal("select serial from enterprise where ref=?", App.DataName, new object[] { emp });
+            foreach (var r in new[] { new object[] { 1, 200.0 }, new object[] { 2, 50.0 } })
+                DataAccess.Exec("insert into rentd(ref,person,[month],[year],amount,flag) values(?,?,?,?,?,0)", App.TransName,
+                    new object[] { r[0], long.Parse(ser), DateTime.Now.Month, int.Parse(App.TransName), r[1] });
+            var i = Opened(() => Click(f, "Inst"));
+            var g = Get<DataGridView>(i, "Grid1");
+            Assert.Equal(2, g.Rows.Count);
+            Assert.Equal("Sam Clerk", Cell(g, 0, 0));
+            Assert.Equal("250", Text(i, "Total"));
+            g.Rows[1].Cells[3].Value = true;
+            Click(i, "Save");
+            Assert.Equal("0,1", string.Join(",", DataAccess.ExecQuary("select flag from rentd order by ref", App.TransName).Skip(1).Select(r => r[0])));
+            i = Opened(() => Click(f, "Inst"));
+            Assert.Equal(true, Get<DataGridView>(i, "Grid1").Rows[1].Cells[3].Value);
+            Stop();
+        }
+
+        /// <summary>J034: the day's receipts and payments of the cash box and its closing balance; earlier days are brought forward.</summary>
+        [Fact]
+        public void J034_DailyCashSheetShowsTheDayAndBringsEarlierDaysForward()
+        {
+            var f = Treasury();
+            Click(f, "Recieve");
+            string cust = NewPayee(f, 5, "Green Grocer");
+            Voucher(f, cust, "150");
+            Voucher(f, cust, "40", DateTime.Now.AddDays(-1).ToShortDateString());
+            Click(f, "Pay");
+            Voucher(f, cust, "80");
+            var d = Opened(() => Click(f, "Daily"));
+            var g = Get<DataGridView>(d, "Grid1");
+            Assert.Equal(3, g.Rows.Count);
+            Assert.Equal(new[] { "Brought Forward", "40" }, new[] { Cell(g, 0, 1), Cell(g, 0, 3) });
+            Assert.Equal(new[] { "1", "Green Grocer", "150" }, new[] { Cell(g, 1, 0), Cell(g, 1, 1), Cell(g, 1, 3) });
+            Assert.Equal("80", Cell(g, 2, 4));
+            Assert.Equal("110", Text(d, "Bal"));
+            Stop();
+        }
+
+        /// <summary>J035: the payee's statement from the voucher: each voucher with the running balance; a demo copy shows the licence text.</summary>
+        [Fact]
+        public void J035_StatementOfThePayeeFromTheVoucher()
+        {
+            var f = Treasury();
+            Click(f, "Pay");
+            string sup = NewPayee(f, 4, "Paper Mill");
+            Voucher(f, sup, "80");
+            Voucher(f, sup, "20");
+            Form st = null;
+            Dialogs(() => Click(f, "StShow"), s => st = s);
+            var g = Get<DataGridView>(st, "Grid1");
+            Assert.Equal(3, g.Rows.Count);
+            Assert.Equal(new[] { "80", "80" }, new[] { Cell(g, 1, 0), Cell(g, 1, 2) });
+            Assert.Equal("100", Text(st, "Bal"));
+            App.Demo = 1;
+            Assert.Equal(new[] { App.LicenseTxt }, Dialogs(() => Click(f, "StShow")));
+            Stop();
+        }
     }
 }
