@@ -213,5 +213,77 @@ namespace Tests
             Assert.Equal(new[] { App.LicenseTxt }, Dialogs(() => Click(f, "StShow")));
             Stop();
         }
+
+        /// <summary>J036: an advance paid as a loan is settled by expense lines; what is left comes back as a receipt.</summary>
+        [Fact]
+        public void J036_LoanSettlementBooksTheLinesAndReceivesTheRest()
+        {
+            var f = Treasury();
+            Click(f, "Pay");
+            string fuel = NewPayee(f, 7, "Fuel"), post = NewPayee(f, 7, "Postage");
+            string emp = NewPayee(f, 13, "Sam Clerk");
+            Voucher(f, emp, "1000");
+            // Not marked as a loan: no settlement opens.
+            Assert.Null(Opened(() => Dialogs(() => Click(f, "Settle"))));
+            Voucher(f, emp, "1000", loan: true);
+            Form s = null;
+            Dialogs(() => Click(f, "Settle"), d =>
+            {
+                s = d;
+                var g = Get<DataGridView>(d, "Grid3");
+                Type(g, 0, 0, fuel); Type(g, 0, 2, "300");
+                Type(g, 1, 0, post); Type(g, 1, 2, "250");
+                Assert.Equal("450", Text(d, "Stand"));
+                Click(d, "Settle");
+            });
+            Assert.Equal("550", DataAccess.ExecVal("select sum(amount) from monyr where ref=2", App.TransName));
+            Assert.Equal("450", DataAccess.ExecVal("select amount from cashin where comment='Settlement For Loan 2'", App.TransName));
+            Dialogs(() => Click(f, "Settle"), d => s = d);
+            var g2 = Get<DataGridView>(s, "Grid3");
+            Assert.Equal(new[] { "Fuel", "Postage" }, new[] { Cell(g2, 0, 1), Cell(g2, 1, 1) });
+            Assert.Equal("450", Text(s, "Stand"));
+            Stop();
+        }
+
+        /// <summary>J037: the voucher prints through prnt (amony/emony layouts) to the default printer.</summary>
+        [Fact]
+        public void J037_VoucherPrintsToThePrinter()
+        {
+            var f = Treasury();
+            Click(f, "Recieve");
+            Voucher(f, NewPayee(f, 5, "Green Grocer"), "150");
+            string def = new PrinterSettings().PrinterName;
+            string[] before = PrintTests.Pdfs(def);
+            var p = Opened(() => Click(f, "CashPrint"));
+            Click(p, "button1");
+            string t = PrintTests.Printed(def, before, "Green Grocer");
+            Assert.Contains("150", t);
+            Stop();
+        }
+
+        /// <summary>J038: vouchers are found with the search window, payees with the type picker and the search keyboard.</summary>
+        [Fact]
+        public void J038_SearchFindsVouchersAndPayees()
+        {
+            var f = Treasury();
+            Click(f, "Recieve");
+            string cust = NewPayee(f, 5, "Green Grocer");
+            Voucher(f, cust, "150");
+            Voucher(f, cust, "70");
+            Click(f, "NewCash");
+            Dialogs(() => Click(f, "CashSearch"), d => { Assert.StartsWith("2  (70)", Text(d, "Rf2")); Click(d, "Rf2"); });
+            Assert.Equal("70", Text(f, "Amount"));
+            Click(f, "NewCash");
+            Dialogs(() => Click(f, "PayeeSearch"),
+                c => { var cc = Get<ComboBox>(c, "Cchoose"); cc.SelectedItem = cc.Items.Cast<Item>().First(i => i.Serial == "5"); },
+                k => { Get<TextBox>(k, "Itemd").Text = "grocer"; Click(k, "button1"); Click(k, "Gr1"); Click(k, "button2"); });
+            Assert.Equal(cust, Text(f, "Pcode"));
+            Assert.Equal("-220", Text(f, "Cbal"));
+            // The type picker closed without a choice leaves the payee empty.
+            Click(f, "NewCash");
+            Dialogs(() => Click(f, "PayeeSearch"));
+            Assert.Equal("", Text(f, "Pcode"));
+            Stop();
+        }
     }
 }
