@@ -5,6 +5,14 @@
 create table authority (ref long, descx text(150) collate nocase, disc double,
   phone text(150) collate nocase);
 create table bus (description text(255) collate nocase, ref long);
+create table chkin (ref long, id long, arr datetime, dep datetime, qty long, family text(50) collate nocase,
+  fname text(150) collate nocase, name text(50) collate nocase, price double, statusd long, cdate datetime,
+  edate datetime, nights long, utype long, nationald long, adults long, childs long, company long, agent long,
+  foliod long, gtype long, sourced long, serial integer primary key autoincrement, total double, restype long,
+  package long, amount double, unit text(50) collate nocase, resref long, leave long, gcode text(50) collate nocase,
+  voucher long, curr long, rate double, timed text(50) collate nocase, breakfast double, lunch double,
+  dinner double, rtype long, stay double, comments text(250) collate nocase, segmentd text(50) collate nocase,
+  guest long, stype long, reference long);
 create table clinicdoctor (ref long, serial long, descx text(150) collate nocase,
   comment text(150) collate nocase, price double);
 create table clinics (ref long, descx text(150) collate nocase, speciality long);

@@ -93,11 +93,11 @@ namespace DorsaLia
             if (Flag == 0)
             {
                 f = DataAccess.ExecQuary("select unit,family,fname,arr,dep,price,reference,package,resref,gcode from chkin where leave=0 " +
-                "and dep<=" + App.PrepDate(DateTime.Now), "Guest");
+                "and dep<=" + App.PrepDate(DateTime.Now), App.AlDataName);
             }
             else
             {
-                f = DataAccess.ExecQuary("select unit,family,fname,arr,dep,price,reference,package,resref,gcode from chkin where leave=0", "Guest");
+                f = DataAccess.ExecQuary("select unit,family,fname,arr,dep,price,reference,package,resref,gcode from chkin where leave=0", App.AlDataName);
             }
             // Row 0 of the query result is skipped, so the loop assumes ExecQuary returns a header
             // row first; with only that row the grid stays empty.

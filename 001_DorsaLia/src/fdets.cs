@@ -654,13 +654,13 @@ namespace DorsaLia
             }
         }
         /// <summary>
-        /// Arrivals come from chkin in the "Guest" database, with arrival inside the range and both
+        /// Arrivals come from chkin in App.AlDataName, with arrival inside the range and both
         /// ends inclusive. The cell order must match the columns from ShapArr.
         /// </summary>
         private void DoArr()
         {
             grid1.Rows.Clear();
-            List<List<string>> Resv = DataAccess.ExecQuary("select arr,timed,resref,gcode,unit,utype,price,dep,family from chkin where arr>=" + App.PrepDate(Sdate.Value) + " and arr<=" + App.PrepDate(Edate.Value), "Guest");
+            List<List<string>> Resv = DataAccess.ExecQuary("select arr,timed,resref,gcode,unit,utype,price,dep,family from chkin where arr>=" + App.PrepDate(Sdate.Value) + " and arr<=" + App.PrepDate(Edate.Value), App.AlDataName);
             for (int i = 1; i < Resv.Count; i++)
             {
                 int j = grid1.Rows.Add();

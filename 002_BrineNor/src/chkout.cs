@@ -109,6 +109,14 @@ namespace BrineNor
                 MessageBox.Show(App.Lang == 0 ? "يوجد رصيد على الغرفة: " + Balance.Text : "The room has a balance of " + Balance.Text);
             if (!Wind.Assert()) return;
             string room = ((Item)Croom.SelectedItem).Serial;
+            // The closed stay goes to the year's rooms, which the departures and occupancy reports read.
+            List<List<string>> st = DataAccess.ExecQuary("select arr,name,utype,price*rate from chkin where leave=0 and ref=? and [unit]=?", App.AlDataName, new object[] { Num(Croom.Tag.ToString()), room });
+            for (int i = 1; i < st.Count; i++)
+            {
+                DateTime arr = DateTime.Parse(st[i][0]).Date;
+                DataAccess.Exec("insert into rooms(arr,dep,description,nights,price,resref,[unit],utype) values(?,?,?,?,?,?,?,?)", App.TransName,
+                    new object[] { arr, DateTime.Now.Date, st[i][1], (long)Math.Max(1, (DateTime.Now.Date - arr).Days), Dbl(st[i][3]), Num(Croom.Tag.ToString()), Num(room), Num(st[i][2]) });
+            }
             DataAccess.Exec("update chkin set leave=1,dep=? where leave=0 and ref=? and [unit]=?", App.AlDataName, new object[] { DateTime.Now.Date, Num(Croom.Tag.ToString()), room });
             DataAccess.Exec("update rooms set chkin=0,status=1 where ref=?", App.AlDataName, new object[] { Num(room) });
             LoadRooms();

@@ -115,6 +115,9 @@ namespace BrineNor.hospital
             r.Ext = Ext.Text;
             r.Section = DataBase.GetComboSelection(Csection);
             Ref.Text = r.Save();
+            // The hotel's occupancy report reads each room's type and beds from roomd.
+            DataAccess.Exec("delete from roomd where reference=?", App.DataName, new object[] { long.Parse(Ref.Text) });
+            DataAccess.Exec("insert into roomd(reference,utype,beds) values(?,?,?)", App.DataName, new object[] { long.Parse(Ref.Text), long.Parse(r.Utype), long.Parse(r.Beds) });
             LoadList();
         }
 
