@@ -165,5 +165,46 @@ namespace Tests
             Assert.Equal(new[] { "10", "5", "5", "5" }, new[] { "Debit", "Credit", "Net", "Bal" }.Select(n => Text(f, n)));
             Stop();
         }
+
+        /// <summary>J048: Treasury & Cheques: the cash box statement and the unpaid received cheques; it prints; in demo the filters stay shut.</summary>
+        [Fact]
+        public void J048_TreasuryReportShowsCashAndCheques()
+        {
+            Books();
+            Form f = Menu(3, "304");
+            Click(f, "RepGo");
+            string d = DateTime.Now.ToShortDateString();
+            Assert.Equal(new[] { "|||||Start Balance|", "20|20||1|" + d + "|Green Grocer| ", "-30||50|1|" + d + "|Tea House| " }, Rows(f, "RepGrid"));
+            Assert.Equal(new[] { "20", "50", "-30", "-30" }, new[] { "Debit", "Credit", "Total", "Bal" }.Select(n => Text(f, n)));
+            Assert.Matches(@"-30", Print(f, "RepPrint", "Tea House"));
+            Dialogs(() => Click(f, "Type"), Pick("Recieved Cheques Unpaid"));
+            Click(f, "RepGo");
+            Assert.Equal(new[] { "777|" + DateTime.Now.AddDays(5).ToShortDateString() + "|10|Green Grocer|||" }, Rows(f, "RepGrid"));
+            Assert.Equal("10", Text(f, "Total"));
+            Assert.True(Get<Panel>(f, "Chop").Enabled);
+            Books(0, 0);
+            Assert.False(Get<Panel>(Menu(3, "304"), "Chop").Enabled);
+            Stop();
+        }
+
+        /// <summary>J049: Invoices Report: the purchase and the sale with their totals; it exports and prints.</summary>
+        [Fact]
+        public void J049_InvoicesReportListsPurchasesAndSales()
+        {
+            Books();
+            Form f = Menu(3, "305");
+            Click(f, "RepGo");
+            string d = DateTime.Now.ToShortDateString();
+            Assert.Equal(new[] { "1|" + d + "|Tea House||90||Show Room|90|UnPaid|0||1" }, Rows(f, "RepGrid"));
+            Assert.Equal(new[] { "90", "90", "90" }, new[] { "Total", "Net", "UnPaid" }.Select(n => Text(f, n)));
+            Dialogs(() => Click(f, "Type"), Pick("Sales Invoices"));
+            Click(f, "RepGo");
+            // The administrator sees the profit of a sale: 38 less the cost of 3 tea at 4 and 5 rice at 2.5.
+            Assert.Equal(new[] { "1|" + d + "|Green Grocer||38||Show Room|38|UnPaid|0||1|13.5" }, Rows(f, "RepGrid"));
+            Assert.Equal(new[] { "38", "38", "", "13.5" }, new[] { "Total", "Net", "Discount", "Profit" }.Select(n => Text(f, n)));
+            Assert.Equal("1," + d + ",Green Grocer,,38,,Show Room,38,UnPaid,0,,1,13.5", Excel(f, "RepExcel")[1]);
+            Assert.Matches(@"1 +" + d + " +Green Grocer", Print(f, "RepPrint", "Green Grocer"));
+            Stop();
+        }
     }
 }

@@ -325,7 +325,7 @@ namespace BrineNor
                         // totals added earlier in that row's block stay counted.
                         try
                         {
-                            if (RepGrid.Rows[n].Cells[3].Value.ToString() != "") d = d + double.Parse(RepGrid.Rows[n].Cells[3].Value.ToString());
+                            if (RepGrid.Rows[n].Cells[3].Value.ToString() != "") p = p + double.Parse(RepGrid.Rows[n].Cells[3].Value.ToString());
                             if (RepGrid.Rows[n].Cells[4].Value.ToString() != "") tot = tot + double.Parse(RepGrid.Rows[n].Cells[4].Value.ToString());
                             if (RepGrid.Rows[n].Cells[7].Value.ToString() != "") net = net + double.Parse(RepGrid.Rows[n].Cells[7].Value.ToString());
                             if (RepGrid.Rows[n].Cells[9].Value.ToString() != "") taxes = taxes + double.Parse(RepGrid.Rows[n].Cells[9].Value.ToString());
@@ -334,7 +334,7 @@ namespace BrineNor
                             // text. Everything else counts as unpaid.
                             if (RepGrid.Rows[n].Cells[8].Value.ToString() == "Paid" || RepGrid.Rows[n].Cells[8].Value.ToString() == "مسدد") paids = paids + double.Parse(RepGrid.Rows[n].Cells[7].Value.ToString());
                             else unpaids = unpaids + double.Parse(RepGrid.Rows[n].Cells[7].Value.ToString()); 
-                            if (RepGrid.Rows[n].Cells[12].Value.ToString() != "") p = p + double.Parse(RepGrid.Rows[n].Cells[12].Value.ToString());
+                            if (RepGrid.Rows[n].Cells[12].Value.ToString() != "") d = d + double.Parse(RepGrid.Rows[n].Cells[12].Value.ToString());
                         }
                         catch (Exception ex) { }
                     }
@@ -344,7 +344,7 @@ namespace BrineNor
                     Net.Text = net.ToString(App.Format);
                     // Profit is shown only when concord.txt is absent. The fixed format drops
                     // leading zeros, so zero shows as an empty string.
-                    if (!File.Exists("concord.txt")) Profit.Text = p.ToString("######.##");
+                    if (!File.Exists("concord.txt")) Profit.Text = d.ToString("######.##");
                     break;
                 case "5":
                 case "6":
@@ -378,13 +378,12 @@ namespace BrineNor
                     ShowGroup(RepGrid, "item", "sinvd");
                     break;
             }
-            // For types 1 to 4 p was summed from column 12, which is what the discount box shows.
-            // For types 5 to 10 p stays 0.
+            // For types 1 to 4 p was summed from the discount column 3. For types 5 to 10 p stays
+            // 0.
             Discount.Text = p.ToString(App.Format);
             Total.Text = tot.ToString(App.Format);
             Tax.Text = taxes.ToString(App.Format);
-            // For sales (type 3) this replaces the profit set above with d, which in that branch
-            // is the discount sum from column 3.
+            // For sales (type 3) this shows the profit d again in App.Format.
             if (Type.Tag.ToString() == "3") Profit.Text = d.ToString(App.Format);
             Cursor = Cursors.Default;
             
