@@ -70,6 +70,48 @@ namespace Tests
             g.EndEdit();
         }
 
+        /// <summary>Trading, English, full licence, with the default chart of accounts built: the Ledger screen from MC4.</summary>
+        static Form Ledger()
+        {
+            Start(0, 1, 1);
+            var l = Menu(4);
+            var c = Opened(() => Click(l, "Accounts"));
+            Dialogs(() => Click(c, "LoadDef"), Answer(DialogResult.Yes));
+            // The screen lists the accounts that were there when it opened.
+            l.Close();
+            return Menu(4);
+        }
+
+        /// <summary>The code of the chart account named name.</summary>
+        static string Acc(string name) => DataAccess.ExecVal("select ref from enterprise where type=15 and descx=?", App.DataName, new object[] { name });
+
+        /// <summary>Enters a new journal entry of lines (account name, debit, credit) and saves it; returns the messages shown.</summary>
+        static System.Collections.Generic.List<string> Entry(Form j, params string[] lines)
+        {
+            Click(j, "NewInv");
+            var g = Get<DataGridView>(j, "Grid1");
+            for (int i = 0; i < lines.Length / 3; i++)
+            {
+                Type(g, i, 0, Acc(lines[3 * i]));
+                if (lines[3 * i + 1] != "") Type(g, i, 2, lines[3 * i + 1]);
+                if (lines[3 * i + 2] != "") Type(g, i, 3, lines[3 * i + 2]);
+            }
+            return Dialogs(() => Click(j, "Save"));
+        }
+
+        /// <summary>The Ledger screen with two journal entries: cash sales of 100, office expenses of 30 paid in cash.</summary>
+        static Form Posted()
+        {
+            var l = Ledger();
+            var j = Opened(() => Click(l, "Journal"));
+            Entry(j, "Treasury", "100", "", "Sales", "", "100");
+            Entry(j, "Office Expenses", "30", "", "Treasury", "", "30");
+            j.Close();
+            return l;
+        }
+
+        static void DoubleClick(Control c) => typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+
         /// <summary>J030: a receipt (cash, then cheque) lowers what the customer owes; both reload by number.</summary>
         [Fact]
         public void J030_ReceiptVouchersSaveMoveThePayeeAndReload()
@@ -283,6 +325,131 @@ namespace Tests
             Click(f, "NewCash");
             Dialogs(() => Click(f, "PayeeSearch"));
             Assert.Equal("", Text(f, "Pcode"));
+            Stop();
+        }
+
+        /// <summary>J039: the default chart is built once; accounts are added under a parent and deleted, and come back on reopening.</summary>
+        [Fact]
+        public void J039_ChartOfAccountsIsBuiltAddedToAndDeleted()
+        {
+            var l = Ledger();
+            var c = Opened(() => Click(l, "Accounts"));
+            Assert.False(Get<Button>(c, "LoadDef").Visible);
+            var tree = Get<TreeView>(c, "Tree1");
+            Assert.Equal(new[] { "Assets", "Liabilites", "Income", "Expenses" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            Action<Form> name(string n) => d => { Get<TextBox>(d, "textBox1").Text = n; Click(d, "button1"); };
+            Assert.Empty(Dialogs(() => Click(c, "Tnew"), name("Petty Cash")));
+            Assert.Equal("000100090001", DataAccess.ExecVal("select pid from enterprise where type=15 and descx='Petty Cash'", App.DataName));
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            Assert.Equal(new[] { "Name Already Exists" }, Dialogs(() => Click(c, "Tnew"), name("Petty Cash")));
+            c.Close();
+            c = Opened(() => Click(l, "Accounts"));
+            tree = Get<TreeView>(c, "Tree1");
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            tree.SelectedNode.Expand();
+            var petty = tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Petty Cash");
+            // A parent keeps its children.
+            Assert.Equal(new[] { "Are You Sure", "Record Have Childs" }, Dialogs(() => Click(c, "Tdel"), Answer(DialogResult.Yes)));
+            tree.SelectedNode = petty;
+            Dialogs(() => Click(c, "Tdel"), Answer(DialogResult.Yes));
+            Assert.Equal("", Acc("Petty Cash"));
+            Stop();
+        }
+
+        /// <summary>J040: balanced journal entries of two lines are saved, numbered and reloaded; an unbalanced one is refused.</summary>
+        [Fact]
+        public void J040_JournalEntriesBalanceSaveAndReload()
+        {
+            var l = Ledger();
+            var j = Opened(() => Click(l, "Journal"));
+            Assert.Empty(Entry(j, "Treasury", "100", "", "Sales", "", "100"));
+            Assert.Equal("1", Text(j, "Reference"));
+            Assert.Empty(Entry(j, "Office Expenses", "30", "", "Treasury", "", "30"));
+            Assert.Equal("2", Text(j, "Reference"));
+            Assert.Equal(new[] { "Invalid Record Balance" }, Entry(j, "Treasury", "10", "", "Sales", "", "9"));
+            Assert.Equal("2", DataAccess.ExecVal("select count(distinct ref) from daily", App.TransName));
+            Click(j, "Rf1");
+            var g = Get<DataGridView>(j, "Grid1");
+            Assert.Equal(new[] { "Treasury", "100", "Sales", "100" }, new[] { Cell(g, 0, 1), Cell(g, 0, 2), Cell(g, 1, 1), Cell(g, 1, 3) });
+            Assert.Equal("100", Text(j, "Debit"));
+            Stop();
+        }
+
+        /// <summary>J041: the general ledger of an account lists its entries with the running balance.</summary>
+        [Fact]
+        public void J041_GeneralLedgerRunsTheBalanceOfTheEntries()
+        {
+            var l = Posted();
+            var acc = Get<ComboBox>(l, "Cacc");
+            acc.SelectedItem = acc.Items.Cast<Item>().First(i => i.Descx == "Treasury");
+            Click(l, "LedgerRep");
+            var g = Get<DataGridView>(l, "Grid1");
+            Assert.Equal(3, g.Rows.Count);
+            Assert.Equal(new[] { "100", "100", "1" }, new[] { Cell(g, 1, 0), Cell(g, 1, 2), Cell(g, 1, 4) });
+            Assert.Equal(new[] { "70", "30", "2" }, new[] { Cell(g, 2, 0), Cell(g, 2, 3), Cell(g, 2, 4) });
+            Stop();
+        }
+
+        /// <summary>J042: the trial balance at level 1 shows the main groups' movements.</summary>
+        [Fact]
+        public void J042_TrialBalanceTotalsTheGroups()
+        {
+            var l = Posted();
+            Click(l, "Trial");
+            var g = Get<DataGridView>(l, "Grid1");
+            Assert.Equal(new[] { "Assets", "Liabilites", "Income", "Expenses" }, g.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)));
+            Assert.Equal(new[] { "100", "30" }, new[] { Cell(g, 0, 4), Cell(g, 0, 5) });
+            Assert.Equal(new[] { "", "100" }, new[] { Cell(g, 2, 4), Cell(g, 2, 5) });
+            Assert.Equal(new[] { "30", "" }, new[] { Cell(g, 3, 4), Cell(g, 3, 5) });
+            Stop();
+        }
+
+        /// <summary>J043: a financial statement: a credit line (sales) and a debit line (expenses) of the accounts, and the net.</summary>
+        [Fact]
+        public void J043_FinancialStatementLinesAddUpTheAccounts()
+        {
+            var l = Posted();
+            var m = Opened(() => Click(l, "Statements"));
+            Dialogs(() => Click(m, "button1"), d => { Get<TextBox>(d, "textBox1").Text = "Income Statement"; Click(d, "button1"); });
+            Assert.Equal("Income Statement", Text(m, "Cmenu"));
+            var g = Get<DataGridView>(m, "Grid1");
+            Action<Form> line(string acc) => d => { Type(Get<DataGridView>(d, "Grid1"), 0, 0, Acc(acc)); Click(d, "Save"); };
+            g.CurrentCell = g.Rows[0].Cells[3];
+            Dialogs(() => DoubleClick(g), line("Sales"));
+            g.CurrentCell = g.Rows[0].Cells[1];
+            Dialogs(() => DoubleClick(g), line("Expenses"));
+            Assert.Equal(new[] { "Expenses", "Sales" }, new[] { Cell(g, 0, 1), Cell(g, 0, 3) });
+            Click(m, "Go");
+            Assert.Equal(new[] { "30", "100" }, new[] { Cell(g, 0, 0), Cell(g, 0, 2) });
+            Assert.Equal("70", Text(m, "Net"));
+            Stop();
+        }
+
+        /// <summary>J044: an asset card is saved and reopened; the asset list depreciates it by the day up to today.</summary>
+        [Fact]
+        public void J044_AssetsAreSavedAndDepreciatedInTheList()
+        {
+            var l = Ledger();
+            var a = Opened(() => Click(l, "AssetsData"));
+            Assert.Equal(new[] { "Invalid Data" }, Dialogs(() => Click(a, "Save")));
+            int y = DateTime.Now.Year - 1;
+            Get<TextBox>(a, "Descx").Text = "Delivery Van";
+            Get<TextBox>(a, "Pdate").Text = "01/01/" + y;
+            Get<TextBox>(a, "Price").Text = "36500";
+            Get<TextBox>(a, "Dep").Text = "0.2";
+            Assert.Empty(Dialogs(() => Click(a, "Save")));
+            a.Close();
+            a = Opened(() => Click(l, "AssetsData"));
+            var cass = Get<ComboBox>(a, "Cass");
+            cass.SelectedItem = cass.Items.Cast<Item>().Single(i => i.Descx == "Delivery Van");
+            Assert.Equal(new[] { "01/01/" + y, "36500", "0.2" }, new[] { Text(a, "Pdate"), Text(a, "Price"), Text(a, "Dep") });
+            var r = Opened(() => Click(l, "AssetsList"));
+            Click(r, "Go");
+            var g = Get<DataGridView>(r, "Grid1");
+            double prev = 20 * (DateTime.IsLeapYear(y) ? 366 : 365), cur = 20 * (DateTime.Now.DayOfYear - 1);
+            Assert.Equal(new[] { "Delivery Van", prev.ToString(), cur.ToString(), (36500 - prev - cur).ToString(App.Format) },
+                new[] { Cell(g, 0, 1), Cell(g, 0, 5), Cell(g, 0, 6), Cell(g, 0, 8) });
             Stop();
         }
     }

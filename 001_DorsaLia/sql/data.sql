@@ -5,7 +5,7 @@
 create table accounts (classd text(255) collate nocase, description text(255) collate nocase,
   descx text(255) collate nocase, groupd text(255) collate nocase, id long, ref long, reference long,
   serial long);
-create table asset (acc long, code text(255) collate nocase, date datetime, dep long,
+create table asset (acc long, code text(255) collate nocase, date datetime, dep double,
   descx text(255) collate nocase, price double, ref text(255) collate nocase, serial long);
 create table assetd (amount double, date datetime, desc text(255) collate nocase, serial long);
 create table cars (pprice double, pdate datetime, serial long, number text(100) collate nocase,
