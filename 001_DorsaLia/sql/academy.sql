@@ -20,6 +20,9 @@ create table semisters (certificate long, description text(255) collate nocase, 
 create table sevald (description text(255) collate nocase, reference long);
 create table student (flag long, bdate datetime, certificate long, class long, cyear long,
   description text(255) collate nocase, mtype long, reference long, semister long);
+create table studenta (address text(255) collate nocase, area long, atype long, job long,
+  mail text(255) collate nocase, mobile text(255) collate nocase, name text(255) collate nocase,
+  phone text(255) collate nocase, reference long);
 create table subjects (description text(255) collate nocase, reference long, serial long);
 create table subjectsd (description text(255) collate nocase, reference long, serial long);
 create table teachers (flag long, description text(255) collate nocase, reference long, serial long);

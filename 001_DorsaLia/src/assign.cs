@@ -347,9 +347,7 @@ namespace DorsaLia
                     if (Q.Count > 1)
                     {
                         grid1.Rows[e.RowIndex].Cells[1].Value = Q[1][0];
-                        // In this lookup mtype "0" is shown as male, while getrec and Parse show
-                        // "0" as female, so the displayed type depends on how the row arrived.
-                        if (Q[1][1] == "0")
+                        if (Q[1][1] == "1")
                         {
                             if (App.Lang == 0) grid1.Rows[e.RowIndex].Cells[2].Value = "ذكر";
                             else grid1.Rows[e.RowIndex].Cells[2].Value = "Male";
