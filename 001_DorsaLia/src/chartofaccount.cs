@@ -267,7 +267,7 @@ namespace DorsaLia
                         if (ckh == "0" || ckh == "")
                         {
                             DataAccess.Exec("delete from enterprise where serial=" + itm.Serial, App.DataName);
-                            Tree1.Nodes.Remove(Tree1.SelectedNode);
+                            Tree1.SelectedNode.Remove();
                         }
                         else
                         {

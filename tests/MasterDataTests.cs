@@ -1,0 +1,260 @@
+using System.Linq;
+using System.Windows.Forms;
+using DorsaLia;
+using Xunit;
+using static Tests.TestEnv;
+
+namespace Tests
+{
+    /// <summary>The master-data screens of the Data group and the hubs, the main window's dashboard and its output.</summary>
+    public class MasterDataTests
+    {
+        static string Val(string sql, params object[] args) => DataAccess.ExecVal(sql, App.DataName, args);
+
+        /// <summary>Opens the screen of menu code id from the side button whose module or sub-menu holds it.</summary>
+        static Form Open(string id, params System.Action<Form>[] dialogs)
+        {
+            var mods = BrineNor.Program.MyApp.Mods;
+            int mc = mods.FindIndex(m => m.ShowSub == 0 ? m.Id == id : m.Subs.Any(s => s.Id == id)) + 1;
+            Assert.True(mc > 0, id + " is in no menu");
+            return Menu(mc, mods[mc - 1].ShowSub == 0 ? null : id, dialogs);
+        }
+
+        /// <summary>Clicks the tree node with this text (at any depth) as a mouse click does.</summary>
+        static void ClickNode(Form f, string text)
+        {
+            var tree = f.Controls.OfType<TreeView>().First();
+            TreeNode n = All(tree.Nodes).First(x => x.Text == text);
+            typeof(TreeView).GetMethod("OnNodeMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(n, MouseButtons.Left, 1, 0, 0) });
+        }
+
+        static System.Collections.Generic.IEnumerable<TreeNode> All(TreeNodeCollection ns) =>
+            ns.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(All(n.Nodes)));
+
+        static string[] Nodes(Form f) => All(f.Controls.OfType<TreeView>().First().Nodes).Select(n => n.Text).ToArray();
+
+        /// <summary>J001: Data > Stores Data adds a store under the stores' root, renames it and deletes it; the tree shows it on reopening.</summary>
+        [Fact]
+        public void J001_StoresAreAddedEditedAndDeleted()
+        {
+            Start(0, 1, 1);
+            var f = Open("991");
+            Get<TextBox>(f, "Descx").Text = "North store";
+            Assert.Empty(Dialogs(() => Click(f, "Save")));
+            Assert.Equal("00010001", Val("select pid from enterprise where descx='North store' and type=1"));
+            string rf = Get<TextBox>(f, "Ref").Text;
+            f.Close();
+            f = Open("991");
+            Assert.Contains("North store", Nodes(f));
+            ClickNode(f, "North store");
+            Assert.Equal(rf, Get<TextBox>(f, "Ref").Text);
+            Get<TextBox>(f, "Descx").Text = "South store";
+            Assert.Empty(Dialogs(() => Click(f, "Save")));
+            Assert.Equal(rf, Val("select ref from enterprise where descx='South store'"));
+            // A second store of the same name is refused.
+            Click(f, "New");
+            Get<TextBox>(f, "Descx").Text = "South store";
+            Assert.Equal(new[] { "Name Already Exists" }, Dialogs(() => Click(f, "Save")));
+            ClickNode(f, "South store");
+            Assert.Equal(new[] { "Are You Sure" }, Dialogs(() => Click(f, "Del"), Answer(DialogResult.Yes)));
+            Assert.Equal("", Val("select serial from enterprise where descx='South store'"));
+            Assert.DoesNotContain("South store", Nodes(f));
+            Stop();
+        }
+
+        /// <summary>A handler that types a name into the new-record dialog (newobj) and saves it.</summary>
+        static System.Action<Form> NewObj(string name) => f => { Get<TextBox>(f, "Description").Text = name; Click(f, "Save"); };
+
+        /// <summary>A handler that searches the search dialog (keybro) for text and takes the first hit.</summary>
+        static System.Action<Form> Search(string text) => f => { Get<TextBox>(f, "Itemd").Text = text; Click(f, "button1"); Click(f, "Gr1"); Click(f, "button2"); };
+
+        /// <summary>J002: items with their prices from Data > Items Data; groups, items and the item search from the Invoices hub.</summary>
+        [Fact]
+        public void J002_ItemsAndGroupsAreKept()
+        {
+            Start(0, 1, 1);
+            var f = Open("992");
+            Get<TextBox>(f, "Descx").Text = "Green tea";
+            Get<TextBox>(f, "Pprice").Text = "10";
+            Get<TextBox>(f, "Sprice").Text = "12.5";
+            Get<TextBox>(f, "Limit").Text = "5";
+            Assert.Empty(Dialogs(() => Click(f, "Save")));
+            Assert.Equal("12.5", Val("select i.sprice from item i, enterprise e where i.serial=e.serial and e.descx='Green tea' and e.type=2"));
+            f.Close();
+            var hub = Open("1");
+            Dialogs(() => Click(hub, "NewGroup"), NewObj("Drinks"));
+            Assert.Equal("00010002", Val("select pid from enterprise where descx='Drinks' and type=0"));
+            Dialogs(() => Click(hub, "NewItem"), NewObj("Black tea"));
+            Assert.Equal("00010002", Val("select pid from enterprise where descx='Black tea' and type=2"));
+            Assert.Contains("Black tea", hub.Controls.Find("Groups", true)[0].Controls.Cast<Control>().Where(c => c.Visible).Select(c => c.Text));
+            Dialogs(() => Click(hub, "ItemSearch"), Search("Green"));
+            Assert.Equal("Green tea", Get<Button>(hub, "Gs1").Text);
+            Stop();
+        }
+
+        /// <summary>Types a name (and a reference) into a Data screen and saves; returns the messages shown.</summary>
+        static System.Collections.Generic.List<string> SaveRec(Form f, string name, string rf = "")
+        {
+            Click(f, "New");
+            Get<TextBox>(f, "Descx").Text = name;
+            Get<TextBox>(f, "Ref").Text = rf;
+            return Dialogs(() => Click(f, "Save"));
+        }
+
+        /// <summary>J003: Data > Suppliers Data numbers new suppliers 041, 042... under the suppliers' root and refuses a reference in use.</summary>
+        [Fact]
+        public void J003_SuppliersGetTheNextReference()
+        {
+            Start(0, 1, 1);
+            var f = Open("993");
+            SaveRec(f, "Nile Traders");
+            SaveRec(f, "Delta Foods");
+            Assert.Equal("041", Val("select ref from enterprise where descx='Nile Traders' and type=4 and pid='00010003'"));
+            Assert.Equal("042", Get<TextBox>(f, "Ref").Text);
+            Assert.Equal(new[] { "Reference Already Exists" }, SaveRec(f, "Cairo Paper", "041"));
+            Assert.Equal("", Val("select serial from enterprise where descx='Cairo Paper'"));
+            Stop();
+        }
+
+        /// <summary>J005: Data > Bank Accounts keeps a bank; one that a cash voucher names can't be deleted.</summary>
+        [Fact]
+        public void J005_BanksInUseStay()
+        {
+            Start(0, 1, 1);
+            var f = Open("995");
+            SaveRec(f, "City Bank");
+            string serial = Val("select serial from enterprise where descx='City Bank' and type=6 and pid='00010005'");
+            DataAccess.Exec("insert into cashout(ref,payee,amount) values(1,?,100)", App.TransName, new object[] { long.Parse(serial) });
+            Assert.Equal(new[] { "Are You Sure", "Record Can't Be Deleted" }, Dialogs(() => Click(f, "Del"), Answer(DialogResult.Yes)));
+            Assert.Equal(serial, Val("select serial from enterprise where descx='City Bank'"));
+            Stop();
+        }
+
+        /// <summary>J006: Data > Expenses Items and Income Items keep their items under their own roots.</summary>
+        [Fact]
+        public void J006_ExpenseAndIncomeItemsGoToTheirRoots()
+        {
+            Start(0, 1, 1);
+            SaveRec(Open("996"), "Rent");
+            SaveRec(Open("9961"), "Commission");
+            Assert.Equal("00010006", Val("select pid from enterprise where descx='Rent' and type=7"));
+            Assert.Equal("00010015", Val("select pid from enterprise where descx='Commission' and type=8"));
+            Stop();
+        }
+
+        /// <summary>J004: the customers' screen of Tourism (313) adds a customer, finds it by name and deletes it.</summary>
+        [Fact]
+        public void J004_CustomersAreAddedFoundAndDeleted()
+        {
+            Start(3, 1, 1);
+            var f = Open("313");
+            NewObj("Hany Salem")(f);
+            Assert.Equal("00010004", Val("select pid from enterprise where descx='Hany Salem' and type=5"));
+            Assert.Equal(new[] { "Name Already Exists" }, Dialogs(() => { Click(f, "New"); NewObj("Hany Salem")(f); }));
+            f.Close();
+            f = Open("313");
+            Dialogs(() => Click(f, "Psearch"), Search("Hany"));
+            Assert.Equal("Hany Salem", Get<TextBox>(f, "Description").Text);
+            Assert.Equal(new[] { "Are You Sure", "Are You Sure" }, Dialogs(() => Click(f, "Delete"), Answer(DialogResult.Yes), Answer(DialogResult.Yes)));
+            Assert.Equal("", Val("select serial from enterprise where descx='Hany Salem'"));
+            Stop();
+        }
+
+        /// <summary>The dry-clean customers (2311) keep phone and address; a phone in use is refused.</summary>
+        [Fact]
+        public void CleanCustomersKeepPhoneAndAddress()
+        {
+            Start(23, 1, 1);
+            var f = Open("2311");
+            Get<TextBox>(f, "Phone").Text = "0100";
+            Get<TextBox>(f, "Descx").Text = "Mona";
+            Get<TextBox>(f, "Address").Text = "5 Nile St";
+            Assert.Empty(Dialogs(() => Click(f, "Save")));
+            f.Close();
+            f = Open("2311");
+            var g = Get<DataGridView>(f, "Grid1");
+            Assert.Equal(new object[] { "0100", "Mona", "5 Nile St" }, g.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+            Click(f, "NewRec");
+            Get<TextBox>(f, "Phone").Text = "0100";
+            Get<TextBox>(f, "Descx").Text = "Omar";
+            Assert.Equal(new[] { "Phone Already Exists" }, Dialogs(() => Click(f, "Save")));
+            Stop();
+        }
+
+        /// <summary>The CRM clients (1102) keep area and products; a client with invoices is not deleted.</summary>
+        [Fact]
+        public void CrmClientsKeepTheirProducts()
+        {
+            Start(11, 1, 1);
+            DataAccess.Exec("insert into enterprise(serial,code,pid,descx,type) values(900,'000100140001','00010014','Giza',14)", App.DataName);
+            DataAccess.Exec("insert into enterprise(serial,code,pid,descx,type) values(901,'000100020001','00010002','Soap',2)", App.DataName);
+            var f = Open("1102");
+            Get<TextBox>(f, "Description").Text = "Nour Market";
+            Get<ComboBox>(f, "Carea").SelectedIndex = 0;
+            Get<ComboBox>(f, "Cproduct").SelectedIndex = 0;
+            Click(f, "Add");
+            Assert.Empty(Dialogs(() => Click(f, "Save")));
+            f.Close();
+            f = Open("1102");
+            Dialogs(() => Click(f, "Search"), Search("Nour"));
+            Assert.Equal("Giza", Get<ComboBox>(f, "Carea").Text);
+            Assert.Equal("Soap", Get<DataGridView>(f, "Grid1").Rows[0].Cells[0].Value);
+            DataAccess.Exec("insert into sinv(ref,payee) values(1,?)", App.TransName, new object[] { long.Parse(Val("select serial from enterprise where descx='Nour Market'")) });
+            Assert.Equal(new[] { "Client Has Invoices" }, Dialogs(() => Click(f, "Delete")));
+            Stop();
+        }
+
+        /// <summary>J007: Data > Currencies numbers the typed currencies, keeps their rates (none typed is 1) and deletes one.</summary>
+        [Fact]
+        public void J007_CurrenciesAreNumberedAndKept()
+        {
+            Start(0, 1, 1);
+            var f = Open("1000");
+            var g = Get<DataGridView>(f, "Grid1");
+            g.Rows.Add(null, "US Dollar", "30.5");
+            g.Rows.Add(null, "Euro", null);
+            Assert.Empty(Dialogs(() => Click(f, "Save")));
+            f.Close();
+            f = Open("1000");
+            g = Get<DataGridView>(f, "Grid1");
+            Assert.Equal(new[] { "1 US Dollar 30.5", "2 Euro 1" }, g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))));
+            g.Rows[1].Cells[2].Value = "33";
+            Click(f, "Save");
+            Assert.Equal("33", Val("select rate from curr where code=2"));
+            g.CurrentCell = g.Rows[0].Cells[1];
+            Assert.Equal(new[] { "Are You Sure" }, Dialogs(() => Click(f, "Delete"), Answer(DialogResult.Yes)));
+            Assert.Equal("1", Val("select count(*) from curr"));
+            Stop();
+        }
+
+        /// <summary>A handler that types text into the input dialog and presses its OK button.</summary>
+        static System.Action<Form> Input(string text) => f => { Get<TextBox>(f, "textBox1").Text = text; Click(f, "button1"); };
+
+        /// <summary>J008: Data > Cost Centers adds a centre under the root and deletes it; one in a journal entry stays.</summary>
+        [Fact]
+        public void J008_CostCentresAreAddedAndDeleted()
+        {
+            Start(0, 1, 1);
+            var f = Open("centers");
+            var tree = f.Controls.Find("Tree1", true).OfType<TreeView>().Single();
+            tree.SelectedNode = tree.Nodes[0];
+            Dialogs(() => Click(f, "Tnew"), Input("Workshop"));
+            tree.SelectedNode = tree.Nodes[0];
+            Dialogs(() => Click(f, "Tnew"), Input("Office"));
+            Assert.Equal("25", Val("select type from enterprise where descx='Workshop' and pid='00010019'"));
+            f.Close();
+            f = Open("centers");
+            tree = f.Controls.Find("Tree1", true).OfType<TreeView>().Single();
+            Assert.Equal(new[] { "Workshop", "Office" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            DataAccess.Exec("insert into daily(ref,center) values(1,?)", App.TransName, new object[] { long.Parse(Val("select serial from enterprise where descx='Office'")) });
+            tree.SelectedNode = tree.Nodes[0].Nodes[1];
+            Assert.Equal(new[] { "Are You Sure", "Record Have Daily Record" }, Dialogs(() => Click(f, "Tdel"), Answer(DialogResult.Yes)));
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            Assert.Equal(new[] { "Are You Sure" }, Dialogs(() => Click(f, "Tdel"), Answer(DialogResult.Yes)));
+            Assert.Equal(new[] { "Office" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal("", Val("select serial from enterprise where descx='Workshop'"));
+            Stop();
+        }
+    }
+}
