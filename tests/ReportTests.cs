@@ -206,5 +206,54 @@ namespace Tests
             Assert.Matches(@"1 +" + d + " +Green Grocer", Print(f, "RepPrint", "Green Grocer"));
             Stop();
         }
+
+        /// <summary>J050: POS Report: the day's sale by invoice and, as sales analysis, by product with cost and profit; it prints.</summary>
+        [Fact]
+        public void J050_PosReportAnalysesTheSales()
+        {
+            Books();
+            Form f = Menu(3, "306");
+            Assert.IsType<posrep>(f);
+            Click(f, "Go");
+            Assert.StartsWith("1|" + DateTime.Now.ToShortDateString() + "||38||0|", Rows(f, "Grid1").Single());
+            Assert.Equal(new[] { "38", "", "38" }, new[] { "Total", "Cash", "Credit" }.Select(n => Text(f, n)));
+            Dialogs(() => Click(f, "Type"), Pick("Products"));
+            Click(f, "Go");
+            Assert.Equal(new[] { Ref(Tea) + "|Green tea|3|18|12|6", Ref(Rice) + "|Rice|5|20|12.5|7.5" }, Rows(f, "Grid1"));
+            Assert.Equal(new[] { "38", "13.5" }, new[] { "Total", "Profit" }.Select(n => Text(f, n)));
+            Assert.Equal(Ref(Rice) + ",Rice,5,20,12.5,7.5", Excel(f, "Excel")[2]);
+            Assert.Matches(@"Green tea +3 +18 +12 +6", Print(f, "Print", "Green tea"));
+            Stop();
+        }
+
+        /// <summary>J051: Limit Report: only the item whose stock is under its order limit.</summary>
+        [Fact]
+        public void J051_LimitReportListsItemsUnderTheirLimit()
+        {
+            Books();
+            foreach (string it in new[] { Tea, Rice }) new ItemData(it) { Serial = it, Descx = Item.GetBySerial(it).Descx, Limit = "10" }.Save();
+            Form f = Menu(3, "307");
+            Click(f, "Go");
+            Assert.Equal(new[] { Ref(Tea) + "|Green tea|5|10" }, Rows(f, "Grid1"));
+            Stop();
+        }
+
+        /// <summary>
+        /// J052: Income Statement (Reports 308, and MC6 1111 without a full licence): the cost of
+        /// sales is purchases less the stock left (90 - 57.5, the delivery note included), in whole numbers.
+        /// </summary>
+        [Fact]
+        public void J052_IncomeStatementShowsTheProfit()
+        {
+            var figures = new[] { "Sales", "Purchases", "CurStock", "Cost", "GProfit", "NProfit" };
+            Books();
+            Form f = Menu(3, "308");
+            Assert.Equal(new[] { "38", "90", "58", "33", "6", "6" }, figures.Select(n => Text(f, n)));
+            Books(0, 0);
+            f = Menu(6);
+            Assert.IsType<SimpleSheet>(f);
+            Assert.Equal(new[] { "38", "90", "58", "33", "6", "6" }, figures.Select(n => Text(f, n)));
+            Stop();
+        }
     }
 }
