@@ -27,7 +27,12 @@ namespace System.Data.OleDb
         public void Open()
         {
             Match m = Regex.Match(ConnectionString ?? "", @"Data Source\s*=\s*([^;]*)", RegexOptions.IgnoreCase);
-            var c = new SqliteConnection("Data Source=" + m.Groups[1].Value.Trim().Replace('\\', '/') + ";FailIfMissing=True");
+            string path = m.Groups[1].Value.Trim().Replace('\\', '/'), dir = IO.Path.GetDirectoryName(path);
+            // Windows file names ignore case: the name "Data" opens data.mdb.
+            if (!IO.File.Exists(path) && IO.Directory.Exists(dir))
+                foreach (string f in IO.Directory.GetFiles(dir))
+                    if (string.Equals(IO.Path.GetFileName(f), IO.Path.GetFileName(path), StringComparison.OrdinalIgnoreCase)) path = f;
+            var c = new SqliteConnection("Data Source=" + path + ";FailIfMissing=True");
             JetSql.Open(c);
             Conn = c;
         }
