@@ -256,5 +256,65 @@ namespace Tests
             Assert.Equal("", Val("select serial from enterprise where descx='Workshop'"));
             Stop();
         }
+
+        /// <summary>
+        /// Types text into a grid cell as a user does (the cell's edit ends, CellEndEdit runs). Mono's grid
+        /// commits a value typed into the new row only after CellEndEdit, so that row is added first.
+        /// </summary>
+        static void Type(DataGridView g, int row, int col, string text)
+        {
+            if (g.Rows[row].IsNewRow) g.Rows.Add();
+            g.CurrentCell = g.Rows[row].Cells[col];
+            g.BeginEdit(true);
+            g.EditingControl.Text = text;
+            g.EndEdit();
+        }
+
+        /// <summary>Saves items with their sale prices through Data > Items Data; returns their references.</summary>
+        static string[] Items(params string[] namePrice)
+        {
+            var f = Open("992");
+            var refs = namePrice.Select(np =>
+            {
+                Click(f, "New");
+                Get<TextBox>(f, "Descx").Text = np.Split(':')[0];
+                Get<TextBox>(f, "Sprice").Text = np.Split(':')[1];
+                Click(f, "Save");
+                return Get<TextBox>(f, "Ref").Text;
+            }).ToArray();
+            f.Close();
+            return refs;
+        }
+
+        /// <summary>J009: Data > Offers lists a group's items with their prices and totals; Data > Bundel keeps a bundle's parts.</summary>
+        [Fact]
+        public void J009_OffersAndBundlesListTheirItems()
+        {
+            Start(0, 1, 1);
+            string[] refs = Items("Green tea:12.5", "Mint:4", "Gift box:30");
+            var f = Open("998");
+            Click(f, "Groupd");
+            var tree = Get<TreeView>(f, "Tree1");
+            tree.SelectedNode = tree.Nodes[0];
+            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tree, new object[] { System.EventArgs.Empty });
+            Click(f, "Go");
+            var g = Get<DataGridView>(f, "Grid1");
+            Assert.Equal(new[] { "Green tea 12.5 1 12.5", "Mint 4 1 4", "Gift box 30 1 30" }, g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => string.Join(" ", new[] { "descx", "price", "qty", "total" }.Select(c => r.Cells[c].Value))));
+            Type(g, 1, g.Columns["qty"].Index, "3");
+            Assert.Equal("12", g.Rows[1].Cells["total"].Value);
+            f = Open("999");
+            Get<TextBox>(f, "Itemd").Text = refs[2];
+            g = Get<DataGridView>(f, "Grid1");
+            Type(g, 0, 0, refs[0]);
+            Type(g, 1, 0, refs[1]);
+            Type(g, 1, 2, "2");
+            Click(f, "Save");
+            f.Close();
+            f = Open("999");
+            Get<TextBox>(f, "Itemd").Text = refs[2];
+            Assert.Equal("Gift box", Get<TextBox>(f, "Description").Text);
+            Assert.Equal(new[] { "Green tea 1", "Mint 2" }, Get<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value + " " + r.Cells[2].Value));
+            Stop();
+        }
     }
 }

@@ -416,11 +416,11 @@ namespace DorsaLia
             if (App.SalesTax == 1 && Grid1.Rows[e.RowIndex].Cells["tax"].Value!=null && Grid1.Rows[e.RowIndex].Cells["tax"].Value.ToString() != "")
                 tax = double.Parse(Grid1.Rows[e.RowIndex].Cells["tax"].Value.ToString());
            
-            double fprice = double.Parse(Grid1.Rows[e.RowIndex].Cells["fprice"].Value.ToString());
+            double fprice = double.Parse(Grid1.Rows[e.RowIndex].Cells[App.DiscFlag == 0 ? "price" : "fprice"].Value.ToString());
             double price = fprice;
             double unitp = double.Parse(Grid1.Rows[e.RowIndex].Cells["price"].Value.ToString());
             double uqty = double.Parse(Grid1.Rows[e.RowIndex].Cells["qty"].Value.ToString());
-            double ubon = double.Parse(Grid1.Rows[e.RowIndex].Cells["bonus"].Value.ToString());
+            double ubon = App.BonusFlag == 1 ? double.Parse(Grid1.Rows[e.RowIndex].Cells["bonus"].Value.ToString()) : 0;
 
             // After this line, tax holds an amount. textax is the tax over paid plus bonus
             // quantity. For example, 14 × (10 + 2) = 168.
@@ -451,7 +451,7 @@ namespace DorsaLia
 
            // The computed amounts are written back in App.Format, so the grid shows money values
            // and not rates.
-           Grid1.Rows[e.RowIndex].Cells["tax"].Value = tax.ToString(App.Format);
+           if (App.SalesTax == 1) Grid1.Rows[e.RowIndex].Cells["tax"].Value = tax.ToString(App.Format);
            // The line total is qty × (price − disc1 − disc2 − tax). For example, 10 × (100 − 10 −
            // 4.5 − 0) = 855. Bonus quantity is not charged.
            Grid1.Rows[e.RowIndex].Cells["total"].Value = (uqty * ((price - disc1 - disc2) - tax)).ToString(App.Format);            
