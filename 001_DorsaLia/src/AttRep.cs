@@ -289,7 +289,7 @@ namespace DorsaLia
 			string se=ve.ToString(CultureInfo.InvariantCulture);
 			string sl=vl.ToString(CultureInfo.InvariantCulture);
 			string res=	DataAccess.ExecVal("select count(*) from payroll",App.UserName);
-			if(res!=""){
+			if(res!="" & res!="0"){
 				DataAccess.Exec("update payroll set s1s="+ss+",s1e="+se+",late="+sl,App.UserName);
 		   		}else{
 		   			string sql= "insert into payroll(s1s,s1e,hpm,[day],cfi,cdi,pfi,pdi,late) values(";

@@ -429,21 +429,6 @@ grid1.Rows[rn].Cells[0].Value=DataAccess.ExecVal("select descx from actlist wher
  }
 if(Type=="27")
 {
- // For units, the Choose list is rebuilt per node from the actlist rows whose unit equals this
- // node's serial.
- Choose.Items.Clear();
-  res=DataAccess.ExecQuary("select serial,unit,descx from actlist where unit="+Di.Serial,App.UserName);
-  for(int i=1;i<res.Count;i++)
-    {
-      
-        Item item=new Item(res[i][0],res[i][1],res[i][2]);
-        Choose.Items.Add(item);
-
-    
-    }
-
-
-
  res=DataAccess.ExecQuary("select serx,qty from depjobs where serial="+Di.Serial,App.UserName);
       for(int i=1;i<res.Count;i++)
       {

@@ -2122,9 +2122,7 @@ namespace BrineNor
         mod.Subs.Add(sub);
         sub = new Mod("Loans", "9924");
         mod.Subs.Add(sub);
-        // This English entry reuses "9924", the loans id, where the Arabic attendance report uses
-        // "9925".
-        sub = new Mod("Attendance Report", "9924");
+        sub = new Mod("Attendance Report", "9925");
         mod.Subs.Add(sub);
         Emp.Mods.Add(mod);
 

@@ -3335,8 +3335,9 @@ namespace BrineNor
                     frm = jobass;
                     break;
                 case "9942":
-                    // Employee activity opens for the current user's serial.
-                    eact = new EmpAct(App.CurUser.Serial);
+                    // A new execution: EmpAct takes the serial of the execution it edits (as ActRep
+                    // passes it) and itself keeps a user other than the administrator to his own entry.
+                    eact = new EmpAct("");
                     frm = eact;
                     break;
                 case "9943":
