@@ -234,6 +234,202 @@ namespace Tests
             Stop();
         }
 
+        /// <summary>Client C1, product P1, spare part S1 (sold at 10) and technician T1, as the data tree saves them.</summary>
+        static void Parties()
+        {
+            Item.SaveNew("00010004", "Nile Hotel", "5", "C1", "enterprise", App.DataName);
+            Item.SaveNew("00010002", "Copier X5", "2", "P1", "enterprise", App.DataName);
+            string part = Item.SaveNew("00010002", "Toner", "2", "S1", "enterprise", App.DataName);
+            DataAccess.Exec("update item set sprice=10 where serial=?", App.DataName, new object[] { long.Parse(part) });
+            Item.SaveNew("00010007", "Sami", "13", "T1", "enterprise", App.DataName);
+        }
+
+        static string Tr(string sql) => DataAccess.ExecVal(sql, App.TransName);
+
+        /// <summary>Types text into a grid cell and ends the edit, as a user does.</summary>
+        static void Type(DataGridView g, int row, int col, string text)
+        {
+            g.CurrentCell = g.Rows[row].Cells[col];
+            g.BeginEdit(true);
+            g.EditingControl.Text = text;
+            g.EndEdit();
+        }
+
+        /// <summary>Fills the client, product and serial boxes of a maintenance screen.</summary>
+        static void Device(Form f, string serial)
+        {
+            Get<TextBox>(f, "Pcode").Text = "C1";
+            Get<TextBox>(f, "Icode").Text = "P1";
+            Get<TextBox>(f, "Serial").Text = serial;
+        }
+
+        /// <summary>J093: a contract and a guarantee are saved, come back, and the contract is deleted.</summary>
+        [Fact]
+        public void J093_ContractsAndGuarantees()
+        {
+            Start(17, 1, 1);
+            Parties();
+            var c = Menu(2, "1731");
+            Assert.Equal(new[] { "Client And Product Should Be Defined" }, Dialogs(() => Click(c, "Save")));
+            Device(c, "SN-1");
+            Get<TextBox>(c, "Monthly").Text = "100";
+            Get<TextBox>(c, "Fcount").Text = "50";
+            Get<TextBox>(c, "Price").Text = "0.5";
+            Click(c, "Save");
+            var g = Menu(2, "1732");
+            Assert.Equal(new[] { "Client Not Defined", "Product Not Defined" }, Dialogs(() => Click(g, "Save")));
+            Device(g, "SN-2");
+            Get<DateTimePicker>(g, "Edate").Value = System.DateTime.Today.AddYears(1);
+            Click(g, "Save");
+            g = Menu(2, "1732");
+            Pick(Get<ComboBox>(g, "comboBox1"), "Nile Hotel");
+            Get<ListBox>(g, "listBox1").SelectedIndex = 0;
+            Assert.Equal("1 SN-2", Get<TextBox>(g, "Reference").Text + " " + Get<TextBox>(g, "Serial").Text);
+            c = Menu(2, "1731");
+            Pick(Get<ComboBox>(c, "listBox1"), "1 Nile Hotel SN-1");
+            Assert.Equal("100 50 0.5", string.Join(" ", new[] { "Monthly", "Fcount", "Price" }.Select(n => Get<TextBox>(c, n).Text)));
+            Dialogs(() => Click(c, "Delete"), Answer(DialogResult.Yes));
+            Assert.Equal("0", DataAccess.ExecVal("select count(*) from mcontract", App.DataName));
+            Stop();
+        }
+
+        /// <summary>A contract on C1's P1 SN-1 and a call on it, assigned to T1 and executed with two hours at 50 and two toners.</summary>
+        static Form CallAndExecute()
+        {
+            var c = Menu(2, "1731");
+            Device(c, "SN-1");
+            Click(c, "Save");
+            var call = Menu(2, "1733");
+            Device(call, "SN-1");
+            Assert.Equal(new[] { "Client, Product And Problem Should Be Defined" }, Dialogs(() => Click(call, "Save")));
+            Assert.Equal("Contract No 1", Get<Label>(call, "Cover").Text);
+            Get<TextBox>(call, "Status").Text = "Paper jam";
+            Click(call, "Save");
+            var a = Menu(3, "1741");
+            var ag = Get<DataGridView>(a, "Grid1");
+            ag.Rows[0].Cells[6].Value = "Sami";
+            Click(a, "Save");
+            var x = Menu(3, "1742");
+            Pick(Get<ComboBox>(x, "Cperson"), "Sami");
+            Assert.Equal(1, Get<ListBox>(x, "listBox1").Items.Count);
+            Get<TextBox>(x, "Call").Text = "1";
+            Click(x, "Radio2");
+            Get<TextBox>(x, "Work").Text = "Fuser replaced";
+            Get<TextBox>(x, "Hours").Text = "2";
+            Get<TextBox>(x, "Price").Text = "50";
+            var g = Get<DataGridView>(x, "Grid1");
+            g.Rows.Add();
+            Type(g, 0, 0, "S1");
+            Type(g, 0, 2, "2");
+            Click(x, "Save");
+            return x;
+        }
+
+        /// <summary>J094: a call finds its contract, is assigned to a technician and executed; execution closes it.</summary>
+        [Fact]
+        public void J094_CallsAreAssignedAndExecuted()
+        {
+            Start(17, 1, 1);
+            Parties();
+            var x = CallAndExecute();
+            Assert.Equal("120", Get<Control>(x, "Total").Text);
+            Assert.Equal("1 0 1", string.Join(" ", DataAccess.ExecQuary("select cref,cid,prev from mexec", App.TransName)[1]));
+            Assert.Equal("2 20", string.Join(" ", DataAccess.ExecQuary("select qty,total from mexecd", App.TransName)[1]));
+            Assert.Equal("1", Tr("select flag from calls where ref=1"));
+            Assert.Equal("Sami", Item.GetBySerial(Tr("select person from calls where ref=1")).Descx);
+            // The closed call leaves the lists of open calls; the execution comes back by its number.
+            Assert.Empty(Rows(Menu(3, "1741"), "Grid1"));
+            x = Menu(3, "1742");
+            Assert.Equal(new[] { "Incomplete Data", "Work Not Defined" }, Dialogs(() => Click(x, "Save")));
+            Click(x, "Rf1");
+            Assert.Equal("Fuser replaced 120", Get<TextBox>(x, "Work").Text + " " + Get<Control>(x, "Total").Text);
+            Assert.Equal("S1 2 10", string.Join(" ", Rows(x, "Grid1")[0][0], Rows(x, "Grid1")[0][2], Rows(x, "Grid1")[0][3]));
+            Stop();
+        }
+
+        /// <summary>J095: the maintenance invoice loads the execution, saves and prints it; debit notes bill the contract's counter.</summary>
+        [Fact]
+        public void J095_MaintenanceInvoicesAndDebits()
+        {
+            Start(17, 1, 1);
+            Parties();
+            CallAndExecute();
+            var v = Menu(4, "1751");
+            Assert.Equal(new[] { "Choose Client" }, Dialogs(() => Click(v, "Save")));
+            Assert.Equal(new[] { "Load Preview ?" }, Dialogs(() => Get<TextBox>(v, "Pcode").Text = "C1", Answer(DialogResult.Yes)));
+            Click(v, "Save");
+            // Hours and the toners on one invoice, the client owing it and the toners out of stock.
+            Assert.Equal("120", Tr("select amount from sinv where ref=1"));
+            Assert.Equal(new[] { "Fuser replaced 100", "Toner 20" }, DataAccess.ExecQuary("select descx,total from sinvd order by total desc", App.TransName).Skip(1).Select(r => r[0] + " " + r[1]));
+            Assert.Equal("120", Tr("select bal from bal where pid='00010004'"));
+            Assert.Equal("-2", Tr("select bal from bal where pid='00010002'"));
+            Click(v, "New");
+            Click(v, "Rf1");
+            Assert.Equal("Nile Hotel 120", Get<Control>(v, "Pdescription").Text + " " + Get<Control>(v, "Amount").Text);
+            string printer = new System.Drawing.Printing.PrinterSettings().PrinterName;
+            string[] before = PrintTests.Pdfs(printer);
+            Click(Opened(() => Click(v, "Print")), "button1");
+            Assert.Matches(@"Toner +10 +2 +20", PrintTests.Printed(printer, before, "Nile Hotel"));
+            // The contract started last month: this month's counter of 1300 over the start of 1000, less 50 free copies, at 0.5, plus 100 a month.
+            var c = Menu(2, "1731");
+            Pick(Get<ComboBox>(c, "listBox1"), "1 Nile Hotel SN-1");
+            Get<DateTimePicker>(c, "Sdate").Value = new System.DateTime(System.DateTime.Today.Year, System.DateTime.Today.Month, 1).AddMonths(-1);
+            foreach (var b in new[] { "Monthly:100", "Fcount:50", "Price:0.5", "Start:1000" }) Get<TextBox>(c, b.Split(':')[0]).Text = b.Split(':')[1];
+            Click(c, "Save");
+            var d = Menu(4, "1752");
+            var k = Opened(() => Click(d, "Counter"));
+            Get<DataGridView>(k, "Grid1").Rows[0].Cells[6].Value = "1300";
+            Click(k, "Save");
+            Get<ComboBox>(d, "Cmonth").SelectedIndex = System.DateTime.Today.Month - 1;
+            Click(d, "Go");
+            Assert.Equal("250 125 225", string.Join(" ", Rows(d, "Grid1")[0].Skip(3).Where((x, n) => n != 1)));
+            Dialogs(() => Click(d, "Transfere"), Answer(DialogResult.Yes));
+            Assert.Equal("225", Tr("select amount from debits"));
+            Stop();
+        }
+
+        /// <summary>J095 elsewhere: transport's maintenance invoice is a supplier's bill on a car; the invoices hub opens the sales one.</summary>
+        [Fact]
+        public void MaintenanceInvoicesOfCarsAndTheInvoicesHub()
+        {
+            Start(21, 1, 1);
+            string car = Item.SaveNew("00010018", "Van 7", "3", "K1", "enterprise", App.DataName);
+            Item.SaveNew("00010003", "Auto Works", "4", "V1", "enterprise", App.DataName);
+            var v = Menu(2, "2125");
+            Pick(Get<ComboBox>(v, "Ccar"), "Van 7");
+            Get<TextBox>(v, "Pcode").Text = "V1";
+            Get<TextBox>(v, "Descx").Text = "Oil change";
+            Get<TextBox>(v, "Hours").Text = "1";
+            Get<TextBox>(v, "Price").Text = "80";
+            Click(v, "Save");
+            Assert.Equal("80 " + car, string.Join(" ", DataAccess.ExecQuary("select amount,other from pinv where ref=1", App.TransName)[1]));
+            Assert.Equal("-80", Tr("select bal from bal where pid='00010003'"));
+            Start(0, 1, 1);
+            var hub = Menu(1);
+            var m = Opened(() => Click(hub, "Ment"));
+            Assert.Equal("3", Field<string>(m, "Type"));
+            Stop();
+        }
+
+        /// <summary>J096: the maintenance report lists the call as done, and the contract covering it.</summary>
+        [Fact]
+        public void J096_MaintenanceReportShowsTheCalls()
+        {
+            Start(17, 1, 1);
+            Parties();
+            CallAndExecute();
+            var r = Menu(6, "176");
+            Get<DateTimePicker>(r, "Sdate").Value = System.DateTime.Today;
+            Get<DateTimePicker>(r, "Edate").Value = System.DateTime.Today;
+            Pick(Get<ComboBox>(r, "Ctype"), "Calls / Entry");
+            Click(r, "Go");
+            Assert.Equal(new[] { "1 Nile Hotel Copier X5 Paper jam Sami Done" }, Rows(r, "Grid1").Select(x => string.Join(" ", x)));
+            Pick(Get<ComboBox>(r, "Ctype"), "Contract");
+            Click(r, "Go");
+            Assert.Equal("Nile Hotel", Rows(r, "Grid1")[0][1]);
+            Stop();
+        }
+
         /// <summary>The cell texts of a grid's rows.</summary>
         static string[][] Rows(Form f, string grid) => Get<DataGridView>(f, grid).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
             .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => System.Convert.ToString(c.Value)).ToArray()).ToArray();

@@ -1385,7 +1385,7 @@ namespace DorsaLia.Maintenance
 					Status.Tag = lst[1][1];
 					Gr.Text = lst[1][4];
 					Ct.Text = lst[1][5];
-					Ct.Tag = lst[1][5];
+					Ct.Tag = lst[1][6];
 					Reference.Tag = Call.Text;
 					if (Cperson.SelectedIndex == -1) DataBase.SetComboSelection(Cperson, lst[1][7]);
 				}
