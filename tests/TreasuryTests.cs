@@ -381,10 +381,13 @@ namespace Tests
         public void J041_GeneralLedgerRunsTheBalanceOfTheEntries()
         {
             var l = Posted();
+            var g = Get<DataGridView>(l, "Grid1");
+            // No account chosen: nothing is shown.
+            Click(l, "LedgerRep");
+            Assert.Equal(0, g.Rows.Count);
             var acc = Get<ComboBox>(l, "Cacc");
             acc.SelectedItem = acc.Items.Cast<Item>().First(i => i.Descx == "Treasury");
             Click(l, "LedgerRep");
-            var g = Get<DataGridView>(l, "Grid1");
             Assert.Equal(3, g.Rows.Count);
             Assert.Equal(new[] { "100", "100", "1" }, new[] { Cell(g, 1, 0), Cell(g, 1, 2), Cell(g, 1, 4) });
             Assert.Equal(new[] { "70", "30", "2" }, new[] { Cell(g, 2, 0), Cell(g, 2, 3), Cell(g, 2, 4) });
@@ -411,9 +414,10 @@ namespace Tests
         {
             var l = Posted();
             var m = Opened(() => Click(l, "Statements"));
+            var g = Get<DataGridView>(m, "Grid1");
+            Assert.Equal(new[] { "No Menu Selected" }, Dialogs(() => DoubleClick(g)));
             Dialogs(() => Click(m, "button1"), d => { Get<TextBox>(d, "textBox1").Text = "Income Statement"; Click(d, "button1"); });
             Assert.Equal("Income Statement", Text(m, "Cmenu"));
-            var g = Get<DataGridView>(m, "Grid1");
             Action<Form> line(string acc) => d => { Type(Get<DataGridView>(d, "Grid1"), 0, 0, Acc(acc)); Click(d, "Save"); };
             g.CurrentCell = g.Rows[0].Cells[3];
             Dialogs(() => DoubleClick(g), line("Sales"));
@@ -450,6 +454,82 @@ namespace Tests
             double prev = 20 * (DateTime.IsLeapYear(y) ? 366 : 365), cur = 20 * (DateTime.Now.DayOfYear - 1);
             Assert.Equal(new[] { "Delivery Van", prev.ToString(), cur.ToString(), (36500 - prev - cur).ToString(App.Format) },
                 new[] { Cell(g, 0, 1), Cell(g, 0, 5), Cell(g, 0, 6), Cell(g, 0, 8) });
+            Stop();
+        }
+
+        /// <summary>A cheque number is taken once across receipts and payments; the voucher that holds it may be saved again.</summary>
+        [Fact]
+        public void ChequeNumbersAreUniqueAcrossReceiptsAndPayments()
+        {
+            var f = Treasury();
+            Click(f, "Recieve");
+            string cust = NewPayee(f, 5, "Green Grocer");
+            Assert.Empty(Voucher(f, cust, "50", chk: "C-7"));
+            Assert.Empty(Dialogs(() => Click(f, "CashSave")));
+            Assert.Equal(new[] { "Cheque Number Already Exists" }, Voucher(f, cust, "60", chk: "C-7"));
+            Click(f, "Pay");
+            Assert.Equal(new[] { "Cheque Number Already Exists" }, Voucher(f, cust, "60", chk: "C-7"));
+            Assert.Equal("1", DataAccess.ExecVal("select count(*) from papin", App.TransName));
+            Assert.Equal("0", DataAccess.ExecVal("select count(*) from cashout", App.TransName));
+            Stop();
+        }
+
+        /// <summary>A voucher in another currency moves the payee and the cash sheet by amount times rate.</summary>
+        [Fact]
+        public void ForeignCurrencyVoucherMovesBalancesAtItsRate()
+        {
+            Start(0, 1, 1);
+            DataAccess.Exec("insert into curr(code,descx,rate) values(1,'Pound',1),(2,'Dollar',3)", App.DataName);
+            var f = Menu(2);
+            Click(f, "Recieve");
+            string cust = NewPayee(f, 5, "Green Grocer");
+            Click(f, "NewCash");
+            var curr = Get<ComboBox>(f, "Curr");
+            curr.SelectedIndex = 1;
+            Assert.Equal("3", Text(f, "Rate"));
+            Get<TextBox>(f, "Pcode").Text = cust;
+            Get<TextBox>(f, "Amount").Text = "100";
+            Dialogs(() => Click(f, "CashSave"));
+            Assert.Equal(-300, Bal(cust));
+            Click(f, "Rf1");
+            Assert.Equal("Dollar", curr.Text);
+            Assert.Equal("300", Text(Opened(() => Click(f, "Daily")), "Bal"));
+            Stop();
+        }
+
+        /// <summary>In a demo copy the transfer button stays hidden and the print window's buttons are disabled.</summary>
+        [Fact]
+        public void DemoCopyHidesTransferAndPrinting()
+        {
+            Start(0);
+            var f = Menu(2);
+            Assert.False(Get<Button>(f, "Transfere").Visible);
+            Click(f, "Recieve");
+            Assert.False(Get<Panel>(Opened(() => Click(f, "CashPrint")), "Capx").Enabled);
+            Stop();
+        }
+
+        /// <summary>The ledger's opening balance holds the entries before its start date; an account with entries is not deleted.</summary>
+        [Fact]
+        public void LedgerOpensWithEarlierEntriesAndKeepsAccountsWithEntries()
+        {
+            var l = Posted();
+            var acc = Get<ComboBox>(l, "Cacc");
+            acc.SelectedItem = acc.Items.Cast<Item>().First(i => i.Descx == "Treasury");
+            Get<DateTimePicker>(l, "Sdate").Value = DateTime.Today.AddDays(1);
+            Get<DateTimePicker>(l, "Edate").Value = DateTime.Today.AddDays(2);
+            Click(l, "LedgerRep");
+            var g = Get<DataGridView>(l, "Grid1");
+            Assert.Equal(1, g.Rows.Count);
+            Assert.Equal(new[] { "70", "Start Balance" }, new[] { Cell(g, 0, 0), Cell(g, 0, 6) });
+            var c = Opened(() => Click(l, "Accounts"));
+            var tree = Get<TreeView>(c, "Tree1");
+            tree.SelectedNode = tree.Nodes[0].Nodes[3];
+            tree.SelectedNode.Expand();
+            tree.SelectedNode = tree.SelectedNode.Nodes.Cast<TreeNode>().Single(n => n.Text == "General Expenses");
+            tree.SelectedNode.Expand();
+            tree.SelectedNode = tree.SelectedNode.Nodes.Cast<TreeNode>().Single(n => n.Text == "Office Expenses");
+            Assert.Equal(new[] { "Are You Sure", "Record Have Daily Record" }, Dialogs(() => Click(c, "Tdel"), Answer(DialogResult.Yes)));
             Stop();
         }
     }
