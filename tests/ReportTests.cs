@@ -255,5 +255,89 @@ namespace Tests
             Assert.Equal(new[] { "38", "90", "58", "33", "6", "6" }, figures.Select(n => Text(f, n)));
             Stop();
         }
+
+        /// <summary>J053: Notes Report: the delivery note with its amount; it prints.</summary>
+        [Fact]
+        public void J053_NotesReportListsTheDeliveryNote()
+        {
+            Books();
+            Form f = Menu(3, "309");
+            Dialogs(() => Click(f, "Type"), Pick("Delivery Notes"));
+            Click(f, "RepGo");
+            string d = DateTime.Now.ToShortDateString();
+            Assert.Equal(new[] { "1|" + d + "|Green Grocer|8|Show Room" }, Rows(f, "RepGrid"));
+            Assert.Equal("8", Text(f, "Total"));
+            Assert.Equal("1," + d + ",Green Grocer,8,Show Room", Excel(f, "RepExcel")[1]);
+            Assert.Matches(@"1 +" + d + " +Green Grocer +8 ", Print(f, "RepPrint", "Delivery Notes"));
+            Stop();
+        }
+
+        /// <summary>A handler that picks the account named name in the keyboard picker (keybro).</summary>
+        static System.Action<Form> Account(string name) => f =>
+        {
+            Get<TextBox>(f, "Itemd").Text = name;
+            Click(f, "button1");
+            Click(f, "Gr1");
+            Click(f, "button2");
+        };
+
+        /// <summary>J054: Balance Revision: the cash box and the customer balance at the start of each day of the month.</summary>
+        [Fact]
+        public void J054_BalanceRevisionShowsDailyBalances()
+        {
+            Books();
+            Form f = Menu(3, "310");
+            // Each day shows the balance at its start: today's moves show from tomorrow on.
+            int today = DateTime.Now.Day;
+            Assert.Equal(new[] { "", "-30" }, new[] { today, today + 1 }.Select(i => Text(f, "Data" + i)));
+            Dialogs(() => Click(f, "Type"), Pick("Customer"));
+            Dialogs(() => Click(f, "Payee"), Account("Green"));
+            Assert.Equal("Green Grocer", Text(f, "Payee"));
+            Assert.Equal(new[] { "", "8" }, new[] { today, today + 1 }.Select(i => Text(f, "Data" + i)));
+            Stop();
+        }
+
+        /// <summary>J055: the review dashboard (MC5, and Reports 3101) shows today's, the month's and the year's totals; Refresh recomputes the balances alike.</summary>
+        [Fact]
+        public void J055_ReviewShowsTheDaysTotals()
+        {
+            var cells = new[] { "Sd", "Sm", "Sy", "Pd", "Cid", "Cod", "Chid", "Dchid", "Dchim" };
+            var shown = new[] { "38", "38", "38", "90", "30", "50", "10", "", "10" };
+            Books();
+            Form f = Menu(5);
+            Assert.IsType<Summery>(f);
+            Assert.Equal(shown, cells.Select(n => Text(f, n)));
+            string bal = "select serial,bal from bal order by serial";
+            var before = DataAccess.ExecQuary(bal, App.TransName).Select(r => string.Join("|", r)).ToList();
+            Click(f, "DataRefrech");
+            Assert.Equal(shown, cells.Select(n => Text(f, n)));
+            Assert.Equal(before, DataAccess.ExecQuary(bal, App.TransName).Select(r => string.Join("|", r)));
+            f = Menu(3, "3101");
+            Assert.Equal(shown, cells.Select(n => Text(f, n)));
+            Stop();
+        }
+
+        /// <summary>
+        /// J056: Tax Report: the sale split into its untaxed value (rice, 20) and its taxed value
+        /// (tea, 3 at 5.5 with 0.5 tax in each). The Arabic menu offers it only with salestax.txt.
+        /// </summary>
+        [Fact]
+        public void J056_TaxReportSplitsTheSalesTax()
+        {
+            Books();
+            Form f = Menu(3, "3011");
+            Click(f, "Go");
+            Assert.Equal(new[] { "1|38|0|20||16.5|1.5|||||||1.5|" + DateTime.Now.ToShortDateString() + "|Green Grocer" }, Rows(f, "Grid1"));
+            Assert.Equal(new[] { "38", "36.5", "1.5" }, new[] { "Total", "Net", "Tax" }.Select(n => Text(f, n)));
+            Assert.Equal("1,38,0,20,,16.5,1.5,,,,,,,1.5," + DateTime.Now.ToShortDateString() + ",Green Grocer", Excel(f, "Excel")[1]);
+            Start(0, 0, 1);
+            Menu(3);
+            Assert.DoesNotContain(Get<Panel>(Win, "SubMenu").Controls.Cast<Control>(), c => c.Visible && (string)c.Tag == "3011");
+            // What Main does when salestax.txt is in the working folder.
+            App.SalesTax = 1;
+            Program.MyApp = Apps.InitApp();
+            Assert.IsType<TaxRep>(Menu(3, "3011"));
+            Stop();
+        }
     }
 }

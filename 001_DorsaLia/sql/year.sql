@@ -225,8 +225,8 @@ create table pinvd (iref text(50) collate nocase, taxp double, tax3 double, disc
   ref long, status long, staxp double, staxv double, std text(4) collate nocase, store long, tax double,
   total double, tox long, type long, typed long, unit long);
 create table pnote (flag long, bkord double, rate double, amount double, comment text(255) collate nocase,
-  date datetime, day long, discv double, id long, month long, payee long, phase long, proj long, ref long,
-  sales long, std text(4) collate nocase, store long, total double);
+  curr long, date datetime, day long, discv double, id long, month long, payee long, phase long, proj long,
+  ref long, sales long, std text(4) collate nocase, store long, total double, type long);
 create table pnoted (flag long, bkord double, rate double, bonus double, cost double, date datetime,
   day long, descx text(255) collate nocase, fromx long, id long, item long, itemx long, lc long, month long,
   payee long, price double, prop long, qty double, qtyf double, qtyt double, ref long, status long,
@@ -311,8 +311,8 @@ create table rpinvd (iref text(50) collate nocase, taxp double, tax3 double, dis
   staxp double, staxv double, std text(4) collate nocase, store long, tax double, total double, tox long,
   type long, typed long, unit long);
 create table rpnote (flag long, bkord double, rate double, amount double, comment text(255) collate nocase,
-  date datetime, day long, discv double, id long, month long, payee long, phase long, proj long, ref long,
-  sales long, std text(4) collate nocase, store long, total double);
+  curr long, date datetime, day long, discv double, id long, month long, payee long, phase long, proj long,
+  ref long, sales long, std text(4) collate nocase, store long, total double, type long);
 create table rpnoted (flag long, bkord double, rate double, bonus double, cost double, date datetime,
   day long, descx text(255) collate nocase, fromx long, id long, item long, itemx long, lc long, month long,
   payee long, price double, prop long, qty double, qtyf double, qtyt double, ref long, status long,
@@ -373,8 +373,8 @@ create table sinvd (iref text(50) collate nocase, taxp double, tax3 double, disc
   staxp double, staxv double, std text(4) collate nocase, store long, tax double, total double, tox long,
   type long, typed long, unit long);
 create table snote (flag long, bkord double, rate double, amount double, comment text(255) collate nocase,
-  date datetime, day long, discv double, id long, month long, payee long, phase long, proj long, ref long,
-  sales long, std text(4) collate nocase, store long, total double);
+  curr long, date datetime, day long, discv double, id long, month long, payee long, phase long, proj long,
+  ref long, sales long, std text(4) collate nocase, store long, total double, type long);
 create table snoted (flag long, bkord double, rate double, bonus double, cost double, date datetime,
   day long, descx text(255) collate nocase, fromx long, id long, item long, itemx long, lc long, month long,
   payee long, phase long, price double, proj long, prop long, qty double, qtyf double, qtyt double, ref long,

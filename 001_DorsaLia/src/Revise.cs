@@ -129,7 +129,7 @@ namespace DorsaLia
 
         /// <summary>
         /// An empty or null Payee.Tag gives the cash balance. Type 2 gives an item balance. Every
-        /// other type reads the first value from GetCsBalAt.
+        /// other type takes debit less credit from GetCsBalAt.
         /// </summary>
         private string GetBal(DateTime dt)
         {
@@ -149,7 +149,7 @@ namespace DorsaLia
                         break;
                     default:
                         dr = Item.GetCsBalAt(Payee.Tag.ToString(), dt);
-                        bal = dr[0];
+                        bal = dr[0] - dr[1];
                         break;
                 }
 
