@@ -430,6 +430,125 @@ namespace Tests
             Stop();
         }
 
+        /// <summary>Customer C1, employee Sami, garments (shirt, suit), the dry-clean way at 5 and 20 a piece, and detergent D1.</summary>
+        static void Laundry()
+        {
+            Item.SaveNew("00010004", "Nile Hotel", "5", "C1", "enterprise", App.DataName);
+            Item.SaveNew("00010007", "Sami", "13", "T1", "enterprise", App.DataName);
+            Item.SaveNew("00010002", "Detergent", "2", "D1", "enterprise", App.DataName);
+            foreach (string sql in new[] { "insert into cleanitem values(1,'Shirt','')", "insert into cleanitem values(2,'Suit','')",
+                "insert into cleanway values(1,'Dry','clean')", "insert into itemway values(1,1,5)", "insert into itemway values(2,1,20)" })
+                DataAccess.Exec(sql, App.DataName);
+        }
+
+        /// <summary>Order 1 of C1: three shirts and a suit dry-cleaned, less 5, with 10 paid in advance.</summary>
+        static Form Order()
+        {
+            var o = Menu(4, "2312");
+            Get<TextBox>(o, "Pcode").Text = "C1";
+            Dialogs(() => Click(o, "Items"), f =>
+            {
+                foreach (var g in new[] { "Gr1:3", "Gr2:1" })
+                {
+                    Get<Button>(f, "Wayd").Tag = "1";
+                    Get<Button>(f, "Wayd").Text = "Dry clean";
+                    Get<Button>(f, "Qty").Text = g.Split(':')[1];
+                    Click(f, g.Split(':')[0]);
+                }
+                Click(f, "Go");
+            });
+            Get<TextBox>(o, "Discv").Text = "5";
+            Get<TextBox>(o, "Deposit").Text = "10";
+            Click(o, "Save");
+            return o;
+        }
+
+        /// <summary>J109: an order of two garments is saved and reloaded by number; a collection request is saved and leaves the open list when done.</summary>
+        [Fact]
+        public void J109_CleaningOrdersAndRequests()
+        {
+            Start(23, 1, 1);
+            Laundry();
+            var o = Menu(4, "2312");
+            Assert.Equal(new[] { "Customer And Items Should Be Defined" }, Dialogs(() => Click(o, "Save")));
+            o = Order();
+            Assert.Equal("35 5 30 10", string.Join(" ", DataAccess.ExecQuary("select total,discv,amount,deposit from clean where ref=1", App.TransName)[1]));
+            Click(o, "New");
+            Dialogs(() => Click(o, "Search"), Number("1"));
+            Assert.Equal(new[] { "Shirt Dry clean 3 5 15", "Suit Dry clean 1 20 20" }, Rows(o, "Grid1").Select(r => string.Join(" ", r.Where((c, n) => n != 2))).OrderBy(x => x));
+            Assert.Equal("30", Get<TextBox>(o, "Amount").Text);
+            var r = Menu(4, "2314");
+            Assert.Equal(new[] { "Customer Should Be Defined" }, Dialogs(() => Click(r, "Save")));
+            Get<TextBox>(r, "Pcode").Text = "C1";
+            Get<TextBox>(r, "Comment").Text = "Collect five shirts";
+            Click(r, "Save");
+            r = Menu(4, "2314");
+            var open = Get<ComboBox>(r, "listBox1");
+            open.SelectedIndex = 0;
+            Assert.Equal("Collect five shirts", Get<TextBox>(r, "Comment").Text);
+            Get<CheckBox>(r, "Done").Checked = true;
+            Click(r, "Save");
+            Assert.Empty(open.Items);
+            Stop();
+        }
+
+        /// <summary>J110: the cleaning report lists the order with its total, and the garments with their quantities.</summary>
+        [Fact]
+        public void J110_CleaningReportShowsTheOrders()
+        {
+            Start(23, 1, 1);
+            Laundry();
+            Order();
+            var rep = Menu(4, "2313");
+            Click(rep, "RepGo");
+            Assert.Equal(new[] { "1 Nile Hotel 30 Recieve 10" }, Rows(rep, "Grid1").Select(x => string.Join(" ", x[0], x[2], x[3], x[4], x[5])));
+            Assert.Equal("30", Get<Control>(rep, "Total").Text);
+            Get<Button>(rep, "Type").Tag = "2";
+            Click(rep, "RepGo");
+            Assert.Equal("4 35", Get<Control>(rep, "Quantity").Text + " " + Get<Control>(rep, "Total").Text);
+            Stop();
+        }
+
+        /// <summary>J111: a machine, a work order of two materials on it and the work-order report, from the English entries 2321-2323 (which open what their Arabic twins 2411-2413 open).</summary>
+        [Fact]
+        public void J111_MachinesWorkOrdersAndTheirReport()
+        {
+            Start(23, 1, 1);
+            Laundry();
+            Item.SaveNew("00010002", "Softener", "2", "D2", "enterprise", App.DataName);
+            var m = Menu(5, "2321");
+            Assert.IsType<machine>(m);
+            Assert.Equal(new[] { "Invalid Data" }, Dialogs(() => Click(m, "Save")));
+            Get<TextBox>(m, "Description").Text = "Washer 1";
+            Click(m, "Save");
+            Assert.Equal("Washer 1", DataAccess.ExecVal("select descx from enterprise where type=10", App.DataName));
+            var w = Menu(5, "2322");
+            Assert.Equal(new[] { "Machine And Way Should Be Defined" }, Dialogs(() => Click(w, "Save")));
+            Pick(Get<ComboBox>(w, "Cmac"), "Washer 1");
+            Pick(Get<ComboBox>(w, "Cway"), "Dry clean");
+            var g = Get<DataGridView>(w, "Grid1");
+            foreach (var line in new[] { "D1 3 4", "D2 1 6" })
+            {
+                int n = g.Rows.Add();
+                var v = line.Split(' ');
+                Type(g, n, 0, v[0]);
+                Type(g, n, 2, v[1]);
+                Type(g, n, 3, v[2]);
+            }
+            Assert.Equal("18", Get<Control>(w, "Total").Text);
+            Click(w, "Save");
+            Click(w, "New");
+            Dialogs(() => Click(w, "Search"), Number("1"));
+            Assert.Equal(new[] { "D1 Detergent 3 4 12", "D2 Softener 1 6 6" }, Rows(w, "Grid1").Select(r => string.Join(" ", r)));
+            var rep = Menu(5, "2323");
+            Click(rep, "RepGo");
+            Assert.Equal(new[] { "1 Washer 1 18 Dry" }, Rows(rep, "Grid1").Select(r => string.Join(" ", r[0], r[2], r[3], r[4])));
+            // The Arabic entries open the same screens.
+            Start(23, 0, 1);
+            Assert.Equal(new[] { typeof(machine), typeof(BrineNor.Clean.Workord), typeof(BrineNor.Clean.WorkRep) }, new[] { "2411", "2412", "2413" }.Select(c => Menu(5, c).GetType()));
+            Stop();
+        }
+
         /// <summary>The cell texts of a grid's rows.</summary>
         static string[][] Rows(Form f, string grid) => Get<DataGridView>(f, grid).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
             .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => System.Convert.ToString(c.Value)).ToArray()).ToArray();

@@ -2374,7 +2374,7 @@ namespace BrineNor
         Emp.Mods.Add(mod);
 
         // The English operations group uses "232" with "232x" children, where Arabic uses "241"
-        // with "241x".
+        // with "241x"; the dispatchers open each 232x as its 241x.
         mod = new Mod("Processing", "232");
         mod.ShowSub = 1;
         sub = new Mod("Machines", "2321");

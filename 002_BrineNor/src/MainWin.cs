@@ -2694,6 +2694,7 @@ namespace BrineNor
                         frm = cleanrr;
                     }
                     break;
+                case "2321":
                 case "2411":
                     if (Program.CurRights.CleanPRight.Mac == false && App.CurUser.Serial != "99999")
                     {
@@ -2705,6 +2706,7 @@ namespace BrineNor
                         frm = mac;
                     }
                     break;
+                case "2322":
                 case "2412":
                     if (Program.CurRights.CleanPRight.Process == false && App.CurUser.Serial != "99999")
                     {
@@ -2716,6 +2718,7 @@ namespace BrineNor
                         frm = work;
                     }
                     break;
+                case "2323":
                 case "2413":
                     if (Program.CurRights.CleanPRight.ProcessRep == false && App.CurUser.Serial != "99999")
                     {
@@ -4472,6 +4475,7 @@ namespace BrineNor
                         frm = cleanrr;
                     }
                     break;
+                case "2321":
                 case "2411":
                     if (Program.CurRights.CleanPRight.Mac == false && App.CurUser.Serial != "99999")
                     {
@@ -4483,6 +4487,7 @@ namespace BrineNor
                         frm = mac;
                     }
                     break;
+                case "2322":
                 case "2412":
                     if (Program.CurRights.CleanPRight.Process == false && App.CurUser.Serial != "99999")
                     {
@@ -4494,6 +4499,7 @@ namespace BrineNor
                         frm = work;
                     }
                     break;
+                case "2323":
                 case "2413":
                     if (Program.CurRights.CleanPRight.ProcessRep == false && App.CurUser.Serial != "99999")
                     {
