@@ -280,10 +280,14 @@ namespace Tests
             });
             Assert.Equal("550", DataAccess.ExecVal("select sum(amount) from monyr where ref=2", App.TransName));
             Assert.Equal("450", DataAccess.ExecVal("select amount from cashin where comment='Settlement For Loan 2'", App.TransName));
-            Dialogs(() => Click(f, "Settle"), d => s = d);
+            Assert.Equal(1550, Bal(emp));
+            // Reopened, it shows the lines; saved again, it replaces its receipt and the balance stays.
+            Dialogs(() => Click(f, "Settle"), d => { s = d; Click(d, "Settle"); });
             var g2 = Get<DataGridView>(s, "Grid3");
             Assert.Equal(new[] { "Fuel", "Postage" }, new[] { Cell(g2, 0, 1), Cell(g2, 1, 1) });
             Assert.Equal("450", Text(s, "Stand"));
+            Assert.Equal(1550, Bal(emp));
+            Assert.Equal("1", DataAccess.ExecVal("select count(*) from cashin", App.TransName));
             Stop();
         }
 

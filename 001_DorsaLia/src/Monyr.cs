@@ -59,6 +59,10 @@ namespace DorsaLia
             L.Add("delete from monyr where ref=" + Number(rf) + " and id=" + Number(id));
             string msg = "باقي عهدة رقم " + rf;
             if (App.Lang == 1) msg = "Settlement For Loan " + rf;
+            // The old receipt is taken back with its balance move before its row goes.
+            List<List<string>> old = DataAccess.ExecQuary("select ref,id from cashin where comment=?", App.TransName, new object[] { msg });
+            for (int i = 1; i < old.Count; i++)
+                Business.DeletePayment(old[i][0], old[i][1], 2, 1);
             L.Add("delete from cashin where comment='" + msg + "'");
             DataAccess.Exec(L, App.TransName);
         }
