@@ -549,6 +549,165 @@ namespace Tests
             Stop();
         }
 
+        /// <summary>Double-clicks a control, or a grid cell, as a user does.</summary>
+        static void DoubleClick(Control c, DataGridViewCell cell = null)
+        {
+            if (cell != null) ((DataGridView)c).CurrentCell = cell;
+            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { System.EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        /// <summary>The laser (a machine of the centre) with its programs Basic (4 sessions at 50) and Gold, an hour a session; member 1 Mona.</summary>
+        static void Centre()
+        {
+            string mac = Item.SaveNew("00010011", "Laser", "10", "M1", "enterprise", App.DataName);
+            DataAccess.Exec("insert into macprog(serial,serx,descx,sessions,price,total,duration,intervald,grp) values(?,0,'Basic',4,50,200,60,0,0)", App.DataName, new object[] { long.Parse(mac) });
+            DataAccess.Exec("insert into macprog(serial,serx,descx,sessions,price,total,duration,intervald,grp) values(?,1,'Gold',8,45,360,60,0,0)", App.DataName, new object[] { long.Parse(mac) });
+            DataAccess.Exec("insert into patient(ref,descx) values(1,'Mona')", App.AlDataName);
+        }
+
+        /// <summary>Mona's Basic subscription on the laser, with today's first two sessions booked.</summary>
+        static Form Subscription()
+        {
+            var s = Menu(4, "24112");
+            Get<TextBox>(s, "Scode").Text = "1";
+            Pick(Get<ComboBox>(s, "Cmac"), "Laser");
+            Pick(Get<ComboBox>(s, "Cprog"), "Basic");
+            Get<DateTimePicker>(s, "Sdate").Value = System.DateTime.Today;
+            Get<DateTimePicker>(s, "Edate").Value = System.DateTime.Today;
+            var g = Get<DataGridView>(s, "grid1");
+            DoubleClick(g, g.Rows[0].Cells[2]);
+            DoubleClick(g, g.Rows[0].Cells[3]);
+            Click(s, "Save");
+            return s;
+        }
+
+        /// <summary>J112: a member is added and found again by name; her subscription books two sessions that show as taken.</summary>
+        [Fact]
+        public void J112_MembersAndSubscriptions()
+        {
+            Start(24, 1, 1);
+            Centre();
+            var m = Menu(4, "24111");
+            Assert.Equal(new[] { "Name Should Be Defined" }, Dialogs(() => Click(m, "Save")));
+            Get<TextBox>(m, "Description").Text = "Salma";
+            Get<TextBox>(m, "Phone").Text = "0100";
+            Click(m, "Save");
+            m = Menu(4, "24111");
+            Get<TextBox>(m, "Description").Text = "Sal";
+            var found = Get<ListBox>(m, "listBox1");
+            found.SelectedIndex = 0;
+            DoubleClick(found);
+            Assert.Equal("2 0100", Get<TextBox>(m, "Ref").Text + " " + Get<TextBox>(m, "Phone").Text);
+            var s = Menu(4, "24112");
+            Assert.Equal(new[] { "Student Should Be Defined", "Fees Should Be Defined", "Course Should Be Defined" }, Dialogs(() => Click(s, "Save")));
+            s = Subscription();
+            Assert.Equal("4 200", Get<TextBox>(s, "Sessions").Text + " " + Get<TextBox>(s, "Fees").Text);
+            Assert.Equal("1 200", string.Join(" ", DataAccess.ExecQuary("select sref,amount from subscribe", App.TransName)[1]));
+            Assert.Equal("2", Tr("select count(*) from subscribed where descx='Mona'"));
+            // A third booking cannot take a taken session.
+            s = Menu(4, "24112");
+            Pick(Get<ComboBox>(s, "Cmac"), "Laser");
+            var g = Get<DataGridView>(s, "grid1");
+            Assert.Equal("Mona Mona", g.Rows[0].Cells[2].Value + " " + g.Rows[0].Cells[3].Value);
+            Assert.Equal(System.Drawing.Color.Pink, g.Rows[0].Cells[2].Style.BackColor);
+            Stop();
+        }
+
+        /// <summary>J113: a booked session is marked attended.</summary>
+        [Fact]
+        public void J113_AttendanceMarksTheSession()
+        {
+            Start(24, 1, 1);
+            Centre();
+            Subscription();
+            var a = Menu(4, "24113");
+            Pick(Get<ComboBox>(a, "Cmac"), "Laser");
+            var g = Get<DataGridView>(a, "grid1");
+            var row = g.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == System.DateTime.Today.ToShortDateString());
+            Assert.Equal("Mona", row.Cells[3].Value);
+            DoubleClick(g, row.Cells[3]);
+            Assert.Equal("0 1", string.Join(" ", DataAccess.ExecQuary("select flag from subscribed order by sessid", App.TransName).Skip(1).Select(r => r[0])));
+            Stop();
+        }
+
+        /// <summary>J114: two payments of the member on the laser leave the rest of her subscription pending.</summary>
+        [Fact]
+        public void J114_PaymentsReduceWhatIsDue()
+        {
+            Start(24, 1, 1);
+            Centre();
+            Subscription();
+            var p = Menu(4, "24114");
+            Get<TextBox>(p, "Scode").Text = "1";
+            Assert.Equal(new[] { "Member, Machine And Amount Should Be Defined" }, Dialogs(() => Click(p, "Save")));
+            Pick(Get<ComboBox>(p, "Cmac"), "Laser");
+            foreach (string amount in new[] { "50", "70" })
+            {
+                Click(p, "New");
+                Get<TextBox>(p, "Scode").Text = "1";
+                Pick(Get<ComboBox>(p, "Cmac"), "Laser");
+                Get<TextBox>(p, "Amount").Text = amount;
+                Click(p, "Save");
+            }
+            Assert.Equal("Subscribed 200   Paid 120   Pending 80", Get<Label>(p, "Due").Text);
+            Pick(Get<ComboBox>(p, "listBox1"), "1 Mona 50");
+            Assert.Equal("50", Get<TextBox>(p, "Amount").Text);
+            Stop();
+        }
+
+        /// <summary>J115: the subscriptions report shows each member's subscription, what is paid and pending, and each machine's.</summary>
+        [Fact]
+        public void J115_SubscriptionReport()
+        {
+            Start(24, 1, 1);
+            Centre();
+            Subscription();
+            var p = Menu(4, "24114");
+            Get<TextBox>(p, "Scode").Text = "1";
+            Pick(Get<ComboBox>(p, "Cmac"), "Laser");
+            Get<TextBox>(p, "Amount").Text = "50";
+            Click(p, "Save");
+            var r = Menu(4, "24115");
+            Click(r, "Go");
+            Assert.Equal(new[] { "Laser 200 50 150" }, Rows(r, "Grid1").Select(x => string.Join(" ", x.Skip(1))));
+            Pick(Get<ComboBox>(r, "Cmac"), "Laser");
+            Click(r, "Go");
+            Assert.Equal(new[] { "1 Mona 200 50 150" }, Rows(r, "Grid1").Select(x => string.Join(" ", x)));
+            Assert.Equal("200", Get<Control>(r, "Total").Text);
+            Stop();
+        }
+
+        /// <summary>J116: a machine's programs are saved with their totals, come back, and are deleted.</summary>
+        [Fact]
+        public void J116_Programs()
+        {
+            Start(24, 1, 1);
+            Item.SaveNew("00010011", "Laser", "10", "M1", "enterprise", App.DataName);
+            var f = Menu(5, "24211");
+            // No machine chosen: nothing is saved.
+            Click(f, "Save");
+            Pick(Get<ComboBox>(f, "Cmac"), "Laser");
+            Get<TextBox>(f, "Duration").Text = "60";
+            var g = Get<DataGridView>(f, "Grid1");
+            foreach (var p in new[] { "Basic 4 50", "Gold 8 45" })
+            {
+                int n = g.Rows.Add();
+                var v = p.Split(' ');
+                Type(g, n, 0, v[0]);
+                Type(g, n, 1, v[1]);
+                Type(g, n, 2, v[2]);
+            }
+            Click(f, "Save");
+            f = Menu(5, "24211");
+            Pick(Get<ComboBox>(f, "Cmac"), "Laser");
+            Assert.Equal(new[] { "Basic 4 50 200", "Gold 8 45 360" }, Rows(f, "Grid1").Select(x => string.Join(" ", x)));
+            Assert.Equal("60", Get<TextBox>(f, "Duration").Text);
+            Dialogs(() => Click(f, "Delete"), Answer(DialogResult.Yes));
+            Assert.Empty(Rows(f, "Grid1"));
+            Stop();
+        }
+
         /// <summary>The cell texts of a grid's rows.</summary>
         static string[][] Rows(Form f, string grid) => Get<DataGridView>(f, grid).Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
             .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => System.Convert.ToString(c.Value)).ToArray()).ToArray();

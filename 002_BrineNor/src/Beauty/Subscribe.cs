@@ -23,7 +23,8 @@ namespace BrineNor.Beauty
             DataBase.FillType(Cmac, "10");
             grid1.DoubleClick += gridclick;
             Normal = grid1.DefaultCellStyle.BackColor;
-            grid1.AlternatingRowsDefaultCellStyle = null;
+            // An empty style, as .NET makes of null; Mono keeps the null and fails to paint the grid.
+            grid1.AlternatingRowsDefaultCellStyle = new DataGridViewCellStyle();
         }
 
         /// <summary>
