@@ -377,6 +377,9 @@ namespace Tests
             var g = Get<DataGridView>(j, "Grid1");
             Assert.Equal(new[] { "Treasury", "100", "Sales", "100" }, new[] { Cell(g, 0, 1), Cell(g, 0, 2), Cell(g, 1, 1), Cell(g, 1, 3) });
             Assert.Equal("100", Text(j, "Debit"));
+            Click(j, "Rf2");
+            Dialogs(() => Click(j, "Delete"), Answer(DialogResult.Yes));
+            Assert.Equal("1", DataAccess.ExecVal("select count(distinct ref) from daily", App.TransName));
             Stop();
         }
 
