@@ -185,9 +185,16 @@ namespace Tests
             Get<TextBox>(p, "Amount").Text = "100";
             Click(p, "Save");
             Assert.Equal("1", Al("select typed from paid where ref=1 and amount=100"));
+            // The payment comes back by its number and is corrected in place.
+            Click(p, "New");
+            Dialogs(() => Click(p, "Search"), Number("1"));
+            Assert.Equal("101 100", Get<TextBox>(p, "Room").Text + " " + Get<TextBox>(p, "Amount").Text);
+            Get<TextBox>(p, "Amount").Text = "80";
+            Click(p, "Save");
+            Assert.Equal("80", Al("select sum(amount) from paid"));
             var f = Menu(2, "723");
             Pick(Get<ComboBox>(f, "Croom"), "101 Room 101");
-            Assert.Equal("105.5", Get<Label>(f, "Balance").Text);
+            Assert.Equal("125.5", Get<Label>(f, "Balance").Text);
             Assert.Equal(4, Get<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
             Stop();
         }

@@ -137,7 +137,7 @@ namespace DorsaLia
             decimal amount, rate;
             if (!int.TryParse(Reference.Text, out refNo)) return;
 
-            if (Rate.Text == "")
+            if (Reference.Text != "")
             {
                 DataAccess.Exec("delete from paid where ref=" + Reference.Text + " and typed=" + Type, App.AlDataName);
             }
