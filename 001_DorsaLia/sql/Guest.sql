@@ -1,4 +1,4 @@
--- Guest.mdb: the hotel tables that Folio, Chklist, fdets and serrep read.
+-- Guest.mdb: the hotel tables that Folio, fdets and serrep read.
 -- The tables the program reads and writes that nothing on a fresh start creates, with the columns
 -- that App.AlterAccess (App.5.cs) leaves out of the tables it creates. Jet types; text compares
 -- ignoring case, as in Jet. makedata.sh runs this file with sqlite3 (see README).
