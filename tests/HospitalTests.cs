@@ -259,5 +259,93 @@ namespace Tests
             Assert.Equal(5900, double.Parse(Get<Label>(f, "Amount").Text));
             Stop();
         }
+
+        /// <summary>
+        /// J068: a section and two rooms are set up; a reservation is checked in, gets a room service, a
+        /// payment in (538, Pay In/Out) and shows in the room status; the check-out (539) bills the stay,
+        /// the service and the payment, and frees the room.
+        /// </summary>
+        [Fact]
+        public void J068_InPatientRoomsFromReservationToCheckOut()
+        {
+            Start(5, 1, 1);
+            Seed();
+            DataAccess.Exec("insert into utypes(ref,descx) values(1,'Single')", App.AlDataName);
+            DataAccess.Exec("insert into services(ref,descx,price) values(1,'Oxygen',40)", App.AlDataName);
+            DataAccess.Exec("update item set sprice=15 where serial=?", App.DataName, new object[] { long.Parse(Item.SaveNew(DataItem.GetTypeCode("2"), "Syringe", "2", "", "enterprise", App.DataName)) });
+            var f = Menu(3, "531");
+            Get<TextBox>(f, "Descx").Text = "Surgery ward";
+            Pick(Get<ComboBox>(f, "Cspec"), "Cardiology");
+            Click(f, "Save");
+            f = Menu(3, "532");
+            foreach (string room in new[] { "R101", "R102" })
+            {
+                Click(f, "New");
+                Get<TextBox>(f, "Descx").Text = room;
+                Pick(Get<ComboBox>(f, "Utypes"), "Single");
+                Pick(Get<ComboBox>(f, "Csection"), "Surgery ward");
+                Click(f, "Save");
+            }
+            Assert.Equal(2, Get<ComboBox>(f, "listBox1").Items.Count);
+
+            f = Menu(3, "535");
+            Assert.Equal(new[] { "Check Dates & Patient & Room" }, Dialogs(() => Click(f, "Save")));
+            Get<TextBox>(f, "Pat").Text = "1";
+            Pick(Get<ComboBox>(f, "Utypes"), "Single");
+            Pick(Get<ComboBox>(f, "Rooms"), "R101");
+            Get<DateTimePicker>(f, "Edate").Value = DateTime.Today.AddDays(3);
+            Click(f, "Save");
+            Assert.Single(Get<ListBox>(f, "listBox1").Items);
+
+            f = Menu(3, "536");
+            var list = Get<ListBox>(f, "listBox1");
+            Assert.Equal(new[] { "Omar Said" }, list.Items.Cast<Item>().Select(i => i.Descx));
+            list.SelectedIndex = 0;
+            Assert.Equal("R101", Get<ComboBox>(f, "Rooms").Text);
+            Get<TextBox>(f, "Stay").Text = "100";
+            Click(f, "Save");
+            Assert.Empty(list.Items);
+
+            f = Menu(3, "534");
+            Get<TextBox>(f, "Room").Text = "1";
+            Assert.Equal("Omar Said", Get<Control>(f, "Description").Text);
+            Pick(Get<ComboBox>(f, "Cservice"), "Oxygen");
+            Click(f, "Save");
+            f = Menu(3, "537");
+            Get<TextBox>(f, "Room").Text = "1";
+            Dialogs(() => DoubleClick(Get<DataGridView>(f, "Grid1")), d =>
+            {
+                Get<ComboBox>(d, "comboBox1").Text = "Syringe";
+                Click(d, "Sr"); Click(d, "Dn"); Click(d, "button1"); Click(d, "button4");
+            });
+            Click(f, "Save");
+            Assert.Equal("15", Get<TextBox>(f, "Amount").Text);
+            f = Menu(3, "538");
+            Assert.IsType<paid>(f);
+            Get<RadioButton>(f, "radioButton2").Checked = true;
+            Click(Get<RadioButton>(f, "radioButton2"));
+            Get<TextBox>(f, "Room").Text = "1";
+            Get<TextBox>(f, "Amount").Text = "200";
+            Click(f, "Save");
+
+            f = Menu(3, "533");
+            var g = Get<DataGridView>(f, "Grid1");
+            Assert.Equal(new[] { "Omar Said", "" }, Rows(g, 4));
+            Assert.Equal("-45", Rows(g, 6)[0]);
+
+            f = Menu(3, "539");
+            Assert.IsType<BrineNor.hospital.hchkout>(f);
+            Pick(Get<ComboBox>(f, "Rooms"), "1 - Omar Said");
+            g = Get<DataGridView>(f, "grid1");
+            Assert.Equal(new[] { "0", "100", "15", "40" }, Rows(g, 2).OrderBy(x => x));
+            Assert.Equal(-45, double.Parse(Get<Control>(f, "Amount").Text));
+            Click(f, "Save");
+            Assert.Empty(Get<ComboBox>(f, "Rooms").Items);
+            Assert.Equal("-45", DataAccess.ExecVal("select amount from chkout where ref=1", App.TransName));
+            Assert.Equal("1", Al("select flag from roomres where ref=1"));
+            f = Menu(3, "533");
+            Assert.Equal(new[] { "", "" }, Rows(Get<DataGridView>(f, "Grid1"), 4));
+            Stop();
+        }
     }
 }

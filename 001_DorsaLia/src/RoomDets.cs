@@ -376,7 +376,7 @@ namespace DorsaLia
                     det.Descx = "Stay " + i.ToString() + " Days"; 
                 det.Debit = i * double.Parse(Li[1][2]);
                 Dets.Add(det);
-                Li = DataAccess.ExecQuary("select typed,ref,date,amount*rate,comment from paid where unit='" + Esc(Room) + "' and chkin=" + Chkin, App.AlDataName);
+                Li = DataAccess.ExecQuary("select typed,ref,edate,amount*rate,comment from paid where unit='" + Esc(Room) + "' and chkin=" + Chkin, App.AlDataName);
                 for (int i1 = 1; i1 < Li.Count; i1++)
                 {
                     det = new RoomDet();

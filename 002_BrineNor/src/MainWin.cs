@@ -2915,6 +2915,10 @@ namespace BrineNor
                     frm = rnotes;
                     break;
                 case "538":
+                    roompaid = new paid();
+                    frm = roompaid;
+                    break;
+                case "539":
                     rout = new hospital.hchkout();
                     frm = rout;
                     break;
@@ -4693,6 +4697,10 @@ namespace BrineNor
                     frm = rnotes;
                     break;
                 case "538":
+                    roompaid = new paid();
+                    frm = roompaid;
+                    break;
+                case "539":
                     rout = new hospital.hchkout();
                     frm = rout;
                     break;

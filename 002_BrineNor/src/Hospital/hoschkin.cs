@@ -268,8 +268,8 @@ namespace BrineNor.hospital
             List<List<string>> t = DataAccess.ExecQuary("select ref,descx from rooms where chkin=0 and utype=" + u, App.AlDataName);
             for (int i = 1; i < t.Count; i++)
             {
-                // A room is offered only if no reservation with flag=0 already holds it.
-                string b = DataAccess.ExecVal("select ref from roomres where unit='" + SqlText(t[i][0]) + "' and flag=0", App.AlDataName);
+                // A room is offered only if no other reservation with flag=0 already holds it.
+                string b = DataAccess.ExecVal("select ref from roomres where unit='" + SqlText(t[i][0]) + "' and flag=0 and ref<>" + SqlNum(Res.Text), App.AlDataName);
                 if (b == "")
                 {
                     Item x = new Item(t[i][0], t[i][0], t[i][1]);

@@ -410,12 +410,11 @@ namespace BrineNor.hospital
 		}
 		private void gridclick(object sender, EventArgs e)
 		{
-			if (this.Grid1.CurrentCell.ColumnIndex == 1)
+			// An empty grid has no current cell: the first items are picked the same way.
+			if (this.Grid1.CurrentCell == null || this.Grid1.CurrentCell.ColumnIndex == 1)
 			{
 				new bro("2", "enterprise").ShowDialog();
-				// Uses the current row count as the bound, and each pass adds a row, so the count
-				// grows with every step while App.Choices is indexed by the same counter.
-				for (int i = 0; i < this.Grid1.Rows.Count; i++)
+				for (int i = 0; i < App.Choices.Count; i++)
 				{
 					int index = this.Grid1.Rows.Add();
 					this.Grid1.Rows[index].Tag = App.Choices[i].Serial;
