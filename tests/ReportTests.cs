@@ -223,6 +223,22 @@ namespace Tests
             Assert.Equal(new[] { "38", "13.5" }, new[] { "Total", "Profit" }.Select(n => Text(f, n)));
             Assert.Equal(Ref(Rice) + ",Rice,5,20,12.5,7.5", Excel(f, "Excel")[2]);
             Assert.Matches(@"Green tea +3 +18 +12 +6", Print(f, "Print", "Green tea"));
+            // The cafe (app 4) has its own POS report on MC6.
+            Books(4);
+            f = Menu(6, "306");
+            Assert.IsType<posxrep>(f);
+            Click(f, "Go");
+            Assert.StartsWith("1|" + DateTime.Now.ToShortDateString() + "||38||0|0|", Rows(f, "Grid1").Single());
+            Assert.Equal("38", Text(f, "Total"));
+            // The hospital (app 5) gets its patient report: a visit saved as the patient and visit screens save them.
+            Start(5, 1, 1);
+            DataAccess.Exec("insert into patient(ref,descx,place,doctor) values(?,?,?,?)", App.AlDataName, new object[] { 1, "Omar Said", 0, 0 });
+            DataAccess.Exec("insert into visits(ref,edate,patient,doctor,status,days,fees,clinic) values(?,?,?,?,?,?,?,?)", App.AlDataName, new object[] { 1, Today, 1, 0, "Angina", 3, 150, 0 });
+            f = Menu(6, "306");
+            Assert.IsType<hosrep>(f);
+            Click(f, "Go");
+            Assert.Equal(new[] { "1|Omar Said||" + DateTime.Now.ToShortDateString() + "|Angina|150" }, Rows(f, "grid1"));
+            Assert.Equal("150", Text(f, "label2"));
             Stop();
         }
 
