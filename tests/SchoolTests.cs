@@ -1,0 +1,387 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using BrineNor;
+using DorsaLia;
+using Xunit;
+using static Tests.TestEnv;
+
+namespace Tests
+{
+    /// <summary>The school (6) with its timetable (61) and exams (62) editions, and the training centre (20).</summary>
+    public class SchoolTests
+    {
+        /// <summary>Starts the school (6), or its timetable (61) or exams (62) edition, which CurApp.txt selects, in English with a full licence.</summary>
+        static void School(int app)
+        {
+            Start(6, 1, 1);
+            if (app != 6) { File.WriteAllText(Data + "CurApp.txt", app.ToString()); Start(6, 1, 1, Data); }
+        }
+
+        static string Val(string sql, params object[] args) => DataAccess.ExecVal(sql, App.SchoolName, args);
+
+        /// <summary>Certificate "Primary" with grades 1 (2 rooms) and 2 through screen 611.</summary>
+        static void Primary()
+        {
+            var f = Menu(1, "611");
+            Get<TextBox>(f, "Descx").Text = "Primary";
+            var g = Get<DataGridView>(f, "grid1");
+            g.Rows.Add("", "Grade 1", "2");
+            g.Rows.Add("", "Grade 2", "1");
+            Click(f, "Save");
+            f.Close();
+        }
+
+        /// <summary>Omar (2, male) and Mona (3, female) join grade 1 of Primary through screen 613.</summary>
+        static void Pupils()
+        {
+            var f = Menu(1, "613");
+            Grade1(f);
+            var g = Get<DataGridView>(f, "grid1");
+            g.Rows.Add(null, "Omar Adel", "Male", "05/03/2015", "1");
+            g.Rows.Add(null, "Mona Adel", "Female", "06/04/2016", "1");
+            Click(f, "Save");
+            f.Close();
+        }
+
+        /// <summary>Picks certificate 1 and grade 1 in a screen's Certificate and Semister boxes.</summary>
+        static void Grade1(Form f)
+        {
+            DataBase.SetComboSelection(Get<ComboBox>(f, "Certificate"), "1");
+            DataBase.SetComboSelection(Get<ComboBox>(f, "Semister"), "1");
+        }
+
+        static string Rows(DataGridView g, params int[] cols) => string.Join(",", g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => string.Join(" ", cols.Select(c => r.Cells[c].Value))));
+
+        /// <summary>J077: the fees of grade 1, two payments of a student and one taken back, and the fees report.</summary>
+        [Fact]
+        public void J077_FeesAreDefinedCollectedAndReported()
+        {
+            School(6);
+            Primary();
+            Pupils();
+            var f = Menu(1, "614");
+            Grade1(f);
+            var g = Get<DataGridView>(f, "grid1");
+            g.Rows.Add("Tuition", "1000");
+            g.Rows.Add("Books", "250.5");
+            Click(f, "Save");
+            f.Close();
+            f = Menu(1, "614");
+            Grade1(f);
+            Assert.Equal("Tuition 1000,Books 250.5", Rows(Get<DataGridView>(f, "grid1"), 0, 1));
+            Assert.Equal("1250.5", Get<Label>(f, "Total").Text);
+            f.Close();
+            f = Menu(3, "631");
+            Grade1(f);
+            var st = Get<ListBox>(f, "Students");
+            st.SelectedIndex = st.Items.Cast<Item>().ToList().FindIndex(i => i.Descx == "Omar Adel");
+            Assert.Equal(new[] { "Student And Amount Should Be Entered" }, Dialogs(() => Click(f, "Save")));
+            foreach (string a in new[] { "500", "300", "20" })
+            {
+                Get<TextBox>(f, "Amount").Text = a;
+                Click(f, "Save");
+            }
+            g = Get<DataGridView>(f, "grid1");
+            g.CurrentCell = g.Rows[2].Cells[0];
+            Dialogs(() => Click(f, "Delete"), Answer(DialogResult.Yes));
+            Assert.Equal("Due: 1250.5   Paid: 800   Balance: 450.5", Get<Label>(f, "Due").Text);
+            f.Close();
+            f = Menu(6, "641");
+            Click(f, "Go");
+            Assert.Equal("1 2 Omar Adel 500,2 2 Omar Adel 300", Rows(Get<DataGridView>(f, "grid1"), 0, 2, 3, 4));
+            Assert.Equal("Total: 800", Get<Label>(f, "Total").Text);
+            Get<RadioButton>(f, "Balances").Checked = true;
+            Grade1(f);
+            Click(f, "Go");
+            Assert.Equal("2 Omar Adel 1250.5 800 450.5,3 Mona Adel 1250.5 0 1250.5", Rows(Get<DataGridView>(f, "grid1"), 0, 1, 2, 3, 4));
+            Stop();
+        }
+
+        /// <summary>J076: certificates, students with their parents, student details and distribution.</summary>
+        [Fact]
+        public void J076_StudentsCertificatesAndDistribution()
+        {
+            School(6);
+            var f = Menu(1, "611");
+            Assert.Equal(new[] { "Certificate Name Should Be Entered" }, Dialogs(() => Click(f, "Save")));
+            f.Close();
+            Primary();
+            // A student with a father, saved and read back from the list.
+            f = Menu(1, "612");
+            Assert.Equal(new[] { "Description Should Be Entered" }, Dialogs(() => Click(f, "Save")));
+            Get<TextBox>(f, "Description").Text = "Sara Nabil";
+            Grade1(f);
+            Get<TextBox>(f, "Fname").Text = "Nabil Said";
+            Click(f, "Save");
+            Assert.Equal("1", Get<Label>(f, "Reference").Text);
+            f.Close();
+            f = Menu(1, "612");
+            Get<ComboBox>(f, "listBox1").SelectedIndex = 0;
+            Assert.Equal("Sara Nabil", Get<TextBox>(f, "Description").Text);
+            Assert.Equal("Nabil Said", Get<TextBox>(f, "Fname").Text);
+            Assert.Equal("Grade 1", Get<ComboBox>(f, "Semister").Text);
+            f.Close();
+            // Student details: two more students of grade 1 typed into the grid, then listed with Sara.
+            Pupils();
+            f = Menu(1, "613");
+            Grade1(f);
+            Click(f, "Go");
+            Assert.Equal("1 Sara Nabil Female,2 Omar Adel Male,3 Mona Adel Female", Rows(Get<DataGridView>(f, "grid1"), 0, 1, 2));
+            f.Close();
+            // The certificate comes back with its grades, and stays while it has students.
+            f = Menu(1, "611");
+            Get<ListBox>(f, "listBox1").SelectedIndex = 0;
+            Assert.Equal("Primary: 1 Grade 1 2,2 Grade 2 1", Get<TextBox>(f, "Descx").Text + ": " + Rows(Get<DataGridView>(f, "grid1"), 0, 1, 2));
+            Assert.Equal(new[] { "Students Are Registered In This Certificate" }, Dialogs(() => Click(f, "Delete")));
+            f.Close();
+            // The timetable edition: teachers, and the students of grade 1 put into room 2.
+            File.WriteAllText(Data + "CurApp.txt", "61");
+            Start(6, 1, 1, Data);
+            f = Menu(1, "6114");
+            Assert.Equal(new[] { "Teacher Name Should Be Entered" }, Dialogs(() => Click(f, "Save")));
+            Get<TextBox>(f, "Descx").Text = "Hoda Fathy";
+            Click(f, "Save");
+            Click(f, "New");
+            Get<TextBox>(f, "Descx").Text = "Karim Aly";
+            Click(f, "Save");
+            Click(f, "Delete");
+            f.Close();
+            f = Menu(1, "6114");
+            Assert.Equal(new[] { "Hoda Fathy" }, Get<ListBox>(f, "listBox1").Items.Cast<Item>().Select(i => i.Descx));
+            f.Close();
+            f = Menu(1, "6115");
+            Assert.Equal(new[] { "Certificate Not  Defined", "semister Should Be Defined", "Room Should Be Defined" }, Dialogs(() => Click(f, "Save")));
+            DataBase.SetComboSelection(Get<ComboBox>(f, "Certificate"), "1");
+            Get<ComboBox>(f, "Semister").SelectedIndex = 0;
+            Get<ComboBox>(f, "Rooms").SelectedIndex = 1;
+            var g = Get<DataGridView>(f, "grid1");
+            // The student-name column picks the grade's students not yet placed.
+            g.CurrentCell = g.Rows[0].Cells[1];
+            Dialogs(() => Click(g), c => { Get<CheckBox>(c, "All").Checked = true; Click(c, "Ok"); });
+            Click(f, "Save");
+            Get<ComboBox>(f, "Rooms").SelectedIndex = 0;
+            Assert.Equal(0, g.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            Get<ComboBox>(f, "Rooms").SelectedIndex = 1;
+            Assert.Equal("3 Mona Adel Female,2 Omar Adel Male,1 Sara Nabil Female", Rows(g, 0, 1, 2));
+            // A number typed over a row's number brings that student's name and type.
+            g.CurrentCell = g.Rows[0].Cells[0];
+            g.BeginEdit(false);
+            g.EditingControl.Text = "2";
+            g.EndEdit();
+            Assert.Equal("Omar Adel Male", g.Rows[0].Cells[1].Value + " " + g.Rows[0].Cells[2].Value);
+            Stop();
+        }
+
+        /// <summary>Adds area name (an enterprise record of type 14) through the areas button of the student screen.</summary>
+        static void Area(string name)
+        {
+            var f = Menu(1, "612");
+            // Mono's timer doesn't tick inside its own handler: a dialog's dialog needs its own Dialogs, which sees the first one too.
+            Dialogs(() => Click(f, "button6"), c =>
+            {
+                var t = Get<TreeView>(c, "Tree1");
+                t.SelectedNode = t.Nodes[0];
+                Dialogs(() => Click(c, "Tnew"), _ => { }, i => { Get<TextBox>(i, "textBox1").Text = name; Click(i, "button1"); });
+            });
+            f.Close();
+        }
+
+        /// <summary>Selects the item whose text is text in a list or combo box.</summary>
+        static void Pick(ListControl l, string text) => l.SelectedIndex = ((System.Collections.IList)(l as ListBox)?.Items ?? ((ComboBox)l).Items).Cast<Item>().ToList().FindIndex(i => i.Descx == text);
+
+        /// <summary>J078: two buses, two students' subscriptions in an area, and both put on one bus.</summary>
+        [Fact]
+        public void J078_BusesSubscriptionsAndDistribution()
+        {
+            School(6);
+            Primary();
+            Pupils();
+            Area("Nasr City");
+            var f = Menu(2, "621");
+            Assert.Equal(new[] { "Name Not Defined" }, Dialogs(() => Click(f, "Save")));
+            foreach (string b in new[] { "Bus One", "Bus Two" })
+            {
+                Click(f, "New");
+                Get<TextBox>(f, "Description").Text = b;
+                Get<TextBox>(f, "Number").Text = b + " 123";
+                Click(f, "Save");
+            }
+            Assert.Equal("Bus One Bus One 123,Bus Two Bus Two 123", Rows(Get<DataGridView>(f, "Grid1"), 1, 2));
+            f.Close();
+            f = Menu(2, "622");
+            Grade1(f);
+            var st = Get<ListBox>(f, "Students");
+            Pick(st, "Omar Adel");
+            Assert.Equal(new[] { "Student And Area Should Be Selected" }, Dialogs(() => Click(f, "Save")));
+            foreach (string n in new[] { "Omar Adel", "Mona Adel" })
+            {
+                Pick(st, n);
+                Pick(Get<ComboBox>(f, "Farea"), "Nasr City");
+                Get<TextBox>(f, "Address").Text = "5 Nile St";
+                Get<TextBox>(f, "Amount").Text = "300";
+                Click(f, "Save");
+            }
+            Pick(st, "Omar Adel");
+            Assert.Equal("Subscribed 5 Nile St", Get<Label>(f, "Status").Text + " " + Get<TextBox>(f, "Address").Text);
+            f.Close();
+            f = Menu(2, "623");
+            Pick(Get<ComboBox>(f, "Desc"), "Bus One");
+            Pick(Get<ComboBox>(f, "Farea"), "Nasr City");
+            Assert.Equal(2, Get<ComboBox>(f, "Students").Items.Count);
+            Click(f, "button2");
+            Click(f, "Save");
+            f.Close();
+            f = Menu(2, "623");
+            Pick(Get<ComboBox>(f, "Desc"), "Bus One");
+            Assert.Equal("2 Omar Adel 5 Nile St,3 Mona Adel 5 Nile St", Rows(Get<DataGridView>(f, "grid1"), 0, 1, 2));
+            Pick(Get<ComboBox>(f, "Farea"), "Nasr City");
+            Assert.Equal("2 0", Get<Label>(f, "Subscribers").Text + " " + Get<ComboBox>(f, "Students").Items.Count);
+            Stop();
+        }
+
+        const System.Reflection.BindingFlags Any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
+
+        /// <summary>Raises an event of control c as the user's action does (OnDoubleClick, OnKeyPress...).</summary>
+        static void Raise(Control c, string on, EventArgs e)
+        {
+            typeof(Control).GetMethod(on, Any).Invoke(c, new object[] { e });
+            Application.DoEvents();
+        }
+
+        /// <summary>A dbro picker's handler: types each name, Enter lists the matches, a click adds the first, Go returns them.</summary>
+        static Action<Form> Choose(params string[] names) => d =>
+        {
+            var c = Get<ComboBox>(d, "comboBox1");
+            foreach (string n in names)
+            {
+                c.Text = n;
+                Raise(c, "OnKeyPress", new KeyPressEventArgs('\r'));
+                c.SelectedIndex = 0;
+                Click(c);
+            }
+            Click(d, "Go");
+        };
+
+        /// <summary>Subjects Math (two parts) and Science (6121), teacher Hoda for Math in Primary (6114), term 1 of grade 1 with 4 Math and 2 Science lectures a week (6122).</summary>
+        static void Study()
+        {
+            var f = Menu(2, "6121");
+            Get<TextBox>(f, "Descx").Text = "Math";
+            Get<DataGridView>(f, "grid1").Rows.Add("", "Algebra");
+            Get<DataGridView>(f, "grid1").Rows.Add("", "Geometry");
+            Click(f, "Save");
+            Click(f, "New");
+            Get<TextBox>(f, "Descx").Text = "Science";
+            Click(f, "Save");
+            f.Close();
+            f = Menu(1, "6114");
+            Get<TextBox>(f, "Descx").Text = "Hoda Fathy";
+            DataBase.SetComboSelection(Get<ComboBox>(f, "Certificate"), "1");
+            Get<DataGridView>(f, "grid1").Rows.Add("Primary", "Math", "4", true);
+            Click(f, "Save");
+            f.Close();
+            f = Menu(2, "6122");
+            Get<TextBox>(f, "Description").Text = "Term 1";
+            Grade1(f);
+            Get<TextBox>(f, "Lects").Text = "6";
+            var g = Get<DataGridView>(f, "grid1");
+            g.CurrentCell = g.Rows[0].Cells[0];
+            Dialogs(() => Raise(g, "OnDoubleClick", EventArgs.Empty), Choose("Math", "Science"));
+            g.Rows[0].Cells[2].Value = "4";
+            g.Rows[1].Cells[2].Value = "2";
+            Click(f, "Save");
+            f.Close();
+        }
+
+        /// <summary>Math with Hoda in room 1, lecture 1 on Sunday, placed in the timetable (6123) through the lecture editor, and saved.</summary>
+        static Form Timetable()
+        {
+            var f = Menu(2, "6123");
+            Get<ComboBox>(f, "Terms").SelectedIndex = 0;
+            var g = Get<DataGridView>(f, "grid1");
+            g.CurrentCell = g.Rows[0].Cells[1];
+            Dialogs(() => Raise(g, "OnDoubleClick", EventArgs.Empty), d =>
+            {
+                Pick(Get<ComboBox>(d, "Csubject"), "Math");
+                Pick(Get<ComboBox>(d, "Cteacher"), "Hoda Fathy");
+                Click(d, "Go");
+            });
+            Click(f, "Save");
+            return f;
+        }
+
+        /// <summary>J079: subjects, a term's subjects, the timetable and each teacher's, lessons held, their preparation and a swap of two periods.</summary>
+        [Fact]
+        public void J079_TimetableAndLessons()
+        {
+            School(61);
+            Primary();
+            var f = Menu(2, "6121");
+            Assert.Equal(new[] { "Subject Name Should Be Entered" }, Dialogs(() => Click(f, "Save")));
+            f.Close();
+            Study();
+            f = Menu(2, "6121");
+            Get<ListBox>(f, "listBox1").SelectedIndex = 0;
+            Assert.Equal("1 Algebra,2 Geometry", Rows(Get<DataGridView>(f, "grid1"), 0, 1));
+            f.Close();
+            f = Menu(2, "6122");
+            Get<ListBox>(f, "listBox1").SelectedIndex = 0;
+            Assert.Equal("Math 4,Science 2", Rows(Get<DataGridView>(f, "grid1"), 0, 2));
+            Assert.Equal("6", Get<Label>(f, "lecno").Text);
+            f.Close();
+            Timetable().Close();
+            f = Menu(2, "6123");
+            Get<ComboBox>(f, "Terms").SelectedIndex = 0;
+            var g = Get<DataGridView>(f, "grid1");
+            // 2 rooms of 6 lectures; Math needs 4 a week in each room, one is placed.
+            Assert.Equal(12, Get<DataGridView>(f, "grid1").Rows.Count);
+            Assert.Equal("Math\rHoda Fathy", Get<DataGridView>(f, "grid1").Rows[0].Cells[1].Value.ToString());
+            Assert.Equal("Math 8 1,Science 4 0", Rows(Get<DataGridView>(f, "grid2"), 0, 1, 2));
+            f.Close();
+            // Lecture follow-up: a certificate's teachers with their weekly lectures, and a teacher's week.
+            f = Menu(3);
+            Click(f, "Gr1");
+            var t = Get<Panel>(f, "Capx").Controls.Cast<Button>().Single();
+            Assert.Equal("Hoda Fathy  (1)", t.Text);
+            Assert.Equal("Math\nPrimary Grade 1\nRoom 1", Get<DataGridView>(Opened(() => Click(t)), "grid1").Rows[1].Cells[1].Value);
+            // The lesson of a Sunday's first period is held.
+            f = Menu(4, "6131");
+            Get<DateTimePicker>(f, "Edate").Value = DateTime.Today.AddDays(7 - (int)DateTime.Today.DayOfWeek);
+            Pick(Get<ComboBox>(f, "Cteacher"), "Hoda Fathy");
+            Assert.Equal("Math Room 1", Get<Label>(f, "label5").Text + " " + Get<Label>(f, "label4").Text);
+            f = Menu(2, "6124");
+            Pick(Get<ComboBox>(f, "Cteacher"), "Hoda Fathy");
+            Assert.Equal("Lectures a week: 1    Lessons held: 1", Get<Label>(f, "Count").Text);
+            // The teacher's preparation of the subject's lessons.
+            f = Menu(4, "6132");
+            Assert.Equal(new[] { "Teacher, Term And Subject Should Be Selected" }, Dialogs(() => Click(f, "Save")));
+            Action<Form> pick = p =>
+            {
+                Pick(Get<ComboBox>(p, "Cteacher"), "Hoda Fathy");
+                Get<ComboBox>(p, "Term").SelectedIndex = 0;
+                Get<ComboBox>(p, "Subjects").SelectedIndex = 0;
+            };
+            pick(f);
+            Get<DataGridView>(f, "grid1").Rows.Add(null, "Fractions", "2", "50");
+            Get<DataGridView>(f, "grid1").Rows.Add(null, "Decimals", "1", "100");
+            Click(f, "Save");
+            f.Close();
+            f = Menu(4, "6132");
+            pick(f);
+            Assert.Equal("1 Fractions 2 50,2 Decimals 1 100", Rows(Get<DataGridView>(f, "grid1"), 0, 1, 2, 3));
+            Assert.Equal("Done: 66.7 %   Lectures: 3", Get<Label>(f, "Done").Text);
+            // Sunday's first period changes places with Monday's third.
+            f = Menu(4, "6133");
+            Grade1(f);
+            g = Get<DataGridView>(f, "grid1");
+            g.ClearSelection();
+            g.Rows[1].Cells[1].Selected = g.Rows[2].Cells[3].Selected = true;
+            Click(f, "Swap");
+            Assert.Equal(" Math\nHoda Fathy", g.Rows[1].Cells[1].Value + " " + g.Rows[2].Cells[3].Value);
+            Stop();
+        }
+    }
+}
