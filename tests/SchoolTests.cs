@@ -100,6 +100,19 @@ namespace Tests
             Stop();
         }
 
+        /// <summary>Puts all students of grade 1 that have no room into room (6115), picked through the student-name column.</summary>
+        static Form Place(int room)
+        {
+            var f = Menu(1, "6115");
+            Grade1(f);
+            Get<ComboBox>(f, "Rooms").SelectedIndex = room - 1;
+            var g = Get<DataGridView>(f, "grid1");
+            g.CurrentCell = g.Rows[0].Cells[1];
+            Dialogs(() => Click(g), c => { Get<CheckBox>(c, "All").Checked = true; Click(c, "Ok"); });
+            Click(f, "Save");
+            return f;
+        }
+
         /// <summary>J076: certificates, students with their parents, student details and distribution.</summary>
         [Fact]
         public void J076_StudentsCertificatesAndDistribution()
@@ -154,14 +167,9 @@ namespace Tests
             f.Close();
             f = Menu(1, "6115");
             Assert.Equal(new[] { "Certificate Not  Defined", "semister Should Be Defined", "Room Should Be Defined" }, Dialogs(() => Click(f, "Save")));
-            DataBase.SetComboSelection(Get<ComboBox>(f, "Certificate"), "1");
-            Get<ComboBox>(f, "Semister").SelectedIndex = 0;
-            Get<ComboBox>(f, "Rooms").SelectedIndex = 1;
+            f.Close();
+            f = Place(2);
             var g = Get<DataGridView>(f, "grid1");
-            // The student-name column picks the grade's students not yet placed.
-            g.CurrentCell = g.Rows[0].Cells[1];
-            Dialogs(() => Click(g), c => { Get<CheckBox>(c, "All").Checked = true; Click(c, "Ok"); });
-            Click(f, "Save");
             Get<ComboBox>(f, "Rooms").SelectedIndex = 0;
             Assert.Equal(0, g.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
             Get<ComboBox>(f, "Rooms").SelectedIndex = 1;
@@ -381,6 +389,48 @@ namespace Tests
             g.Rows[1].Cells[1].Selected = g.Rows[2].Cells[3].Selected = true;
             Click(f, "Swap");
             Assert.Equal(" Math\nHoda Fathy", g.Rows[1].Cells[1].Value + " " + g.Rows[2].Cells[3].Value);
+            Stop();
+        }
+
+        /// <summary>The student of room 1 whose name is name in the lesson screen (6131): its picture.</summary>
+        static PictureBox Pupil(Form f, string name) => Get<PictureBox>(f, "pic").Controls.OfType<PictureBox>().Single(p => ((Label)p.Tag).Text == name);
+
+        /// <summary>J080: an absence and a note taken in a lesson show in the attendance and notice reports.</summary>
+        [Fact]
+        public void J080_AttendanceAndNoticeReports()
+        {
+            School(61);
+            Primary();
+            Pupils();
+            Study();
+            Timetable().Close();
+            Place(1).Close();
+            var sunday = DateTime.Today.AddDays(7 - (int)DateTime.Today.DayOfWeek);
+            var f = Menu(4, "6131");
+            Get<DateTimePicker>(f, "Edate").Value = sunday;
+            Pick(Get<ComboBox>(f, "Cteacher"), "Hoda Fathy");
+            // A right click marks Omar absent; Mona's double click takes a note.
+            Raise(Pupil(f, "Omar Adel"), "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+            Dialogs(() => Raise(Pupil(f, "Mona Adel"), "OnDoubleClick", EventArgs.Empty), c =>
+            {
+                Pick(Get<ComboBox>(c, "Kind"), "Homework");
+                Get<TextBox>(c, "Notice").Text = "Not done";
+                Click(c, "Save");
+            });
+            f = Menu(6, "6141");
+            Get<DateTimePicker>(f, "Edate").Value = sunday;
+            Click(f, "Go");
+            Assert.Equal(sunday.ToString("dd/MM/yyyy") + " 2 Omar Adel Primary Grade 1 1", Rows(Get<DataGridView>(f, "grid1"), 0, 1, 2, 3, 4));
+            Get<DateTimePicker>(f, "Edate").Value = sunday.AddDays(-1);
+            Click(f, "Go");
+            Assert.Equal("Absences: 0", Get<Label>(f, "Total").Text);
+            f = Menu(6, "6142");
+            Get<DateTimePicker>(f, "Edate").Value = sunday;
+            Click(f, "Go");
+            Assert.Equal("3 Mona Adel Hoda Fathy Homework Not done", Rows(Get<DataGridView>(f, "grid1"), 1, 2, 3, 4, 5));
+            Get<TextBox>(f, "Student").Text = "2";
+            Click(f, "Go");
+            Assert.Equal("Notes: 0", Get<Label>(f, "Total").Text);
             Stop();
         }
     }

@@ -227,6 +227,8 @@ private void LoadNotice()
                 l.Font = new Font("Tahoma",8);
                 l.Text = Rec[t][1];
                 l.Tag = Rec[t][0];
+                // A present student's label is Transparent, the state that a right click toggles to absent.
+                l.BackColor = Color.Transparent;
                 l.MouseDown += new MouseEventHandler(ldown);
 
                 p.Tag = l;
