@@ -459,7 +459,7 @@ namespace Tests
             Click(r, "Go");
             var g = Get<DataGridView>(r, "Grid1");
             double prev = 20 * (DateTime.IsLeapYear(y) ? 366 : 365), cur = 20 * (DateTime.Now.DayOfYear - 1);
-            Assert.Equal(new[] { "Delivery Van", prev.ToString(), cur.ToString(), (36500 - prev - cur).ToString(App.Format) },
+            Assert.Equal(new[] { "Delivery Van", prev.ToString(App.Format), cur.ToString(App.Format), (36500 - prev - cur).ToString(App.Format) },
                 new[] { Cell(g, 0, 1), Cell(g, 0, 5), Cell(g, 0, 6), Cell(g, 0, 8) });
             Stop();
         }
