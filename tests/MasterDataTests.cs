@@ -316,5 +316,48 @@ namespace Tests
             Assert.Equal(new[] { "Green tea 1", "Mint 2" }, Get<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[1].Value + " " + r.Cells[2].Value));
             Stop();
         }
+
+        /// <summary>Picks the entry of a combo box whose text is text.</summary>
+        static void Pick(Form f, string combo, string text)
+        {
+            var c = Get<ComboBox>(f, combo);
+            c.SelectedIndex = c.Items.Cast<object>().ToList().FindIndex(o => o.ToString() == text);
+        }
+
+        /// <summary>J010: Data > Start Balances (and Invoices > Start Balances) keeps the items' opening stock in the store with its value; the treasury's Start keeps the cash box's.</summary>
+        [Fact]
+        public void J010_OpeningBalancesAreKept()
+        {
+            Start(0, 1, 1);
+            Items("Green tea:12.5", "Mint:4");
+            var f = Open("997");
+            Pick(f, "Ctype", "Products");
+            Pick(f, "Cgroup", "Items");
+            var g = Get<DataGridView>(f, "grid1");
+            Assert.Equal(new object[] { "Green tea", "Mint" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
+            Type(g, 0, 2, "10");
+            Type(g, 0, 3, "5");
+            Type(g, 1, 2, "4");
+            Type(g, 1, 3, "2.5");
+            Click(f, "Save");
+            Assert.Equal("14", Get<Label>(f, "Debit").Text);
+            Assert.Equal("60", Get<Label>(f, "Credit").Text);
+            string store = Val("select serial from enterprise where descx='Show Room'");
+            Assert.Equal(new[] { "10", "10", "50", store }, DataAccess.ExecQuary("select start,bal,balv,store from bal where serial=?", App.TransName, new object[] { long.Parse(Val("select serial from enterprise where descx='Green tea'")) })[1]);
+            // The Invoices hub's Start Balances opens the same screen on the saved stock.
+            f = Opened(() => Click(Open("1"), "Start"));
+            Pick(f, "Ctype", "Products");
+            Pick(f, "Cgroup", "Items");
+            Assert.Equal("60", Get<Label>(f, "Credit").Text);
+            // The treasury's Start sets the cash box's opening balance; a word is refused.
+            var t = Open("2");
+            // (A message box that a dialog's handler brings up needs Dialogs of its own: the running timer doesn't tick again under Mono.)
+            System.Collections.Generic.List<string> said = null;
+            Dialogs(() => Click(t, "Start"), b => { Get<TextBox>(b, "Start").Text = "five"; said = Dialogs(() => Click(b, "Save")); });
+            Assert.Equal(new[] { "Invalid Data" }, said);
+            Dialogs(() => Click(t, "Start"), b => { Get<TextBox>(b, "Start").Text = "500"; Click(b, "Save"); });
+            Assert.Equal("500", DataAccess.ExecVal("select bal from bal where serial=?", App.TransName, new object[] { long.Parse(Val("select serial from enterprise where type=54")) }));
+            Stop();
+        }
     }
 }
