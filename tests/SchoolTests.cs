@@ -433,5 +433,76 @@ namespace Tests
             Assert.Equal("Notes: 0", Get<Label>(f, "Total").Text);
             Stop();
         }
+
+        /// <summary>Types value into a cell of an existing row and ends the edit, as the user does.</summary>
+        static void Type(DataGridView g, int row, int col, string value)
+        {
+            g.CurrentCell = g.Rows[row].Cells[col];
+            g.BeginEdit(false);
+            g.EditingControl.Text = value;
+            g.EndEdit();
+        }
+
+        /// <summary>J081: exams of a term's subject, the students' degrees, the subject's results and the general result.</summary>
+        [Fact]
+        public void J081_ExamsDegreesAndResults()
+        {
+            School(62);
+            Primary();
+            Pupils();
+            Study();
+            Place(1).Close();
+            var f = Menu(2, "6223");
+            Get<DataGridView>(f, "grid1").Rows.Add("", "Midterm");
+            Get<DataGridView>(f, "grid1").Rows.Add("", "Final");
+            Click(f, "Save");
+            f.Close();
+            // Science's exams: Midterm out of 40 and Final out of 60, each weighing its maximum.
+            f = Menu(2, "6224");
+            Get<ComboBox>(f, "Term").SelectedIndex = 0;
+            Pick(Get<ComboBox>(f, "Subject"), "Science");
+            var g = Get<DataGridView>(f, "grid1");
+            g.CurrentCell = g.Rows[0].Cells[0];
+            Dialogs(() => Raise(g, "OnDoubleClick", EventArgs.Empty), Choose("Midterm", "Final"));
+            Type(g, 0, 1, "40");
+            Type(g, 1, 1, "60");
+            Assert.Equal("100 50", Get<TextBox>(f, "Max").Text + " " + Get<TextBox>(f, "Min").Text);
+            Click(f, "Save");
+            f.Close();
+            // The Midterm's degrees; one above the maximum is cut to it.
+            Action<Form, string> exam = (d, name) =>
+            {
+                Get<ComboBox>(d, "Term").SelectedIndex = 0;
+                Pick(Get<ComboBox>(d, "Subject"), "Science");
+                Pick(Get<ComboBox>(d, "Exam"), name);
+            };
+            f = Menu(3);
+            exam(f, "Midterm");
+            g = Get<DataGridView>(f, "grid1");
+            Type(g, 0, 2, "30");
+            Assert.Equal(new[] { "Bigger Than Maximum Score" }, Dialogs(() => Type(g, 1, 2, "45")));
+            Click(f, "Save");
+            f.Close();
+            f = Menu(3);
+            exam(f, "Midterm");
+            Assert.Equal("3 Mona Adel 30,2 Omar Adel 40", Rows(Get<DataGridView>(f, "grid1"), 0, 1, 2));
+            // The subject's results take the Final's degrees and sum both exams.
+            f = Menu(4, "6231");
+            Get<ComboBox>(f, "Term").SelectedIndex = 0;
+            Pick(Get<ComboBox>(f, "Subject"), "Science");
+            g = Get<DataGridView>(f, "grid1");
+            Type(g, 0, 3, "10");
+            Type(g, 1, 3, "50");
+            Click(f, "Save");
+            Assert.Equal("3 Mona Adel 30 10 40,2 Omar Adel 40 50 90", Rows(g, 0, 1, 2, 3, 4));
+            // The general result: Science's 40 of 100 fails Mona, Omar passes with 90.
+            f = Menu(4, "6232");
+            Pick(Get<ComboBox>(f, "Certificates"), "Primary");
+            Get<ComboBox>(f, "Semister").SelectedIndex = 0;
+            Get<ComboBox>(f, "Term").SelectedIndex = 0;
+            Click(f, "Go");
+            Assert.Equal("Mona Adel 40 40 Failed,Omar Adel 90 90 Success", Rows(Get<DataGridView>(f, "grid1"), 1, 3, 5, 6));
+            Stop();
+        }
     }
 }

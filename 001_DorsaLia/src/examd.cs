@@ -740,7 +740,7 @@ namespace DorsaLia
                 {
                     if (grid1.Rows[i].Cells[2].Value == null) grid1.Rows[i].Cells[2].Value = "0";
                     if (grid1.Rows[i].Cells[2].Value.ToString() == "") grid1.Rows[i].Cells[2].Value = "0";
-                    sq.Add("insert into degrees(edate,term,typed,certificate,semister,room,exam,subject,secd,serial,student,degree) values('" + dt + "'," + itt.Ref + "," + itt.Type + "," + itt.Pprice + "," + itt.Serial + "," + rm + "," + ite.Serial + "," + sub + "," + sub2 + "," + ite.Ref + "," + SqlNumber(Convert.ToString(grid1.Rows[i].Cells[0].Value)) + "," + SqlNumber(grid1.Rows[i].Cells[2].Value.ToString()) + ")");
+                    sq.Add("insert into degrees(edate,term,typed,certificate,semister,room,exam,subject,secd,serial,student,degree) values('" + dt + "'," + itt.Ref + "," + itt.Price + "," + itt.Type + "," + itt.Serial + "," + rm + "," + ite.Serial + "," + sub + "," + sub2 + "," + ite.Ref + "," + SqlNumber(Convert.ToString(grid1.Rows[i].Cells[0].Value)) + "," + SqlNumber(grid1.Rows[i].Cells[2].Value.ToString()) + ")");
                 }
                 else
                 {
