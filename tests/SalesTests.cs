@@ -75,6 +75,26 @@ namespace Tests
         static string[] Lines(Form f) => Get<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
             .Select(r => r.Cells["descx"].Value + " " + r.Cells["qty"].Value).ToArray();
 
+        /// <summary>Runs job (in a dialog's handler too), closing each message box it shows; returns their texts.</summary>
+        static List<string> Boxes(System.Action job)
+        {
+            var texts = new List<string>();
+            using (var t = new Timer { Interval = 100 })
+            {
+                t.Tick += delegate
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        texts.Add(Field<string>(f, "msgbox_text"));
+                        f.Close();
+                    }
+                };
+                t.Start();
+                job();
+            }
+            return texts;
+        }
+
         /// <summary>Clicks the item named name on a hub's or POS's item page.</summary>
         static void Pick(Form f, string name) => Click(Enumerable.Range(1, 16)
             .Select(i => f.Controls.Find("Gr" + i, true).FirstOrDefault()).First(b => b != null && b.Visible && b.Text == name));
@@ -211,6 +231,104 @@ namespace Tests
             Enter(inv, null);
             Assert.Equal(new[] { "Order Have Invoices" }, Dialogs(() => Click(f, "Delete")));
             Assert.Equal("1", DataAccess.ExecVal("select count(*) from sorder", App.TransName));
+            Stop();
+        }
+
+        /// <summary>Purchases 10 Pen and 4 Ink from the Invoices hub into the first store.</summary>
+        static Form Bought()
+        {
+            var hub = Menu(1);
+            Enter(Opened(() => Click(hub, "Purchaseb")), Sup, Pen, "10", Ink, "4");
+            return hub;
+        }
+
+        /// <summary>J018: a POS sale of items clicked on its pages is paid in cash: paying less is refused, then it saves and moves stock.</summary>
+        [Fact]
+        public void J018_PosSaleIsPaidAndMovesStock()
+        {
+            Start(0, 1, 1);
+            Stock();
+            var f = Opened(() => Click(Bought(), "Posb"));
+            Pick(f, "Pen"); Pick(f, "Ink");
+            Assert.Equal("11", Text(f, "Amount"));
+            var said = new List<string>();
+            Dialogs(() => Click(f, "Cash"), d =>
+            {
+                Get<TextBox>(d, "Paidx").Text = "5";
+                said = Boxes(() => Click(d, "Ok"));
+                Get<TextBox>(d, "Paidx").Text = "20";
+                Click(d, "Ok");
+            });
+            Assert.Equal(new[] { "Paid is less than the amount due" }, said);
+            Assert.Equal("11", DataAccess.ExecVal("select amount from sinv where id=" + App.CurPosId + " and ref=1", App.TransName));
+            Assert.Equal(new[] { "9", "3" }, new[] { Bal(Pen), Bal(Ink) });
+            Stop();
+        }
+
+        /// <summary>J023: a store transfer needs two different stores; it moves the stock from one to the other and reloads by number.</summary>
+        [Fact]
+        public void J023_TransferMovesStockBetweenStores()
+        {
+            Start(0, 1, 1);
+            Stock();
+            string north = Serial(New(1, "North store"));
+            var f = Opened(() => Click(Bought(), "Transfereb"));
+            var to = Get<ComboBox>(f, "Cto");
+            to.SelectedIndex = 0;
+            Assert.Equal(new[] { "Choose two different stores" }, Enter(f, null, Pen, "3", Ink, "1"));
+            to.SelectedIndex = 1;
+            Assert.Empty(Enter(f, null));
+            Assert.Equal("1", Text(f, "Ref"));
+            Assert.Equal(new[] { "7", "3", "3", "1" }, new[] { Pen, Ink }.SelectMany(i => new[] { App.CurStoreId, north }.Select(st => Item.GetBal(Serial(i), st))));
+            Click(f, "New");
+            Get<TextBox>(f, "Ref").Text = "1";
+            Assert.Empty(Dialogs(() => Click(f, "Find")));
+            Assert.Equal(new[] { "Pen 3", "Ink 1" }, Lines(f));
+            Stop();
+        }
+
+        /// <summary>J024: a settlement of the items picked on the hub needs its store; a decrease takes stock out and an increase puts it in.</summary>
+        [Fact]
+        public void J024_SettlementAdjustsStock()
+        {
+            Start(0, 1, 1);
+            Stock();
+            var hub = Bought();
+            Pick(hub, "Pen");
+            var f = Opened(() => Click(hub, "Setelementb"));
+            Assert.Equal(new[] { "Incomplete Data" }, Enter(f, null, null, "2"));
+            Get<ComboBox>(f, "Store").SelectedIndex = 0;
+            Assert.Empty(Enter(f, null));
+            Assert.Equal("1", Text(f, "Reference"));
+            Pick(hub, "Ink");
+            f = Opened(() => Click(hub, "Setelementb"));
+            Get<ComboBox>(f, "Store").SelectedIndex = 0;
+            Get<ComboBox>(f, "Ctype").SelectedIndex = 1;
+            Assert.Empty(Enter(f, null, null, "5"));
+            Assert.Equal(new[] { "8", "9" }, new[] { Bal(Pen), Bal(Ink) });
+            Stop();
+        }
+
+        /// <summary>J025: a delivery note (Purchases hub) needs a customer; it saves, reloads and takes the goods out of stock.</summary>
+        [Fact]
+        public void J025_DeliveryNoteTakesStockOut()
+        {
+            Start(4, 1, 1);
+            Stock();
+            var hub = Open("7");
+            Enter(Opened(() => Click(hub, "Purchaseb")), Sup, Pen, "10", Ink, "4");
+            var f = Opened(() => Click(hub, "Deliveryb"));
+            Get<ComboBox>(f, "Cpayee").SelectedIndex = -1;
+            Assert.Equal(new[] { "Choose the store and the name" }, Enter(f, null, Pen, "3", Ink, "1"));
+            Get<ComboBox>(f, "Cpayee").SelectedIndex = 0;
+            Assert.Empty(Enter(f, null));
+            Assert.Equal("Delivery Note", Text(f, "Head"));
+            Assert.Equal("17", Text(f, "Total"));
+            Click(f, "New");
+            Get<TextBox>(f, "Ref").Text = "1";
+            Assert.Empty(Dialogs(() => Click(f, "Find")));
+            Assert.Equal(new[] { "Pen 3", "Ink 1" }, Lines(f));
+            Assert.Equal(new[] { "7", "3" }, new[] { Bal(Pen), Bal(Ink) });
             Stop();
         }
     }
