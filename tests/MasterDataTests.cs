@@ -359,5 +359,47 @@ namespace Tests
             Assert.Equal("500", DataAccess.ExecVal("select bal from bal where serial=?", App.TransName, new object[] { long.Parse(Val("select serial from enterprise where type=54")) }));
             Stop();
         }
+
+        /// <summary>J011: the header button's Company Data keeps the five header lines in Company.txt, names the header button and shows them again.</summary>
+        [Fact]
+        public void J011_CompanyDataIsKept()
+        {
+            Start(0);
+            string[] lines = { "Nile Trading", "Wholesale", "5 Nile St", "Cairo", "0100" };
+            string[] boxes = { "Cname", "Ctitle", "Cadd1", "Cadd2", "Cphone" };
+            Dialogs(() => Click(Win, "GrComp"), f => { for (int i = 0; i < 5; i++) Get<TextBox>(f, boxes[i]).Text = lines[i]; Click(f, "Save"); });
+            Assert.Equal(lines, System.IO.File.ReadAllLines(Work + "Company.txt"));
+            Assert.Equal("Nile Trading", Get<Button>(Win, "GrComp").Text);
+            Dialogs(() => Click(Win, "GrComp"), f => Assert.Equal(lines, boxes.Select(b => Get<TextBox>(f, b).Text)));
+            Stop();
+        }
+
+        /// <summary>
+        /// J138: a cheque and a credit invoice falling due today raise the main window's warning, whose
+        /// calendar shows them on today; a note typed on another day stays there.
+        /// </summary>
+        [Fact]
+        public void J138_DueWarningsAndCalendarNotes()
+        {
+            Start(0, 1, 1);
+            string today = System.DateTime.Today.ToString("yyyy-MM-dd 00:00:00");
+            DataAccess.Exec("insert into papin(ref,amount,[date]) values(7,250,?)", App.TransName, new object[] { today });
+            DataAccess.Exec("insert into sinv(ref,amount,credit,[date]) values(8,1000,30,?)", App.TransName, new object[] { System.DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd 00:00:00") });
+            Start(0, 1, 1, Data);
+            var warn = Get<Button>(Win, "WarnLabel");
+            Assert.True(warn.Visible);
+            Assert.Equal("P Cheque[250]\rS Invoice[1000]\r", warn.Text);
+            var cal = Opened(() => Click(warn));
+            Assert.Contains("P Cheque[250]", Get<Button>(cal, "Data1").Text);
+            Assert.Equal(Cursors.Hand, Get<Button>(cal, "Data1").Cursor);
+            var due = Opened(() => Click(cal, "Data1"));
+            Assert.Equal("8", Get<DataGridView>(due, "Grid1").Rows[0].Cells[0].Value);
+            // MC12's calendar: a note on tomorrow.
+            cal = Menu(12);
+            Dialogs(() => Click(cal, "Data2"), f => { Get<TextBox>(f, "Note").Text = "Call the bank"; Click(f, "Save"); });
+            Assert.StartsWith("Call the bank", Get<Button>(cal, "Data2").Text);
+            Assert.Equal("Call the bank", Get<Button>(Menu(12), "Data2").Text.Trim());
+            Stop();
+        }
     }
 }
