@@ -7,6 +7,7 @@ using BrineNor;
 using DorsaLia;
 using Xunit;
 using static Tests.TestEnv;
+using Action = System.Action;
 
 namespace Tests
 {
@@ -502,6 +503,162 @@ namespace Tests
             Get<ComboBox>(f, "Term").SelectedIndex = 0;
             Click(f, "Go");
             Assert.Equal("Mona Adel 40 40 Failed,Omar Adel 90 90 Success", Rows(Get<DataGridView>(f, "grid1"), 1, 3, 5, 6));
+            Stop();
+        }
+
+        /// <summary>Courses Excel (1500, topics Formulas and Charts) and Python (2000), both of category Office, through 2011.</summary>
+        static void Courses()
+        {
+            var f = Menu(1, "2011");
+            foreach (var c in new[] { new[] { "Excel", "1500", "Formulas", "Charts" }, new[] { "Python", "2000", "Loops", "" } })
+            {
+                Click(f, "New");
+                Get<TextBox>(f, "Descx").Text = c[0];
+                Get<ComboBox>(f, "Category").Text = "Office";
+                Get<TextBox>(f, "Price").Text = c[1];
+                Get<DataGridView>(f, "grid1").Rows.Add(c[2]);
+                Get<DataGridView>(f, "grid1").Rows.Add(c[3]);
+                Click(f, "Save");
+            }
+            f.Close();
+        }
+
+        /// <summary>J099: two courses of one new category with their topics, and a diploma of both less a discount.</summary>
+        [Fact]
+        public void J099_CoursesAndDiplomas()
+        {
+            Start(20, 1, 1);
+            var f = Menu(1, "2011");
+            Assert.Equal(new[] { "Course Name Should Be Entered" }, Dialogs(() => Click(f, "Save")));
+            f.Close();
+            Courses();
+            f = Menu(1, "2011");
+            Get<ListBox>(f, "listBox1").SelectedIndex = 0;
+            Assert.Equal("Excel Office 1500: Formulas,Charts", Get<TextBox>(f, "Descx").Text + " " + Get<ComboBox>(f, "Category").Text + " " + Get<TextBox>(f, "Price").Text + ": " + Rows(Get<DataGridView>(f, "grid1"), 0));
+            Assert.Equal(1, Get<ComboBox>(f, "Category").Items.Count);
+            f.Close();
+            // A course chosen in a diploma's line brings its price; the total is less the discount.
+            f = Menu(1, "2012");
+            Assert.Equal(new[] { "Diploma Name Should Be Entered" }, Dialogs(() => Click(f, "Save")));
+            Get<TextBox>(f, "Descx").Text = "Office Diploma";
+            var g = Get<DataGridView>(f, "grid1");
+            g.Rows.Add("Excel", null);
+            g.Rows.Add("Python", null);
+            Type(g, 0, 0, "Excel");
+            Type(g, 1, 0, "Python");
+            Get<TextBox>(f, "Disc").Text = "500";
+            Click(f, "Save");
+            f.Close();
+            f = Menu(1, "2012");
+            Get<ListBox>(f, "listBox1").SelectedIndex = 0;
+            Assert.Equal("Excel 1500,Python 2000", Rows(Get<DataGridView>(f, "grid1"), 0, 1));
+            Assert.Equal("3000", Get<TextBox>(f, "Total").Text);
+            Stop();
+        }
+
+        /// <summary>Adds an enterprise record through the data dialog (newobj) that click opens: name, Save, Close.</summary>
+        static void NewObj(Action click, string name) => Dialogs(click, d =>
+        {
+            Get<TextBox>(d, "Description").Text = name;
+            Click(d, "Save");
+            Click(d, "Close");
+        });
+
+        /// <summary>The training centre with courses, rooms Hall A (price 100) and Hall B (2021), trainer Sami for Excel (2022) and Excel planned with Sami in Hall A at 1500 (203).</summary>
+        static void Training()
+        {
+            Start(20, 1, 1);
+            Courses();
+            var f = Menu(2, "2021");
+            foreach (string h in new[] { "Hall A", "Hall B" })
+            {
+                Click(f, "New");
+                Get<TextBox>(f, "Descx").Text = h;
+                Get<TextBox>(f, "Seats").Text = "20";
+                Get<TextBox>(f, "Price").Text = "100";
+                Click(f, "Save");
+            }
+            f.Close();
+            f = Menu(2, "2022");
+            NewObj(() => Click(f, "New"), "Sami Nour");
+            Get<ListBox>(f, "listBox1").SelectedIndex = 0;
+            Get<CheckedListBox>(f, "Courses").SetItemChecked(0, true);
+            Click(f, "Save");
+            f.Close();
+            f = Menu(3);
+            Pick(Get<ComboBox>(f, "Ccourses"), "Excel");
+            Pick(Get<ComboBox>(f, "Cteacher"), "Sami Nour");
+            Pick(Get<ComboBox>(f, "Croom"), "Hall A");
+            Get<TextBox>(f, "Price").Text = "1500";
+            Get<TextBox>(f, "Days").Text = "5";
+            Click(f, "Save");
+            f.Close();
+        }
+
+        /// <summary>J100: rooms, a trainer's courses, a booking of Hall A for the planned course, and the day's room planner.</summary>
+        [Fact]
+        public void J100_RoomsTrainersBookingAndPlanner()
+        {
+            Training();
+            var f = Menu(2, "2022");
+            Get<ListBox>(f, "listBox1").SelectedIndex = 0;
+            Assert.Equal(new[] { "Excel" }, Get<CheckedListBox>(f, "Courses").CheckedItems.Cast<Item>().Select(i => i.Descx));
+            f = Menu(2, "2023");
+            Assert.Equal(new[] { "Course Not Defined" }, Dialogs(() => Click(f, "Save")));
+            Get<ComboBox>(f, "Ccourses").SelectedIndex = 0;
+            var day = DateTime.Today.AddDays(3);
+            Action<Form> book = d =>
+            {
+                Pick(Get<ComboBox>(d, "Croom"), "Hall A");
+                Get<DateTimePicker>(d, "Edate").Value = day;
+                Get<ComboBox>(d, "Ehour").Text = "9";
+                Assert.Equal(new[] { "End Hour Should Be After Start Hour" }, Dialogs(() => Click(d, "Add")));
+                Get<ComboBox>(d, "Ehour").Text = "12";
+                Click(d, "Add");
+            };
+            Dialogs(() => Raise(Get<DataGridView>(f, "grid1"), "OnDoubleClick", EventArgs.Empty), book);
+            Click(f, "Save");
+            f.Close();
+            f = Menu(2, "2023");
+            Get<ComboBox>(f, "Ccourses").SelectedIndex = 0;
+            Assert.Equal(day.ToString("dd/MM/yyyy") + " Hall A 9 12", Rows(Get<DataGridView>(f, "grid1"), 0, 1, 2, 3));
+            f.Close();
+            // The planner shows the course in Hall A from 9 to 12 on that day only.
+            f = Menu(2, "2024");
+            Get<DateTimePicker>(f, "Edate").Value = day;
+            var g = Get<DataGridView>(f, "grid1");
+            Func<string> hallA = () => string.Join("|", g.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+            Assert.Matches(@"^Hall A\|+Excel [^|]+\|Excel [^|]+\|Excel [^|]+\|+$", hallA());
+            Click(f, "Next");
+            Assert.Matches(@"^Hall A\|+$", hallA());
+            // A booked room stays.
+            f = Menu(2, "2021");
+            Get<ListBox>(f, "listBox1").SelectedIndex = 0;
+            Assert.Equal(new[] { "Room Is Used In Reservations" }, Dialogs(() => Click(f, "Delete")));
+            Stop();
+        }
+
+        /// <summary>J101: a planned course comes back with its course, trainer, room and price, and keeps its course from being deleted.</summary>
+        [Fact]
+        public void J101_PlannedCourses()
+        {
+            Training();
+            var f = Menu(3);
+            Assert.Equal(new[] { "Course Should Be Selected" }, Dialogs(() => Click(f, "Save")));
+            var l = Get<ListBox>(f, "listBox1");
+            Assert.Equal(new[] { "Excel " + DateTime.Today.ToString("dd/MM/yyyy") }, l.Items.Cast<Item>().Select(i => i.Descx));
+            // The plan gets a new client from the client button.
+            l.SelectedIndex = 0;
+            NewObj(() => Click(f, "button1"), "Acme Ltd");
+            Click(f, "Save");
+            f.Close();
+            f = Menu(3);
+            Get<ListBox>(f, "listBox1").SelectedIndex = 0;
+            Assert.Equal("Acme Ltd", Get<ComboBox>(f, "Cclient").Text);
+            Assert.Equal("Excel Sami Nour Hall A 1500 5", string.Join(" ", new[] { "Ccourses", "Cteacher", "Croom" }.Select(n => Get<ComboBox>(f, n).Text).Concat(new[] { "Price", "Days" }.Select(n => Get<TextBox>(f, n).Text))));
+            f = Menu(1, "2011");
+            Get<ListBox>(f, "listBox1").SelectedIndex = 0;
+            Assert.Equal(new[] { "Course Is Used In Planned Courses" }, Dialogs(() => Click(f, "Delete")));
             Stop();
         }
     }
