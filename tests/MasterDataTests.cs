@@ -401,5 +401,31 @@ namespace Tests
             Assert.Equal("Call the bank", Get<Button>(Menu(12), "Data2").Text.Trim());
             Stop();
         }
+
+        /// <summary>J139: the gadget buttons ask for the gadget licence; with it they open their dashboards.</summary>
+        [Fact]
+        public void J139_GadgetsOpenTheirDashboards()
+        {
+            Start(0, 1, 1);
+            Items("Green tea:12.5", "Mint:4");
+            foreach (var it in new[] { "Mint:300", "Green tea:1000", "Green tea:500" })
+                DataAccess.Exec("insert into sinvd(ref,item,total) values(1,?,?)", App.TransName, new object[] { long.Parse(Val("select serial from enterprise where descx=?", it.Split(':')[0])), double.Parse(it.Split(':')[1]) });
+            Assert.Equal(new[] { "Top 10", "Monthly", "Daily", "Budget", "Ledger" }, Enumerable.Range(1, 5).Select(i => Get<Button>(Win, "Pic" + i).Text));
+            Assert.Equal(new[] { "You Need Gadget Lisence" }, Dialogs(() => Click(Win, "Pic1")));
+            Assert.Equal(new[] { "You Need Balance Lisence" }, Dialogs(() => Click(Win, "Pic5")));
+            // As a copy with both gadget licences has them (allcertificate.txt, finalcertificate.txt).
+            App.GadAll = App.GadFinal = 1;
+            try
+            {
+                var opened = Enumerable.Range(1, 5).Select(i => { var f = Opened(() => Click(Win, "Pic" + i)); return f == null ? "none" : f.GetType().Name; }).ToArray();
+                Assert.Equal(new[] { "chart10", "chart12", "chart30", "budget", "sheet" }, opened);
+                // Top 10's best-selling items, highest first.
+                var top = Application.OpenForms.OfType<chart10>().Single();
+                Click(top, "Gr1");
+                Assert.Equal(new[] { "Green tea 1,500", "Mint 300", " " }, Enumerable.Range(1, 3).Select(i => Get<Label>(top, "t" + i).Text + " " + Get<Label>(top, "l" + i).Text));
+            }
+            finally { App.GadAll = App.GadFinal = 0; }
+            Stop();
+        }
     }
 }
