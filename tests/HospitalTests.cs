@@ -149,6 +149,18 @@ namespace Tests
             Get<TextBox>(f, "Amount").Text = "60";
             Click(f, "Save");
             Assert.Equal("60", DataAccess.ExecVal("select amount from labrec where ref=1 and patient=1", App.TransName));
+
+            // The hospital report lists the day's visits, checks and lab tests with their total.
+            f = Menu(6, "306");
+            var report = new List<string>();
+            foreach (int type in new[] { 0, 1, 2 })
+            {
+                Get<ComboBox>(f, "Ctype").SelectedIndex = type;
+                Click(f, "Go");
+                var g = Get<DataGridView>(f, "grid1");
+                report.Add(string.Join(",", Rows(g, 1)) + " " + Get<Label>(f, "label2").Text);
+            }
+            Assert.Equal(new[] { "Omar Said 150", "Mona Ali 50", "Omar Said 60" }, report);
             Stop();
         }
 
@@ -345,6 +357,323 @@ namespace Tests
             Assert.Equal("1", Al("select flag from roomres where ref=1"));
             f = Menu(3, "533");
             Assert.Equal(new[] { "", "" }, Rows(Get<DataGridView>(f, "Grid1"), 4));
+            Stop();
+        }
+
+        /// <summary>J069: the clinic application's data entries save a clinic, a doctor, a company and a drug with its doses, which come back; a drug's new company joins the list.</summary>
+        [Fact]
+        public void J069_ClinicMasterData()
+        {
+            Start(9, 1, 1);
+            var f = Menu(1, "912");
+            Get<TextBox>(f, "Description").Text = "Dr Laila";
+            Click(f, "Save");
+            f = Menu(1, "913");
+            Get<TextBox>(f, "Descx").Text = "AXA";
+            Click(f, "Save");
+            f = Menu(1, "911");
+            Get<TextBox>(f, "Descx").Text = "Eye clinic";
+            Pick(Get<ComboBox>(f, "Cdoctor"), "Dr Laila");
+            Get<TextBox>(f, "Price").Text = "200";
+            Click(f, "Add");
+            Click(f, "Save");
+            f = Menu(1, "914");
+            Assert.Equal(new[] { "Name Should Be Defined" }, Dialogs(() => Click(f, "Save")));
+            Get<TextBox>(f, "Descx").Text = "Aspirin";
+            Get<ComboBox>(f, "Ccompany").Text = "Bayer";
+            foreach (string dose in new[] { "1 x 3", "2 x 1" }) { Get<TextBox>(f, "Dose").Text = dose; Click(f, "Add"); }
+            Click(f, "Save");
+
+            f = Menu(1, "911");
+            Pick(Get<ComboBox>(f, "listBox1"), "Eye clinic");
+            Assert.Equal(new[] { "Dr Laila" }, Rows(Get<DataGridView>(f, "grid1")));
+            f = Menu(1, "913");
+            Assert.Contains("AXA", Get<ComboBox>(f, "listBox1").Items.Cast<Item>().Select(i => i.Descx));
+            f = Menu(1, "914");
+            Pick(Get<ComboBox>(f, "listBox1"), "Aspirin");
+            Assert.Equal("Bayer", Get<ComboBox>(f, "Ccompany").Text);
+            Assert.Equal(new[] { "1 x 3", "2 x 1" }, Get<ListBox>(f, "Doses").Items.Cast<string>());
+            Dialogs(() => Click(f, "Delete"), Answer(DialogResult.Yes));
+            Assert.Empty(Get<ComboBox>(f, "listBox1").Items);
+            Assert.Equal("0", Al("select count(*) from drugsd"));
+            Stop();
+        }
+
+        /// <summary>J070: the clinic's reservations (MC2) keep one open booking per registered patient, doctor and day; walk-ins are booked by name.</summary>
+        [Fact]
+        public void J070_ClinicReservationsKeepOneBookingAPatientADay()
+        {
+            Start(9, 1, 1);
+            Seed();
+            var f = Menu(2);
+            Assert.IsType<BrineNor.Hospital.clinicres>(f);
+            Pick(Get<ComboBox>(f, "Cclinic"), "Heart clinic");
+            foreach (string comment in new[] { "first", "moved" }) { Get<TextBox>(f, "Pat").Text = "1"; Get<TextBox>(f, "Comment").Text = comment; Click(f, "Save"); }
+            Get<TextBox>(f, "Description").Text = "Sara walk-in";
+            Click(f, "Save");
+            var g = Get<DataGridView>(f, "grid1");
+            Assert.Equal(new[] { "Omar Said", "Sara walk-in" }, Rows(g));
+            Assert.Equal(new[] { "moved", "" }, Rows(g, 2));
+            Stop();
+        }
+
+        /// <summary>
+        /// J071: the clinic's visit screen (MC3) takes a walk-in reservation, registers the patient through the
+        /// patient form and saves the visit; the prescription prints only under a licence.
+        /// </summary>
+        [Fact]
+        public void J071_ClinicVisitRegistersAWalkInAndPrints()
+        {
+            Start(9, 1, 1);
+            Seed();
+            var f = Menu(2);
+            Pick(Get<ComboBox>(f, "Cclinic"), "Heart clinic");
+            Get<TextBox>(f, "Description").Text = "Sara Nour";
+            Click(f, "Save");
+            f = Menu(3);
+            Assert.IsType<BrineNor.Hospital.visits>(f);
+            var list = Get<ListBox>(f, "listBox1");
+            list.SelectedIndex = 0;
+            Dialogs(() => DoubleClick(list), d => { Assert.Equal("Sara Nour", Get<TextBox>(d, "Description").Text); Click(d, "Save"); });
+            Assert.Equal("3", Get<TextBox>(f, "Patient").Text);
+            Assert.Equal("3", DataAccess.ExecVal("select patient from reserve", App.TransName));
+            Dialogs(() => DoubleClick(Get<DataGridView>(f, "grid3")), d => { Pick(Get<ComboBox>(d, "Cdrugs"), "Aspirin"); Click(d, "Go"); });
+            App.Demo = 1;
+            Assert.Equal(new[] { App.LicenseTxt }, Dialogs(() => Click(f, "Deugp")));
+            App.Demo = 0;
+            string printer = new System.Drawing.Printing.PrinterSettings().PrinterName, t;
+            string[] before = PrintTests.Pdfs(printer);
+            PrintTests.NoMessage(() => Click(f, "Deugp"));
+            t = PrintTests.Printed(printer, before, "Sara Nour");
+            Assert.Contains("Aspirin", t);
+            Get<TextBox>(f, "Status").Text = "Conjunctivitis";
+            Click(f, "Save");
+            Assert.Equal("Conjunctivitis", Al("select status from visits where patient=3"));
+            Assert.Empty(list.Items);
+            Stop();
+        }
+
+        /// <summary>J072: the clinic's patient report (95) lists the visits of the dates chosen with their fees and total, by company.</summary>
+        [Fact]
+        public void J072_ClinicPatientReport()
+        {
+            Start(9, 1, 1);
+            Seed();
+            var f = Menu(3);
+            Pick(Get<ComboBox>(f, "Cdoctors"), "Dr Hany");
+            foreach (var (pat, fee) in new[] { ("1", "150"), ("2", "100") })
+            {
+                Get<TextBox>(f, "Patient").Text = pat;
+                Get<TextBox>(f, "Status").Text = "Check-up";
+                Get<TextBox>(f, "Fees").Text = fee;
+                Click(f, "Save");
+            }
+            DataAccess.Exec("update visits set edate=? where patient=2", App.AlDataName, new object[] { DateTime.Today.AddDays(-40) });
+            f = Menu(6, "95");
+            Click(f, "Go");
+            var g = Get<DataGridView>(f, "grid1");
+            Assert.Equal(new[] { "Omar Said" }, Rows(g, 1));
+            Assert.Equal(new[] { "Allianz" }, Rows(g, 2));
+            Assert.Equal("150", Get<Label>(f, "label2").Text);
+            Get<DateTimePicker>(f, "Sdate").Value = DateTime.Today.AddDays(-60);
+            Click(f, "Go");
+            Assert.Equal(new[] { "Omar Said", "Mona Ali" }, Rows(g, 1));
+            Assert.Equal("250", Get<Label>(f, "label2").Text);
+            Stop();
+        }
+
+        /// <summary>
+        /// The lab data as J073 saves it: Central lab, group Hematology, tests CBC (120: Hb 12-16, WBC 4-11)
+        /// and Glucose (30: Glucose 70-110), besides Seed's doctor, company and patients.
+        /// </summary>
+        static void SeedLab()
+        {
+            Seed();
+            string al = App.AlDataName;
+            DataAccess.Exec("insert into labs(ref,descx) values(7,'Central lab')", al);
+            DataAccess.Exec("insert into testgroups(ref,descx) values(1,'Hematology')", al);
+            DataAccess.Exec("insert into tests(ref,descx,lab,grp,price) values(1,'CBC',7,1,120),(2,'Glucose',7,1,30)", al);
+            DataAccess.Exec("insert into testdets(ref,serial,descx,startv,endv,comment) values(1,1,'Hb','12','16',''),(1,2,'WBC','4','11',''),(2,1,'Glucose','70','110','')", al);
+        }
+
+        /// <summary>J073: the lab application's data: labs and test groups (a code is not given twice), a doctor, a company, a test with its items, and a technician.</summary>
+        [Fact]
+        public void J073_LabMasterData()
+        {
+            Start(25, 1, 1);
+            var f = Menu(1, "2511");
+            Get<DataGridView>(f, "grid1").Rows.Add("", "Central lab");
+            Click(f, "Save");
+            f = Menu(1, "2514");
+            Get<DataGridView>(f, "grid1").Rows.Add("", "Hematology");
+            Click(f, "Save");
+            f = Menu(1, "2511");
+            var g = Get<DataGridView>(f, "grid1");
+            Assert.Equal(new[] { "1" }, Rows(g));
+            g.Rows.Add("1", "Branch lab");
+            Assert.Equal(new[] { "Code already exists: 1" }, Dialogs(() => Click(f, "Save")));
+            f = Menu(1, "2512");
+            Get<TextBox>(f, "Description").Text = "Dr Samir";
+            Click(f, "Save");
+            f = Menu(1, "2513");
+            Get<TextBox>(f, "Descx").Text = "MedNet";
+            Click(f, "Save");
+            f = Menu(1, "2515");
+            Get<TextBox>(f, "Descx").Text = "CBC";
+            Get<TextBox>(f, "Price").Text = "abc";
+            Assert.Equal(new[] { "Check Name And Price" }, Dialogs(() => Click(f, "Save")));
+            Get<TextBox>(f, "Price").Text = "120";
+            Pick(Get<ComboBox>(f, "Clab"), "Central lab");
+            Pick(Get<ComboBox>(f, "Cgrp"), "Hematology");
+            g = Get<DataGridView>(f, "grid1");
+            g.Rows.Add("Hb", "12", "16", ""); g.Rows.Add("WBC", "4", "11", "");
+            Click(f, "Save");
+            f = Menu(1, "2515");
+            Pick(Get<ComboBox>(f, "listBox1"), "CBC");
+            Assert.Equal("Hematology", Get<ComboBox>(f, "Cgrp").Text);
+            Assert.Equal(new[] { "Hb", "WBC" }, Rows(Get<DataGridView>(f, "grid1")));
+            f = Menu(2, "2521");
+            Assert.Equal(new[] { "Dr Samir" }, Get<ComboBox>(f, "Cdoctor").Items.Cast<Item>().Select(i => i.Descx));
+            Assert.Equal(new[] { "MedNet" }, Get<ComboBox>(f, "Ccompany").Items.Cast<Item>().Select(i => i.Descx));
+
+            // The technicians entry is on the Arabic menu only; a technician saved there is a request's analyst.
+            Start(25, 0, 1);
+            f = Menu(1, "2516");
+            Get<TextBox>(f, "Description").Text = "Technician A";
+            Click(f, "Save");
+            f = Menu(2, "2521");
+            Assert.Equal(new[] { "Technician A" }, Get<ComboBox>(f, "Cperson").Items.Cast<Item>().Select(i => i.Descx));
+            Stop();
+        }
+
+        /// <summary>
+        /// J074: a request with two tests, less a discount, comes back by number; its samples are taken
+        /// test by test, and saving the request again keeps the samples already taken.
+        /// </summary>
+        [Fact]
+        public void J074_LabRequestsAndSamples()
+        {
+            Start(25, 1, 1);
+            SeedLab();
+            var f = Menu(2, "2521");
+            Assert.Equal(new[] { "Patient And Tests Should Be Defined" }, Dialogs(() => Click(f, "Save")));
+            Get<TextBox>(f, "Pat").Text = "1";
+            Assert.Equal("Allianz", Get<ComboBox>(f, "Ccompany").Text);
+            Pick(Get<ComboBox>(f, "Clab"), "Central lab");
+            Pick(Get<ComboBox>(f, "Cdoctor"), "Dr Hany");
+            foreach (string t in new[] { "CBC", "Glucose" }) { Pick(Get<ComboBox>(f, "Ctest"), t); Click(f, "AddTest"); }
+            Get<TextBox>(f, "Disc").Text = "20";
+            Click(f, "Save");
+            Click(f, "New");
+            Dialogs(() => Click(f, "Search"), d => { Get<TextBox>(d, "textBox1").Text = "1"; Click(d, "button1"); });
+            Assert.Equal(new[] { "CBC", "Glucose" }, Rows(Get<DataGridView>(f, "grid1")));
+            Assert.Equal(150, double.Parse(Get<Label>(f, "Total").Text));
+            Assert.Equal(130, double.Parse(Get<Label>(f, "Amount").Text));
+
+            var s = Menu(2, "2522");
+            Get<TextBox>(s, "Request").Text = "1";
+            Click(s, "Go");
+            Assert.Equal("Omar Said", Get<Label>(s, "Pdesc").Text);
+            var g = Get<DataGridView>(s, "grid1");
+            g.Rows[1].Cells[0].Value = false;
+            Click(s, "Save");
+            Assert.Equal(new[] { "Glucose" }, Rows(g, 1));
+            Assert.Equal(new[] { "1" }, Rows(Get<DataGridView>(s, "grid2")));
+            Click(f, "Save");
+            Click(s, "Go");
+            Assert.Equal(new[] { "Glucose" }, Rows(g, 1));
+            Stop();
+        }
+
+        /// <summary>
+        /// J075: results are entered against a sample's barcode and come back for correction; the test
+        /// report shows them with the normal ranges, and the lab report lists the requests, samples,
+        /// results and tests of the dates with their totals.
+        /// </summary>
+        [Fact]
+        public void J075_LabResultsAndReports()
+        {
+            Start(25, 1, 1);
+            SeedLab();
+            var f = Menu(2, "2521");
+            Get<TextBox>(f, "Pat").Text = "1";
+            Pick(Get<ComboBox>(f, "Clab"), "Central lab");
+            Pick(Get<ComboBox>(f, "Cdoctor"), "Dr Hany");
+            Pick(Get<ComboBox>(f, "Ctest"), "CBC");
+            Click(f, "AddTest");
+            Click(f, "Save");
+            f = Menu(2, "2522");
+            Get<TextBox>(f, "Request").Text = "1";
+            Click(f, "Go");
+            Click(f, "Save");
+
+            f = Menu(3, "2531");
+            Assert.Equal(new[] { "Sample Not Defined" }, Dialogs(() => Click(f, "Save")));
+            Get<TextBox>(f, "Barcode").Text = "1";
+            Click(f, "Go");
+            var g = Get<DataGridView>(f, "grid1");
+            Assert.Equal(new[] { "12 - 16", "4 - 11" }, Rows(g, 1));
+            g.Rows[0].Cells[2].Value = "14.2"; g.Rows[1].Cells[2].Value = "7.5";
+            Get<TextBox>(f, "Report").Text = "Normal blood count";
+            Click(f, "Save");
+            Click(f, "Go");
+            Assert.Equal(new[] { "14.2", "7.5" }, Rows(g, 2));
+
+            f = Menu(3, "2532");
+            Click(f, "Go");
+            g = Get<DataGridView>(f, "grid1");
+            Assert.Equal(new[] { "Omar Said" }, Rows(g, 2));
+            g.CurrentCell = g.Rows[0].Cells[0];
+            Click(g);
+            Assert.Equal(new[] { "Hb 14.2 12 - 16", "WBC 7.5 4 - 11" }, Get<DataGridView>(f, "grid2").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[1].Value + " " + r.Cells[2].Value));
+            Assert.Equal("Normal blood count", Get<TextBox>(f, "Report").Text);
+
+            f = Menu(6, "254");
+            var report = new List<string>();
+            foreach (int type in new[] { 0, 1, 2, 3 })
+            {
+                Get<ComboBox>(f, "Ctype").SelectedIndex = type;
+                Click(f, "Go");
+                g = Get<DataGridView>(f, "grid1");
+                report.Add(string.Join(",", Rows(g, 1)) + "/" + string.Join(",", Rows(g, 3)) + " " + Get<Label>(f, "Total").Text);
+            }
+            Assert.Equal(new[] { "CBC/Omar Said 120", "CBC/Omar Said ", "CBC/Omar Said ", "CBC/120 120" }, report.Select(r => r.Replace(".00", "")));
+            Stop();
+        }
+
+        /// <summary>
+        /// A stay under a surgery package is billed the package amount plus what goes over its allowances:
+        /// four days at 100 against a stay allowance of 300 add one day; a lab test under its allowance adds nothing.
+        /// </summary>
+        [Fact]
+        public void PackageStayIsBilledThePackageAndTheOverrun()
+        {
+            Start(5, 1, 1);
+            Seed();
+            string al = App.AlDataName;
+            DataAccess.Exec("insert into package(ref,descx,amount,curr,rate) values(1,'Appendectomy',5000,0,1)", al);
+            DataAccess.Exec("insert into packagedd(ref,item,serial,descx,price,qty,total) values(1,0,1,'Stay',100,3,300),(1,4,2,'Lab',40,5,200)", al);
+            DataAccess.Exec("insert into utypes(ref,descx) values(1,'Single')", al);
+            DataAccess.Exec("insert into rooms(ref,descx,utype,chkin,status) values(1,'R101',1,0,0)", al);
+            var f = Menu(3, "536");
+            Get<TextBox>(f, "Pat").Text = "1";
+            Pick(Get<ComboBox>(f, "Utypes"), "Single");
+            Pick(Get<ComboBox>(f, "Rooms"), "R101");
+            Pick(Get<ComboBox>(f, "Csurgery"), "Appendectomy");
+            Get<DateTimePicker>(f, "Sdate").Value = DateTime.Today.AddDays(-3);
+            Get<TextBox>(f, "Stay").Text = "100";
+            Click(f, "Save");
+            f = Menu(2, "527");
+            Get<TextBox>(f, "Room").Text = "1";
+            Get<TextBox>(f, "Pat").Text = "1";
+            Pick(Get<ComboBox>(f, "Ccheck"), "ECG");
+            Get<TextBox>(f, "Amount").Text = "60";
+            Click(f, "Save");
+            f = Menu(3, "539");
+            Pick(Get<ComboBox>(f, "Rooms"), "1 - Omar Said");
+            var g = Get<DataGridView>(f, "grid1");
+            Assert.Equal(new[] { "Appendectomy 5000", "Stay 1 Days 100" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + " " + r.Cells[2].Value));
+            Assert.Equal(5100, double.Parse(Get<Control>(f, "Amount").Text));
             Stop();
         }
     }

@@ -182,6 +182,8 @@ namespace BrineNor.Hospital
         /// </summary>
         private void Patient_TextChanged(object sender, EventArgs e)
         {
+            // Another patient's visit is a new visit: the next save takes a new ref.
+            Reference.Text = "";
             Description.Text = "";
             Age.Text = "";
             grid1.Rows.Clear();
