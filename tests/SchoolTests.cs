@@ -595,6 +595,20 @@ namespace Tests
             f.Close();
         }
 
+        /// <summary>Books Hall A today from 9 to 12 for the planned course (2023), through the room dialog of its grid.</summary>
+        static void Book()
+        {
+            var f = Menu(2, "2023");
+            Get<ComboBox>(f, "Ccourses").SelectedIndex = 0;
+            Dialogs(() => Raise(Get<DataGridView>(f, "grid1"), "OnDoubleClick", EventArgs.Empty), d =>
+            {
+                Pick(Get<ComboBox>(d, "Croom"), "Hall A");
+                Click(d, "Add");
+            });
+            Click(f, "Save");
+            f.Close();
+        }
+
         /// <summary>J100: rooms, a trainer's courses, a booking of Hall A for the planned course, and the day's room planner.</summary>
         [Fact]
         public void J100_RoomsTrainersBookingAndPlanner()
@@ -606,19 +620,15 @@ namespace Tests
             f = Menu(2, "2023");
             Assert.Equal(new[] { "Course Not Defined" }, Dialogs(() => Click(f, "Save")));
             Get<ComboBox>(f, "Ccourses").SelectedIndex = 0;
-            var day = DateTime.Today.AddDays(3);
-            Action<Form> book = d =>
+            Dialogs(() => Raise(Get<DataGridView>(f, "grid1"), "OnDoubleClick", EventArgs.Empty), d =>
             {
                 Pick(Get<ComboBox>(d, "Croom"), "Hall A");
-                Get<DateTimePicker>(d, "Edate").Value = day;
                 Get<ComboBox>(d, "Ehour").Text = "9";
                 Assert.Equal(new[] { "End Hour Should Be After Start Hour" }, Dialogs(() => Click(d, "Add")));
-                Get<ComboBox>(d, "Ehour").Text = "12";
-                Click(d, "Add");
-            };
-            Dialogs(() => Raise(Get<DataGridView>(f, "grid1"), "OnDoubleClick", EventArgs.Empty), book);
-            Click(f, "Save");
+            });
             f.Close();
+            var day = DateTime.Today;
+            Book();
             f = Menu(2, "2023");
             Get<ComboBox>(f, "Ccourses").SelectedIndex = 0;
             Assert.Equal(day.ToString("dd/MM/yyyy") + " Hall A 9 12", Rows(Get<DataGridView>(f, "grid1"), 0, 1, 2, 3));
@@ -659,6 +669,87 @@ namespace Tests
             f = Menu(1, "2011");
             Get<ListBox>(f, "listBox1").SelectedIndex = 0;
             Assert.Equal(new[] { "Course Is Used In Planned Courses" }, Dialogs(() => Click(f, "Delete")));
+            Stop();
+        }
+
+        /// <summary>Laila and Omar, new students of the centre, subscribe to the planned Excel run (2031); the screen stays open.</summary>
+        static Form Subscribers()
+        {
+            var f = Menu(4, "2031");
+            Get<ComboBox>(f, "Ccourses").SelectedIndex = 0;
+            foreach (string n in new[] { "Laila Samir", "Omar Hany" })
+            {
+                Click(f, "Newx");
+                NewObj(() => Click(f, "Snew"), n);
+                Click(f, "Save");
+            }
+            return f;
+        }
+
+        /// <summary>J102: two subscribers of a planned course, a day's attendance, and payments that settle one subscriber.</summary>
+        [Fact]
+        public void J102_SubscriptionsAttendanceAndPayments()
+        {
+            Training();
+            var f = Menu(4, "2031");
+            Assert.Equal(new[] { "Student Should Be Defined", "Fees Should Be Defined", "Course Should Be Defined" }, Dialogs(() => Click(f, "Save")));
+            f.Close();
+            f = Subscribers();
+            Assert.Equal("Laila Samir 1500,Omar Hany 1500", Rows(Get<DataGridView>(f, "grid1"), 0, 1));
+            Assert.Equal("3000", Get<Label>(f, "Total").Text);
+            f = Menu(4, "2032");
+            Assert.Equal(new[] { "Course Not Defined" }, Dialogs(() => Click(f, "Save")));
+            Get<ComboBox>(f, "Ccourses").SelectedIndex = 0;
+            Get<DataGridView>(f, "grid1").Rows[0].Cells[2].Value = true;
+            Get<DataGridView>(f, "grid1").Rows[0].Cells[3].Value = "On time";
+            Click(f, "Save");
+            f.Close();
+            f = Menu(4, "2032");
+            Get<ComboBox>(f, "Ccourses").SelectedIndex = 0;
+            Assert.Equal("Attended: 1 / 2", Get<Label>(f, "Count").Text);
+            Assert.Equal("Laila Samir True On time,Omar Hany False ", Rows(Get<DataGridView>(f, "grid1"), 1, 2, 3));
+            // Laila pays 1000, then the 500 that remains, and moves to the paid list.
+            f = Menu(4, "2033");
+            Assert.Equal(new[] { "Course Not Defined", "Student Not Defined", "Value Not Defined" }, Dialogs(() => Click(f, "Save")));
+            foreach (string pay in new[] { "1000", "500" })
+            {
+                Click(f, "New");
+                Get<ComboBox>(f, "Ccourses").SelectedIndex = 0;
+                Pick(Get<ListBox>(f, "listBox1"), "Laila Samir");
+                Assert.Equal(pay == "1000" ? "1500" : "500", Get<TextBox>(f, "Amount").Text);
+                Get<TextBox>(f, "Amount").Text = pay;
+                Click(f, "Save");
+            }
+            Click(f, "New");
+            Get<ComboBox>(f, "Ccourses").SelectedIndex = 0;
+            Assert.Equal("Omar Hany|Laila Samir", string.Join("|", new[] { "listBox1", "listBox2" }.Select(n => string.Join(",", Get<ListBox>(f, n).Items.Cast<Item>().Select(i => i.Descx)))));
+            Stop();
+        }
+
+        /// <summary>J103: the courses report shows the planned course with its subscribers, paid and pending, each subscriber's, and the room bookings.</summary>
+        [Fact]
+        public void J103_CoursesReport()
+        {
+            Training();
+            Subscribers().Close();
+            var f = Menu(4, "2033");
+            Get<ComboBox>(f, "Ccourses").SelectedIndex = 0;
+            Pick(Get<ListBox>(f, "listBox1"), "Laila Samir");
+            Get<TextBox>(f, "Amount").Text = "1000";
+            Click(f, "Save");
+            Book();
+            f = Menu(6, "2051");
+            Click(f, "Go");
+            var g = Get<DataGridView>(f, "Grid1");
+            Assert.Equal("1500 2 3000 1000 2000 Sami Nour", Rows(g, 4, 5, 6, 7, 8, 9));
+            Assert.Equal("3000", Get<Label>(f, "Total").Text);
+            Get<ComboBox>(f, "Ccourses").SelectedIndex = 0;
+            Click(f, "Go");
+            Assert.Equal("Laila Samir 1000 500,Omar Hany  1500", Rows(g, 1, 2, 3));
+            Assert.Equal("2000", Get<Label>(f, "Total").Text);
+            Get<ComboBox>(f, "Ctype").SelectedIndex = 1;
+            Click(f, "Go");
+            Assert.Equal("Hall A Sami Nour " + DateTime.Today.ToString("dd/MM/yyyy") + " 9 12 100", Rows(g, 1, 2, 3, 4, 5, 6));
             Stop();
         }
     }
