@@ -427,5 +427,35 @@ namespace Tests
             finally { App.GadAll = App.GadFinal = 0; }
             Stop();
         }
+
+        /// <summary>
+        /// J140: the side panel's monthly sales chart and daily counters show this year's sales, the chart
+        /// opens large on a double-click, and Hide Graphs hides them until Show Graphs.
+        /// </summary>
+        [Fact]
+        public void J140_SalesChartsAndCounters()
+        {
+            Start(0, 1, 1);
+            var day = new System.DateTime(System.DateTime.Today.Year, System.DateTime.Today.Month, 1).ToString("yyyy-MM-dd 00:00:00");
+            DataAccess.Exec("insert into sinv(ref,amount,rate,[date]) values(1,600,1,?)", App.TransName, new object[] { day });
+            DataAccess.Exec("insert into sinv(ref,amount,rate,[date]) values(2,400,1,?)", App.TransName, new object[] { day });
+            DataAccess.Exec("insert into sinvd(ref,cost,[date]) values(1,700,?)", App.TransName, new object[] { day });
+            Start(0, 1, 1, Data);
+            var chart = Get<PictureBox>(Win, "MChart");
+            var points = (System.Collections.Generic.List<GraphPoint>)chart.Tag;
+            Assert.Equal(1000, points.Single(p => p.Label == System.DateTime.Today.Month.ToString()).Value);
+            Assert.Equal(new float[] { 1000 }, Field<CircleCounter>(Win, "cl").Vals);
+            Assert.Equal(new float[] { 300 }, Field<CircleCounter>(Win, "clx").Vals);
+            Form big = null;
+            Dialogs(() => typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(chart, new object[] { System.EventArgs.Empty }), f => big = f);
+            Assert.Same(points, Get<Control>(big, "Pic").Tag);
+            Click(Win, "Graphs");
+            Assert.False(chart.Visible);
+            Assert.Equal("Show Graphs", Get<Button>(Win, "Graphs").Text);
+            Assert.True(System.IO.File.Exists("graphs.txt"));
+            Click(Win, "Graphs");
+            Assert.True(chart.Visible);
+            Stop();
+        }
     }
 }
