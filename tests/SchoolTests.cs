@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using BrineNor;
 using DorsaLia;
 using Xunit;
 using static Tests.TestEnv;
@@ -20,8 +18,6 @@ namespace Tests
             Start(6, 1, 1);
             if (app != 6) { File.WriteAllText(Data + "CurApp.txt", app.ToString()); Start(6, 1, 1, Data); }
         }
-
-        static string Val(string sql, params object[] args) => DataAccess.ExecVal(sql, App.SchoolName, args);
 
         /// <summary>Certificate "Primary" with grades 1 (2 rooms) and 2 through screen 611.</summary>
         static void Primary()
@@ -54,52 +50,8 @@ namespace Tests
             DataBase.SetComboSelection(Get<ComboBox>(f, "Semister"), "1");
         }
 
+        /// <summary>The grid's rows (the new row left out), each as its cells cols joined by spaces, joined by commas.</summary>
         static string Rows(DataGridView g, params int[] cols) => string.Join(",", g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => string.Join(" ", cols.Select(c => r.Cells[c].Value))));
-
-        /// <summary>J077: the fees of grade 1, two payments of a student and one taken back, and the fees report.</summary>
-        [Fact]
-        public void J077_FeesAreDefinedCollectedAndReported()
-        {
-            School(6);
-            Primary();
-            Pupils();
-            var f = Menu(1, "614");
-            Grade1(f);
-            var g = Get<DataGridView>(f, "grid1");
-            g.Rows.Add("Tuition", "1000");
-            g.Rows.Add("Books", "250.5");
-            Click(f, "Save");
-            f.Close();
-            f = Menu(1, "614");
-            Grade1(f);
-            Assert.Equal("Tuition 1000,Books 250.5", Rows(Get<DataGridView>(f, "grid1"), 0, 1));
-            Assert.Equal("1250.5", Get<Label>(f, "Total").Text);
-            f.Close();
-            f = Menu(3, "631");
-            Grade1(f);
-            var st = Get<ListBox>(f, "Students");
-            st.SelectedIndex = st.Items.Cast<Item>().ToList().FindIndex(i => i.Descx == "Omar Adel");
-            Assert.Equal(new[] { "Student And Amount Should Be Entered" }, Dialogs(() => Click(f, "Save")));
-            foreach (string a in new[] { "500", "300", "20" })
-            {
-                Get<TextBox>(f, "Amount").Text = a;
-                Click(f, "Save");
-            }
-            g = Get<DataGridView>(f, "grid1");
-            g.CurrentCell = g.Rows[2].Cells[0];
-            Dialogs(() => Click(f, "Delete"), Answer(DialogResult.Yes));
-            Assert.Equal("Due: 1250.5   Paid: 800   Balance: 450.5", Get<Label>(f, "Due").Text);
-            f.Close();
-            f = Menu(6, "641");
-            Click(f, "Go");
-            Assert.Equal("1 2 Omar Adel 500,2 2 Omar Adel 300", Rows(Get<DataGridView>(f, "grid1"), 0, 2, 3, 4));
-            Assert.Equal("Total: 800", Get<Label>(f, "Total").Text);
-            Get<RadioButton>(f, "Balances").Checked = true;
-            Grade1(f);
-            Click(f, "Go");
-            Assert.Equal("2 Omar Adel 1250.5 800 450.5,3 Mona Adel 1250.5 0 1250.5", Rows(Get<DataGridView>(f, "grid1"), 0, 1, 2, 3, 4));
-            Stop();
-        }
 
         /// <summary>Puts all students of grade 1 that have no room into room (6115), picked through the student-name column.</summary>
         static Form Place(int room)
@@ -112,76 +64,6 @@ namespace Tests
             Dialogs(() => Click(g), c => { Get<CheckBox>(c, "All").Checked = true; Click(c, "Ok"); });
             Click(f, "Save");
             return f;
-        }
-
-        /// <summary>J076: certificates, students with their parents, student details and distribution.</summary>
-        [Fact]
-        public void J076_StudentsCertificatesAndDistribution()
-        {
-            School(6);
-            var f = Menu(1, "611");
-            Assert.Equal(new[] { "Certificate Name Should Be Entered" }, Dialogs(() => Click(f, "Save")));
-            f.Close();
-            Primary();
-            // A student with a father, saved and read back from the list.
-            f = Menu(1, "612");
-            Assert.Equal(new[] { "Description Should Be Entered" }, Dialogs(() => Click(f, "Save")));
-            Get<TextBox>(f, "Description").Text = "Sara Nabil";
-            Grade1(f);
-            Get<TextBox>(f, "Fname").Text = "Nabil Said";
-            Click(f, "Save");
-            Assert.Equal("1", Get<Label>(f, "Reference").Text);
-            f.Close();
-            f = Menu(1, "612");
-            Get<ComboBox>(f, "listBox1").SelectedIndex = 0;
-            Assert.Equal("Sara Nabil", Get<TextBox>(f, "Description").Text);
-            Assert.Equal("Nabil Said", Get<TextBox>(f, "Fname").Text);
-            Assert.Equal("Grade 1", Get<ComboBox>(f, "Semister").Text);
-            f.Close();
-            // Student details: two more students of grade 1 typed into the grid, then listed with Sara.
-            Pupils();
-            f = Menu(1, "613");
-            Grade1(f);
-            Click(f, "Go");
-            Assert.Equal("1 Sara Nabil Female,2 Omar Adel Male,3 Mona Adel Female", Rows(Get<DataGridView>(f, "grid1"), 0, 1, 2));
-            f.Close();
-            // The certificate comes back with its grades, and stays while it has students.
-            f = Menu(1, "611");
-            Get<ListBox>(f, "listBox1").SelectedIndex = 0;
-            Assert.Equal("Primary: 1 Grade 1 2,2 Grade 2 1", Get<TextBox>(f, "Descx").Text + ": " + Rows(Get<DataGridView>(f, "grid1"), 0, 1, 2));
-            Assert.Equal(new[] { "Students Are Registered In This Certificate" }, Dialogs(() => Click(f, "Delete")));
-            f.Close();
-            // The timetable edition: teachers, and the students of grade 1 put into room 2.
-            File.WriteAllText(Data + "CurApp.txt", "61");
-            Start(6, 1, 1, Data);
-            f = Menu(1, "6114");
-            Assert.Equal(new[] { "Teacher Name Should Be Entered" }, Dialogs(() => Click(f, "Save")));
-            Get<TextBox>(f, "Descx").Text = "Hoda Fathy";
-            Click(f, "Save");
-            Click(f, "New");
-            Get<TextBox>(f, "Descx").Text = "Karim Aly";
-            Click(f, "Save");
-            Click(f, "Delete");
-            f.Close();
-            f = Menu(1, "6114");
-            Assert.Equal(new[] { "Hoda Fathy" }, Get<ListBox>(f, "listBox1").Items.Cast<Item>().Select(i => i.Descx));
-            f.Close();
-            f = Menu(1, "6115");
-            Assert.Equal(new[] { "Certificate Not  Defined", "semister Should Be Defined", "Room Should Be Defined" }, Dialogs(() => Click(f, "Save")));
-            f.Close();
-            f = Place(2);
-            var g = Get<DataGridView>(f, "grid1");
-            Get<ComboBox>(f, "Rooms").SelectedIndex = 0;
-            Assert.Equal(0, g.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
-            Get<ComboBox>(f, "Rooms").SelectedIndex = 1;
-            Assert.Equal("3 Mona Adel Female,2 Omar Adel Male,1 Sara Nabil Female", Rows(g, 0, 1, 2));
-            // A number typed over a row's number brings that student's name and type.
-            g.CurrentCell = g.Rows[0].Cells[0];
-            g.BeginEdit(false);
-            g.EditingControl.Text = "2";
-            g.EndEdit();
-            Assert.Equal("Omar Adel Male", g.Rows[0].Cells[1].Value + " " + g.Rows[0].Cells[2].Value);
-            Stop();
         }
 
         /// <summary>Adds area name (an enterprise record of type 14) through the areas button of the student screen.</summary>
@@ -200,56 +82,6 @@ namespace Tests
 
         /// <summary>Selects the item whose text is text in a list or combo box.</summary>
         static void Pick(ListControl l, string text) => l.SelectedIndex = ((System.Collections.IList)(l as ListBox)?.Items ?? ((ComboBox)l).Items).Cast<Item>().ToList().FindIndex(i => i.Descx == text);
-
-        /// <summary>J078: two buses, two students' subscriptions in an area, and both put on one bus.</summary>
-        [Fact]
-        public void J078_BusesSubscriptionsAndDistribution()
-        {
-            School(6);
-            Primary();
-            Pupils();
-            Area("Nasr City");
-            var f = Menu(2, "621");
-            Assert.Equal(new[] { "Name Not Defined" }, Dialogs(() => Click(f, "Save")));
-            foreach (string b in new[] { "Bus One", "Bus Two" })
-            {
-                Click(f, "New");
-                Get<TextBox>(f, "Description").Text = b;
-                Get<TextBox>(f, "Number").Text = b + " 123";
-                Click(f, "Save");
-            }
-            Assert.Equal("Bus One Bus One 123,Bus Two Bus Two 123", Rows(Get<DataGridView>(f, "Grid1"), 1, 2));
-            f.Close();
-            f = Menu(2, "622");
-            Grade1(f);
-            var st = Get<ListBox>(f, "Students");
-            Pick(st, "Omar Adel");
-            Assert.Equal(new[] { "Student And Area Should Be Selected" }, Dialogs(() => Click(f, "Save")));
-            foreach (string n in new[] { "Omar Adel", "Mona Adel" })
-            {
-                Pick(st, n);
-                Pick(Get<ComboBox>(f, "Farea"), "Nasr City");
-                Get<TextBox>(f, "Address").Text = "5 Nile St";
-                Get<TextBox>(f, "Amount").Text = "300";
-                Click(f, "Save");
-            }
-            Pick(st, "Omar Adel");
-            Assert.Equal("Subscribed 5 Nile St", Get<Label>(f, "Status").Text + " " + Get<TextBox>(f, "Address").Text);
-            f.Close();
-            f = Menu(2, "623");
-            Pick(Get<ComboBox>(f, "Desc"), "Bus One");
-            Pick(Get<ComboBox>(f, "Farea"), "Nasr City");
-            Assert.Equal(2, Get<ComboBox>(f, "Students").Items.Count);
-            Click(f, "button2");
-            Click(f, "Save");
-            f.Close();
-            f = Menu(2, "623");
-            Pick(Get<ComboBox>(f, "Desc"), "Bus One");
-            Assert.Equal("2 Omar Adel 5 Nile St,3 Mona Adel 5 Nile St", Rows(Get<DataGridView>(f, "grid1"), 0, 1, 2));
-            Pick(Get<ComboBox>(f, "Farea"), "Nasr City");
-            Assert.Equal("2 0", Get<Label>(f, "Subscribers").Text + " " + Get<ComboBox>(f, "Students").Items.Count);
-            Stop();
-        }
 
         const System.Reflection.BindingFlags Any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
 
@@ -320,6 +152,264 @@ namespace Tests
             });
             Click(f, "Save");
             return f;
+        }
+
+        /// <summary>The student of room 1 whose name is name in the lesson screen (6131): its picture.</summary>
+        static PictureBox Pupil(Form f, string name) => Get<PictureBox>(f, "pic").Controls.OfType<PictureBox>().Single(p => ((Label)p.Tag).Text == name);
+
+        /// <summary>Types value into a cell of an existing row and ends the edit, as the user does.</summary>
+        static void Type(DataGridView g, int row, int col, string value)
+        {
+            g.CurrentCell = g.Rows[row].Cells[col];
+            g.BeginEdit(false);
+            g.EditingControl.Text = value;
+            g.EndEdit();
+        }
+
+        /// <summary>Courses Excel (1500, topics Formulas and Charts) and Python (2000), both of category Office, through 2011.</summary>
+        static void Courses()
+        {
+            var f = Menu(1, "2011");
+            foreach (var c in new[] { new[] { "Excel", "1500", "Formulas", "Charts" }, new[] { "Python", "2000", "Loops", "" } })
+            {
+                Click(f, "New");
+                Get<TextBox>(f, "Descx").Text = c[0];
+                Get<ComboBox>(f, "Category").Text = "Office";
+                Get<TextBox>(f, "Price").Text = c[1];
+                Get<DataGridView>(f, "grid1").Rows.Add(c[2]);
+                Get<DataGridView>(f, "grid1").Rows.Add(c[3]);
+                Click(f, "Save");
+            }
+            f.Close();
+        }
+
+        /// <summary>Adds an enterprise record through the data dialog (newobj) that click opens: name, Save, Close.</summary>
+        static void NewObj(Action click, string name) => Dialogs(click, d =>
+        {
+            Get<TextBox>(d, "Description").Text = name;
+            Click(d, "Save");
+            Click(d, "Close");
+        });
+
+        /// <summary>The training centre with courses, rooms Hall A (price 100) and Hall B (2021), trainer Sami for Excel (2022) and Excel planned with Sami in Hall A at 1500 (203).</summary>
+        static void Training()
+        {
+            Start(20, 1, 1);
+            Courses();
+            var f = Menu(2, "2021");
+            foreach (string h in new[] { "Hall A", "Hall B" })
+            {
+                Click(f, "New");
+                Get<TextBox>(f, "Descx").Text = h;
+                Get<TextBox>(f, "Seats").Text = "20";
+                Get<TextBox>(f, "Price").Text = "100";
+                Click(f, "Save");
+            }
+            f.Close();
+            f = Menu(2, "2022");
+            NewObj(() => Click(f, "New"), "Sami Nour");
+            Get<ListBox>(f, "listBox1").SelectedIndex = 0;
+            Get<CheckedListBox>(f, "Courses").SetItemChecked(0, true);
+            Click(f, "Save");
+            f.Close();
+            f = Menu(3);
+            Pick(Get<ComboBox>(f, "Ccourses"), "Excel");
+            Pick(Get<ComboBox>(f, "Cteacher"), "Sami Nour");
+            Pick(Get<ComboBox>(f, "Croom"), "Hall A");
+            Get<TextBox>(f, "Price").Text = "1500";
+            Get<TextBox>(f, "Days").Text = "5";
+            Click(f, "Save");
+            f.Close();
+        }
+
+        /// <summary>Books Hall A today from 9 to 12 for the planned course (2023), through the room dialog of its grid.</summary>
+        static void Book()
+        {
+            var f = Menu(2, "2023");
+            Get<ComboBox>(f, "Ccourses").SelectedIndex = 0;
+            Dialogs(() => Raise(Get<DataGridView>(f, "grid1"), "OnDoubleClick", EventArgs.Empty), d =>
+            {
+                Pick(Get<ComboBox>(d, "Croom"), "Hall A");
+                Click(d, "Add");
+            });
+            Click(f, "Save");
+            f.Close();
+        }
+
+        /// <summary>Laila and Omar, new students of the centre, subscribe to the planned Excel run (2031); the screen stays open.</summary>
+        static Form Subscribers()
+        {
+            var f = Menu(4, "2031");
+            Get<ComboBox>(f, "Ccourses").SelectedIndex = 0;
+            foreach (string n in new[] { "Laila Samir", "Omar Hany" })
+            {
+                Click(f, "Newx");
+                NewObj(() => Click(f, "Snew"), n);
+                Click(f, "Save");
+            }
+            return f;
+        }
+
+        /// <summary>J076: certificates, students with their parents, student details and distribution.</summary>
+        [Fact]
+        public void J076_StudentsCertificatesAndDistribution()
+        {
+            School(6);
+            var f = Menu(1, "611");
+            Assert.Equal(new[] { "Certificate Name Should Be Entered" }, Dialogs(() => Click(f, "Save")));
+            f.Close();
+            Primary();
+            // A student with a father, saved and read back from the list.
+            f = Menu(1, "612");
+            Assert.Equal(new[] { "Description Should Be Entered" }, Dialogs(() => Click(f, "Save")));
+            Get<TextBox>(f, "Description").Text = "Sara Nabil";
+            Grade1(f);
+            Get<TextBox>(f, "Fname").Text = "Nabil Said";
+            Click(f, "Save");
+            Assert.Equal("1", Get<Label>(f, "Reference").Text);
+            f.Close();
+            f = Menu(1, "612");
+            Get<ComboBox>(f, "listBox1").SelectedIndex = 0;
+            Assert.Equal("Sara Nabil", Get<TextBox>(f, "Description").Text);
+            Assert.Equal("Nabil Said", Get<TextBox>(f, "Fname").Text);
+            Assert.Equal("Grade 1", Get<ComboBox>(f, "Semister").Text);
+            f.Close();
+            // Student details: two more students of grade 1 typed into the grid, then listed with Sara.
+            Pupils();
+            f = Menu(1, "613");
+            Grade1(f);
+            Click(f, "Go");
+            Assert.Equal("1 Sara Nabil Female,2 Omar Adel Male,3 Mona Adel Female", Rows(Get<DataGridView>(f, "grid1"), 0, 1, 2));
+            f.Close();
+            // The certificate comes back with its grades, and stays while it has students.
+            f = Menu(1, "611");
+            Get<ListBox>(f, "listBox1").SelectedIndex = 0;
+            Assert.Equal("Primary: 1 Grade 1 2,2 Grade 2 1", Get<TextBox>(f, "Descx").Text + ": " + Rows(Get<DataGridView>(f, "grid1"), 0, 1, 2));
+            Assert.Equal(new[] { "Students Are Registered In This Certificate" }, Dialogs(() => Click(f, "Delete")));
+            f.Close();
+            // The timetable edition: teachers, and the students of grade 1 put into room 2.
+            File.WriteAllText(Data + "CurApp.txt", "61");
+            Start(6, 1, 1, Data);
+            f = Menu(1, "6114");
+            Assert.Equal(new[] { "Teacher Name Should Be Entered" }, Dialogs(() => Click(f, "Save")));
+            Get<TextBox>(f, "Descx").Text = "Hoda Fathy";
+            Click(f, "Save");
+            Click(f, "New");
+            Get<TextBox>(f, "Descx").Text = "Karim Aly";
+            Click(f, "Save");
+            Click(f, "Delete");
+            f.Close();
+            f = Menu(1, "6114");
+            Assert.Equal(new[] { "Hoda Fathy" }, Get<ListBox>(f, "listBox1").Items.Cast<Item>().Select(i => i.Descx));
+            f.Close();
+            f = Menu(1, "6115");
+            Assert.Equal(new[] { "Certificate Not  Defined", "semister Should Be Defined", "Room Should Be Defined" }, Dialogs(() => Click(f, "Save")));
+            f.Close();
+            f = Place(2);
+            var g = Get<DataGridView>(f, "grid1");
+            Get<ComboBox>(f, "Rooms").SelectedIndex = 0;
+            Assert.Equal(0, g.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            Get<ComboBox>(f, "Rooms").SelectedIndex = 1;
+            Assert.Equal("3 Mona Adel Female,2 Omar Adel Male,1 Sara Nabil Female", Rows(g, 0, 1, 2));
+            // A number typed over a row's number brings that student's name and type.
+            Type(g, 0, 0, "2");
+            Assert.Equal("Omar Adel Male", g.Rows[0].Cells[1].Value + " " + g.Rows[0].Cells[2].Value);
+            Stop();
+        }
+
+        /// <summary>J077: the fees of grade 1, two payments of a student and one taken back, and the fees report.</summary>
+        [Fact]
+        public void J077_FeesAreDefinedCollectedAndReported()
+        {
+            School(6);
+            Primary();
+            Pupils();
+            var f = Menu(1, "614");
+            Grade1(f);
+            var g = Get<DataGridView>(f, "grid1");
+            g.Rows.Add("Tuition", "1000");
+            g.Rows.Add("Books", "250.5");
+            Click(f, "Save");
+            f.Close();
+            f = Menu(1, "614");
+            Grade1(f);
+            Assert.Equal("Tuition 1000,Books 250.5", Rows(Get<DataGridView>(f, "grid1"), 0, 1));
+            Assert.Equal("1250.5", Get<Label>(f, "Total").Text);
+            f.Close();
+            f = Menu(3, "631");
+            Grade1(f);
+            var st = Get<ListBox>(f, "Students");
+            st.SelectedIndex = st.Items.Cast<Item>().ToList().FindIndex(i => i.Descx == "Omar Adel");
+            Assert.Equal(new[] { "Student And Amount Should Be Entered" }, Dialogs(() => Click(f, "Save")));
+            foreach (string a in new[] { "500", "300", "20" })
+            {
+                Get<TextBox>(f, "Amount").Text = a;
+                Click(f, "Save");
+            }
+            g = Get<DataGridView>(f, "grid1");
+            g.CurrentCell = g.Rows[2].Cells[0];
+            Dialogs(() => Click(f, "Delete"), Answer(DialogResult.Yes));
+            Assert.Equal("Due: 1250.5   Paid: 800   Balance: 450.5", Get<Label>(f, "Due").Text);
+            f.Close();
+            f = Menu(6, "641");
+            Click(f, "Go");
+            Assert.Equal("1 2 Omar Adel 500,2 2 Omar Adel 300", Rows(Get<DataGridView>(f, "grid1"), 0, 2, 3, 4));
+            Assert.Equal("Total: 800", Get<Label>(f, "Total").Text);
+            Get<RadioButton>(f, "Balances").Checked = true;
+            Grade1(f);
+            Click(f, "Go");
+            Assert.Equal("2 Omar Adel 1250.5 800 450.5,3 Mona Adel 1250.5 0 1250.5", Rows(Get<DataGridView>(f, "grid1"), 0, 1, 2, 3, 4));
+            Stop();
+        }
+
+        /// <summary>J078: two buses, two students' subscriptions in an area, and both put on one bus.</summary>
+        [Fact]
+        public void J078_BusesSubscriptionsAndDistribution()
+        {
+            School(6);
+            Primary();
+            Pupils();
+            Area("Nasr City");
+            var f = Menu(2, "621");
+            Assert.Equal(new[] { "Name Not Defined" }, Dialogs(() => Click(f, "Save")));
+            foreach (string b in new[] { "Bus One", "Bus Two" })
+            {
+                Click(f, "New");
+                Get<TextBox>(f, "Description").Text = b;
+                Get<TextBox>(f, "Number").Text = b + " 123";
+                Click(f, "Save");
+            }
+            Assert.Equal("Bus One Bus One 123,Bus Two Bus Two 123", Rows(Get<DataGridView>(f, "Grid1"), 1, 2));
+            f.Close();
+            f = Menu(2, "622");
+            Grade1(f);
+            var st = Get<ListBox>(f, "Students");
+            Pick(st, "Omar Adel");
+            Assert.Equal(new[] { "Student And Area Should Be Selected" }, Dialogs(() => Click(f, "Save")));
+            foreach (string n in new[] { "Omar Adel", "Mona Adel" })
+            {
+                Pick(st, n);
+                Pick(Get<ComboBox>(f, "Farea"), "Nasr City");
+                Get<TextBox>(f, "Address").Text = "5 Nile St";
+                Get<TextBox>(f, "Amount").Text = "300";
+                Click(f, "Save");
+            }
+            Pick(st, "Omar Adel");
+            Assert.Equal("Subscribed 5 Nile St", Get<Label>(f, "Status").Text + " " + Get<TextBox>(f, "Address").Text);
+            f.Close();
+            f = Menu(2, "623");
+            Pick(Get<ComboBox>(f, "Desc"), "Bus One");
+            Pick(Get<ComboBox>(f, "Farea"), "Nasr City");
+            Assert.Equal(2, Get<ComboBox>(f, "Students").Items.Count);
+            Click(f, "button2");
+            Click(f, "Save");
+            f.Close();
+            f = Menu(2, "623");
+            Pick(Get<ComboBox>(f, "Desc"), "Bus One");
+            Assert.Equal("2 Omar Adel 5 Nile St,3 Mona Adel 5 Nile St", Rows(Get<DataGridView>(f, "grid1"), 0, 1, 2));
+            Pick(Get<ComboBox>(f, "Farea"), "Nasr City");
+            Assert.Equal("2 0", Get<Label>(f, "Subscribers").Text + " " + Get<ComboBox>(f, "Students").Items.Count);
+            Stop();
         }
 
         /// <summary>J079: subjects, a term's subjects, the timetable and each teacher's, lessons held, their preparation and a swap of two periods.</summary>
@@ -393,9 +483,6 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>The student of room 1 whose name is name in the lesson screen (6131): its picture.</summary>
-        static PictureBox Pupil(Form f, string name) => Get<PictureBox>(f, "pic").Controls.OfType<PictureBox>().Single(p => ((Label)p.Tag).Text == name);
-
         /// <summary>J080: an absence and a note taken in a lesson show in the attendance and notice reports.</summary>
         [Fact]
         public void J080_AttendanceAndNoticeReports()
@@ -433,15 +520,6 @@ namespace Tests
             Click(f, "Go");
             Assert.Equal("Notes: 0", Get<Label>(f, "Total").Text);
             Stop();
-        }
-
-        /// <summary>Types value into a cell of an existing row and ends the edit, as the user does.</summary>
-        static void Type(DataGridView g, int row, int col, string value)
-        {
-            g.CurrentCell = g.Rows[row].Cells[col];
-            g.BeginEdit(false);
-            g.EditingControl.Text = value;
-            g.EndEdit();
         }
 
         /// <summary>J081: exams of a term's subject, the students' degrees, the subject's results and the general result.</summary>
@@ -506,23 +584,6 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>Courses Excel (1500, topics Formulas and Charts) and Python (2000), both of category Office, through 2011.</summary>
-        static void Courses()
-        {
-            var f = Menu(1, "2011");
-            foreach (var c in new[] { new[] { "Excel", "1500", "Formulas", "Charts" }, new[] { "Python", "2000", "Loops", "" } })
-            {
-                Click(f, "New");
-                Get<TextBox>(f, "Descx").Text = c[0];
-                Get<ComboBox>(f, "Category").Text = "Office";
-                Get<TextBox>(f, "Price").Text = c[1];
-                Get<DataGridView>(f, "grid1").Rows.Add(c[2]);
-                Get<DataGridView>(f, "grid1").Rows.Add(c[3]);
-                Click(f, "Save");
-            }
-            f.Close();
-        }
-
         /// <summary>J099: two courses of one new category with their topics, and a diploma of both less a discount.</summary>
         [Fact]
         public void J099_CoursesAndDiplomas()
@@ -554,59 +615,6 @@ namespace Tests
             Assert.Equal("Excel 1500,Python 2000", Rows(Get<DataGridView>(f, "grid1"), 0, 1));
             Assert.Equal("3000", Get<TextBox>(f, "Total").Text);
             Stop();
-        }
-
-        /// <summary>Adds an enterprise record through the data dialog (newobj) that click opens: name, Save, Close.</summary>
-        static void NewObj(Action click, string name) => Dialogs(click, d =>
-        {
-            Get<TextBox>(d, "Description").Text = name;
-            Click(d, "Save");
-            Click(d, "Close");
-        });
-
-        /// <summary>The training centre with courses, rooms Hall A (price 100) and Hall B (2021), trainer Sami for Excel (2022) and Excel planned with Sami in Hall A at 1500 (203).</summary>
-        static void Training()
-        {
-            Start(20, 1, 1);
-            Courses();
-            var f = Menu(2, "2021");
-            foreach (string h in new[] { "Hall A", "Hall B" })
-            {
-                Click(f, "New");
-                Get<TextBox>(f, "Descx").Text = h;
-                Get<TextBox>(f, "Seats").Text = "20";
-                Get<TextBox>(f, "Price").Text = "100";
-                Click(f, "Save");
-            }
-            f.Close();
-            f = Menu(2, "2022");
-            NewObj(() => Click(f, "New"), "Sami Nour");
-            Get<ListBox>(f, "listBox1").SelectedIndex = 0;
-            Get<CheckedListBox>(f, "Courses").SetItemChecked(0, true);
-            Click(f, "Save");
-            f.Close();
-            f = Menu(3);
-            Pick(Get<ComboBox>(f, "Ccourses"), "Excel");
-            Pick(Get<ComboBox>(f, "Cteacher"), "Sami Nour");
-            Pick(Get<ComboBox>(f, "Croom"), "Hall A");
-            Get<TextBox>(f, "Price").Text = "1500";
-            Get<TextBox>(f, "Days").Text = "5";
-            Click(f, "Save");
-            f.Close();
-        }
-
-        /// <summary>Books Hall A today from 9 to 12 for the planned course (2023), through the room dialog of its grid.</summary>
-        static void Book()
-        {
-            var f = Menu(2, "2023");
-            Get<ComboBox>(f, "Ccourses").SelectedIndex = 0;
-            Dialogs(() => Raise(Get<DataGridView>(f, "grid1"), "OnDoubleClick", EventArgs.Empty), d =>
-            {
-                Pick(Get<ComboBox>(d, "Croom"), "Hall A");
-                Click(d, "Add");
-            });
-            Click(f, "Save");
-            f.Close();
         }
 
         /// <summary>J100: rooms, a trainer's courses, a booking of Hall A for the planned course, and the day's room planner.</summary>
@@ -670,20 +678,6 @@ namespace Tests
             Get<ListBox>(f, "listBox1").SelectedIndex = 0;
             Assert.Equal(new[] { "Course Is Used In Planned Courses" }, Dialogs(() => Click(f, "Delete")));
             Stop();
-        }
-
-        /// <summary>Laila and Omar, new students of the centre, subscribe to the planned Excel run (2031); the screen stays open.</summary>
-        static Form Subscribers()
-        {
-            var f = Menu(4, "2031");
-            Get<ComboBox>(f, "Ccourses").SelectedIndex = 0;
-            foreach (string n in new[] { "Laila Samir", "Omar Hany" })
-            {
-                Click(f, "Newx");
-                NewObj(() => Click(f, "Snew"), n);
-                Click(f, "Save");
-            }
-            return f;
         }
 
         /// <summary>J102: two subscribers of a planned course, a day's attendance, and payments that settle one subscriber.</summary>
