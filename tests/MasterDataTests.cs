@@ -457,5 +457,36 @@ namespace Tests
             Assert.True(chart.Visible);
             Stop();
         }
+
+        /// <summary>
+        /// J141: with help.xml installed, the help panel explains the side buttons and Hide Help/Show Help
+        /// toggle it; a screen's own help shows in the floating help window until "Do Not Show Help".
+        /// </summary>
+        [Fact]
+        public void J141_HelpPanelAndHelpWindow()
+        {
+            string xml = System.IO.Path.Combine(Bin, "help.xml");
+            System.IO.File.WriteAllText(xml, "<Help><Node Id=\"1\" Name=\"Invoices\" Aname=\"الفواتير\"><E><L Value=\"Sales\"/><L Value=\"Purchases\"/></E><A><L Value=\"مبيعات\"/></A></Node></Help>");
+            try { Start(0, 1, 1); }
+            finally { System.IO.File.Delete(xml); }
+            // (The panel shows at the start until the mouse moves over the window, as Xvfb's pointer may do.)
+            var panel = Get<Panel>(Win, "Capx");
+            Assert.Equal("Invoices Sales-Purchases", Get<Label>(Win, "ML1").Text + " " + Get<Label>(Win, "ML11").Text);
+            Click(Win, "Hlp");
+            Assert.False(panel.Visible);
+            Assert.Equal("Show Help", Get<Button>(Win, "Hlp").Text);
+            Click(Win, "Hlp");
+            Assert.True(panel.Visible);
+            Assert.Equal("Hide Help", Get<Button>(Win, "Hlp").Text);
+            // New Item's own help in the floating window; "Do Not Show Help" closes it for good.
+            Dialogs(() => Click(Open("1"), "NewItem"));
+            Assert.True(App.CurHelp.Visible);
+            Assert.StartsWith("Put the cursor in the name field and type the product name", App.CurHelp.CurLabel.Text);
+            Get<CheckBox>(App.CurHelp, "checkBox1").Checked = true;
+            Get<CheckBox>(App.CurHelp, "checkBox1").Checked = false;
+            Assert.True(App.CurHelp.IsDisposed);
+            Assert.True(System.IO.File.Exists("hlp.txt"));
+            Stop();
+        }
     }
 }
