@@ -292,12 +292,7 @@ namespace Tests
         {
             Start(0, 1, 1);
             string[] refs = Items("Green tea:12.5", "Mint:4", "Gift box:30");
-            var f = Open("998");
-            Click(f, "Groupd");
-            var tree = Get<TreeView>(f, "Tree1");
-            tree.SelectedNode = tree.Nodes[0];
-            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tree, new object[] { System.EventArgs.Empty });
-            Click(f, "Go");
+            var f = Offer();
             var g = Get<DataGridView>(f, "Grid1");
             Assert.Equal(new[] { "Green tea 12.5 1 12.5", "Mint 4 1 4", "Gift box 30 1 30" }, g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => string.Join(" ", new[] { "descx", "price", "qty", "total" }.Select(c => r.Cells[c].Value))));
             Type(g, 1, g.Columns["qty"].Index, "3");
@@ -486,6 +481,41 @@ namespace Tests
             Get<CheckBox>(App.CurHelp, "checkBox1").Checked = false;
             Assert.True(App.CurHelp.IsDisposed);
             Assert.True(System.IO.File.Exists("hlp.txt"));
+            Stop();
+        }
+
+        /// <summary>The offers screen (998) with the items of the Items root listed by Go.</summary>
+        static Form Offer()
+        {
+            var f = Open("998");
+            Click(f, "Groupd");
+            var tree = Get<TreeView>(f, "Tree1");
+            tree.SelectedNode = tree.Nodes[0];
+            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tree, new object[] { System.EventArgs.Empty });
+            Click(f, "Go");
+            return f;
+        }
+
+        /// <summary>
+        /// J142: the offer's Print opens the print window, whose Print puts the offer on the default printer
+        /// and whose Preview shows it; without a licence the print window's buttons are off.
+        /// </summary>
+        [Fact]
+        public void J142_OfferIsPrintedAndPreviewed()
+        {
+            Start(0, 1, 1);
+            Items("Green tea:12.5", "Mint:4");
+            var p = Opened(() => Click(Offer(), "Print"));
+            string printer = new System.Drawing.Printing.PrinterSettings().PrinterName;
+            string[] before = PrintTests.Pdfs(printer);
+            Assert.Empty(Dialogs(() => Click(p, "button1")));
+            Assert.Matches(@"Green tea +12\.5 +1 +12\.5", PrintTests.Printed(printer, before, "Mint"));
+            Click(p, "prev");
+            Assert.Equal("eoffers", Application.OpenForms.OfType<PrintPreviewDialog>().Single().Document.DocumentName);
+            App.Demo = 1;
+            p = Opened(() => Click(Offer(), "Print"));
+            Assert.False(Get<Button>(p, "button1").Enabled);
+            Assert.True(Get<Label>(p, "label1").Visible);
             Stop();
         }
     }
