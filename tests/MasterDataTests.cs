@@ -518,5 +518,58 @@ namespace Tests
             Assert.True(Get<Label>(p, "label1").Visible);
             Stop();
         }
+
+        /// <summary>The lines of the one file matching pattern that the working folder gained since before.</summary>
+        static string[] NewFile(string pattern, string[] before) => System.IO.File.ReadAllLines(System.IO.Directory.GetFiles(Work, pattern).Except(before).Single());
+
+        /// <summary>J143: the offer's Excel button hands its grid to Excel: headers, then one row per line (a comma quoted).</summary>
+        [Fact]
+        public void J143_OfferIsExportedToExcel()
+        {
+            Start(0, 1, 1);
+            Items("Tea, green:12.5", "Mint:4");
+            var f = Offer();
+            string[] before = System.IO.Directory.GetFiles(Work, "Book*.csv");
+            Click(f, "Excel");
+            Assert.Equal(new[] { "Code,Description,Price,Qty,Total", "021,\"Tea, green\",12.5,1,12.5", "022,Mint,4,1,4" }, NewFile("Book*.csv", before));
+            Stop();
+        }
+
+        /// <summary>J144: Ctrl+G in a screen's grid charts it: names from the first text column, values from the first number column or the one chosen.</summary>
+        [Fact]
+        public void J144_AnyGridIsCharted()
+        {
+            Start(0, 1, 1);
+            Items("Green tea:12", "Mint:4");
+            var g = Get<DataGridView>(Offer(), "Grid1");
+            Form chart = null;
+            Dialogs(() => typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(g, new object[] { new KeyPressEventArgs((char)7) }), f => chart = f);
+            // The codes (021, 022) are numbers too: the first number column is Code.
+            Assert.Equal("Description", Get<ComboBox>(chart, "Clabel").Text);
+            Assert.Equal("Code", Get<ComboBox>(chart, "Cvalue").Text);
+            Pick(chart, "Cvalue", "Price");
+            Assert.NotNull(Get<Panel>(chart, "Pic").BackgroundImage);
+            Assert.Equal(new[] { "Green tea 12", "Mint 4" }, Get<DataGridView>(chart, "TextGrid").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + r.Cells[1].Value));
+            Stop();
+        }
+
+        /// <summary>
+        /// J145: the hotel's Arrival/Departure report hands its grid to Word as one table. (None of the five
+        /// reports with a Word_Click handler has a Word button in its designer, so the test calls the handler.)
+        /// </summary>
+        [Fact]
+        public void J145_ReportIsExportedToWord()
+        {
+            Start(7, 1, 1);
+            DataAccess.Exec("insert into chkin(arr,timed,resref,unit,price,family) values(?,'14:00',12,'101',80,'Salem')", App.AlDataName, new object[] { System.DateTime.Today.ToString("yyyy-MM-dd 00:00:00") });
+            var f = Open("733");
+            Click(f, "Go");
+            string[] before = System.IO.Directory.GetFiles(Work, "Document*.txt");
+            f.GetType().GetMethod("Word_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, new object[] { null, System.EventArgs.Empty });
+            string[] doc = NewFile("Document*.txt", before);
+            Assert.Equal("Arrival\tTime\tRes.No.\tGroup\tRoom\tR.Type\tPrice\tDeparture\tGuest Name", doc[0]);
+            Assert.Matches("\t14:00\t12\t\t101\t\t80\t\tSalem$", doc[1]);
+            Stop();
+        }
     }
 }
