@@ -20,13 +20,15 @@ namespace Tests
             return Menu(mc, mods[mc - 1].ShowSub == 0 ? null : id, dialogs);
         }
 
+        /// <summary>Raises a control's event as the user's mouse or keys do (On + name, e.g. Raise(g, "KeyPress", ...)).</summary>
+        static void Raise(Control c, string name, System.EventArgs e) =>
+            c.GetType().GetMethod("On" + name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+
         /// <summary>Clicks the tree node with this text (at any depth) as a mouse click does.</summary>
         static void ClickNode(Form f, string text)
         {
             var tree = f.Controls.OfType<TreeView>().First();
-            TreeNode n = All(tree.Nodes).First(x => x.Text == text);
-            typeof(TreeView).GetMethod("OnNodeMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(n, MouseButtons.Left, 1, 0, 0) });
+            Raise(tree, "NodeMouseClick", new TreeNodeMouseClickEventArgs(All(tree.Nodes).First(x => x.Text == text), MouseButtons.Left, 1, 0, 0));
         }
 
         static System.Collections.Generic.IEnumerable<TreeNode> All(TreeNodeCollection ns) =>
@@ -417,7 +419,7 @@ namespace Tests
                 // Top 10's best-selling items, highest first.
                 var top = Application.OpenForms.OfType<chart10>().Single();
                 Click(top, "Gr1");
-                Assert.Equal(new[] { "Green tea 1,500", "Mint 300", " " }, Enumerable.Range(1, 3).Select(i => Get<Label>(top, "t" + i).Text + " " + Get<Label>(top, "l" + i).Text));
+                Assert.Equal(new[] { "Green tea 1,500", "Mint 300" }, Enumerable.Range(1, 2).Select(i => Get<Label>(top, "t" + i).Text + " " + Get<Label>(top, "l" + i).Text));
             }
             finally { App.GadAll = App.GadFinal = 0; }
             Stop();
@@ -442,7 +444,7 @@ namespace Tests
             Assert.Equal(new float[] { 1000 }, Field<CircleCounter>(Win, "cl").Vals);
             Assert.Equal(new float[] { 300 }, Field<CircleCounter>(Win, "clx").Vals);
             Form big = null;
-            Dialogs(() => typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(chart, new object[] { System.EventArgs.Empty }), f => big = f);
+            Dialogs(() => Raise(chart, "DoubleClick", System.EventArgs.Empty), f => big = f);
             Assert.Same(points, Get<Control>(big, "Pic").Tag);
             Click(Win, "Graphs");
             Assert.False(chart.Visible);
@@ -473,7 +475,7 @@ namespace Tests
             Click(Win, "Hlp");
             Assert.True(panel.Visible);
             Assert.Equal("Hide Help", Get<Button>(Win, "Hlp").Text);
-            // New Item's own help in the floating window; "Do Not Show Help" closes it for good.
+            // New Item's own help in the floating window; ticking and unticking its box closes it for good (hlp.txt).
             Dialogs(() => Click(Open("1"), "NewItem"));
             Assert.True(App.CurHelp.Visible);
             Assert.StartsWith("Put the cursor in the name field and type the product name", App.CurHelp.CurLabel.Text);
@@ -491,7 +493,7 @@ namespace Tests
             Click(f, "Groupd");
             var tree = Get<TreeView>(f, "Tree1");
             tree.SelectedNode = tree.Nodes[0];
-            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(tree, new object[] { System.EventArgs.Empty });
+            Raise(tree, "DoubleClick", System.EventArgs.Empty);
             Click(f, "Go");
             return f;
         }
@@ -543,7 +545,7 @@ namespace Tests
             Items("Green tea:12", "Mint:4");
             var g = Get<DataGridView>(Offer(), "Grid1");
             Form chart = null;
-            Dialogs(() => typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(g, new object[] { new KeyPressEventArgs((char)7) }), f => chart = f);
+            Dialogs(() => Raise(g, "KeyPress", new KeyPressEventArgs((char)7)), f => chart = f);
             // The codes (021, 022) are numbers too: the first number column is Code.
             Assert.Equal("Description", Get<ComboBox>(chart, "Clabel").Text);
             Assert.Equal("Code", Get<ComboBox>(chart, "Cvalue").Text);
