@@ -24,9 +24,9 @@ namespace Tests
         static string New(string type, string name) => Item.SaveNew(DataItem.GetTypeCode(type), name, type, "", "enterprise", App.DataName);
 
         /// <summary>Saves an invoice of type (1 purchase, 3 sale) as the invoice screens do; lines are (item, qty, price, tax a unit).</summary>
-        static void Invoice(int type, string payee, params object[] lines)
+        static void Invoice(int type, string payee, DateTime date, params object[] lines)
         {
-            var inv = new Invoice(type, App.TransName, "") { Date = Today, Ref = "", Payee = payee, Pdesc = Item.GetBySerial(payee).Descx, Store = Store };
+            var inv = new Invoice(type, App.TransName, "") { Date = date.ToString(App.DateFormat), Ref = "", Payee = payee, Pdesc = Item.GetBySerial(payee).Descx, Store = Store };
             double total = 0;
             for (int i = 0; i < lines.Length; i += 4)
             {
@@ -62,8 +62,8 @@ namespace Tests
             Start(app, 1, allUse);
             Store = DataAccess.ExecVal("select serial from enterprise where type=1", App.DataName);
             Tea = New("2", "Green tea"); Rice = New("2", "Rice"); Sup = New("4", "Tea House"); Cus = New("5", "Green Grocer");
-            Invoice(1, Sup, Tea, 10, 4, 0, Rice, 20, 2.5, 0);
-            Invoice(3, Cus, Tea, 3, 6, 0.5, Rice, 5, 4, 0);
+            Invoice(1, Sup, DateTime.Now, Tea, 10, 4, 0, Rice, 20, 2.5, 0);
+            Invoice(3, Cus, DateTime.Now, Tea, 3, 6, 0.5, Rice, 5, 4, 0);
             Voucher(2, Cus, 20);
             Voucher(2, Cus, 10, "777");
             Voucher(1, Sup, 50);
@@ -353,6 +353,54 @@ namespace Tests
             App.SalesTax = 1;
             Program.MyApp = Apps.InitApp();
             Assert.IsType<TaxRep>(Menu(3, "3011"));
+            Stop();
+        }
+
+        /// <summary>A statement starts from the balance of the documents before its dates: a sale of a month ago.</summary>
+        [Fact]
+        public void StatementStartsFromEarlierDocuments()
+        {
+            Books();
+            Invoice(3, Cus, DateTime.Now.AddMonths(-1), Rice, 3, 4, 0);
+            Form f = Menu(3, "302");
+            Get<TextBox>(f, "Pcode").Text = Ref(Cus);
+            Click(f, "RepGo");
+            Assert.Equal(new[] { "12", "50", "30", "20" }, Rows(f, "RepGrid").Select(r => r.Split('|')[0]));
+            Assert.Equal(new[] { "38", "30", "8", "20" }, new[] { "Debit", "Credit", "Net", "Bal" }.Select(n => Text(f, n)));
+            Stop();
+        }
+
+        /// <summary>Balances leave out the accounts that stand at zero unless "Non-zero only" is cleared.</summary>
+        [Fact]
+        public void BalancesHideZeroUnlessAsked()
+        {
+            Books();
+            string paid = New("5", "Corner Shop");
+            Invoice(3, paid, DateTime.Now, Rice, 1, 4, 0);
+            Voucher(2, paid, 4);
+            Form f = Menu(3, "301");
+            Click(f, "Go");
+            Assert.Equal(new[] { Ref(Cus) + "|Green Grocer|8|" }, Rows(f, "Grid1"));
+            Click(f, "NonZero");
+            Click(f, "Go");
+            Assert.Equal(new[] { Ref(Cus) + "|Green Grocer|8|", Ref(paid) + "|Corner Shop||" }, Rows(f, "Grid1"));
+            Stop();
+        }
+
+        /// <summary>A double-click on an invoice's status, once confirmed, marks it paid; the paid and unpaid totals follow.</summary>
+        [Fact]
+        public void InvoiceStatusIsToggledFromTheReport()
+        {
+            Books();
+            Form f = Menu(3, "305");
+            Click(f, "RepGo");
+            var grid = Get<DataGridView>(f, "RepGrid");
+            grid.CurrentCell = grid.Rows[0].Cells[8];
+            var said = Dialogs(() => typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { EventArgs.Empty }), Answer(DialogResult.Yes));
+            Assert.Equal(new[] { "Are You Sure" }, said);
+            Assert.Equal("Paid", grid.Rows[0].Cells[8].Value);
+            Click(f, "RepGo");
+            Assert.Equal(new[] { "90", "" }, new[] { "Paid", "UnPaid" }.Select(n => Text(f, n)));
             Stop();
         }
     }
