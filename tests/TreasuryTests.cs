@@ -124,12 +124,15 @@ namespace Tests
             Assert.Equal("1", Text(f, "Reference"));
             Assert.Empty(Voucher(f, cust, "50", chk: "C-100"));
             Assert.Equal("2", Text(f, "Reference"));
+            // The deposit bank, made from the voucher, saved with the cheque.
+            Dialogs(() => Click(f, "NewPayee"), n => { Get<TextBox>(n, "Description").Text = "City Bank"; Click(n, "Save"); Click(n, "Close"); });
+            Assert.Empty(Dialogs(() => Click(f, "CashSave")));
             Assert.Equal(-200, Bal(cust));
             Assert.Equal("C-100", DataAccess.ExecVal("select chkno from papin where ref=2", App.TransName));
             Click(f, "Rf1");
             Assert.Equal(new[] { "1", "150", "Green Grocer", "" }, new[] { "Reference", "Amount", "Pdescription", "Chkno" }.Select(n => Text(f, n)));
             Click(f, "Rf2");
-            Assert.Equal(new[] { "50", "C-100", "Cheque" }, new[] { "Amount", "Chkno", "Ptype" }.Select(n => Text(f, n)));
+            Assert.Equal(new[] { "50", "C-100", "Cheque", "City Bank" }, new[] { "Amount", "Chkno", "Ptype", "Bdescription" }.Select(n => Text(f, n)));
             // Nothing entered: the program's own message.
             Assert.Equal(new[] { "Invalid Data" }, Voucher(f, "", ""));
             // Other screens open a voucher through App.ShowTreas ("1:ref" a receipt).
