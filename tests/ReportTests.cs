@@ -143,8 +143,8 @@ namespace Tests
             string d = DateTime.Now.ToShortDateString();
             Assert.Equal(new[] { "||||||Start Balance", "38||38||1|" + d + "|Sales ", "18|||20|1|" + d + "|Recieve   Cash", "8|||10|2|" + d + "|Recieve   Cheque" }, Rows(f, "RepGrid"));
             Assert.Equal(new[] { "38", "30", "8", "8" }, new[] { "Debit", "Credit", "Net", "Bal" }.Select(n => Text(f, n)));
-            string t = Print(f, "RepPrint", "Green Grocer");
-            Assert.Matches(@"18 +20 +1 ", t);
+            Assert.Equal("18,,,20,1," + d + ",Recieve   Cash", Excel(f, "RepExcel")[3]);
+            Assert.Matches(@"18 +20 +1 ", Print(f, "RepPrint", "Green Grocer"));
             // A code that names no account leaves the statement empty.
             Get<TextBox>(f, "Pcode").Text = "nobody";
             Click(f, "RepGo");
@@ -163,6 +163,7 @@ namespace Tests
             string d = DateTime.Now.ToShortDateString();
             Assert.Equal(new[] { "|||||Start Balance|", "10|10||1|" + d + "| Tea House Purchase|", "7||3|1|" + d + "| Green Grocer Sales|", "5||2|1|" + d + "| Green Grocer Deliver|" }, Rows(f, "RepGrid"));
             Assert.Equal(new[] { "10", "5", "5", "5" }, new[] { "Debit", "Credit", "Net", "Bal" }.Select(n => Text(f, n)));
+            Assert.Matches(@"7 +3 +1 +" + d, Print(f, "RepPrint", "Green tea"));
             Stop();
         }
 
@@ -176,6 +177,7 @@ namespace Tests
             string d = DateTime.Now.ToShortDateString();
             Assert.Equal(new[] { "|||||Start Balance|", "20|20||1|" + d + "|Green Grocer| ", "-30||50|1|" + d + "|Tea House| " }, Rows(f, "RepGrid"));
             Assert.Equal(new[] { "20", "50", "-30", "-30" }, new[] { "Debit", "Credit", "Total", "Bal" }.Select(n => Text(f, n)));
+            Assert.Equal("-30,,50,1," + d + ",Tea House, ", Excel(f, "RepExcel")[3]);
             Assert.Matches(@"-30", Print(f, "RepPrint", "Tea House"));
             Dialogs(() => Click(f, "Type"), Pick("Recieved Cheques Unpaid"));
             Click(f, "RepGo");
@@ -251,24 +253,28 @@ namespace Tests
             Form f = Menu(3, "307");
             Click(f, "Go");
             Assert.Equal(new[] { Ref(Tea) + "|Green tea|5|10" }, Rows(f, "Grid1"));
+            Assert.Equal(new[] { "Code,Name,Balance,Limit", Ref(Tea) + ",Green tea,5,10" }, Excel(f, "Excel"));
             Stop();
         }
 
         /// <summary>
         /// J052: Income Statement (Reports 308, and MC6 1111 without a full licence): the cost of
-        /// sales is purchases less the stock left (90 - 57.5, the delivery note included), in whole numbers.
+        /// sales is purchases less the stock left (90 - 57.5, the delivery note included), the net
+        /// profit is less the expenses, in whole numbers.
         /// </summary>
         [Fact]
         public void J052_IncomeStatementShowsTheProfit()
         {
-            var figures = new[] { "Sales", "Purchases", "CurStock", "Cost", "GProfit", "NProfit" };
+            var figures = new[] { "Sales", "Purchases", "CurStock", "Cost", "GProfit", "Expenses", "NProfit" };
             Books();
+            // 5 paid for rent, an expense item, comes off the gross profit.
+            Voucher(1, New("7", "Rent"), 5);
             Form f = Menu(3, "308");
-            Assert.Equal(new[] { "38", "90", "58", "33", "6", "6" }, figures.Select(n => Text(f, n)));
+            Assert.Equal(new[] { "38", "90", "58", "33", "6", "5", "1" }, figures.Select(n => Text(f, n)));
             Books(0, 0);
             f = Menu(6);
             Assert.IsType<SimpleSheet>(f);
-            Assert.Equal(new[] { "38", "90", "58", "33", "6", "6" }, figures.Select(n => Text(f, n)));
+            Assert.Equal(new[] { "38", "90", "58", "33", "6", "", "6" }, figures.Select(n => Text(f, n)));
             Stop();
         }
 
