@@ -367,7 +367,10 @@ namespace Tests
             Start(9, 1, 1);
             var f = Menu(1, "912");
             Get<TextBox>(f, "Description").Text = "Dr Laila";
-            Click(f, "Save");
+            // The clinic menu has no specialities entry: the doctor's "+" adds one.
+            Dialogs(() => Click(f, "button1"), d => { Get<TextBox>(d, "Descx").Text = "Ophthalmology"; Click(d, "Save"); });
+            Pick(Get<ComboBox>(f, "Cspec"), "Ophthalmology");
+            Assert.Empty(Dialogs(() => Click(f, "Save")));
             f = Menu(1, "913");
             Get<TextBox>(f, "Descx").Text = "AXA";
             Click(f, "Save");
@@ -407,6 +410,8 @@ namespace Tests
             Seed();
             var f = Menu(2);
             Assert.IsType<BrineNor.Hospital.clinicres>(f);
+            Get<TextBox>(f, "Pat").Text = "1";
+            Assert.Equal(new[] { "Name And Doctor Should Be Defined" }, Dialogs(() => Click(f, "Save")));
             Pick(Get<ComboBox>(f, "Cclinic"), "Heart clinic");
             foreach (string comment in new[] { "first", "moved" }) { Get<TextBox>(f, "Pat").Text = "1"; Get<TextBox>(f, "Comment").Text = comment; Click(f, "Save"); }
             Get<TextBox>(f, "Description").Text = "Sara walk-in";
