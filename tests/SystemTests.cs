@@ -1,11 +1,13 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BrineNor;
 using DorsaLia;
 using Xunit;
 using static Tests.TestEnv;
+using Action = System.Action;
 
 namespace Tests
 {
@@ -272,6 +274,314 @@ namespace Tests
             Click(f, "Go");
             var g = Get<DataGridView>(f, "Grid1");
             Assert.Equal(new object[] { "Ann", "3000" }, new[] { g[1, 0].Value, g[2, 0].Value });
+            Stop();
+        }
+
+        /// <summary>J124: a user's rights and document series are saved and come back, and they limit the screens the user opens.</summary>
+        [Fact]
+        public void J124_UsersRightsAndSeries()
+        {
+            Start(0, 1, 1);
+            Form f = Menu(8, "003");
+            Assert.Equal(new[] { "No User Selected" }, Dialogs(() => Click(f, "Save")));
+            Dialogs(() => Click(f, "button1"), Input("Clerk"));
+            Get<TreeView>(f, "Tree1").Nodes[5].Nodes[1].Checked = true;
+            Get<CheckedListBox>(f, "Units").SetItemChecked(0, true);
+            Click(f, "Save");
+            f.Close();
+            f = Menu(8, "003");
+            Pick(Get<ComboBox>(f, "Cusers"), "Clerk");
+            var data = Get<TreeView>(f, "Tree1").Nodes[5].Nodes;
+            Assert.Equal(new[] { false, true }, new[] { data[0].Checked, data[1].Checked });
+            Assert.Equal(new[] { "Invoices" }, Get<CheckedListBox>(f, "Units").CheckedItems.Cast<Item>().Select(i => i.Descx));
+            // With a pin for the administrator the start asks who logs on: Clerk opens Items Data, not Stores Data.
+            f = Opened(() => Click(Win, "MC9"));
+            Get<TextBox>(f, "New1").Text = Get<TextBox>(f, "New2").Text = "4711";
+            Click(f, "Save");
+            Restart(1, 1, l => { Pick(Get<ComboBox>(l, "Cusers"), "Clerk"); Click(l, "Go"); });
+            Assert.Equal("Clerk", App.CurUser.Descx);
+            var said = new System.Collections.Generic.List<string>();
+            Assert.Null(Menu(6, "991", b => said.Add(Field<string>(b, "msgbox_text"))));
+            Assert.Equal(new[] { "Not Allowd" }, said);
+            Assert.IsType<DataEntry>(Menu(6, "992"));
+            Assert.Equal(DataAccess.ExecVal("select serial from enterprise where type=53", App.DataName), App.CurInvId);
+            Stop();
+        }
+
+        /// <summary>Clicks a control whose handler restarts the program, which tests can't (see TestEnv.Chooser).</summary>
+        static void ClickRestarting(Control c)
+        {
+            try { Click(c); Assert.True(false, c.Name + " did not restart"); }
+            catch (TargetInvocationException e) when (e.InnerException is NotSupportedException) { }
+        }
+
+        /// <summary>J125: a log-on is recorded and the log-on log lists it; with users.txt the user report takes its place.</summary>
+        [Fact]
+        public void J125_LogonLog()
+        {
+            Start(0, 1, 1);
+            Form f = Opened(() => Click(Win, "MC9"));
+            Get<TextBox>(f, "New1").Text = Get<TextBox>(f, "New2").Text = "4711";
+            Click(f, "Save");
+            Restart(1, 1, l => { Get<TextBox>(l, "Pin").Text = "4711"; Click(l, "Go"); });
+            f = Menu(8, "004");
+            Click(f, "Go");
+            var g = Get<DataGridView>(f, "Grid1");
+            Assert.Equal(new object[] { "Administrator", DateTime.Now.ToString("dd/MM/yyyy") }, new[] { g[0, 0].Value, g[1, 0].Value });
+            File.WriteAllText("users.txt", "");
+            Assert.IsType<userep>(Menu(8, "004"));
+            Stop();
+        }
+
+        /// <summary>J126: a new document series is added and renamed; a series needs a name and a type.</summary>
+        [Fact]
+        public void J126_DocumentSeries()
+        {
+            Start(0, 1, 1);
+            Form f = Menu(8, "005");
+            Assert.Equal(new[] { "Name and Type Should Be Defined" }, Dialogs(() => Click(f, "Save")));
+            Get<TextBox>(f, "Description").Text = "North branch";
+            Pick(Get<ComboBox>(f, "Ctype"), "Invoices");
+            Assert.Equal(new[] { "Done" }, Dialogs(() => Click(f, "Save")));
+            f = Menu(8, "005");
+            Pick(Get<ComboBox>(f, "Cunit"), "North branch");
+            Get<TextBox>(f, "Ndesc").Text = "North shop";
+            Assert.Equal(new[] { "Done" }, Dialogs(() => Click(f, "Savex")));
+            Assert.Equal("North shop|0002", DataAccess.ExecVal("select descx||'|'||pid from enterprise where type=53 and serial>68", App.DataName));
+            Stop();
+        }
+
+        /// <summary>J127: the data location is written to dbpath.txt, and the restarted program works on that folder.</summary>
+        [Fact]
+        public void J127_DataLocation()
+        {
+            Start(0, 1, 1);
+            string moved = Path.Combine(Path.GetTempPath(), "h29-moved-" + Guid.NewGuid().ToString("N")) + "/";
+            Directory.CreateDirectory(moved);
+            DataAccess.CloseAll();
+            foreach (string file in Directory.GetFiles(Data)) File.Copy(file, moved + Path.GetFileName(file));
+            Form f = Menu(8, "006");
+            Assert.Equal(Data, Get<TextBox>(f, "DbPath").Text);
+            Get<TextBox>(f, "DbPath").Text = moved;
+            ClickRestarting(Get<Control>(f, "button2"));
+            Assert.Equal(moved, File.ReadAllText("dbpath.txt"));
+            Start(0, 1, 1, File.ReadAllText("dbpath.txt"));
+            Assert.Equal(moved, App.Path);
+            Assert.Equal("Show Room", DataAccess.ExecVal("select descx from enterprise where serial=68", App.DataName));
+            Stop();
+            Directory.Delete(moved, true);
+        }
+
+        /// <summary>J128: the records that another data folder has beyond this one are loaded and saved here.</summary>
+        [Fact]
+        public void J128_DataTransfer()
+        {
+            // The other folder: this application's data with one more document series.
+            Start(0, 1, 1);
+            Form f = Menu(8, "005");
+            Get<TextBox>(f, "Description").Text = "South branch";
+            Pick(Get<ComboBox>(f, "Ctype"), "Treasury");
+            Dialogs(() => Click(f, "Save"));
+            string other = Path.Combine(Path.GetTempPath(), "h29-other-" + Guid.NewGuid().ToString("N")) + "/";
+            Directory.CreateDirectory(other);
+            DataAccess.CloseAll();
+            foreach (string file in Directory.GetFiles(Data)) File.Copy(file, other + Path.GetFileName(file));
+            Start(0, 1, 1);
+            f = Menu(8, "007");
+            Get<TextBox>(f, "sDbPath").Text = other;
+            Click(f, "Lod");
+            var items = Get<TreeView>(f, "sTree").Nodes[0];
+            Assert.Equal(new[] { "South branch" }, items.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            var said = Dialogs(() => Click(f, "Save"));
+            Assert.Equal("South branch|54", DataAccess.ExecVal("select descx||'|'||type from enterprise where serial=" + said.Single(), App.DataName));
+            Stop();
+            Directory.Delete(other, true);
+        }
+
+        /// <summary>J129: a property group and its values are saved and come back; with a group the program uses properties.</summary>
+        [Fact]
+        public void J129_Properties()
+        {
+            Start(0, 1, 1);
+            Form f = Menu(8, "008");
+            Get<TextBox>(f, "Gname").Text = "Colour";
+            Click(f, "AddG");
+            var g = Get<DataGridView>(f, "grid1");
+            Type(g, 0, 0, "Red"); Type(g, 0, 1, "R");
+            Type(g, 1, 0, "Blue"); Type(g, 1, 1, "B");
+            Click(f, "Save");
+            f.Close();
+            Restart(1, 1);
+            Assert.Equal(1, App.UseProp);
+            f = Menu(8, "008");
+            Assert.Equal("Colour", Get<Control>(f, "Groups").Text);
+            g = Get<DataGridView>(f, "grid1");
+            Assert.Equal(new object[] { "Red", "R", "Blue", "B" }, new[] { g[0, 0].Value, g[1, 0].Value, g[0, 1].Value, g[1, 1].Value });
+            Stop();
+        }
+
+        /// <summary>
+        /// Runs job, which opens a window of type T over a dialog that a Dialogs handler works:
+        /// Mono's timer doesn't tick again while its handler waits, so the window gets a timer of its own.
+        /// </summary>
+        static void Nested<T>(Action job, Action<T> work) where T : Form
+        {
+            using (var t = new Timer { Interval = 200 })
+            {
+                t.Tick += delegate { T w = Application.OpenForms.OfType<T>().FirstOrDefault(x => x.Visible); if (w != null) { t.Stop(); work(w); } };
+                t.Start();
+                job();
+            }
+        }
+
+        /// <summary>J130: System > Language (001) and the Lang button switch rtl.txt, which the restarted program reads.</summary>
+        [Fact]
+        public void J130_Language()
+        {
+            string rtl = Path.Combine(Application.StartupPath, "rtl.txt");
+            Start(0, 0, 1);
+            Click(Win, "MC8");
+            ClickRestarting(Get<Control>(Win, "SubMenu").Controls.Cast<Control>().First(c => c.Visible && (string)c.Tag == "001"));
+            Assert.True(File.Exists(rtl));
+            Restart(1, 1);
+            Assert.Equal("Invoices", Get<Button>(Win, "MC1").Text);
+            ClickRestarting(Get<Control>(Win, "Lang"));
+            Assert.False(File.Exists(rtl));
+            Stop();
+        }
+
+        /// <summary>J131: the Colors button (MC7) and System > Colors (002) choose the theme of the next start.</summary>
+        [Fact]
+        public void J131_Theme()
+        {
+            Start(0, 1, 1);
+            Assert.IsType<themechose>(Menu(8, "002"));
+            Dialogs(() => Click(Win, "MC7"), f => { Pick(Get<ComboBox>(f, "Ctheme"), "Black"); ClickRestarting(Get<Control>(f, "button1")); f.Close(); });
+            Assert.Equal("Black", File.ReadAllText("curtheme.txt"));
+            Assert.Equal(Theme.GetTheme("Black").Cap.BackColor, App.CurTheme.Cap.BackColor);
+            Stop();
+        }
+
+        /// <summary>Issue 32: the "---" button of the theme chooser opens the theme editor, whose Save makes the edited theme the one MainWin loads.</summary>
+        [Fact]
+        public void ThemeEditorSavesTheThemeMainWinLoads()
+        {
+            Start(0, 1, 1);
+            Form f = Menu(8, "002");
+            // The main panel without its gradient, saved as "Plain".
+            Dialogs(() => Click(f, "button3"), e =>
+            {
+                Nested<Style>(() => Click(e, "form"), st => { Get<CheckBox>(st, "Grad").Checked = false; Click(st, "Ok"); });
+                Get<TextBox>(e, "Fname").Text = "Plain";
+                Click(e, "Go");
+            });
+            Assert.Equal("Plain", File.ReadAllText("curtheme.txt"));
+            Assert.NotNull(Get<Button>(Win, "MC1").Parent.BackgroundImage);
+            try
+            {
+                // The next start: Main reads curtheme.txt and loads that theme; the main window shows it.
+                App.CurThemeName = File.ReadAllText("curtheme.txt");
+                App.CurTheme = Theme.GetTheme(App.CurThemeName);
+                Win.Dispose();
+                Win = new MainWin();
+                Win.Show();
+                Assert.Null(Get<Button>(Win, "MC1").Parent.BackgroundImage);
+            }
+            finally { App.CurThemeName = ""; App.CurTheme = Theme.GetTheme(""); }
+            Stop();
+        }
+
+        /// <summary>J132: Backup Data (MC10) copies the data files into App.BackUpPath(), and the main window reports the backup.</summary>
+        [Fact]
+        public void J132_Backup()
+        {
+            Start(0, 1, 1);
+            var done = new System.Collections.Generic.List<string>();
+            Dialogs(() => Click(Win, "MC10"), f => { Click(f, "Backup"); done.AddRange(Get<ListBox>(f, "Done").Items.Cast<string>()); });
+            try
+            {
+                DateTime now = DateTime.Now;
+                string year = App.TransName + "_" + now.Day + App.GetlMonthDesc(now.Month) + ".mdb";
+                Assert.Contains(year, done);
+                Assert.Equal(new FileInfo(Data + App.TransName + ".mdb").Length, new FileInfo(App.BackUpPath() + year).Length);
+                Assert.Equal("Last Backup " + now.ToShortDateString(), Get<Label>(Win, "labelb").Text);
+            }
+            finally
+            {
+                foreach (string file in done.Where(d => d.EndsWith(".mdb"))) File.Delete(App.BackUpPath() + file);
+            }
+            Stop();
+        }
+
+        /// <summary>J133: Program Update (MC11) starts the updater from the working folder and ends the program.</summary>
+        [Fact]
+        public void J133_ProgramUpdate()
+        {
+            Start(0, 1, 1);
+            Func<string[]> updaters = () => Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(d => d.All(char.IsDigit))
+                .Where(d => { try { return File.ReadAllText("/proc/" + d + "/cmdline").Contains("simpleupdate.exe"); } catch (Exception) { return false; } }).ToArray();
+            var before = updaters();
+            Click(Win, "MC11");
+            Assert.True(Win.IsDisposed || !Win.Visible);
+            string[] started = new string[0];
+            for (int i = 0; i < 50 && started.Length == 0; i++) { System.Threading.Thread.Sleep(100); started = updaters().Except(before).ToArray(); }
+            // The stand-in shows its message until it is closed: it is ended here, by its id.
+            foreach (string id in started) System.Diagnostics.Process.GetProcessById(int.Parse(id)).Kill();
+            Assert.Single(started);
+            Stop();
+        }
+
+        /// <summary>J134: the licence screen refuses a serial that the licence server doesn't know; the copy stays a demo.</summary>
+        [Fact]
+        public void J134_LicenceRefused()
+        {
+            Start(0, 1, 0);
+            Form f = Opened(() => Click(Win, "Lisence"));
+            Assert.Equal(new[] { "Serial Number And Id Are Required" }, Dialogs(() => Click(f, "Activate")));
+            Get<TextBox>(f, "Serial").Text = "0";
+            Get<TextBox>(f, "Idx").Text = "1";
+            Assert.Contains("Invalid Serial or Id", Dialogs(() => Click(f, "Activate")));
+            Assert.Equal(1, App.Demo);
+            Assert.False(File.Exists("acccertificate.txt"));
+            Stop();
+        }
+
+        /// <summary>J135: the gadget licence screen refuses a serial that the licence server doesn't know.</summary>
+        [Fact]
+        public void J135_GadgetLicenceRefused()
+        {
+            Start(0, 1, 1);
+            Form f = Opened(() => Click(Win, "GadLisence"));
+            Get<TextBox>(f, "Serial").Text = "0";
+            Get<TextBox>(f, "Idx").Text = "1";
+            Assert.Contains("Invalid Serial or Id", Dialogs(() => Click(f, "Activate")));
+            Assert.Equal(new[] { 0, 0 }, new[] { App.GadAll, App.GadFinal });
+            Assert.False(File.Exists("allcertificate.txt") || File.Exists("finalcertificate.txt"));
+            Stop();
+        }
+
+        /// <summary>J137: the year-end transfer carries a supplier's opening balance into the next year's file, and asks before it replaces balances there.</summary>
+        [Fact]
+        public void J137_YearEndTransfer()
+        {
+            Start(0, 1, 1);
+            Form f = Menu(6, "993");
+            Click(f, "New");
+            Get<TextBox>(f, "Descx").Text = "Nile Traders";
+            Dialogs(() => Click(f, "Save"));
+            f.Close();
+            f = Opened(() => Click(Menu(1), "Start"));
+            Pick(Get<ComboBox>(f, "Ctype"), "Suppliers");
+            Get<ComboBox>(f, "Cgroup").SelectedIndex = 0;
+            Type(Get<DataGridView>(f, "grid1"), 0, 3, "250");
+            Click(f, "Save");
+            var tr = Opened(() => Click(f, "button1"));
+            Click(tr, "Right");
+            string next = (int.Parse(App.TransName) + 1).ToString();
+            Assert.Equal(next, Get<TextBox>(tr, "Yeart").Text);
+            Click(tr, "Tr4");
+            Assert.Equal(-250, double.Parse(DataAccess.ExecVal("select start from bal where typed=4", next)));
+            Assert.Equal(new[] { "New File Contain Balance Records Do You Want To Continue" }, Dialogs(() => Click(tr, "Tr4"), Answer(DialogResult.No)));
             Stop();
         }
     }

@@ -252,5 +252,21 @@ namespace Tests
 
         /// <summary>The value of a field of o (private ones too).</summary>
         public static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
+
+        /// <summary>
+        /// Start again on the same data folder (a restart), in a new working folder. Once the data
+        /// holds a record the user added, Main's CheckAlive reports to the maker's server, which is
+        /// refused here, and shows the error in a message box: Main runs under Dialogs, which closes
+        /// it. Returns the main window; dialogs go to the windows that open as it loads (log-on).
+        /// </summary>
+        public static MainWin Restart(int lang = 1, int allUse = 0, params Action<Form>[] dialogs)
+        {
+            string data = Data;
+            Stop(data);
+            Data = data;
+            Dialogs(() => Main(lang, allUse));
+            Dialogs(() => { Win = new MainWin(); try { Win.Show(); } catch (ObjectDisposedException) { } Application.DoEvents(); }, dialogs);
+            return Win;
+        }
     }
 }

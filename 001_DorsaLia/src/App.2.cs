@@ -107,10 +107,11 @@ namespace DorsaLia
             }
         }
 
-        // Folder that BackFrm writes backups into and GetBackUpStatus looks in.
+        // Folder at the root of the program's drive (C:\CairoBackup\ on Windows, /CairoBackup/ here) that
+        // BackFrm writes backups into and GetBackUpStatus looks in.
         public static string BackUpPath()
         {
-            return System.Windows.Forms.Application.StartupPath.Substring(0, 3) + "CairoBackup\\";
+            return System.IO.Path.GetPathRoot(System.Windows.Forms.Application.StartupPath) + "CairoBackup\\";
         }
 
         public static string GetBackUpStatus()

@@ -86,6 +86,8 @@ namespace DorsaLia
         /// </summary>
         public static Theme GetTheme(string name)
         {
+            // A theme that the theme editor (themefrm) saved is read back from its file.
+            if (File.Exists(name + ".them")) return new Theme(File.ReadAllText(name + ".them"));
             // Every colour starts as AliceBlue. A branch that skips a slot keeps that colour for
             // it.
             Theme theme = new Theme();

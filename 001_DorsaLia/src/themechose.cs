@@ -102,6 +102,7 @@ namespace DorsaLia
             this.button3.Tag = "";
             this.button3.Text = "---";
             this.button3.UseVisualStyleBackColor = false;
+            this.button3.Click += new System.EventHandler(this.button3_Click);
             // 
             // Ctheme
             // 
@@ -292,6 +293,15 @@ namespace DorsaLia
             catch (Exception)
             {
             }
+        }
+
+        /// <summary>
+        /// The theme editor: its Save keeps the theme it edits for the next start.
+        /// </summary>
+        private void button3_Click(object sender, EventArgs e)
+        {
+            themefrm f = new themefrm();
+            f.ShowDialog();
         }
 
         private void GrComp_Click(object sender, EventArgs e)

@@ -318,6 +318,7 @@ namespace DorsaLia
             this.Go.Tag = "حفظ";
             this.Go.Text = "Save";
             this.Go.UseVisualStyleBackColor = true;
+            this.Go.Click += new System.EventHandler(this.Go_Click);
             this.Fname.Location = new System.Drawing.Point(111, 337);
             this.Fname.Name = "Fname";
             this.Fname.Size = new System.Drawing.Size(205, 20);
@@ -435,6 +436,19 @@ namespace DorsaLia
             }
             App.LoadTheme(this, CurTheme);
             App.CurTheme = CurTheme;
+        }
+
+        /// <summary>
+        /// Saves the edited theme under the name typed (name.them) and makes it the theme of the
+        /// next start, as themechose does with curtheme.txt.
+        /// </summary>
+        private void Go_Click(object sender, EventArgs e)
+        {
+            if (this.Fname.Text != "")
+            {
+                this.CurTheme.Save(this.Fname.Text);
+                System.IO.File.WriteAllText("curtheme.txt", this.Fname.Text);
+            }
         }
 
         private void Fname_TextChanged(object sender, EventArgs e)

@@ -180,7 +180,8 @@ namespace BrineNor
         {
             if (Gname.Text.Trim() == "") return;
             string rf = NextRef("pdata");
-            DataAccess.Exec("insert into pdata(id,ref,descx) values(0,?,?)", App.DataName, new object[] { long.Parse(rf), Gname.Text.Trim() });
+            // id 1 marks a property group: with one, the next start turns properties on (MainWin).
+            DataAccess.Exec("insert into pdata(id,ref,descx) values(1,?,?)", App.DataName, new object[] { long.Parse(rf), Gname.Text.Trim() });
             LoadGroups();
             DataBase.SetComboSelection(Groups, rf);
         }
