@@ -15,10 +15,10 @@ namespace Tests
     {
         static string Sup, Cus, Pen, Ink;
 
-        /// <summary>A new account (supplier 4, customer 5, store 1) or item (2) in its group, as newobj saves it; returns its ref.</summary>
-        static string New(int type, string name, string pprice = "0", string sprice = "0")
+        /// <summary>A new account (supplier 4, customer 5, store 1), item (2) or group (0) in its group or pid, as newobj saves it; returns its ref.</summary>
+        static string New(int type, string name, string pprice = "0", string sprice = "0", string pid = null)
         {
-            string pid = type == 1 ? "00010001" : type == 2 ? "00010002" : type == 4 ? "00010003" : "00010004";
+            pid = pid ?? (type == 1 ? "00010001" : type == 2 ? "00010002" : type == 4 ? "00010003" : "00010004");
             string s = Item.SaveNew(pid, name, type.ToString(), "", "enterprise", App.DataName);
             if (type == 2) new ItemData { Serial = s, Descx = name, Pprice = pprice, Sprice = sprice }.Save();
             return DataAccess.ExecVal("select ref from enterprise where serial=" + s, App.DataName);
@@ -43,11 +43,11 @@ namespace Tests
         /// CellEndEdit the grid's new row before it keeps the typed value (its cells read empty), so
         /// a code typed there takes when it is typed again into the row it became; so does this.
         /// </summary>
-        static void Type(DataGridView grid, int row, string col, string text)
+        static void Type(DataGridView grid, int row, object col, string text)
         {
             for (int i = row == grid.NewRowIndex ? 0 : 1; i < 2; i++)
             {
-                grid.CurrentCell = grid.Rows[row].Cells[col];
+                grid.CurrentCell = col is int c ? grid.Rows[row].Cells[c] : grid.Rows[row].Cells[(string)col];
                 grid.BeginEdit(false);
                 grid.EditingControl.Text = text;
                 grid.EndEdit();
@@ -75,24 +75,41 @@ namespace Tests
         static string[] Lines(Form f) => Get<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
             .Select(r => r.Cells["descx"].Value + " " + r.Cells["qty"].Value).ToArray();
 
-        /// <summary>Runs job (in a dialog's handler too), closing each message box it shows; returns their texts.</summary>
-        static List<string> Boxes(System.Action job)
+        /// <summary>
+        /// Dialogs for a window that a dialog's handler opens: runs job; each modal window that it opens goes
+        /// to the next handler (one left open, or with no handler left, is closed). Returns the message boxes' texts.
+        /// </summary>
+        static List<string> Inner(System.Action job, params Action<Form>[] handlers)
         {
             var texts = new List<string>();
+            var seen = Application.OpenForms.Cast<Form>().ToList();
+            int next = 0;
             using (var t = new Timer { Interval = 100 })
             {
                 t.Tick += delegate
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.GetType().Name == "MessageBoxForm").ToList())
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !seen.Contains(f)).ToList())
                     {
-                        texts.Add(Field<string>(f, "msgbox_text"));
-                        f.Close();
+                        seen.Add(f);
+                        if (f.GetType().Name == "MessageBoxForm") texts.Add(Field<string>(f, "msgbox_text"));
+                        else if (next < handlers.Length) handlers[next++](f);
+                        if (!f.IsDisposed && f.Visible) f.Close();
                     }
                 };
                 t.Start();
                 job();
             }
             return texts;
+        }
+
+        static void DoubleClick(Control c) =>
+            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+
+        /// <summary>Double-clicks the first row of grid, as a user does.</summary>
+        static void DoubleClickRow(DataGridView grid)
+        {
+            grid.CurrentCell = grid.Rows[0].Cells[0];
+            DoubleClick(grid);
         }
 
         /// <summary>Clicks the item named name on a hub's or POS's item page.</summary>
@@ -255,7 +272,7 @@ namespace Tests
             Dialogs(() => Click(f, "Cash"), d =>
             {
                 Get<TextBox>(d, "Paidx").Text = "5";
-                said = Boxes(() => Click(d, "Ok"));
+                said = Inner(() => Click(d, "Ok"));
                 Get<TextBox>(d, "Paidx").Text = "20";
                 Click(d, "Ok");
             });
@@ -329,6 +346,225 @@ namespace Tests
             Assert.Empty(Dialogs(() => Click(f, "Find")));
             Assert.Equal(new[] { "Pen 3", "Ink 1" }, Lines(f));
             Assert.Equal(new[] { "7", "3" }, new[] { Bal(Pen), Bal(Ink) });
+            Stop();
+        }
+
+        /// <summary>A Meals group with Pizza (sold at 30) and Tea (5), and Cheese (bought at 4); returns Pizza's ref.</summary>
+        static string Meals()
+        {
+            string meals = Serial(New(0, "Meals", pid: "00010002"));
+            string code = DataAccess.ExecVal("select code from enterprise where serial=" + meals, App.DataName);
+            New(2, "Tea", "0", "5", code);
+            New(2, "Cheese", "4", "0");
+            return New(2, "Pizza", "0", "30", code);
+        }
+
+        /// <summary>The Meals, with the recipe screen (412) making Pizza of 2 Cheese; Tea has no recipe. Returns Pizza's ref.</summary>
+        static string Dishes()
+        {
+            string pizza = Meals();
+            var f = Open("412");
+            Get<TextBox>(f, "Itemd").Text = pizza;
+            var g = Get<DataGridView>(f, "Grid1");
+            Dialogs(() => { Type(g, 0, "Code", DataAccess.ExecVal("select ref from enterprise where descx='Cheese'", App.DataName)); Type(g, 0, "Qty", "2"); Click(f, "Save"); });
+            return pizza;
+        }
+
+        /// <summary>J019: the restaurant plan (411) places two numbered tables, the recipe screen (412) keeps a dish's ingredients, the status view (413) shows the tables, and the POS (421) takes an order for a table picked on the plan, saves the bill with 12% service and prints it.</summary>
+        [Fact]
+        public void J019_RestaurantTablesRecipesAndPosByTable()
+        {
+            Start(4, 0, 1);
+            string pizza = Dishes();
+            var f = Open("412");
+            Get<TextBox>(f, "Itemd").Text = pizza;
+            Assert.Equal(new[] { "Cheese" }, Get<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["Descx"].Value));
+            Assert.Equal("8", Text(f, "Total"));
+            f = Open("411");
+            foreach (string no in new[] { "1", "2" })
+            {
+                Click(f, "Table");
+                var table = Get<Control>(f, "All").Controls.Cast<Control>().Last();
+                Dialogs(() => DoubleClick(table), d => { Get<TextBox>(d, "Reference").Text = no; Click(d, "Ok"); });
+            }
+            Click(f, "Save");
+            f = Open("413");
+            Assert.Equal(new[] { "1", "2" }, Get<Control>(f, "All").Controls.Cast<Control>().Select(c => c.Controls[0].Text));
+            var pos = Open("421");
+            Assert.Equal(new[] { "أختار ترابيزة أولا" }, Dialogs(() => Pick(pos, "Pizza")));
+            Dialogs(() => Click(pos, "Plan"), d => Click(Get<Control>(d, "All").Controls.Cast<Control>().First(c => c.Controls[0].Text == "1")));
+            Assert.Equal("1", Text(pos, "Table"));
+            Assert.Equal("2", DataAccess.ExecVal("select flag from layout where ref='1'", App.DataName));
+            Pick(pos, "Pizza"); Pick(pos, "Tea");
+            string printer = new System.Drawing.Printing.PrinterSettings().PrinterName;
+            string[] before = PrintTests.Pdfs(printer);
+            Assert.Empty(Dialogs(() => Click(pos, "Save")));
+            Assert.Equal(new[] { "35", "4.2", "39.2", "1" }, DataAccess.ExecQuary("select total,ataxv,amount,comment from sinv", App.TransName)[1]);
+            Assert.Equal("0", DataAccess.ExecVal("select flag from layout where ref='1'", App.DataName));
+            Assert.Contains("39.2", PrintTests.Printed(printer, before, "Tea"));
+            Stop();
+        }
+
+        /// <summary>J020: the kitchen (414) lists the dishes with a recipe that a table ordered; Done takes a dish off the list.</summary>
+        [Fact]
+        public void J020_KitchenListsTheTablesDishes()
+        {
+            Start(4, 0, 1);
+            Dishes();
+            var pos = Open("421");
+            Get<TextBox>(pos, "Table").Text = "7";
+            Pick(pos, "Pizza"); Pick(pos, "Tea");
+            var f = Open("414");
+            var g = Get<DataGridView>(f, "Grid1");
+            Assert.Equal(new[] { "Pizza 1 7" }, g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value + " " + r.Cells[1].Value + " " + r.Cells[2].Value));
+            g.CurrentCell = g.Rows[0].Cells[0];
+            Click(f, "Done");
+            f = Open("414");
+            Assert.Empty(Get<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow));
+            Stop();
+        }
+
+        /// <summary>Takes a delivery order (422) for a new customer, Omar (phone 0100), of the Pizza picked in the item browser, then makes its invoice; returns the Delivery window.</summary>
+        static Form Delivered(List<string> said = null)
+        {
+            var f = Open("422");
+            said?.AddRange(Dialogs(() => Click(f, "Save")));
+            Dialogs(() => Click(f, "Search"), d =>
+            {
+                Get<TextBox>(d, "Phone").Text = "0100"; Get<TextBox>(d, "Descx").Text = "Omar"; Get<TextBox>(d, "Address").Text = "5 Nile St";
+                Click(d, "Save");
+                var g = Get<DataGridView>(d, "Grid1");
+                g.CurrentCell = g.Rows[0].Cells[0];
+                Click(d, "Choose");
+            });
+            Dialogs(() => Click(f, "ItemBro"), d =>
+            {
+                Pick(d, "Meals");
+                Click(Get<Control>(d, "Items").Controls.Cast<Control>().First(b => b.Visible && b.Text.StartsWith("Pizza")));
+                Click(d, "finish");
+            });
+            said?.AddRange(Dialogs(() => Click(f, "Save")));
+            Dialogs(() => Click(f, "Inv"));
+            return f;
+        }
+
+        /// <summary>J021: a delivery order needs a customer and items; it saves for a customer added on the phone, and its invoice bills him.</summary>
+        [Fact]
+        public void J021_DeliveryOrderAndInvoice()
+        {
+            Start(4, 1, 1);
+            Meals();
+            var said = new List<string>();
+            Delivered(said);
+            Assert.Equal(new[] { "Customer Not Defined", "No Items Added" }, said);
+            Assert.Equal(new[] { "1", "30", "5 Nile St" }, DataAccess.ExecQuary("select ref,amount,comment from sorder", App.TransName)[1]);
+            Assert.Equal(new[] { "Omar", "30", "5 Nile St" }, DataAccess.ExecQuary("select pdesc,amount,comment from sinv", App.TransName)[1]);
+            Assert.Equal("30", Bal("0100"));
+            Stop();
+        }
+
+        /// <summary>J022: the collection screen (423) lists the day's unpaid invoices; declining leaves it, confirming records the payment and settles the customer.</summary>
+        [Fact]
+        public void J022_CollectionPaysTheInvoice()
+        {
+            Start(4, 1, 1);
+            Meals();
+            Delivered();
+            var f = Open("423");
+            Click(f, "Go");
+            var g = Get<DataGridView>(f, "Grid1");
+            Assert.Equal(new[] { "1", "30", "Omar" }, g.Rows[0].Cells.Cast<DataGridViewCell>().Take(3).Select(c => c.Value.ToString()));
+            Assert.Equal(new[] { "Are You Sure To Pay This Invoice Value : 30", "Invoice Can Not Be Changed" }, Dialogs(() => DoubleClickRow(g), Answer(DialogResult.No)));
+            Dialogs(() => DoubleClickRow(g), Answer(DialogResult.Yes));
+            Assert.Empty(g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow));
+            Assert.Equal("1", DataAccess.ExecVal("select type from sinv", App.TransName));
+            Assert.Equal("0", Bal("0100"));
+            Stop();
+        }
+
+        /// <summary>J026: the serials of a purchase invoice are kept; a sale must name a serial that came in, which it marks as gone out.</summary>
+        [Fact]
+        public void J026_SerialsComeInWithPurchasesAndGoOutWithSales()
+        {
+            Start(0, 1, 1);
+            Stock();
+            var hub = Menu(1);
+            Enter(Opened(() => Click(hub, "Purchaseb")), Sup, Pen, "2");
+            Enter(Opened(() => Click(hub, "Salesb")), Cus, Pen, "1");
+            var f = Opened(() => Click(hub, "Serialsb"));
+            var g = Get<DataGridView>(f, "Grid1");
+            Assert.Equal(2, g.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            Type(g, 0, 1, "P-1"); Type(g, 1, 1, "P-2");
+            Assert.Empty(Dialogs(() => Click(f, "Save")));
+            Get<ComboBox>(f, "Ctype").SelectedIndex = 2;
+            Type(g, 0, 1, "P-9");
+            Assert.Equal(new[] { "هذا المسلسل غير موجودP-9" }, Dialogs(() => Click(f, "Save")));
+            Type(g, 0, 1, "P-2");
+            Assert.Empty(Dialogs(() => Click(f, "Save")));
+            Assert.Equal(new[] { "P-1 1 0", "P-2 1 1", "P-2 3 0" }, DataAccess.ExecQuary("select serial,type,flag from sery order by type,serial", App.TransName).Skip(1).Select(r => string.Join(" ", r)));
+            Stop();
+        }
+
+        /// <summary>J027: a unit conversion needs both items and quantities; it takes the one item out of the store and puts the other in.</summary>
+        [Fact]
+        public void J027_UnitConversionMovesBothItems()
+        {
+            Start(0, 1, 1);
+            Stock();
+            var f = Opened(() => Click(Bought(), "Utrans"));
+            Assert.Equal(new[] { "Data Incomplete" }, Dialogs(() => Click(f, "Save")));
+            Get<TextBox>(f, "fcode").Text = Ink; Get<TextBox>(f, "fqty").Text = "1";
+            Get<TextBox>(f, "tcode").Text = Pen; Get<TextBox>(f, "tqty").Text = "12";
+            Assert.Empty(Dialogs(() => Click(f, "Save")));
+            Assert.Equal("1", Text(f, "Reference"));
+            Assert.Equal(new[] { "22", "3" }, new[] { Bal(Pen), Bal(Ink) });
+            Stop();
+        }
+
+        /// <summary>J028: a maintenance plan needs serial, product, client and period; one due this month shows the warning button on the next start (C17), which lists it.</summary>
+        [Fact]
+        public void J028_MaintenancePlanWarnsWhenDue()
+        {
+            Start(17, 1, 1);
+            Stock();
+            var f = Opened(() => Click(Open("1"), "Mentw"));
+            Assert.Equal(new[] { "Serial Not Defined", "Product Not Defined", "Client Not Defined", "Period Not Defined" }, Dialogs(() => Click(f, "Save")));
+            Get<TextBox>(f, "Serial").Text = "M-1"; Get<TextBox>(f, "Icode").Text = Pen; Get<TextBox>(f, "Pcode").Text = Cus;
+            Get<DateTimePicker>(f, "Edate").Value = DateTime.Today.AddDays(-180);
+            Get<TextBox>(f, "Period").Text = "6"; Get<ComboBox>(f, "Ctype").SelectedIndex = 1;
+            Assert.Empty(Dialogs(() => Click(f, "Save")));
+            Start(17, 1, 1, Data);
+            Assert.Equal("Maintenence Due", Text(Win, "MentLabel"));
+            f = Opened(() => Click(Win, "MentLabel"));
+            Assert.Equal(new[] { "Delta Shop", "Pen", "M-1" }, new[] { 0, 1, 3 }.Select(c => Get<DataGridView>(f, "Grid1").Rows[0].Cells[c].Value));
+            Stop();
+        }
+
+        /// <summary>J029: the tree (Show Tree) lists the items and a group's items as it opens, other kinds of account on choice, and a double-click picks an entry.</summary>
+        [Fact]
+        public void J029_TreeBrowsesTheAccounts()
+        {
+            Start(0, 1, 1);
+            Stock();
+            string group = DataAccess.ExecVal("select code from enterprise where ref='" + New(0, "Stationery", pid: "00010002") + "'", App.DataName);
+            New(2, "Ruler", "1", "2", group);
+            var seen = new List<string>();
+            Dialogs(() => Click(Menu(1), "TreeShow"), d =>
+            {
+                var tree = Get<TreeView>(d, "Tree1");
+                var items = tree.Nodes[0].Nodes;
+                seen.Add(string.Join(",", items.Cast<TreeNode>().Select(n => n.Text)));
+                tree.SelectedNode = items[2];
+                items[2].Expand();
+                seen.Add(string.Join(",", items[2].Nodes.Cast<TreeNode>().Select(n => n.Text)));
+                var kind = Get<ComboBox>(d, "Ctype");
+                kind.SelectedItem = kind.Items.Cast<DataItem>().First(k => k.Type == "05");
+                tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                seen.Add(tree.SelectedNode.Text);
+                DoubleClick(tree);
+            });
+            Assert.Equal(new[] { "Pen,Ink,Stationery", "Ruler", "Delta Shop" }, seen);
+            Assert.Equal(Serial(Cus), App.Choices.Single().Serial);
             Stop();
         }
     }

@@ -559,8 +559,8 @@ namespace DorsaLia {
                 DataAccess.Exec(q,App.TransName);
                 // The source item's balance drops by fqty and the target item's balance rises by
                 // tqty, both in the selected store.
-                DataAccess.Exec("update bal set bal=bal-" + fqty.Text + " where item=" + fcode.Tag + " and store=" + DataBase.GetComboSelection(Store),App.TransName);
-                DataAccess.Exec("update bal set bal=bal+" + tqty.Text + " where item=" + tcode.Tag + " and store=" + DataBase.GetComboSelection(Store),App.TransName);
+                DataAccess.Exec("update bal set bal=bal-" + fqty.Text + " where serial=" + fcode.Tag + " and store=" + DataBase.GetComboSelection(Store),App.TransName);
+                DataAccess.Exec("update bal set bal=bal+" + tqty.Text + " where serial=" + tcode.Tag + " and store=" + DataBase.GetComboSelection(Store),App.TransName);
             }
         }
 
@@ -573,8 +573,8 @@ namespace DorsaLia {
             if (q.Count > 1) {
                 // This mirrors SaveRec: qtyf goes back to the source item and qtyt comes off the
                 // target item, and only then is the row deleted.
-                DataAccess.Exec("update bal set bal=bal+" + q[1][2] + " where item=" + q[1][1] + " and store=" + q[1][0], App.TransName);
-                DataAccess.Exec("update bal set bal=bal-" + q[1][4] + " where item=" + q[1][3] + " and store=" + q[1][0], App.TransName);
+                DataAccess.Exec("update bal set bal=bal+" + q[1][2] + " where serial=" + q[1][1] + " and store=" + q[1][0], App.TransName);
+                DataAccess.Exec("update bal set bal=bal-" + q[1][4] + " where serial=" + q[1][3] + " and store=" + q[1][0], App.TransName);
                 DataAccess.Exec("delete from itemc where ref=" + Reference.Text + " and id=" + Id, App.TransName);
             }
         }
