@@ -73,11 +73,12 @@ namespace Tests
         }
 
         /// <summary>Hires an employee on 9914 with a monthly salary; returns the employee's reference.</summary>
-        static string Hire(string name, string salary)
+        static string Hire(string name, string salary, string insured = "")
         {
             Form f = Menu(1, "9914");
             Get<TextBox>(f, "Description").Text = name;
             Get<TextBox>(f, "Sal").Text = salary;
+            Get<TextBox>(f, "Fixed").Text = insured;
             Assert.Empty(Dialogs(() => Click(f, "Save")));
             string rf = Get<TextBox>(f, "Reference").Text;
             f.Close();
@@ -232,6 +233,46 @@ namespace Tests
             g = Get<DataGridView>(f, "grid1");
             Func<string, double> cell = h => double.Parse(g[g.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == h).Index, 0].Value.ToString());
             Assert.Equal(new[] { 3000, 200, 100, 200, 2500, 75.0 }, new[] { "Salary", "Penality", "Absence", "Loan", "Net Salary", "Overtime" }.Select(cell));
+            // With sal.txt beside the program MC8 is the payroll menu; its Pay List is the same sheet.
+            File.WriteAllText("sal.txt", "");
+            Restart(1, 1);
+            Assert.Equal("Payroll", Get<Button>(Win, "MC8").Text);
+            Assert.IsType<salrep>(Menu(8, "9933"));
+            Stop();
+        }
+
+        /// <summary>
+        /// The sheet takes insurance at the configured rates and tax by slices of the salary less
+        /// the employee's insurance; saving the configuration again keeps one set of slices. A loan
+        /// above the net salary is cut to it.
+        /// </summary>
+        [Fact]
+        public void PayrollInsuranceTaxAndLoanLimit()
+        {
+            Start(99, 1, 1);
+            string rf = Hire("Ann", "3000", "1000");
+            Form f = Menu(5);
+            foreach (int pass in new[] { 1, 2 })
+            {
+                Form c = Opened(() => Click(f, "Config"));
+                Get<TextBox>(c, "cfi").Text = "0.26";
+                Get<TextBox>(c, "pfi").Text = "0.14";
+                var slices = Get<DataGridView>(c, "Grid1");
+                if (pass == 1) { Type(slices, 0, 0, "1000"); Type(slices, 0, 1, "0"); Type(slices, 1, 0, "2000"); Type(slices, 1, 1, "0.1"); }
+                Click(c, "Save");
+                c.Close();
+            }
+            f.Close();
+            f = Menu(5);
+            Click(f, "Go");
+            var g = Get<DataGridView>(f, "grid1");
+            Func<string, double> cell = h => double.Parse(g[g.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == h).Index, 0].Value.ToString());
+            // Tax: nothing on the first 1000 of 3000 - 140, a tenth of the other 1860.
+            Assert.Equal(new[] { 260, 140, 186.0 }, new[] { "Comp. Insurance", "Emp. Insurance", "Tax" }.Select(cell));
+            f = Menu(2, "9924");
+            Get<TextBox>(f, "Pcode").Text = rf;
+            Assert.Equal(new[] { "Not Allowd" }, Dialogs(() => Get<TextBox>(f, "Amount").Text = "5000"));
+            Assert.Equal(cell("Net Salary").ToString(), Get<TextBox>(f, "Amount").Text);
             Stop();
         }
 

@@ -254,7 +254,8 @@ namespace Tests
         public static T Field<T>(object o, string name) => (T)o.GetType().GetField(name, Any).GetValue(o);
 
         /// <summary>
-        /// Start again on the same data folder (a restart), in a new working folder. Once the data
+        /// Start again on the same data folder (a restart), with the files that the program wrote
+        /// into its working folder (sal.txt, users.txt, ...) carried into the new one. Once the data
         /// holds a record the user added, Main's CheckAlive reports to the maker's server, which is
         /// refused here, and shows the error in a message box: Main runs under Dialogs, which closes
         /// it. Returns the main window; dialogs go to the windows that open as it loads (log-on).
@@ -262,9 +263,11 @@ namespace Tests
         public static MainWin Restart(int lang = 1, int allUse = 0, params Action<Form>[] dialogs)
         {
             string data = Data;
+            var kept = Directory.GetFiles(Work, "*.txt").Where(f => f != Work + "dbpath.txt" && f != Work + "rtl.txt").ToDictionary(Path.GetFileName, File.ReadAllBytes);
             Stop(data);
             Data = data;
             Dialogs(() => Main(lang, allUse));
+            foreach (var f in kept) File.WriteAllBytes(Work + f.Key, f.Value);
             Dialogs(() => { Win = new MainWin(); try { Win.Show(); } catch (ObjectDisposedException) { } Application.DoEvents(); }, dialogs);
             return Win;
         }

@@ -510,6 +510,8 @@ namespace DorsaLia
             "," + Num(pdi.Text) +
              ")";
             DataAccess.Exec(st, App.UserName);
+            // The slices are written again in full, as the payroll row is.
+            DataAccess.Exec("delete from tax", App.UserName);
 
             // Count - 1 skips the grid's trailing new-row placeholder. Each band gets ser = its
             // grid position plus one, so bands reload in screen order.
