@@ -362,6 +362,44 @@ namespace Tests
             Stop();
         }
 
+        /// <summary>
+        /// The report rights of a user who is not the administrator: a clerk allowed the sales
+        /// report only is refused the purchases report and the supplier statement with the
+        /// program's message, and the notes report and income statement do not open for him.
+        /// </summary>
+        [Fact]
+        public void ReportRightsLimitAClerk()
+        {
+            Books();
+            Form pin = Opened(() => Click(Win, "MC9"));
+            Get<TextBox>(pin, "New1").Text = Get<TextBox>(pin, "New2").Text = "4711";
+            Click(pin, "Save");
+            // The Users screen adds a user under Employees and saves his rights as a profile.
+            string clerk = Item.SaveNew("00010007", "Clerk", "13", "", "enterprise", App.DataName);
+            var rights = new UserRights(clerk);
+            rights.RepRight.Sales = true;
+            rights.SaveRights();
+            Restart(1, 1, f =>
+            {
+                var users = Get<ComboBox>(f, "Cusers");
+                users.SelectedItem = users.Items.Cast<Item>().Single(i => i.Descx == "Clerk");
+                Click(f, "Go");
+            });
+            Assert.Equal(clerk, App.CurUser.Serial);
+            Form r = Menu(3, "305");
+            Assert.Equal(new[] { "Not Allowd" }, Dialogs(() => Click(r, "RepGo")));
+            Assert.Empty(Rows(r, "RepGrid"));
+            Dialogs(() => Click(r, "Type"), Pick("Sales Invoices"));
+            Assert.Empty(Dialogs(() => Click(r, "RepGo")));
+            Assert.Equal("38", Text(r, "Total"));
+            r = Menu(3, "302");
+            Get<TextBox>(r, "Pcode").Text = Ref(Sup);
+            Assert.Equal(new[] { "Not Allowd" }, Dialogs(() => Click(r, "RepGo")));
+            Assert.Null(Menu(3, "309"));
+            Assert.Null(Menu(3, "308"));
+            Stop();
+        }
+
         /// <summary>A statement starts from the balance of the documents before its dates: a sale of a month ago.</summary>
         [Fact]
         public void StatementStartsFromEarlierDocuments()
