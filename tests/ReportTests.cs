@@ -46,7 +46,7 @@ namespace Tests
             if (chkno != null)
             {
                 p.Ptype = "1";
-                p.Cheques.Add(new ChkDets { Chkno = chkno, Amount = p.Amount, Edate = Today, Ddate = DateTime.Now.AddDays(5).ToString(App.DateFormat), Bank = "0", Id = App.CurCashId });
+                p.Cheques.Add(new ChkDets { Chkno = chkno, Amount = p.Amount, Edate = Today, Ddate = Today, Bank = "0", Id = App.CurCashId });
             }
             p.Save();
         }
@@ -54,10 +54,10 @@ namespace Tests
         /// <summary>
         /// Trading (app 0) in English: a purchase of 10 tea at 4 and 20 rice at 2.5 (90) from Tea House,
         /// a sale of 3 tea at 6 (0.5 tax in it) and 5 rice at 4 (38) to Green Grocer, who pays 20 in
-        /// cash and 10 by cheque 777 (due in 5 days), 50 paid to Tea House, and a delivery note of 2
+        /// cash and 10 by cheque 777 (due today), 50 paid to Tea House, and a delivery note of 2
         /// tea at 4 to Green Grocer. Stock: tea 5, rice 15.
         /// </summary>
-        static MainWin Books(int app = 0, int allUse = 1)
+        static void Books(int app = 0, int allUse = 1)
         {
             Start(app, 1, allUse);
             Store = DataAccess.ExecVal("select serial from enterprise where type=1", App.DataName);
@@ -70,7 +70,6 @@ namespace Tests
             var n = new ItemNote(App.CurNoteId, "3") { Date = Today, Store = Store, Tox = Cus, Comment = " ", Total = "8", Amount = "8" };
             n.Items.Add(new TransItemDets { Item = Tea, Descx = "Green tea", Qty = "2", Price = "4", Total = "8" });
             n.Save();
-            return Win;
         }
 
         static string Ref(string serial) => Item.GetBySerial(serial).Ref;
@@ -108,7 +107,7 @@ namespace Tests
             return PrintTests.Printed(def, before, text);
         }
 
-        /// <summary>J045: Data > Reports > Balances lists item stock with its value, and customer and supplier balances.</summary>
+        /// <summary>J045: Reports > Balances lists item stock with its value, and customer and supplier balances.</summary>
         [Fact]
         public void J045_BalancesShowStockAndAccounts()
         {
@@ -181,7 +180,7 @@ namespace Tests
             Assert.Matches(@"-30", Print(f, "RepPrint", "Tea House"));
             Dialogs(() => Click(f, "Type"), Pick("Recieved Cheques Unpaid"));
             Click(f, "RepGo");
-            Assert.Equal(new[] { "777|" + DateTime.Now.AddDays(5).ToShortDateString() + "|10|Green Grocer|||" }, Rows(f, "RepGrid"));
+            Assert.Equal(new[] { "777|" + d + "|10|Green Grocer|||" }, Rows(f, "RepGrid"));
             Assert.Equal("10", Text(f, "Total"));
             Assert.True(Get<Panel>(f, "Chop").Enabled);
             Books(0, 0);
@@ -324,7 +323,7 @@ namespace Tests
         public void J055_ReviewShowsTheDaysTotals()
         {
             var cells = new[] { "Sd", "Sm", "Sy", "Pd", "Cid", "Cod", "Chid", "Dchid", "Dchim" };
-            var shown = new[] { "38", "38", "38", "90", "30", "50", "10", "", "10" };
+            var shown = new[] { "38", "38", "38", "90", "30", "50", "10", "10", "10" };
             Books();
             Form f = Menu(5);
             Assert.IsType<Summery>(f);
