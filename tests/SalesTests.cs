@@ -55,20 +55,22 @@ namespace Tests
             Application.DoEvents();
         }
 
-        /// <summary>Enters the payee (when given) and the lines (item ref or null to keep the line's item, qty, ...) of document f, then clicks Save; returns what it said.</summary>
+        /// <summary>Types the lines (item ref or null to keep the line's item, qty, ...) into document f's grid.</summary>
+        static void Fill(Form f, params string[] lines)
+        {
+            var g = Get<DataGridView>(f, "Grid1");
+            for (int i = 0; i < lines.Length; i += 2)
+            {
+                if (lines[i] != null) Type(g, i / 2, "ref", lines[i]);
+                Type(g, i / 2, "qty", lines[i + 1]);
+            }
+        }
+
+        /// <summary>Enters the payee (when given) and the lines (as Fill) of document f, then clicks Save; returns what it said.</summary>
         static List<string> Enter(Form f, string payee, params string[] lines)
         {
             if (payee != null) Get<TextBox>(f, "Pcode").Text = payee;
-            var g = Get<DataGridView>(f, "Grid1");
-            return Dialogs(() =>
-            {
-                for (int i = 0; i < lines.Length; i += 2)
-                {
-                    if (lines[i] != null) Type(g, i / 2, "ref", lines[i]);
-                    Type(g, i / 2, "qty", lines[i + 1]);
-                }
-                Click(f, "Save");
-            });
+            return Dialogs(() => { Fill(f, lines); Click(f, "Save"); });
         }
 
         /// <summary>The (item name, qty) of each line of document f.</summary>
@@ -533,7 +535,8 @@ namespace Tests
             Get<DateTimePicker>(f, "Edate").Value = DateTime.Today.AddDays(-180);
             Get<TextBox>(f, "Period").Text = "6"; Get<ComboBox>(f, "Ctype").SelectedIndex = 1;
             Assert.Empty(Dialogs(() => Click(f, "Save")));
-            Start(17, 1, 1, Data);
+            // On a start with data the program reports to its maker's server, which is not reached here: the start says so.
+            Dialogs(() => Start(17, 1, 1, Data));
             Assert.Equal("Maintenence Due", Text(Win, "MentLabel"));
             f = Opened(() => Click(Win, "MentLabel"));
             Assert.Equal(new[] { "Delta Shop", "Pen", "M-1" }, new[] { 0, 1, 3 }.Select(c => Get<DataGridView>(f, "Grid1").Rows[0].Cells[c].Value));
@@ -565,6 +568,95 @@ namespace Tests
             });
             Assert.Equal(new[] { "Pen,Ink,Stationery", "Ruler", "Delta Shop" }, seen);
             Assert.Equal(Serial(Cus), App.Choices.Single().Serial);
+            Stop();
+        }
+
+        /// <summary>The job entries that the tests above do not take open their screens: side-menu codes of the applications that have them, and hub buttons.</summary>
+        [Fact]
+        public void EntriesOpenTheirScreens()
+        {
+            var seen = new List<string>();
+            Func<Form, string> name = f => f.GetType().Name + (f is Trans || f is order ? " " + Field<string>(f, "Table") : "");
+            Start(4, 0, 0);
+            seen.AddRange(new[] { "41", "43" }.Select(c => name(Open(c))));
+            Start(4, 1, 1);
+            seen.Add(name(Open("414")));
+            Start(8, 0, 1);
+            seen.AddRange(new[] { "821", "822" }.Select(c => name(Open(c))));
+            Start(5, 1, 1);
+            var hub = Open("7");
+            seen.AddRange(new[] { "PurchaseRetb", "Transfereb", "PurchaseOrdersb" }.Select(b => name(Opened(() => Click(hub, b)))));
+            Start(10, 1, 1);
+            seen.Add(name(Opened(() => Click(Open("1"), "Posb"))));
+            Start(0, 1, 1);
+            hub = Open("1");
+            seen.AddRange(new[] { "Delivery", "Ment" }.Select(b => name(Opened(() => Click(hub, b)))));
+            File.WriteAllText("notes.txt", "");
+            seen.Add(name(Opened(() => Click(Open("1"), "Ment"))));
+            Assert.Equal(new[] { "layout", "kitchen", "kitchen", "order sorder", "Trans sinv", "Trans rpinv", "transfere", "order porder", "notes", "Delivery", "minv", "notes" }, seen);
+            Stop();
+        }
+
+        /// <summary>Without a licence the hubs refuse transfers and settlements, and orders and serials need a full licence; order.txt opens the Invoices hub's orders, not the Purchases hub's.</summary>
+        [Fact]
+        public void LicenceGatesTheHubsDocuments()
+        {
+            Start(0, 1, 0);
+            var hub = Menu(1);
+            var said = new[] { "Transfereb", "Setelementb", "SalesOrdersb", "Serialsb" }.SelectMany(b => Dialogs(() => Click(hub, b))).ToList();
+            File.WriteAllText("order.txt", "");
+            Assert.IsType<order>(Opened(() => Click(hub, "SalesOrdersb")));
+            Start(4, 1, 0);
+            File.WriteAllText("order.txt", "");
+            hub = Open("7");
+            said.AddRange(new[] { "Transfereb", "PurchaseOrdersb" }.SelectMany(b => Dialogs(() => Click(hub, b))));
+            string full = "You Need A Full License";
+            Assert.Equal(new[] { App.LicenseTxt, App.LicenseTxt, full, full, App.LicenseTxt, full }, said);
+            Stop();
+        }
+
+        /// <summary>An invoice's amount is its lines less the discount plus the tax (a rate turns into an amount of the discounted total on Enter) and the freight; a cash invoice writes its receipt, so the customer owes nothing; its print shows the amount.</summary>
+        [Fact]
+        public void InvoiceTotalsTaxRateAndCashReceipt()
+        {
+            Start(0, 1, 1);
+            Stock();
+            var f = Opened(() => Click(Bought(), "Salesb"));
+            Get<TextBox>(f, "Pcode").Text = Cus;
+            Dialogs(() => Fill(f, Pen, "3", Ink, "2"));
+            Get<TextBox>(f, "Disc").Text = "5";
+            var stax = Get<TextBox>(f, "Stax");
+            stax.Text = "0.14";
+            typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(stax, new object[] { new KeyPressEventArgs('\r') });
+            Get<TextBox>(f, "Freight").Text = "3";
+            Get<ComboBox>(f, "Ctype").SelectedIndex = 1;
+            Assert.Equal(new[] { "25", "2.8", "25.8", "25.8" }, new[] { "Stotal", "Stax", "Amount", "Deposit" }.Select(n => Text(f, n)));
+            Assert.Empty(Dialogs(() => Click(f, "Save")));
+            Assert.Equal("25.8", DataAccess.ExecVal("select amount from cashin", App.TransName));
+            Assert.Equal("0", Bal(Cus));
+            string printer = new System.Drawing.Printing.PrinterSettings().PrinterName;
+            string[] before = PrintTests.Pdfs(printer);
+            Click(Opened(() => Click(f, "Print")), "button1");
+            Assert.Contains("25.8", PrintTests.Printed(printer, before, "Delta Shop"));
+            Stop();
+        }
+
+        /// <summary>Saving an invoice again moves stock and balance by the change only; deleting it (after Yes) gives both back.</summary>
+        [Fact]
+        public void InvoiceEditAndDeleteMoveOnlyTheDifference()
+        {
+            Start(0, 1, 1);
+            Stock();
+            var f = Opened(() => Click(Bought(), "Salesb"));
+            Enter(f, Cus, Pen, "3", Ink, "2");
+            Assert.Empty(Enter(f, null, null, "5"));
+            Assert.Equal("1", Text(f, "Reference"));
+            Assert.Equal(new[] { "5", "2", "31" }, new[] { Bal(Pen), Bal(Ink), Bal(Cus) });
+            Dialogs(() => Click(f, "Delete"), Answer(DialogResult.No));
+            Assert.Equal("5", Bal(Pen));
+            Dialogs(() => Click(f, "Delete"), Answer(DialogResult.Yes));
+            Assert.Equal(new[] { "10", "4", "0" }, new[] { Bal(Pen), Bal(Ink), Bal(Cus) });
+            Assert.Equal("0", DataAccess.ExecVal("select count(*) from sinvd", App.TransName));
             Stop();
         }
     }
