@@ -39,9 +39,9 @@ namespace Tests
         static string Text(Form f, string name) => Get<Control>(f, name).Text;
 
         /// <summary>
-        /// Types text into a cell of grid as a user does; the edit ends with CellEndEdit. Mono hands
-        /// CellEndEdit the grid's new row before it keeps the typed value (its cells read empty), so
-        /// a code typed there takes when it is typed again into the row it became; so does this.
+        /// Types text into a cell of grid as a user does; the edit ends with CellEndEdit. Under Mono the
+        /// cells of the grid's new row read empty in CellEndEdit (the row is kept after it), so a code
+        /// typed into the new row takes when it is typed again into the row it became; so does this.
         /// </summary>
         static void Type(DataGridView grid, int row, object col, string text)
         {
@@ -114,18 +114,18 @@ namespace Tests
             DoubleClick(grid);
         }
 
-        /// <summary>Clicks the item named name on a hub's or POS's item page.</summary>
+        /// <summary>Clicks the group or item named name on the item page of a hub, a POS or the item browser.</summary>
         static void Pick(Form f, string name) => Click(Enumerable.Range(1, 16)
             .Select(i => f.Controls.Find("Gr" + i, true).FirstOrDefault()).First(b => b != null && b.Visible && b.Text == name));
 
         /// <summary>Opens screen code from the side menu: an MC button with that code, or the entry of an MC group.</summary>
-        static Form Open(string code, params Action<Form>[] dialogs)
+        static Form Open(string code)
         {
             var mods = Program.MyApp.Mods;
             for (int i = 0; i < Math.Min(6, mods.Count); i++)
             {
-                if (mods[i].ShowSub == 0 && mods[i].Id == code) return Menu(i + 1, null, dialogs);
-                if (mods[i].ShowSub != 0 && mods[i].Subs.Any(m => m.Id == code)) return Menu(i + 1, code, dialogs);
+                if (mods[i].ShowSub == 0 && mods[i].Id == code) return Menu(i + 1);
+                if (mods[i].ShowSub != 0 && mods[i].Subs.Any(m => m.Id == code)) return Menu(i + 1, code);
             }
             throw new Exception("no menu entry " + code);
         }
@@ -150,7 +150,14 @@ namespace Tests
             Assert.Equal(new[] { "Ink 4", "Pen 10" }, Lines(f));
             Assert.Equal("Nile Supplies", Text(f, "Pdescription"));
             Assert.Equal("-40", Text(f, "Cbal"));
-            Assert.Equal(new[] { "10", "4", "0" }, new[] { Bal(Pen), Bal(Ink), Bal(pad) });
+            // A right click on a line opens the item card, with the stock of each store.
+            var g = Get<DataGridView>(f, "Grid1");
+            g.CurrentCell = g.Rows[1].Cells[0];
+            var at = g.GetCellDisplayRectangle(0, 1, false);
+            var card = Opened(() => typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(g, new object[] { new MouseEventArgs(MouseButtons.Right, 1, at.X + 5, at.Y + 5, 0) }));
+            Assert.Equal(new[] { "Pen", "10", "Show Room 10" }, new[] { Field<Label>(card, "Descx").Text, Field<Label>(card, "Bal").Text, string.Join(" ", Get<DataGridView>(card, "Grid1").Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value)) });
+            Assert.Equal(new[] { "4", "0" }, new[] { Bal(Ink), Bal(pad) });
             Stop();
         }
 
@@ -592,8 +599,10 @@ namespace Tests
             hub = Open("1");
             seen.AddRange(new[] { "Delivery", "Ment" }.Select(b => name(Opened(() => Click(hub, b)))));
             File.WriteAllText("notes.txt", "");
-            seen.Add(name(Opened(() => Click(Open("1"), "Ment"))));
-            Assert.Equal(new[] { "layout", "kitchen", "kitchen", "order sorder", "Trans sinv", "Trans rpinv", "transfere", "order porder", "notes", "Delivery", "minv", "notes" }, seen);
+            File.WriteAllText("shortpos.txt", "");
+            hub = Open("1");
+            seen.AddRange(new[] { "Ment", "Posb" }.Select(b => name(Opened(() => Click(hub, b)))));
+            Assert.Equal(new[] { "layout", "kitchen", "kitchen", "order sorder", "Trans sinv", "Trans rpinv", "transfere", "order porder", "notes", "Delivery", "minv", "notes", "poss" }, seen);
             Stop();
         }
 
