@@ -542,8 +542,7 @@ namespace Tests
             Get<DateTimePicker>(f, "Edate").Value = DateTime.Today.AddDays(-180);
             Get<TextBox>(f, "Period").Text = "6"; Get<ComboBox>(f, "Ctype").SelectedIndex = 1;
             Assert.Empty(Dialogs(() => Click(f, "Save")));
-            // On a start with data the program reports to its maker's server, which is not reached here: the start says so.
-            Dialogs(() => Start(17, 1, 1, Data));
+            Restart(1, 1);
             Assert.Equal("Maintenence Due", Text(Win, "MentLabel"));
             f = Opened(() => Click(Win, "MentLabel"));
             Assert.Equal(new[] { "Delta Shop", "Pen", "M-1" }, new[] { 0, 1, 3 }.Select(c => Get<DataGridView>(f, "Grid1").Rows[0].Cells[c].Value));
