@@ -1,0 +1,202 @@
+using System.Linq;
+using System.Windows.Forms;
+using BrineNor;
+using DorsaLia;
+using Xunit;
+using static Tests.TestEnv;
+
+namespace Tests
+{
+    public class ScratchH30
+    {
+        static string Dump(Control c, int d = 0)
+        {
+            if (c == null) return "null";
+            string s = new string(' ', d) + c.GetType().Name + " " + c.Name + " [" + c.Text + "] " + (c.Tag ?? "") + (c.Visible ? "" : " (hidden)") + "\n";
+            foreach (Control k in c.Controls) s += Dump(k, d + 1);
+            return s;
+        }
+        [Fact]
+        public void Explore()
+        {
+            string spec = System.Environment.GetEnvironmentVariable("H30");
+            if (spec == null) return;
+            var o = new System.Text.StringBuilder();
+            // spec: app:lang:mc[:sub];...
+            foreach (var part in spec.Split(';'))
+            {
+                var p = part.Split(':');
+                if (Win == null || App.CurApplication != int.Parse(p[0]) || App.Lang != int.Parse(p[1])) Start(int.Parse(p[0]), int.Parse(p[1]), 1);
+                var said = new System.Collections.Generic.List<string>();
+                Form f = null;
+                try { said = Dialogs(() => f = Opened(() => { Click(Win, "MC" + p[2]); if (p.Length > 3) Click(Get<Control>(Win, "SubMenu").Controls.Cast<Control>().First(c => c.Visible && (c.Tag ?? "").ToString() == p[3])); })); }
+                catch (System.Exception e) { o.Append("ERR " + e + "\n"); Errors.Clear(); }
+                o.Append("=== " + part + " said: " + string.Join("|", said) + "\n" + Dump(f) + "\n");
+            }
+            Stop();
+            System.IO.File.WriteAllText("/tmp/h30s/dump.txt", o.ToString());
+        }
+    }
+
+    /// <summary>Manufacturing, contracting, tourism, export, farms, CRM, tenders, strategy, transport and fuel (issue 30).</summary>
+    public class ModuleTests
+    {
+        static string Val(string sql, string db = null) => DataAccess.ExecVal(sql, db ?? App.DataName);
+
+        /// <summary>Opens the screen of menu code id from the side button whose module or sub-menu holds it.</summary>
+        static Form Open(string id, params System.Action<Form>[] dialogs)
+        {
+            var mods = Program.MyApp.Mods;
+            int mc = mods.FindIndex(m => m.ShowSub == 0 ? m.Id == id : m.Subs.Any(s => s.Id == id)) + 1;
+            Assert.True(mc > 0, id + " is in no menu");
+            return Menu(mc, mods[mc - 1].ShowSub == 0 ? null : id, dialogs);
+        }
+
+        /// <summary>A handler that types text into the input dialog and presses its OK button.</summary>
+        static System.Action<Form> Input(string text) => f => { Get<TextBox>(f, "textBox1").Text = text; Click(f, "button1"); };
+
+        /// <summary>Raises a control's event as the user's mouse or keys do (On + name).</summary>
+        static void Raise(Control c, string name, System.EventArgs e) =>
+            c.GetType().GetMethod("On" + name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+
+        /// <summary>Adds a row of values to grid g.</summary>
+        static void Row(DataGridView g, params object[] cells)
+        {
+            int n = g.Rows.Add();
+            for (int i = 0; i < cells.Length; i++) g.Rows[n].Cells[i].Value = cells[i];
+        }
+
+        /// <summary>Picks the entry of list or combo c whose text is text.</summary>
+        static void Pick(ListControl c, string text)
+        {
+            System.Collections.IList items = c is ComboBox cb ? (System.Collections.IList)cb.Items : ((ListBox)c).Items;
+            c.SelectedIndex = items.IndexOf(items.Cast<object>().First(o => o.ToString() == text));
+        }
+
+        /// <summary>A handler that types n into the number dialog (input, Searchd) and presses OK.</summary>
+        static System.Action<Form> Number(string n) => Input(n);
+
+        /// <summary>A handler that picks the entry with this text in the choice dialog (bigcombo, Choices).</summary>
+        static System.Action<Form> Choose(string text) => f => Pick(Get<ComboBox>(f, "Cchoose"), text);
+
+        /// <summary>Types text into a cell as a user does, so that the grid's CellEndEdit runs.</summary>
+        static void Type(DataGridView g, int row, int col, string text)
+        {
+            g.CurrentCell = g.Rows[row].Cells[col];
+            g.BeginEdit(false);
+            g.EditingControl.Text = text;
+            g.EndEdit();
+            Application.DoEvents();
+        }
+
+        static string Rows(DataGridView g, params int[] cols) => string.Join("; ", g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+            .Select(r => string.Join(" ", cols.Select(c => r.Cells[c].Value))));
+
+        static string Client, Service, Agent;
+
+        /// <summary>
+        /// Tourism data through its screens: the service Nile cruise (types Cabin at 100/150 and Suite at
+        /// 200/320, cost/sale), the agent Pharaoh Travel who offers both at 90/140 and 180/300, and the
+        /// client Sun Tours.
+        /// </summary>
+        static void Tours()
+        {
+            var s = Open("311");
+            Dialogs(() => Click(s, "button1"), Input("Cruises"));
+            Get<TextBox>(s, "Description").Text = "Nile cruise";
+            Row(Get<DataGridView>(s, "asgrid"), "Cabin", "100", "150");
+            Row(Get<DataGridView>(s, "asgrid"), "Suite", "200", "320");
+            Click(s, "Save");
+            Service = Get<TextBox>(s, "Reference").Text;
+            var a = Open("312");
+            Dialogs(() => Click(a, "button1"), Input("Cairo agents"));
+            Get<TextBox>(a, "Description").Text = "Pharaoh Travel";
+            var ag = Get<DataGridView>(a, "grid1");
+            // The agent's services are picked in the service browser: a double-click on each type.
+            Dialogs(() => Raise(ag, "DoubleClick", System.EventArgs.Empty), f =>
+            {
+                var t = Get<TreeView>(f, "Tree1");
+                foreach (TreeNode n in t.Nodes[0].Nodes) { t.SelectedNode = n; Raise(t, "DoubleClick", System.EventArgs.Empty); }
+                Click(f, "Go");
+            });
+            ag.Rows[0].Cells[2].Value = "90"; ag.Rows[0].Cells[3].Value = "140";
+            ag.Rows[1].Cells[2].Value = "180"; ag.Rows[1].Cells[3].Value = "300";
+            Click(a, "Save");
+            Agent = Get<TextBox>(a, "Reference").Text;
+            var c = Open("313");
+            Get<TextBox>(c, "Description").Text = "Sun Tours";
+            Click(c, "Save");
+            Client = Val("select ref from enterprise where descx='Sun Tours'");
+        }
+
+        /// <summary>J059: a tour service with two types and an agent offering both are saved, come back and are deleted.</summary>
+        [Fact]
+        public void J059_TourServicesAndAgents()
+        {
+            Start(3, 1, 1);
+            Tours();
+            string ser = Val("select serial from enterprise where descx='Nile cruise' and type=24");
+            Assert.Equal("470", Val("select sum(sprice) from servicesd where serial=" + ser));
+            string agent = Val("select serial from enterprise where descx='Pharaoh Travel' and type=26");
+            Assert.Equal("440", Val("select sum(sprice) from agentd where serial=" + agent + " and service=" + ser));
+            // Both come back on reopening, and the service is deleted.
+            var a = Open("312");
+            Pick(Get<ListBox>(a, "listBox1"), "Pharaoh Travel");
+            Assert.Equal("Nile cruise Cabin 90 140; Nile cruise Suite 180 300", Rows(Get<DataGridView>(a, "grid1"), 0, 1, 2, 3));
+            var s = Open("311");
+            Pick(Get<ListBox>(s, "listBox1"), "Nile cruise");
+            Assert.Equal("Cabin 100 150; Suite 200 320", Rows(Get<DataGridView>(s, "asgrid"), 0, 1, 2));
+            Dialogs(() => Click(s, "Delete"), Answer(DialogResult.Yes));
+            Assert.Equal("0", Val("select count(*) from servicesd where serial=" + ser));
+            Assert.Equal("", Val("select descx from enterprise where serial=" + ser));
+            Stop();
+        }
+
+        /// <summary>Tour file 1 of Sun Tours: two Cabins for three nights and a Suite for one, from Pharaoh Travel (1140).</summary>
+        static Form TourFile()
+        {
+            var f = Open("32");
+            Get<TextBox>(f, "Pcode").Text = Client;
+            var g = Get<DataGridView>(f, "Grid1");
+            g.CurrentCell = g.Rows[0].Cells[1];
+            // The service browser: a type's agents show on a click; a double-click on the agent takes the offer.
+            Dialogs(() => Raise(g, "DoubleClick", System.EventArgs.Empty), b =>
+            {
+                var t = Get<TreeView>(b, "Tree1");
+                var ag = Get<DataGridView>(b, "grid1");
+                foreach (TreeNode n in t.Nodes[0].Nodes)
+                {
+                    t.SelectedNode = n;
+                    Raise(t, "NodeMouseClick", new TreeNodeMouseClickEventArgs(n, MouseButtons.Left, 1, 0, 0));
+                    ag.CurrentCell = ag.Rows[0].Cells[0];
+                    Raise(ag, "DoubleClick", System.EventArgs.Empty);
+                }
+                Click(b, "Go");
+            });
+            Type(g, 0, 4, "2");
+            Type(g, 0, 5, "3");
+            Click(f, "Save");
+            return f;
+        }
+
+        /// <summary>J060: a tour file of two services from an agent is saved with its total and reloaded by number.</summary>
+        [Fact]
+        public void J060_TourFiles()
+        {
+            Start(3, 1, 1);
+            Tours();
+            var f = Open("32");
+            Assert.Equal(new[] { "Customer Not Defined", "Complete Data" }, Dialogs(() => Click(f, "Save")));
+            f = TourFile();
+            Assert.Equal("1", Get<TextBox>(f, "Reference").Text);
+            Assert.Equal("1140", Val("select amount from file where ref=1", App.TransName));
+            Assert.Equal("2", Val("select count(*) from filed where ref=1 and supp=" + Val("select serial from enterprise where ref='" + Agent + "'"), App.TransName));
+            Click(f, "New");
+            Dialogs(() => Click(f, "Search"), Number("1"));
+            Assert.Equal("Sun Tours", Get<TextBox>(f, "Pdescription").Text);
+            Assert.Equal("Nile cruise Cabin 140 2 3 840 Pharaoh Travel; Nile cruise Suite 300 1 1 300 Pharaoh Travel", Rows(Get<DataGridView>(f, "Grid1"), 1, 2, 3, 4, 5, 6, 8));
+            Assert.Equal("1140", Get<TextBox>(f, "Amount").Text);
+            Stop();
+        }
+    }
+}
