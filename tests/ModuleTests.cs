@@ -198,5 +198,93 @@ namespace Tests
             Assert.Equal("1140", Get<TextBox>(f, "Amount").Text);
             Stop();
         }
+
+        static string Bal(string rf) => Item.GetBal(Val("select serial from enterprise where ref='" + rf + "'"));
+
+        /// <summary>J061: the agent's execution of the file's services takes them at the agent's cost and moves the agent's balance.</summary>
+        [Fact]
+        public void J061_TourServiceExecution()
+        {
+            Start(3, 1, 1);
+            Tours();
+            TourFile();
+            var f = Open("33");
+            Assert.Equal(new[] { "Agent Not Defined", "Service Not Defined", "Complete Data" }, Dialogs(() => Click(f, "Save")));
+            Get<TextBox>(f, "Pcode").Text = Agent;
+            Get<TextBox>(f, "Scode").Text = Service;
+            var g = Get<DataGridView>(f, "Grid1");
+            g.Rows.Add();
+            // The file's number brings its lines of this service and agent.
+            Type(g, 0, 0, "1");
+            Assert.Equal("Cabin 90 2 3 540; Suite 180 1 1 180", Rows(g, 2, 3, 4, 5, 6));
+            Click(f, "Save");
+            Assert.Equal("720", Val("select amount from serexec where ref=1", App.TransName));
+            Assert.Equal("-720", Bal(Agent));
+            // Executed lines are not offered again.
+            Click(f, "NewInv");
+            Get<TextBox>(f, "Pcode").Text = Agent;
+            Get<TextBox>(f, "Scode").Text = Service;
+            g.Rows.Add();
+            Type(g, 0, 0, "1");
+            Assert.Null(g.Rows[0].Cells[2].Value);
+            // Reloaded and saved again, it moves the balance once.
+            Dialogs(() => Click(f, "InvSearch"), Number("1"));
+            Assert.Equal(Agent + " " + Service, Get<TextBox>(f, "Pcode").Text + " " + Get<TextBox>(f, "Scode").Text);
+            Assert.Equal("1 Cabin 540; 1 Suite 180", Rows(g, 0, 2, 6));
+            Click(f, "Save");
+            Assert.Equal("-720", Bal(Agent));
+            Stop();
+        }
+
+        /// <summary>J062: the tour invoice takes a client's uninvoiced file with its services and moves the client's balance.</summary>
+        [Fact]
+        public void J062_TourInvoices()
+        {
+            Start(3, 1, 1);
+            Tours();
+            TourFile();
+            var f = Open("34");
+            Assert.Equal(new[] { "Customer Not Defined", "Complete Data" }, Dialogs(() => Click(f, "Save")));
+            Get<TextBox>(f, "Pcode").Text = Client;
+            Pick(Get<ComboBox>(f, "Cfile"), "1");
+            Assert.Equal("Cabin 140 2 3 840 1; Suite 300 1 1 300 1", Rows(Get<DataGridView>(f, "Grid1"), 2, 3, 4, 5, 6, 7));
+            Assert.Equal("1140", Get<Label>(f, "Amount").Text);
+            Click(f, "Save");
+            Assert.Equal("1140", Val("select amount from tinv where ref=1 and fileno='1'", App.TransName));
+            Assert.Equal("1140", Bal(Client));
+            // The invoiced file is offered no more; the invoice comes back by its number.
+            Click(f, "NewInv");
+            Get<TextBox>(f, "Pcode").Text = Client;
+            Assert.Empty(Get<ComboBox>(f, "Cfile").Items);
+            Dialogs(() => Click(f, "InvSearch"), Number("1"));
+            Assert.Equal("Sun Tours", Get<TextBox>(f, "Pdescription").Text);
+            Assert.Equal("Cabin 840; Suite 300", Rows(Get<DataGridView>(f, "Grid1"), 2, 6));
+            Click(f, "Save");
+            Assert.Equal("1140", Bal(Client));
+            Stop();
+        }
+
+        /// <summary>J063: the tours report (English 321) shows the file's services, the client invoices and the agents' executions.</summary>
+        [Fact]
+        public void J063_ToursReport()
+        {
+            Start(3, 1, 1);
+            Tours();
+            TourFile();
+            var x = Open("33");
+            Get<TextBox>(x, "Pcode").Text = Agent;
+            Get<TextBox>(x, "Scode").Text = Service;
+            Get<DataGridView>(x, "Grid1").Rows.Add();
+            Type(Get<DataGridView>(x, "Grid1"), 0, 0, "1");
+            Click(x, "Save");
+            var r = Open("321");
+            Assert.IsType<ToursRep>(r);
+            Click(r, "RepGo");
+            Assert.Equal("Nile cruise Cabin 2 3 1 Sun Tours Pharaoh Travel; Nile cruise Suite 1 1 1 Sun Tours Pharaoh Travel", Rows(Get<DataGridView>(r, "Grid1"), 0, 1, 2, 3, 4, 5, 6));
+            Dialogs(() => Click(r, "Type"), Choose("Agents Invoices"));
+            Click(r, "RepGo");
+            Assert.Equal("1 720 Pharaoh Travel", Rows(Get<DataGridView>(r, "Grid1"), 0, 2, 5));
+            Stop();
+        }
     }
 }

@@ -1301,7 +1301,7 @@ namespace BrineNor
         Emp.Mods.Add(Prep.Treasury());
 
         // The Arabic reports group uses id "35" with child "351". The English one uses "32" with
-        // "321", and "32" is also the tour-files id in both branches.
+        // "321", and "32" is also the tour-files id in both branches; the dispatchers open 321 as 351.
         mod = new Mod("التقارير", "35");
         mod.ShowSub = 1;
         sub = new Mod("تقرير سياحة", "351");

@@ -2644,6 +2644,7 @@ namespace BrineNor
                     clients = new newobj(5);
                     frm = clients;
                     break;
+                case "321":
                 case "351":
                     trp = new ToursRep();
                     frm = trp;
@@ -4431,6 +4432,7 @@ namespace BrineNor
                     clients = new newobj(5);
                     frm = clients;
                     break;
+                case "321":
                 case "351":
                     trp = new ToursRep();
                     frm = trp;
