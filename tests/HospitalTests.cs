@@ -55,6 +55,78 @@ namespace Tests
             DataAccess.Exec("insert into drugsd(ref,dose) values(1,'1 x 3')", al);
         }
 
+        /// <summary>J064: patients, specialties, doctors, companies, clinics, machines and their checks are saved and come back.</summary>
+        [Fact]
+        public void J064_HospitalMasterDataIsSaved()
+        {
+            Start(5, 1, 1);
+            var f = Menu(1, "512");
+            Get<TextBox>(f, "Descx").Text = "Cardiology";
+            var g = Get<DataGridView>(f, "grid1");
+            g.Rows.Add("ECG"); g.Rows.Add("Echo");
+            Click(f, "Save");
+            f = Menu(1, "513");
+            Get<TextBox>(f, "Description").Text = "Dr Hany";
+            Pick(Get<ComboBox>(f, "Cspec"), "Cardiology");
+            Click(f, "Save");
+            f = Menu(1, "514");
+            Get<TextBox>(f, "Descx").Text = "Allianz";
+            Get<TextBox>(f, "Discount").Text = "10";
+            Click(f, "Save");
+            f = Menu(1, "515");
+            Get<TextBox>(f, "Descx").Text = "Heart clinic";
+            Pick(Get<ComboBox>(f, "Cspec"), "Cardiology");
+            Pick(Get<ComboBox>(f, "Cdoctor"), "Dr Hany");
+            Get<TextBox>(f, "Price").Text = "150";
+            Click(f, "Add");
+            Click(f, "Save");
+            f = Menu(1, "511");
+            Get<TextBox>(f, "Description").Text = "Omar Said";
+            Pick(Get<ComboBox>(f, "Cplace"), "Allianz");
+            Pick(Get<ComboBox>(f, "Cdoctor"), "Dr Hany");
+            Click(f, "Save");
+            f = Menu(1, "516");
+            Get<TextBox>(f, "Description").Text = "X-Ray unit";
+            Click(f, "Save");
+            f = Menu(1, "517");
+            Pick(Get<ComboBox>(f, "Cmac"), "X-Ray unit");
+            g = Get<DataGridView>(f, "Grid1");
+            g.Rows.Add("Chest", "80", "15"); g.Rows.Add("Hand", "50", "10");
+            Click(f, "Save");
+
+            // Each screen opened again shows what was saved.
+            f = Menu(1, "512");
+            Pick(Get<ComboBox>(f, "listBox1"), "Cardiology");
+            Assert.Equal(new[] { "ECG", "Echo" }, Rows(Get<DataGridView>(f, "grid1")));
+            f = Menu(1, "513");
+            Pick(Get<ComboBox>(f, "listBox1"), "Dr Hany");
+            Assert.Equal("Cardiology", Get<ComboBox>(f, "Cspec").Text);
+            f = Menu(1, "514");
+            Pick(Get<ComboBox>(f, "listBox1"), "Allianz");
+            Assert.Equal("10", Get<TextBox>(f, "Discount").Text);
+            f = Menu(1, "515");
+            Pick(Get<ComboBox>(f, "listBox1"), "Heart clinic");
+            Assert.Equal(new[] { "150" }, Rows(Get<DataGridView>(f, "grid1"), 1));
+            f = Menu(1, "517");
+            Pick(Get<ComboBox>(f, "Cmac"), "X-Ray unit");
+            Assert.Equal(new[] { "Chest", "Hand" }, Rows(Get<DataGridView>(f, "Grid1")));
+            // A patient is found by name, edited and deleted.
+            f = Menu(1, "511");
+            Get<TextBox>(f, "Description").Text = "Omar";
+            var list = Get<ListBox>(f, "listBox1");
+            list.SelectedIndex = 0;
+            DoubleClick(list);
+            Assert.Equal("Allianz", Get<ComboBox>(f, "Cplace").Text);
+            Get<TextBox>(f, "Phone").Text = "0100";
+            Click(f, "Save");
+            Assert.Equal("0100", Al("select phone from patient where descx='Omar Said'"));
+            Assert.Equal(new[] { "Are You Sure" }, Dialogs(() => Click(f, "Delete"), Answer(DialogResult.Yes)));
+            Assert.Equal("0", Al("select count(*) from patient"));
+            // A nameless patient is refused.
+            Assert.Equal(new[] { "Name Should Be Defined" }, Dialogs(() => Click(f, "Save")));
+            Stop();
+        }
+
         /// <summary>J065: a check is booked on a machine and a patient with a clinic's doctor; both show in the day's lists.</summary>
         [Fact]
         public void J065_ChecksAndClinicVisitsAreBooked()
@@ -161,78 +233,6 @@ namespace Tests
                 report.Add(string.Join(",", Rows(g, 1)) + " " + Get<Label>(f, "label2").Text);
             }
             Assert.Equal(new[] { "Omar Said 150", "Mona Ali 50", "Omar Said 60" }, report);
-            Stop();
-        }
-
-        /// <summary>J064: patients, specialties, doctors, companies, clinics, machines and their checks are saved and come back.</summary>
-        [Fact]
-        public void J064_HospitalMasterDataIsSaved()
-        {
-            Start(5, 1, 1);
-            var f = Menu(1, "512");
-            Get<TextBox>(f, "Descx").Text = "Cardiology";
-            var g = Get<DataGridView>(f, "grid1");
-            g.Rows.Add("ECG"); g.Rows.Add("Echo");
-            Click(f, "Save");
-            f = Menu(1, "513");
-            Get<TextBox>(f, "Description").Text = "Dr Hany";
-            Pick(Get<ComboBox>(f, "Cspec"), "Cardiology");
-            Click(f, "Save");
-            f = Menu(1, "514");
-            Get<TextBox>(f, "Descx").Text = "Allianz";
-            Get<TextBox>(f, "Discount").Text = "10";
-            Click(f, "Save");
-            f = Menu(1, "515");
-            Get<TextBox>(f, "Descx").Text = "Heart clinic";
-            Pick(Get<ComboBox>(f, "Cspec"), "Cardiology");
-            Pick(Get<ComboBox>(f, "Cdoctor"), "Dr Hany");
-            Get<TextBox>(f, "Price").Text = "150";
-            Click(f, "Add");
-            Click(f, "Save");
-            f = Menu(1, "511");
-            Get<TextBox>(f, "Description").Text = "Omar Said";
-            Pick(Get<ComboBox>(f, "Cplace"), "Allianz");
-            Pick(Get<ComboBox>(f, "Cdoctor"), "Dr Hany");
-            Click(f, "Save");
-            f = Menu(1, "516");
-            Get<TextBox>(f, "Description").Text = "X-Ray unit";
-            Click(f, "Save");
-            f = Menu(1, "517");
-            Pick(Get<ComboBox>(f, "Cmac"), "X-Ray unit");
-            g = Get<DataGridView>(f, "Grid1");
-            g.Rows.Add("Chest", "80", "15"); g.Rows.Add("Hand", "50", "10");
-            Click(f, "Save");
-
-            // Each screen opened again shows what was saved.
-            f = Menu(1, "512");
-            Pick(Get<ComboBox>(f, "listBox1"), "Cardiology");
-            Assert.Equal(new[] { "ECG", "Echo" }, Get<DataGridView>(f, "grid1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value));
-            f = Menu(1, "513");
-            Pick(Get<ComboBox>(f, "listBox1"), "Dr Hany");
-            Assert.Equal("Cardiology", Get<ComboBox>(f, "Cspec").Text);
-            f = Menu(1, "514");
-            Pick(Get<ComboBox>(f, "listBox1"), "Allianz");
-            Assert.Equal("10", Get<TextBox>(f, "Discount").Text);
-            f = Menu(1, "515");
-            Pick(Get<ComboBox>(f, "listBox1"), "Heart clinic");
-            Assert.Equal("150", Get<DataGridView>(f, "grid1").Rows[0].Cells[1].Value.ToString());
-            f = Menu(1, "517");
-            Pick(Get<ComboBox>(f, "Cmac"), "X-Ray unit");
-            Assert.Equal(2, Get<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
-            // A patient is found by name, edited and deleted.
-            f = Menu(1, "511");
-            Get<TextBox>(f, "Description").Text = "Omar";
-            var list = Get<ListBox>(f, "listBox1");
-            list.SelectedIndex = 0;
-            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
-            Assert.Equal("Allianz", Get<ComboBox>(f, "Cplace").Text);
-            Get<TextBox>(f, "Phone").Text = "0100";
-            Click(f, "Save");
-            Assert.Equal("0100", Al("select phone from patient where descx='Omar Said'"));
-            Assert.Equal(new[] { "Are You Sure" }, Dialogs(() => Click(f, "Delete"), Answer(DialogResult.Yes)));
-            Assert.Equal("0", Al("select count(*) from patient"));
-            // A nameless patient is refused.
-            Assert.Equal(new[] { "Name Should Be Defined" }, Dialogs(() => Click(f, "Save")));
             Stop();
         }
 
