@@ -286,5 +286,57 @@ namespace Tests
             Assert.Equal("1 720 Pharaoh Travel", Rows(Get<DataGridView>(r, "Grid1"), 0, 2, 5));
             Stop();
         }
+
+        /// <summary>A new account or item of this type in its group, as newobj saves it (an item with its purchase price); returns its serial.</summary>
+        static string New(string type, string name, string pprice = "0")
+        {
+            string s = Item.SaveNew(DataItem.GetTypeCode(type), name, type, "", "enterprise", App.DataName);
+            if (type == "2") new ItemData { Serial = s, Descx = name, Pprice = pprice }.Save();
+            return s;
+        }
+
+        static string Ref(string serial) => Val("select ref from enterprise where serial=" + serial);
+
+        /// <summary>J057: a production note takes materials out of their store and puts the product in, at the materials' cost; reloaded, saved again and deleted.</summary>
+        [Fact]
+        public void J057_ProductionOrders()
+        {
+            Start(1, 1, 1);
+            string store = New("1", "Workshop"), chair = New("2", "Chair"), wood = New("2", "Wood", "5"), nails = New("2", "Nails", "0.5");
+            var p = Open("5");
+            var f = Opened(() => Click(p, "New"));
+            Pick(Get<ComboBox>(f, "Pstore"), "Workshop");
+            Pick(Get<ComboBox>(f, "Rstore"), "Workshop");
+            // No product: nothing is saved.
+            Click(f, "Save");
+            Assert.Equal("", Val("select ref from prod", App.TransName));
+            var g1 = Get<DataGridView>(f, "Grid1");
+            var g2 = Get<DataGridView>(f, "Grid2");
+            g1.Rows.Add(); g2.Rows.Add(); g2.Rows.Add();
+            Type(g1, 0, 0, Ref(chair)); Type(g1, 0, 2, "4");
+            Type(g2, 0, 0, Ref(wood)); Type(g2, 0, 2, "8");
+            Type(g2, 1, 0, Ref(nails)); Type(g2, 1, 2, "40");
+            Assert.Equal("Chair 4 15 60", Rows(g1, 1, 2, 3, 4));
+            Assert.Equal("60", Get<Label>(f, "Total").Text);
+            Click(f, "Save");
+            Assert.Equal("1", Get<TextBox>(f, "Ref").Text);
+            Assert.Equal("60", Val("select amount from prod where ref=1", App.TransName));
+            System.Func<string> stock = () => string.Join(" ", new[] { chair, wood, nails }.Select(i => Item.GetBal(i, store)));
+            Assert.Equal("4 -8 -40", stock());
+            // The production screen lists the note; a double-click reopens it, and saving again moves the stock once.
+            p.Close();
+            p = Open("5");
+            Assert.Equal("1 Chair (4) 60", Rows(Get<DataGridView>(p, "Grid1"), 0, 2, 3));
+            var g = Get<DataGridView>(p, "Grid1");
+            g.CurrentCell = g.Rows[0].Cells[0];
+            f = Opened(() => Raise(g, "DoubleClick", System.EventArgs.Empty));
+            Assert.Equal("Wood 8 5 40; Nails 40 0.5 20", Rows(Get<DataGridView>(f, "Grid2"), 1, 2, 3, 4));
+            Click(f, "Save");
+            Assert.Equal("4 -8 -40", stock());
+            Dialogs(() => Click(f, "Delete"), Answer(DialogResult.Yes));
+            Assert.Equal("0 0 0", stock());
+            Assert.Equal("", Val("select ref from prod", App.TransName));
+            Stop();
+        }
     }
 }
