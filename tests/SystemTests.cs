@@ -11,6 +11,7 @@ using Action = System.Action;
 
 namespace Tests
 {
+    /// <summary>Payroll and HR (application 99) and the System jobs; J136 (first run) is in MainWinTests.</summary>
     public class SystemTests
     {
         /// <summary>A handler that types text into the input dialog and presses Go.</summary>
@@ -47,7 +48,7 @@ namespace Tests
             Type(g, 0, 1, "2");
             Click(f, "Save");
             f.Close();
-            Assert.Equal("Sales", DataAccess.ExecVal("select descx from enterprise where type=27", App.DataName));
+            Assert.Equal("1|Sales", DataAccess.ExecVal("select count(*)||'|'||max(descx) from enterprise where type=27", App.DataName));
             f = Menu(1, "9914");
             Assert.Equal(new[] { "Complete Data" }, Dialogs(() => Click(f, "Save")));
             Get<TextBox>(f, "Description").Text = "Ann";
@@ -323,18 +324,23 @@ namespace Tests
         public void J124_UsersRightsAndSeries()
         {
             Start(0, 1, 1);
-            Form f = Menu(8, "003");
+            Form f = Menu(8, "005");
+            Get<TextBox>(f, "Description").Text = "North branch";
+            Pick(Get<ComboBox>(f, "Ctype"), "Invoices");
+            Dialogs(() => Click(f, "Save"));
+            f = Menu(8, "003");
             Assert.Equal(new[] { "No User Selected" }, Dialogs(() => Click(f, "Save")));
             Dialogs(() => Click(f, "button1"), Input("Clerk"));
             Get<TreeView>(f, "Tree1").Nodes[5].Nodes[1].Checked = true;
-            Get<CheckedListBox>(f, "Units").SetItemChecked(0, true);
+            var units = Get<CheckedListBox>(f, "Units");
+            units.SetItemChecked(units.Items.Cast<Item>().ToList().FindIndex(i => i.Descx == "North branch"), true);
             Click(f, "Save");
             f.Close();
             f = Menu(8, "003");
             Pick(Get<ComboBox>(f, "Cusers"), "Clerk");
             var data = Get<TreeView>(f, "Tree1").Nodes[5].Nodes;
             Assert.Equal(new[] { false, true }, new[] { data[0].Checked, data[1].Checked });
-            Assert.Equal(new[] { "Invoices" }, Get<CheckedListBox>(f, "Units").CheckedItems.Cast<Item>().Select(i => i.Descx));
+            Assert.Equal(new[] { "North branch" }, Get<CheckedListBox>(f, "Units").CheckedItems.Cast<Item>().Select(i => i.Descx));
             // With a pin for the administrator the start asks who logs on: Clerk opens Items Data, not Stores Data.
             f = Opened(() => Click(Win, "MC9"));
             Get<TextBox>(f, "New1").Text = Get<TextBox>(f, "New2").Text = "4711";
@@ -345,7 +351,8 @@ namespace Tests
             Assert.Null(Menu(6, "991", b => said.Add(Field<string>(b, "msgbox_text"))));
             Assert.Equal(new[] { "Not Allowd" }, said);
             Assert.IsType<DataEntry>(Menu(6, "992"));
-            Assert.Equal(DataAccess.ExecVal("select serial from enterprise where type=53", App.DataName), App.CurInvId);
+            // Clerk's invoices take the series he was given.
+            Assert.Equal(DataAccess.ExecVal("select serial from enterprise where descx='North branch'", App.DataName), App.CurInvId);
             Stop();
         }
 
