@@ -21,7 +21,7 @@ namespace Tests
 
         static TreeNode Node(TreeView t, string text) => t.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).First(n => n.Text == text);
 
-        /// <summary>J117: units and jobs are added to their trees, a unit's needed jobs and an employee are saved and come back, and both are deleted.</summary>
+        /// <summary>J117: units and jobs are added to their trees, a unit's activities, a job's activities, a unit's needed jobs and an employee are saved and come back; a unit and the employee are deleted.</summary>
         [Fact]
         public void J117_UnitsJobsAndEmployees()
         {
@@ -49,6 +49,18 @@ namespace Tests
             Click(f, "Save");
             f.Close();
             Assert.Equal("1|Sales", DataAccess.ExecVal("select count(*)||'|'||max(descx) from enterprise where type=27", App.DataName));
+            // The unit's activities (9913); the job takes one (9912).
+            f = Menu(1, "9913");
+            Pick(Get<ComboBox>(f, "Cunit"), "Sales");
+            Get<TextBox>(f, "Descx").Text = "Receive goods";
+            Click(f, "Add");
+            f.Close();
+            f = Menu(1, "9912");
+            tree = Get<TreeView>(f, "Tree1");
+            tree.SelectedNode = Node(tree, "Clerk");
+            Pick(Get<ComboBox>(f, "Choose"), "Receive goods");
+            Click(f, "Save");
+            f.Close();
             f = Menu(1, "9914");
             Assert.Equal(new[] { "Complete Data" }, Dialogs(() => Click(f, "Save")));
             Get<TextBox>(f, "Description").Text = "Ann";
@@ -57,7 +69,12 @@ namespace Tests
             Pick(Get<ComboBox>(f, "Cdep"), "Sales");
             Click(f, "Save");
             f.Close();
-            // They come back: the unit needs two clerks and has one; Ann's data.
+            // They come back: the clerk's activity, the unit needs two clerks and has one; Ann's data.
+            f = Menu(1, "9912");
+            tree = Get<TreeView>(f, "Tree1");
+            tree.SelectedNode = Node(tree, "Clerk");
+            Assert.Equal("Receive goods", Get<DataGridView>(f, "grid1")[0, 0].Value);
+            f.Close();
             f = Menu(1, "9911");
             tree = Get<TreeView>(f, "Tree1");
             tree.SelectedNode = Node(tree, "Sales");
