@@ -410,7 +410,8 @@ namespace Tests
             Assert.Empty(Dialogs(() => Click(pos, "Save")));
             Assert.Equal(new[] { "35", "4.2", "39.2", "1" }, DataAccess.ExecQuary("select total,ataxv,amount,comment from sinv", App.TransName)[1]);
             Assert.Equal("0", DataAccess.ExecVal("select flag from layout where ref='1'", App.DataName));
-            Assert.Contains("39.2", PrintTests.Printed(printer, before, "Tea"));
+            // pdftotext spaces out the Arabic receipt's figures.
+            Assert.Contains("39.2", PrintTests.Printed(printer, before, "Table /").Replace(" ", ""));
             Stop();
         }
 
