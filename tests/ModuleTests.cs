@@ -338,5 +338,78 @@ namespace Tests
             Assert.Equal("", Val("select ref from prod", App.TransName));
             Stop();
         }
+
+        /// <summary>J058: a project with two priced phases, a client's progress claim on both (reloaded), and the projects report.</summary>
+        [Fact]
+        public void J058_ContractsAndProjects()
+        {
+            Start(2, 1, 1);
+            string client = New("5", "Delta Builders");
+            var f = Open("5");
+            Assert.Equal(new[] { "Define Description" }, Dialogs(() => Click(f, "SavePR")));
+            Get<TextBox>(f, "Pcode").Text = Ref(client);
+            Get<TextBox>(f, "Description").Text = "Tower A";
+            Get<TextBox>(f, "Qty").Text = "10";
+            Get<TextBox>(f, "Price").Text = "1000";
+            Click(f, "SavePR");
+            Assert.Equal("10000", Val("select amount from projectd where ref=1"));
+            // Phases are added under the tree's root and priced in their own dialog (a double-click).
+            var t = Get<TreeView>(f, "Tree1");
+            foreach (string[] ph in new[] { new[] { "Foundations", "100", "20" }, new[] { "Walls", "50", "40" }, new[] { "Roof", "1", "1" } })
+            {
+                t.SelectedNode = t.Nodes[0];
+                Dialogs(() => Click(f, "Tnew"), Input(ph[0]));
+                t.SelectedNode = t.Nodes[0].Nodes.Cast<TreeNode>().Last();
+                Dialogs(() => Raise(t, "DoubleClick", System.EventArgs.Empty), d =>
+                {
+                    Get<TextBox>(d, "cqty").Text = ph[1];
+                    Get<TextBox>(d, "cprice").Text = ph[2];
+                    Click(d, "SaveDets");
+                });
+            }
+            Assert.Equal("4001", Val("select sum(ctotal) from phased where ref=1"));
+            // A phase without transactions is deleted, from the tree too.
+            Click(f, "Tdel");
+            Assert.Equal(new[] { "Foundations", "Walls" }, t.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal("", Val("select serial from phased where descx='Roof'"));
+            // The client's progress claim takes phases from the project's phase list at their price.
+            Click(f, "Rp3");
+            Assert.Equal(new[] { "Payee Not Defined", "Project Not Defined" }, Dialogs(() => Click(f, "Savedb")));
+            Get<TextBox>(f, "Dpcode").Text = Ref(client);
+            Pick(Get<ComboBox>(f, "Dproj"), "Tower A");
+            var g = Get<DataGridView>(f, "Grid1");
+            System.Action claim = () =>
+            {
+                g.CurrentCell = g.Rows[g.NewRowIndex].Cells[0];
+                Dialogs(() => Raise(g, "DoubleClick", System.EventArgs.Empty), b =>
+                {
+                    var l = Get<CheckedListBox>(b, "Phases");
+                    for (int i = 0; i < l.Items.Count; i++) l.SetItemChecked(i, true);
+                    Click(b, "Ok");
+                });
+            };
+            claim();
+            Assert.Equal("Foundations 0 100 20; Walls 0 50 40", Rows(g, 0, 1, 3, 5));
+            Type(g, 0, 3, "30");
+            Type(g, 1, 3, "10");
+            Assert.Equal("600 400", g.Rows[0].Cells[9].Value + " " + g.Rows[1].Cells[9].Value);
+            Assert.Equal("1000", Get<TextBox>(f, "Amount").Text);
+            Click(f, "Savedb");
+            Assert.Equal("1000", Val("select amount from pdebit where ref=1", App.TransName));
+            Assert.Equal("1000", Item.GetBal(client));
+            Click(f, "Newdb");
+            Dialogs(() => Click(f, "Searchdb"), Number("1"));
+            Assert.Equal("Delta Builders", Get<TextBox>(f, "Dpdescription").Text);
+            Assert.Equal("Foundations 30 600; Walls 10 400", Rows(g, 0, 3, 9));
+            // The next claim starts from what was claimed before.
+            Click(f, "Newdb");
+            Pick(Get<ComboBox>(f, "Dproj"), "Tower A");
+            claim();
+            Assert.Equal("Foundations 30 .3 70", Rows(g, 0, 1, 2, 3).Split(';')[0]);
+            // The projects report shows the claims.
+            Click(f, "Rp4");
+            Assert.Equal("Tower A 10 1000", Rows(Get<DataGridView>(f, "Pgrid"), 0, 1, 8));
+            Stop();
+        }
     }
 }

@@ -68,7 +68,7 @@ create table projectd (flag long, amount double, code text(255) collate nocase, 
   pref text(255) collate nocase, price double, qdesc text(255) collate nocase, qty double, rate double,
   ref long, sdate datetime, status long, type long);
 create table projects (edate datetime, code text(255) collate nocase, descx text(255) collate nocase,
-  id long, pid text(255) collate nocase, ref long, serial long, type long);
+  id long, pid text(255) collate nocase, ref long, serial integer primary key autoincrement, type long);
 create table rates (description text(255) collate nocase, reference long);
 create table ratesd (qty double, reference long, service long);
 create table room (ref long, status long, utype long);

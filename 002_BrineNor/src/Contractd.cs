@@ -193,6 +193,7 @@ namespace BrineNor
                         n.Serial = serial;
                         n.Code = DataAccess.ExecVal("select code from projects where serial=" + serial, App.DataName); ;
                         n.Description = T.Text;
+                        n.Reference = ProjRef.Text; n.Type = "00";
                         TreeNode A = new TreeNode(n.Description);
                         A.Tag = n;
                         TreeNode B2 = Tree1.SelectedNode;
@@ -221,7 +222,7 @@ namespace BrineNor
                             {
                                 DataAccess.Exec("delete from projects where serial=" + n.Serial, App.DataName);
                                 DataAccess.Exec("delete from phased where serial=" + n.Serial, App.DataName);
-                                Tree1.Nodes.Remove(Tree1.SelectedNode);
+                                Tree1.SelectedNode.Remove();
                             }
                             else
                             {
