@@ -530,6 +530,7 @@ namespace Tests
             Click(m, "Save");
             Assert.Equal("Washer 1", DataAccess.ExecVal("select descx from enterprise where type=10", App.DataName));
             var w = Menu(5, "2322");
+            Assert.IsType<BrineNor.Clean.Workord>(w);
             Assert.Equal(new[] { "Machine And Way Should Be Defined" }, Dialogs(() => Click(w, "Save")));
             Pick(Get<ComboBox>(w, "Cmac"), "Washer 1");
             Pick(Get<ComboBox>(w, "Cway"), "Dry clean");
@@ -548,6 +549,7 @@ namespace Tests
             Dialogs(() => Click(w, "Search"), Number("1"));
             Assert.Equal(new[] { "D1 Detergent 3 4 12", "D2 Softener 1 6 6" }, Rows(w, "Grid1").Select(r => string.Join(" ", r)));
             var rep = Menu(5, "2323");
+            Assert.IsType<BrineNor.Clean.WorkRep>(rep);
             Click(rep, "RepGo");
             Assert.Equal(new[] { "1 Washer 1 18 Dry" }, Rows(rep, "Grid1").Select(r => string.Join(" ", r[0], r[2], r[3], r[4])));
             // The Arabic entries open the same screens.
