@@ -90,7 +90,7 @@ namespace Tests
         }
 
         static string Rows(DataGridView g, params int[] cols) => string.Join("; ", g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
-            .Select(r => string.Join(" ", cols.Select(c => r.Cells[c].Value))));
+            .Select(r => string.Join(" ", cols.Select(c => r.Cells[c].Value).Where(v => v != null))));
 
         static string Client, Service, Agent;
 
@@ -409,6 +409,105 @@ namespace Tests
             // The projects report shows the claims.
             Click(f, "Rp4");
             Assert.Equal("Tower A 10 1000", Rows(Get<DataGridView>(f, "Pgrid"), 0, 1, 8));
+            Stop();
+        }
+
+        /// <summary>J087: packs and containers are added in their grids, renamed, and deleted unless a packing note uses them; a closed container leaves the packing screens.</summary>
+        [Fact]
+        public void J087_PackingData()
+        {
+            Start(8, 0, 1);
+            var p = Open("812");
+            var g = Get<DataGridView>(p, "Grid1");
+            Row(g, null, "Carton 5kg");
+            Row(g, null, "Crate");
+            Click(p, "Save");
+            Assert.Equal("1 Carton 5kg; 2 Crate", Rows(g, 0, 1));
+            g.Rows[1].Cells[1].Value = "Wooden crate";
+            Click(p, "Save");
+            var c = Open("813");
+            var cg = Get<DataGridView>(c, "Grid1");
+            Row(cg, null, "MSKU 1001");
+            Row(cg, null, "MSKU 1002");
+            Click(c, "Save");
+            cg.Rows[1].Cells[3].Value = true;
+            Click(c, "Save");
+            Assert.Equal("1 MSKU 1001 False; 2 MSKU 1002 True", Rows(cg, 0, 1, 3));
+            // A pack and a container in a packing note stay; the others are deleted.
+            Assert.Equal(new[] { "MSKU 1001" }, Get<ComboBox>(Open("831"), "Conts").Items.Cast<object>().Select(o => o.ToString()));
+            New("5", "Nile Foods");
+            Box("Carton 5kg");
+            p = Open("812");
+            g = Get<DataGridView>(p, "Grid1");
+            Assert.Equal("1 Carton 5kg; 2 Wooden crate", Rows(g, 0, 1));
+            g.CurrentCell = g.Rows[0].Cells[1];
+            Assert.Equal(new[] { "العبوة مستخدمة" }, Dialogs(() => Click(p, "Delete")));
+            g.CurrentCell = g.Rows[1].Cells[1];
+            Click(p, "Delete");
+            Assert.Equal("1 Carton 5kg", Rows(g, 0, 1));
+            c = Open("813");
+            cg = Get<DataGridView>(c, "Grid1");
+            Assert.Equal(new[] { "الحاوية بها تعبئة" }, Dialogs(() => Click(c, "Delete")));
+            cg.CurrentCell = cg.Rows[1].Cells[1];
+            Click(c, "Delete");
+            Assert.Equal("1 MSKU 1001", Rows(cg, 0, 1));
+            Stop();
+        }
+
+        /// <summary>Saves a packing note of this pack into the first open container for customer Nile Foods: item code, qty pairs; returns the screen.</summary>
+        static Form Box(string pack, params string[] lines)
+        {
+            var f = Open("831");
+            Pick(Get<ComboBox>(f, "Custs"), "Nile Foods");
+            Pick(Get<ComboBox>(f, "Pack"), pack);
+            var g = Get<DataGridView>(f, "Grid1");
+            for (int i = 0; lines != null && i < lines.Length; i += 2)
+            {
+                g.Rows.Add();
+                Type(g, i / 2, 0, lines[i]);
+                Type(g, i / 2, 2, lines[i + 1]);
+            }
+            Click(f, "Save");
+            return f;
+        }
+
+        /// <summary>J088: packing notes of two boxes alike and one other show in the packing list (boxes 1-2 counted twice), the packing report and the packed details; the notes come back by number and are deleted.</summary>
+        [Fact]
+        public void J088_PackingNotesAndLists()
+        {
+            Start(8, 0, 1);
+            DataAccess.Exec("insert into packd(reference,description) values(1,'Carton')", App.DataName);
+            DataAccess.Exec("insert into cont(ref,reference,descx,description,flag) values(1,1,'MSKU 1001','MSKU 1001',0)", App.TransName);
+            New("5", "Nile Foods");
+            string dates = Ref(New("2", "Dates")), figs = Ref(New("2", "Figs"));
+            var f = Open("831");
+            Assert.Equal(new[] { "حدد الحاوية والعميل والعبوة" }, Dialogs(() => Click(f, "Save")));
+            Box("Carton", dates, "5", figs, "2");
+            Box("Carton", dates, "5", figs, "2");
+            f = Box("Carton", dates, "8");
+            Assert.Equal("3", Get<TextBox>(f, "Ref").Text);
+            Assert.Equal("18", Val("select sum(qty) from packsd where item=" + Val("select serial from enterprise where ref='" + dates + "'"), App.TransName));
+            Click(f, "New");
+            Get<TextBox>(f, "Ref").Text = "1";
+            Click(f, "Find");
+            Assert.Equal("Dates 5; Figs 2", Rows(Get<DataGridView>(f, "Grid1"), 1, 2));
+            var l = Open("832");
+            Pick(Get<ComboBox>(l, "Custs"), "Nile Foods");
+            Click(l, "Go");
+            Assert.Equal("1-2 Carton Dates 5 2 10; Carton Figs 2 2 4; 3 Carton Dates 8 1 8", Rows(Get<DataGridView>(l, "grid1"), 0, 1, 2, 6, 7, 8));
+            l = Open("834");
+            Pick(Get<ComboBox>(l, "Custs"), "Nile Foods");
+            Click(l, "Go");
+            Assert.Equal("1-2 Carton Dates 5 2 10; Carton Figs 2 2 4; 3 Carton Dates 8 1 8", Rows(Get<DataGridView>(l, "grid1"), 0, 1, 2, 6, 7, 8));
+            // The packed details of an item, and the note deleted from its screen.
+            l = Open("833");
+            Pick(Get<ComboBox>(l, "Custs"), "Nile Foods");
+            Pick(Get<ComboBox>(l, "Citems"), "Dates");
+            Get<CheckBox>(l, "checkBox1").Checked = true;
+            Click(l, "Go");
+            Assert.Equal("Dates 5 1; Dates 5 2; Dates 8 3", Rows(Get<DataGridView>(l, "grid1"), 0, 2, 4));
+            Dialogs(() => Click(f, "Delete"), Answer(DialogResult.Yes));
+            Assert.Equal("13", Val("select sum(qty) from packsd where item=" + Val("select serial from enterprise where ref='" + dates + "'"), App.TransName));
             Stop();
         }
     }

@@ -2,9 +2,10 @@
 -- The tables the program reads and writes that nothing on a fresh start creates, with the columns
 -- that App.AlterAccess (App.5.cs) leaves out of the tables it creates. Jet types; text compares
 -- ignoring case, as in Jet. makedata.sh runs this file with sqlite3 (see README).
-create table accounts (classd text(255) collate nocase, description text(255) collate nocase,
-  descx text(255) collate nocase, groupd text(255) collate nocase, id long, ref long, reference long,
-  serial long);
+-- accounts: the older name of the enterprise tree, which the export packing lists and the folio still
+-- read (id the type, ref the serial, reference the code the user types); nothing writes it.
+create view accounts as select code as classd, descx as description, descx, pid as groupd, type as id,
+  serial as ref, ref as reference, serial from enterprise;
 create table asset (acc long, code text(255) collate nocase, date datetime, dep double,
   descx text(255) collate nocase, price double, ref text(255) collate nocase, serial long);
 create table assetd (amount double, date datetime, desc text(255) collate nocase, serial long);

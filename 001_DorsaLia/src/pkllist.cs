@@ -424,6 +424,7 @@ namespace DorsaLia
             this.Go.Tag = "موافق";
             this.Go.Text = "Go";
             this.Go.UseVisualStyleBackColor = false;
+            this.Go.Click += new System.EventHandler(this.Go_Click);
             // 
             // pkllist
             // 
