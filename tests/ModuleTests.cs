@@ -510,5 +510,55 @@ namespace Tests
             Assert.Equal("13", Val("select sum(qty) from packsd where item=" + Val("select serial from enterprise where ref='" + dates + "'"), App.TransName));
             Stop();
         }
+
+        /// <summary>J089: a farm section with a plot, a well drawn on it, an expense and an income booked on the well, and the year's plan showing the well's net by month.</summary>
+        [Fact]
+        public void J089_FarmLayoutTransactionsAndPlan()
+        {
+            Start(10, 1, 1);
+            var l = Open("1001");
+            Dialogs(() => Click(l, "NewPart"), p =>
+            {
+                Assert.Equal(new[] { "Name Not Defined" }, Dialogs(() => Click(p, "Save")));
+                Get<TextBox>(p, "Description").Text = "North field";
+                Row(Get<DataGridView>(p, "Grid1"), null, "Plot A", "0", "0", "300", "200", "6");
+                Click(p, "Save");
+            });
+            var contain = Get<Panel>(l, "Contain");
+            Click(contain.Controls.Cast<Control>().Single(c => c.Name.StartsWith("Part")));
+            Click(contain.Controls.Cast<Control>().Single());
+            Dialogs(() => Click(l, "Well"), o =>
+            {
+                Get<TextBox>(o, "Description").Text = "Well 1";
+                Get<TextBox>(o, "Wid").Text = "20";
+                Get<TextBox>(o, "Hit").Text = "20";
+                Click(o, "Save");
+            });
+            Assert.Equal("1", Val("select typed from partobjs where descx='Well 1'"));
+            var e = Open("1002");
+            Assert.Equal(new[] { "Object Not Selected" }, Dialogs(() => Click(e, "Save")));
+            Pick(Get<ComboBox>(e, "Cpart"), "North field");
+            Pick(Get<ComboBox>(e, "Cparts"), "Plot A");
+            Pick(Get<ComboBox>(e, "Cobj"), "Well 1");
+            Get<TextBox>(e, "Descx").Text = "Diesel";
+            Get<TextBox>(e, "Qty").Text = "10";
+            Get<TextBox>(e, "Price").Text = "3";
+            Assert.Equal("30", Get<TextBox>(e, "Expense").Text);
+            Click(e, "Save");
+            Click(e, "New");
+            Get<TextBox>(e, "Descx").Text = "Water sold";
+            Get<TextBox>(e, "Income").Text = "500";
+            Click(e, "Save");
+            var g = Get<DataGridView>(e, "Grid1");
+            Assert.Equal("1 Diesel 30 0; 2 Water sold 0 500", Rows(g, 0, 3, 4, 5));
+            g.CurrentCell = g.Rows[0].Cells[0];
+            Raise(g, "DoubleClick", System.EventArgs.Empty);
+            Assert.Equal("Diesel 10 3", Get<TextBox>(e, "Descx").Text + " " + Get<TextBox>(e, "Qty").Text + " " + Get<TextBox>(e, "Price").Text);
+            var f = Open("1003");
+            Click(f, "RepGo");
+            var pg = Get<DataGridView>(f, "Grid1");
+            Assert.Equal("Well 1 470 470", Rows(pg, 0, System.DateTime.Now.Month, 13).Split(';')[0]);
+            Stop();
+        }
     }
 }
