@@ -560,5 +560,93 @@ namespace Tests
             Assert.Equal("Well 1 470 470", Rows(pg, 0, System.DateTime.Now.Month, 13).Split(';')[0]);
             Stop();
         }
+
+        /// <summary>J090: sales men are added as employees; a work group with a manager and two members is saved, reopened and deleted.</summary>
+        [Fact]
+        public void J090_CrmSalesMenAndWorkGroups()
+        {
+            Start(11, 0, 1);
+            foreach (string n in new[] { "Omar", "Hala" })
+            {
+                var m = Open("11012");
+                Get<TextBox>(m, "Description").Text = n;
+                Click(m, "Save");
+            }
+            Assert.Equal("2", Val("select count(*) from enterprise where type=13 and descx in ('Omar','Hala')"));
+            var w = Open("11013");
+            Assert.Equal(new[] { "يجب تحديد الإسم" }, Dialogs(() => Click(w, "Save")));
+            Get<TextBox>(w, "Description").Text = "Delta team";
+            Pick(Get<ComboBox>(w, "Cmanager"), "Omar");
+            foreach (string n in new[] { "Omar", "Hala" })
+            {
+                Pick(Get<ComboBox>(w, "Cperson"), n);
+                Get<TextBox>(w, "Comment").Text = n == "Hala" ? "calls" : "";
+                Click(w, "Add");
+            }
+            Click(w, "Save");
+            w = Open("11013");
+            Pick(Get<ComboBox>(w, "Call"), "Delta team");
+            Assert.Equal("Omar", Get<ComboBox>(w, "Cmanager").Text);
+            Assert.Equal("Omar ; Hala calls", Rows(Get<DataGridView>(w, "Grid1"), 0, 1));
+            Dialogs(() => Click(w, "Delete"), Answer(DialogResult.Yes));
+            Assert.Equal("0", Val("select count(*) from wgroupd"));
+            Assert.Empty(Get<ComboBox>(w, "Call").Items);
+            Stop();
+        }
+
+        /// <summary>The CRM client Nile Foods with an activity it requested ("Price offer"), saved from the client's visits screen; the sales man Omar.</summary>
+        static void Activity()
+        {
+            var m = Open("11012");
+            Get<TextBox>(m, "Description").Text = "Omar";
+            Click(m, "Save");
+            var c = Open("1102");
+            Get<TextBox>(c, "Description").Text = "Nile Foods";
+            Click(c, "Save");
+            Dialogs(() => Click(c, "Visits"), v =>
+            {
+                Get<TextBox>(v, "Descx").Text = "Price offer";
+                Get<CheckBox>(v, "Request").Checked = true;
+                Click(v, "Save");
+            });
+        }
+
+        /// <summary>J091: a client's requested activity is assigned to a sales man for a day, and shows in his list for that day.</summary>
+        [Fact]
+        public void J091_CrmActivitiesAssignment()
+        {
+            Start(11, 0, 1);
+            Activity();
+            var a = Open("1103");
+            Assert.Equal(new[] { "خطأ بالبيانات" }, Dialogs(() => Click(a, "Save")));
+            var t = Get<TreeView>(a, "Tree1");
+            Assert.Equal("Nile Foods: Price offer", t.Nodes[0].Text + ": " + t.Nodes[0].Nodes[0].Text);
+            Raise(t, "NodeMouseClick", new TreeNodeMouseClickEventArgs(t.Nodes[0].Nodes[0], MouseButtons.Left, 1, 0, 0));
+            Pick(Get<ComboBox>(a, "Csales"), "Omar");
+            Get<Button>(a, "Edate").Text = System.DateTime.Now.AddDays(2).ToShortDateString();
+            Click(a, "Save");
+            Assert.Equal(Val("select serial from enterprise where descx='Omar'"), Val("select person from clientact where ref=1", App.TransName));
+            // The sales man's list for that day.
+            Get<Button>(a, "Edate").Text = System.DateTime.Now.AddDays(2).ToShortDateString();
+            Pick(Get<ComboBox>(a, "Csales"), "Omar");
+            Assert.Equal("Nile Foods Price offer", Rows(Get<DataGridView>(a, "grid1"), 0, 1));
+            Stop();
+        }
+
+        /// <summary>J092: the follow-up report lists the clients with activities in the month and, by activity, each one with its date, follow-up date and sales man.</summary>
+        [Fact]
+        public void J092_CrmFollowUpReport()
+        {
+            Start(11, 0, 1);
+            Activity();
+            DataAccess.Exec("update clientact set person=" + Val("select serial from enterprise where descx='Omar'"), App.TransName);
+            var r = Open("1104");
+            Click(r, "Go");
+            Assert.Equal("Nile Foods 1", Rows(Get<DataGridView>(r, "Grid1"), 1, 3));
+            Dialogs(() => Click(r, "Ctype"), Choose("الأنشطة"));
+            Click(r, "Go");
+            Assert.Equal("1 Nile Foods Price offer Omar", Rows(Get<DataGridView>(r, "Grid1"), 0, 2, 4, 5));
+            Stop();
+        }
     }
 }
