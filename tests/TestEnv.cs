@@ -68,7 +68,7 @@ namespace Tests
         {
             Stop(data);
             Data = data ?? (copy = Copy(Seed(app, lang)));
-            Main(lang, allUse);
+            Dialogs(() => Main(lang, allUse));
             // A refused log-on ends the program in MainWin_Load (Application.Exit): the window is gone.
             Dialogs(() => { Win = new MainWin(); try { Win.Show(); } catch (ObjectDisposedException) { } Application.DoEvents(); }, dialogs);
             return Win;
@@ -122,7 +122,7 @@ namespace Tests
         {
             Work = Temp();
             Environment.CurrentDirectory = Work;
-            File.WriteAllText("dbpath.txt", Data);
+            File.WriteAllText("dbpath.txt", DbPath ?? Data);
             if (lang == 1) File.WriteAllText("rtl.txt", "rtl");
             foreach (string f in Directory.GetFiles(Bin, "*.xml").Concat(Directory.GetFiles(Bin, "simpleupdate.exe")))
                 File.Copy(f, Work + Path.GetFileName(f));
@@ -140,7 +140,7 @@ namespace Tests
             Win32Api.SetDateFormat();
             if (File.Exists("rtl.txt")) App.Lang = 1;
             App.GetPath();
-            Assert.True(File.Exists(App.Path + "\\" + App.TransName + ".mdb"));
+            Assert.True(DataAccess.DbType != "Access" || File.Exists(App.Path + "\\" + App.TransName + ".mdb"));
             if (File.Exists(App.Path + "\\CurApp.txt")) App.CurApplication = int.Parse(File.ReadAllText(App.Path + "\\CurApp.txt"));
             App.CurTheme = Theme.GetTheme(App.CurThemeName);
             // Here Main stops on any date after 2017 (int.Parse(App.TransName) > Program.Issue).
@@ -271,5 +271,8 @@ namespace Tests
             Dialogs(() => { Win = new MainWin(); try { Win.Show(); } catch (ObjectDisposedException) { } Application.DoEvents(); }, dialogs);
             return Win;
         }
+
+        /// <summary>The dbpath.txt line that Main writes (a "www" line: the remote server); null: Data.</summary>
+        public static string DbPath;
     }
 }

@@ -193,7 +193,7 @@ namespace DorsaLia
 
             string a1 = "remoteuser:<secret>:" + sql + ":" + URLLoc + db + ":" + rows;
 
-            System.Net.HttpWebRequest req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("http://" + URL + "/nmlkjihgfedcba.asp?all=" + a1);
+            System.Net.HttpWebRequest req = (System.Net.HttpWebRequest)System.Net.WebRequest.Create("http://" + URL + "/nmlkjihgfedcba.asp?all=" + Uri.EscapeDataString(a1));
             req.Credentials = System.Net.CredentialCache.DefaultCredentials;
             req.ContentType = "Text";
             var lst = new List<List<string>>();
