@@ -73,6 +73,29 @@ namespace Tests
             c.SelectedIndex = items.IndexOf(items.Cast<object>().First(o => o.ToString() == text));
         }
 
+        /// <summary>
+        /// For a window that a dialog's handler opens: runs job; the first modal window that it opens
+        /// (not one open before) goes to handler, and is closed when the handler leaves it open.
+        /// </summary>
+        static void Inner(System.Action job, System.Action<Form> handler)
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            bool done = false;
+            using (var t = new Timer { Interval = 100 })
+            {
+                t.Tick += delegate
+                {
+                    var f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible && !before.Contains(x));
+                    if (f == null || done) return;
+                    done = true;
+                    handler(f);
+                    if (!f.IsDisposed && f.Visible) f.Close();
+                };
+                t.Start();
+                job();
+            }
+        }
+
         /// <summary>A handler that types n into the number dialog (input, Searchd) and presses OK.</summary>
         static System.Action<Form> Number(string n) => Input(n);
 
@@ -646,6 +669,62 @@ namespace Tests
             Dialogs(() => Click(r, "Ctype"), Choose("الأنشطة"));
             Click(r, "Go");
             Assert.Equal("1 Nile Foods Price offer Omar", Rows(Get<DataGridView>(r, "Grid1"), 0, 2, 4, 5));
+            Stop();
+        }
+
+        /// <summary>J097: an offer of two lines for a client, the competitors' prices of its first line, the tenders report and the comparison marking the lowest price.</summary>
+        [Fact]
+        public void J097_TendersOffersReportAndComparison()
+        {
+            Start(18, 1, 1);
+            foreach (string n in new[] { "Alpha Co", "Beta Co" })
+            {
+                var c = Open("183");
+                Get<TextBox>(c, "Description").Text = n;
+                Click(c, "Save");
+            }
+            New("5", "Ministry");
+            var f = Open("184");
+            Assert.Equal(new[] { "Choose the client" }, Dialogs(() => Click(f, "Save")));
+            Pick(Get<ComboBox>(f, "Custs"), "Ministry");
+            Get<TextBox>(f, "Pdesc").Text = "School desks";
+            var g = Get<DataGridView>(f, "Grid1");
+            Row(g, "D1", "Desk", "100", "Pc", "50");
+            Row(g, "C1", "Chair", "200", "Pc", "20");
+            Type(g, 1, 4, "20");
+            Assert.Equal("9000", Field<Label>(f, "Total").Text);
+            Click(f, "Save");
+            Click(f, "New");
+            Get<TextBox>(f, "Ref").Text = "1";
+            Click(f, "Find");
+            Assert.Equal("D1 Desk 100 5000; C1 Chair 200 4000", Rows(g, 0, 1, 2, 5));
+            // The competitors of the tender and their prices for the desk.
+            g.CurrentCell = g.Rows[0].Cells[0];
+            Dialogs(() => Click(f, "Compt"), p =>
+            {
+                Inner(() => Click(p, "Cmpt"), c =>
+                {
+                    var l = Get<CheckedListBox>(c, "List1");
+                    for (int i = 0; i < l.Items.Count; i++) l.SetItemChecked(i, true);
+                    Click(c, "Save");
+                });
+                var pg = Get<DataGridView>(p, "Grid1");
+                Assert.Equal("Alpha Co; Beta Co", Rows(pg, 1));
+                pg.Rows[0].Cells[2].Value = "AX-2"; pg.Rows[0].Cells[3].Value = "45";
+                pg.Rows[1].Cells[2].Value = "B-100"; pg.Rows[1].Cells[3].Value = "55";
+                Click(p, "Save");
+            });
+            var r = Open("185");
+            Click(r, "Go");
+            Assert.Equal("1 Ministry School desks Open 9000", Rows(Get<DataGridView>(r, "Grid1"), 0, 1, 2, 4, 5));
+            var m = Open("186");
+            Click(m, "Go");
+            var mg = Get<DataGridView>(m, "Grid1");
+            Assert.Equal("Alpha Co Beta Co", mg.Columns[4].HeaderText + " " + mg.Columns[5].HeaderText);
+            Assert.Equal("D1 50 45 55; C1 20", Rows(mg, 0, 3, 4, 5));
+            Assert.Equal(System.Drawing.Color.LightGreen, mg.Rows[0].Cells[4].Style.BackColor);
+            // Each competitor's price comes back on its own row.
+            Dialogs(() => Click(f, "Compt"), p => Assert.Equal("Alpha Co AX-2 45; Beta Co B-100 55", Rows(Get<DataGridView>(p, "Grid1"), 1, 2, 3)));
             Stop();
         }
     }

@@ -210,16 +210,16 @@ namespace DorsaLia
                 int n;
                 n = Grid1.Rows.Add();
                 Grid1.Rows[n].Tag = l[i][0];
-                Grid1.Rows[n].Cells[0].Value = DataAccess.ExecVal(
+                Grid1.Rows[n].Cells[1].Value = DataAccess.ExecVal(
                     "select descx from enterprise where serial=" + l[i][0], App.DataName);
                 var m = DataAccess.ExecQuary(
                     "select model,price,comment from tenderdc where ref="+
                     Ref + " and id=" + Id+" and Part="+Part+" and product='"+Sql(Product)+"'", App.TransName);
-                if(m.Count>1)
+                if(m.Count>i)
                 {
-                    Grid1.Rows[n].Cells[1].Value = m[1][0];
-                    Grid1.Rows[n].Cells[2].Value = m[1][1];
-                    Grid1.Rows[n].Cells[3].Value = m[1][2];
+                    Grid1.Rows[n].Cells[2].Value = m[i][0];
+                    Grid1.Rows[n].Cells[3].Value = m[i][1];
+                    Grid1.Rows[n].Cells[4].Value = m[i][2];
                 }
             }
         }
@@ -273,19 +273,19 @@ namespace DorsaLia
             l.Add("delete from tenderdc where ref=" +Ref+" and id="+ Id+" and part="+Part+" and product='"+Sql(Product)+"'");
             for (var i = 0; i < Grid1.Rows.Count - 1; i++)
             {
-                if (Grid1.Rows[i].Cells[2].Value != null)
+                if (Grid1.Rows[i].Cells[3].Value != null)
                 {
-                    if (Grid1.Rows[i].Cells[1].Value == null) Grid1.Rows[i].Cells[1].Value = "";
-                    if (Grid1.Rows[i].Cells[3].Value == null) Grid1.Rows[i].Cells[3].Value = "";
+                    if (Grid1.Rows[i].Cells[2].Value == null) Grid1.Rows[i].Cells[2].Value = "";
+                    if (Grid1.Rows[i].Cells[4].Value == null) Grid1.Rows[i].Cells[4].Value = "";
 
                     decimal price;
-                    if (!decimal.TryParse(Grid1.Rows[i].Cells[2].Value.ToString(), NumberStyles.Number,
+                    if (!decimal.TryParse(Grid1.Rows[i].Cells[3].Value.ToString(), NumberStyles.Number,
                             CultureInfo.InvariantCulture, out price)) continue;
 
                     var s = "insert into tenderdc(ref,id,part,product,model,price,comment) values("+
                         Ref+","+Id+","+Part+",'"+Sql(Product)+"','";
-                    s += Sql(Grid1.Rows[i].Cells[1].Value) + "'," + price.ToString(CultureInfo.InvariantCulture) + ",'" +
-                            Sql(Grid1.Rows[i].Cells[3].Value) + "')";
+                    s += Sql(Grid1.Rows[i].Cells[2].Value) + "'," + price.ToString(CultureInfo.InvariantCulture) + ",'" +
+                            Sql(Grid1.Rows[i].Cells[4].Value) + "')";
                     l.Add(s);
                 }
             }
