@@ -727,5 +727,94 @@ namespace Tests
             Dialogs(() => Click(f, "Compt"), p => Assert.Equal("Alpha Co AX-2 45; Beta Co B-100 55", Rows(Get<DataGridView>(p, "Grid1"), 1, 2, 3)));
             Stop();
         }
+
+        /// <summary>The strategic-management application (19, which the first-run chooser does not offer: CurApp.txt names it), in language lang with a full licence.</summary>
+        static void Strategy(int lang)
+        {
+            Start(18, lang, 1);
+            System.IO.File.WriteAllText(Data + "CurApp.txt", "19");
+            Restart(lang, 1);
+            Assert.Equal(19, App.CurApplication);
+        }
+
+        static System.Collections.Generic.IEnumerable<TreeNode> All(TreeNodeCollection ns) =>
+            ns.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(All(n.Nodes)));
+
+        /// <summary>J098: the company structure (192) saves elements under the tree's elements, shows them again, finds and deletes them; the assignments (194) save a task with its events.</summary>
+        [Fact]
+        public void J098_StrategicStructureAndExecution()
+        {
+            Strategy(1);
+            var f = Open("192");
+            Assert.IsType<CompStruct>(f);
+            Assert.Equal(new[] { "Type Not Defined" }, Dialogs(() => Click(f, "Save")));
+            var t = Get<TreeView>(f, "Tree1");
+            t.SelectedNode = t.Nodes[0];
+            Raise(t, "Click", System.EventArgs.Empty);
+            Pick(Get<ComboBox>(f, "Ctype"), "Organizational Unit");
+            Get<TextBox>(f, "Description").Text = "Sales";
+            Click(f, "Save");
+            Assert.Equal("27", Val("select type from enterprise where pid='0004' and descx='Sales'"));
+            // Found again, it takes a job under it; the unit with a job under it stays.
+            f = Open("192");
+            Dialogs(() => Click(f, "Search"), Input("Sales"));
+            Assert.Equal("Sales", Get<Label>(f, "Epid").Text);
+            Pick(Get<ComboBox>(f, "Ctype"), "Internal Job");
+            Get<TextBox>(f, "Description").Text = "Sales manager";
+            Click(f, "Save");
+            t = Get<TreeView>(f, "Tree1");
+            Assert.Equal("Sales manager", All(t.Nodes).Single(n => n.Text == "Sales").Nodes[0].Text);
+            Assert.Empty(Dialogs(() => Click(f, "Delete")));
+            Dialogs(() => Click(f, "Search"), Input("Sales manager"));
+            Dialogs(() => Click(f, "Delete"), Answer(DialogResult.Yes));
+            Assert.Empty(All(t.Nodes).Single(n => n.Text == "Sales").Nodes);
+            Assert.Equal("1", Val("select count(*) from enterprise where pid='0004'"));
+            // A task for an employee, with two events.
+            Item.SaveNew(DataItem.GetTypeCode("13"), "Omar", "13", "", "enterprise", App.DataName);
+            var k = Open("194");
+            Assert.IsType<Task>(k);
+            Assert.Equal(new[] { "Save Record First" }, Dialogs(() => Click(k, "Event")));
+            Assert.Equal(new[] { "Responsible Person Not Defined", "Subject Not Defined" }, Dialogs(() => Click(k, "Save")));
+            Pick(Get<ComboBox>(k, "Cperson"), "Omar");
+            Get<TextBox>(k, "Subject").Text = "Yearly plan";
+            Click(k, "Save");
+            Assert.Equal("1", Get<TextBox>(k, "Reference").Text);
+            var e = Opened(() => Click(k, "Event"));
+            Row(Get<DataGridView>(e, "Grid1"), System.DateTime.Today.ToShortDateString(), "Draft sent");
+            Row(Get<DataGridView>(e, "Grid1"), System.DateTime.Today.ToShortDateString(), "Approved");
+            Click(e, "Save");
+            e.Close();
+            Click(k, "New");
+            Dialogs(() => Click(k, "Search"), Number("1"));
+            Assert.Equal("Yearly plan", Get<TextBox>(k, "Subject").Text);
+            e = Opened(() => Click(k, "Event"));
+            Assert.Equal("Draft sent; Approved", Rows(Get<DataGridView>(e, "Grid1"), 1));
+            Click(e, "Save");
+            Assert.Equal("2", Val("select count(*) from taskd where ref=1", "pictures"));
+            Stop();
+        }
+
+        /// <summary>
+        /// The entries mended by issue 32: the English Tours Report (321) opens the tours report as its
+        /// Arabic twin does; in both languages the strategy menu is 191-196, Jobs & Employee opens the
+        /// company structure and Assignment & Execution the tasks, and the risks and reports entries,
+        /// which no screen serves, no longer open the tender report or the competitors.
+        /// </summary>
+        [Fact]
+        public void MendedEntriesOpenTheirScreens()
+        {
+            Start(3, 1, 1);
+            Assert.IsType<ToursRep>(Open("321"));
+            foreach (int lang in new[] { 1, 0 })
+            {
+                Strategy(lang);
+                Assert.Equal(new[] { "191", "192", "193", "194", "195", "196" }, Program.MyApp.Mods.Select(m => m.Id));
+                Assert.IsType<CompStruct>(Menu(2));
+                Assert.IsType<Task>(Menu(4));
+                Assert.Null(Menu(5));
+                Assert.Null(Menu(6));
+            }
+            Stop();
+        }
     }
 }

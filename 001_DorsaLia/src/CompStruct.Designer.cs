@@ -98,6 +98,7 @@ namespace DorsaLia
 			this.Search.Tag = "بحث";
 			this.Search.Text = "Search";
 			this.Search.UseVisualStyleBackColor = false;
+			this.Search.Click += new System.EventHandler(this.Search_Click);
 			// 
 			// Delete
 			// 
@@ -114,6 +115,7 @@ namespace DorsaLia
 			this.Delete.Tag = "حذف";
 			this.Delete.Text = "Delete";
 			this.Delete.UseVisualStyleBackColor = false;
+			this.Delete.Click += new System.EventHandler(this.Delete_Click);
 			// 
 			// New
 			// 

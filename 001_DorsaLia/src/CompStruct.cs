@@ -118,11 +118,43 @@ namespace DorsaLia
 				StructElement type = (StructElement)Ctype.SelectedItem;
 				StructElement grp = (StructElement)Epid.Tag;
 				StructElement AddNew = StructElement.SaveNew(Description.Text, type.Type, grp.Code);
+				Item.SaveNew(grp.Code, AddNew.Name, AddNew.Type, "", "enterprise", App.DataName);
+				FillTree();
 
 				Description.Text = "";
 			}
 
 			Cursor = Cursors.Default;
+		}
+
+		/// <summary>
+		/// Asks for an element's name and makes the first element of that name the current one.
+		/// </summary>
+		private void Search_Click(object sender, EventArgs e)
+		{
+			TextBox t = new TextBox();
+			input f = new input(t);
+			f.ShowDialog();
+			List<TreeNode> all = new List<TreeNode>(Tree1.Nodes.Cast<TreeNode>());
+			for (int i = 0; i < all.Count; i++)
+				all.AddRange(all[i].Nodes.Cast<TreeNode>());
+			TreeNode n = all.FirstOrDefault(x => x.Text == t.Text);
+			if (n == null) return;
+			Tree1.SelectedNode = n;
+			nclick(Tree1, e);
+		}
+
+		/// <summary>
+		/// Deletes the current element when nothing stands under it.
+		/// </summary>
+		private void Delete_Click(object sender, EventArgs e)
+		{
+			StructElement s = (StructElement)Epid.Tag;
+			if (s == null || s.Code == Pid || StructElement.GetChilds(s.Code).Count > 0 || !Wind.Assert())
+				return;
+			DataAccess.Exec("delete from enterprise where code=?", App.DataName, new object[] { s.Code });
+			FillTree();
+			nclick(Tree1, e);
 		}
 		#region ======================================  CHECK DATA  ==============================
 		/// <summary>

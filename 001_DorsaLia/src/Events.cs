@@ -65,6 +65,7 @@ namespace DorsaLia
         {
             this.Cursor = Cursors.WaitCursor;
             List<string> sql = new List<string>();
+            sql.Add("delete from taskd where id=" + Id + " and ref=" + Ref);
             for (int i = 0; i < Grid1.Rows.Count-1; i++)
             {
                 DateTime dt = DateTime.Now;
@@ -74,11 +75,12 @@ namespace DorsaLia
                 }
                 catch (Exception)
                 { }
-                string sq = "insert into taskd(id,ref,fperson,tperson,edtae,descx,flag,[read[) values(" +
+                string sq = "insert into taskd(id,ref,fperson,tperson,edate,descx,flag,[read]) values(" +
                      Id + "," + Ref + "," + App.CurUser.Serial + "," + App.CurUser.Serial + ",'" + dt.ToString(App.DateFormat) + "','" + Grid1.Rows[i].Cells[1].Value.ToString().Replace("'", "''")
                     + "',0,0)";
                 sql.Add(sq);
             }
+            DataAccess.Exec(sql, "pictures");
             this.Cursor = Cursors.Default;
         }
 

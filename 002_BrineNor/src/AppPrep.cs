@@ -276,9 +276,6 @@ namespace BrineNor
       }
       else
       {
-        // The English branch gives the last two entries the ids "185" and "183", while the Arabic
-        // branch uses "195" and "196". The same caption position can therefore map to different
-        // ids depending on the language.
         mod = new Mod("Strategy", "191");
         Emp.Mods.Add(mod);
 
@@ -291,10 +288,10 @@ namespace BrineNor
         mod = new Mod("Assignment & Execution", "194");
         Emp.Mods.Add(mod);
 
-        mod = new Mod("Risk Management", "185");
+        mod = new Mod("Risk Management", "195");
         Emp.Mods.Add(mod);
 
-        mod = new Mod("Reports", "183");
+        mod = new Mod("Reports", "196");
         Emp.Mods.Add(mod);
       }
       return Emp;

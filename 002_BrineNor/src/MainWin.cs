@@ -3401,6 +3401,8 @@ namespace BrineNor
             tendfrm wtn;
             tendrep wtr;
             comparison wcm;
+            CompStruct wst;
+            Task wtk;
             PlanCourses wplan;
             carrep wcr;
             fueldata wfd;
@@ -3582,6 +3584,14 @@ namespace BrineNor
                     wcm = new comparison();
                     frm = wcm;
                     break;
+                case "192":
+                    wst = new CompStruct();
+                    frm = wst;
+                    break;
+                case "194":
+                    wtk = new Task();
+                    frm = wtk;
+                    break;
                 case "203":
                     wplan = new PlanCourses();
                     frm = wplan;
@@ -3652,6 +3662,8 @@ namespace BrineNor
             tendfrm wtn;
             tendrep wtr;
             comparison wcm;
+            CompStruct wst;
+            Task wtk;
             PlanCourses wplan;
             carrep wcr;
             fueldata wfd;
@@ -3815,6 +3827,14 @@ namespace BrineNor
                 case "186":
                     wcm = new comparison();
                     frm = wcm;
+                    break;
+                case "192":
+                    wst = new CompStruct();
+                    frm = wst;
+                    break;
+                case "194":
+                    wtk = new Task();
+                    frm = wtk;
                     break;
                 case "203":
                     wplan = new PlanCourses();
