@@ -816,5 +816,166 @@ namespace Tests
             }
             Stop();
         }
+
+        /// <summary>J104: a car with its plate and brand and a track with its distance are added, come back, and are deleted.</summary>
+        [Fact]
+        public void J104_CarsAndTracks()
+        {
+            Start(21, 1, 1);
+            var c = Open("2111");
+            Assert.Equal(new[] { "Name Not Defined" }, Dialogs(() => Click(c, "Save")));
+            Get<TextBox>(c, "Description").Text = "Bus 1";
+            Get<TextBox>(c, "Number").Text = "ABC 123";
+            Get<TextBox>(c, "Brand").Text = "Toyota";
+            Click(c, "Save");
+            c = Open("2111");
+            var g = Get<DataGridView>(c, "Grid1");
+            Assert.Equal("Bus 1 ABC 123 Toyota", Rows(g, 1, 2, 3));
+            g.CurrentCell = g.Rows[0].Cells[0];
+            Raise(g, "DoubleClick", System.EventArgs.Empty);
+            Assert.Equal("ABC 123", Get<TextBox>(c, "Number").Text);
+            Dialogs(() => Click(c, "Delete"), Answer(DialogResult.Yes));
+            Assert.Equal("", Rows(g, 1));
+            var w = Open("2113");
+            Get<TextBox>(w, "Description").Text = "Airport - Hotel";
+            Get<TextBox>(w, "KM").Text = "30";
+            Get<TextBox>(w, "Time").Text = "45";
+            Click(w, "Save");
+            w = Open("2113");
+            Pick(Get<ListBox>(w, "listBox1"), "Airport - Hotel");
+            Assert.Equal("30 45", Get<TextBox>(w, "KM").Text + " " + Get<TextBox>(w, "Time").Text);
+            Dialogs(() => Click(w, "Delete"), Answer(DialogResult.Yes));
+            Assert.Equal("0", Val("select count(*) from way"));
+            Stop();
+        }
+
+        /// <summary>The car Bus 1, the client Nile Foods, the areas Cairo and Alex and the track Airport - Hotel.</summary>
+        static void Fleet()
+        {
+            Item.SaveNew("0001", "Bus 1", "3", "", "enterprise", App.DataName);
+            New("5", "Nile Foods");
+            foreach (string a in new[] { "Cairo", "Alex" }) Item.SaveNew(DataItem.GetTypeCode("14"), a, "14", "", "enterprise", App.DataName);
+            DataAccess.Exec("insert into way(serial,descx,km,period) values(1,'Airport - Hotel',30,45)", App.DataName);
+        }
+
+        /// <summary>Freight note 1 of Bus 1 for Nile Foods: Cairo to Alex, 10 at 50, and back, 5 at 40 (700).</summary>
+        static Form Freight()
+        {
+            var f = Open("2121");
+            Pick(Get<ComboBox>(f, "Ccar"), "Bus 1");
+            Pick(Get<ComboBox>(f, "Cpayee"), "Nile Foods");
+            var g = Get<DataGridView>(f, "grid1");
+            Row(g, "Cairo", "Alex", "50");
+            Row(g, "Alex", "Cairo", "40");
+            Type(g, 0, 3, "10");
+            Type(g, 1, 3, "5");
+            Click(f, "Save");
+            return f;
+        }
+
+        /// <summary>J105: freight, tourism and car transport movements are saved with their totals and reloaded by number.</summary>
+        [Fact]
+        public void J105_TransportMovements()
+        {
+            Start(21, 1, 1);
+            Fleet();
+            var f = Open("2121");
+            Assert.Equal(new[] { "Car Not Selected" }, Dialogs(() => Click(f, "Save")));
+            f = Freight();
+            Assert.Equal("700", Get<TextBox>(f, "Amount").Text);
+            Click(f, "New");
+            Dialogs(() => Click(f, "Search"), Number("1"));
+            Assert.Equal("Cairo Alex 50 10 500; Alex Cairo 40 5 200", Rows(Get<DataGridView>(f, "grid1"), 0, 1, 2, 3, 4));
+            var x = Open("2122");
+            Pick(Get<ComboBox>(x, "Ccar"), "Bus 1");
+            Pick(Get<ComboBox>(x, "Cway"), "Airport - Hotel");
+            Get<TextBox>(x, "Flight").Text = "MS 777";
+            var g = Get<DataGridView>(x, "grid1");
+            int r = g.Rows.Add();
+            g.Rows[r].Cells[1].Tag = Val("select serial from enterprise where descx='Nile Foods'");
+            g.Rows[r].Cells[1].Value = "Nile Foods";
+            g.Rows[r].Cells[2].Value = "25";
+            Type(g, r, 3, "4");
+            Click(x, "Save");
+            Click(x, "New");
+            Dialogs(() => Click(x, "Search"), Number("1"));
+            Assert.Equal("MS 777", Get<TextBox>(x, "Flight").Text);
+            Assert.Equal("Nile Foods 25 4 100", Rows(g, 1, 2, 3, 4));
+            var y = Open("2123");
+            Assert.Equal(new[] { "Truck And Customer Should Be Selected" }, Dialogs(() => Click(y, "Save")));
+            Pick(Get<ComboBox>(y, "Ccar"), "Bus 1");
+            Pick(Get<ComboBox>(y, "Cpayee"), "Nile Foods");
+            Pick(Get<ComboBox>(y, "Carea"), "Cairo");
+            Get<TextBox>(y, "Number").Text = "XYZ 9";
+            Get<TextBox>(y, "Total").Text = "300";
+            Get<TextBox>(y, "Tax").Text = "42";
+            Assert.Equal("342", Get<TextBox>(y, "Amount").Text);
+            Click(y, "Save");
+            Click(y, "New");
+            Dialogs(() => Click(y, "Search"), Number("1"));
+            Assert.Equal("XYZ 9 342", Get<TextBox>(y, "Number").Text + " " + Get<TextBox>(y, "Amount").Text);
+            Assert.Equal("3", Val("select count(*) from caroper", App.TransName));
+            Stop();
+        }
+
+        /// <summary>The item Oil (sold at 6) in the store, issued to Bus 1 on car delivery note 1: 4 Oil.</summary>
+        static Form CarNote()
+        {
+            string oil = Item.SaveNew(DataItem.GetTypeCode("2"), "Oil", "2", "", "enterprise", App.DataName);
+            new ItemData { Serial = oil, Descx = "Oil", Sprice = "6" }.Save();
+            var f = Open("2124");
+            Pick(Get<ComboBox>(f, "Cpayee"), "Bus 1");
+            var g = Get<DataGridView>(f, "Grid1");
+            g.Rows.Add();
+            Type(g, 0, 0, Ref(oil));
+            Type(g, 0, 2, "4");
+            Click(f, "Save");
+            return f;
+        }
+
+        /// <summary>J106: the car delivery note issues items from the store to a car and comes back by number.</summary>
+        [Fact]
+        public void J106_CarDeliveryNote()
+        {
+            Start(21, 1, 1);
+            Fleet();
+            var f = Open("2124");
+            Assert.Equal("Car Delivery Note", Get<Label>(f, "Head").Text);
+            Assert.Equal(new[] { "Choose the store and the name" }, Dialogs(() => Click(f, "Save")));
+            f = CarNote();
+            Assert.Equal("1", Get<TextBox>(f, "Ref").Text);
+            string oil = Val("select serial from enterprise where descx='Oil'");
+            Assert.Equal("-4", Item.GetBal(oil, DataBase.GetComboSelection(Get<ComboBox>(f, "Cstore"))));
+            Click(f, "New");
+            Get<TextBox>(f, "Ref").Text = "1";
+            Click(f, "Find");
+            Assert.Equal("Bus 1", Get<ComboBox>(f, "Cpayee").Text);
+            Assert.Equal("Oil 4 6 24", Rows(Get<DataGridView>(f, "Grid1"), 1, 2, 3, 4));
+            Stop();
+        }
+
+        /// <summary>J107: the transport report shows the freight lines, the cars' movements, the items issued to cars and the per-car totals.</summary>
+        [Fact]
+        public void J107_TransportReport()
+        {
+            Start(21, 1, 1);
+            Fleet();
+            Freight();
+            CarNote();
+            var r = Open("213");
+            var cb = Get<ComboBox>(r, "Ctype");
+            var g = Get<DataGridView>(r, "Grid1");
+            cb.SelectedIndex = 1;
+            Click(r, "Go");
+            Assert.Equal("1 Cairo Alex 500; 1 Alex Cairo 200", Rows(g, 0, 2, 3, 6));
+            Assert.Equal("700", Get<Label>(r, "Amount").Text);
+            cb.SelectedIndex = 5;
+            Click(r, "Go");
+            Assert.Equal("1 Oil 4 24 Bus 1", Rows(g, 0, 2, 3, 5, 6));
+            cb.SelectedIndex = 6;
+            Click(r, "Go");
+            Assert.Equal("Bus 1 700 24 676", Rows(g, 1, 2, 7, 9));
+            Stop();
+        }
     }
 }

@@ -140,8 +140,9 @@ namespace DorsaLia
         {
             Kind = DataBase.GetComboSelection(Ctype);
             Cpayee.Items.Clear();
-            // Receipts come from suppliers (type 4), deliveries go to customers (type 5).
-            DataBase.FillType(Cpayee, (Kind == "1" || Kind == "2") ? "4" : "5");
+            // Receipts come from suppliers (type 4), deliveries go to customers (type 5), a car
+            // delivery note (flag 1) to a car (type 3).
+            DataBase.FillType(Cpayee, Flag == "1" ? "3" : (Kind == "1" || Kind == "2") ? "4" : "5");
             if (Flag != "1") Head.Text = Ctype.Text;
         }
 
