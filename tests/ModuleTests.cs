@@ -977,5 +977,46 @@ namespace Tests
             Assert.Equal("Bus 1 700 24 676", Rows(g, 1, 2, 7, 9));
             Stop();
         }
+
+        /// <summary>J108: a tank with two pump guns, a shift's counters that sell 450 litres at 10 (saved and reloaded), and the fuel report of the sales and shift totals.</summary>
+        [Fact]
+        public void J108_FuelPumpsTransactionsAndReport()
+        {
+            Start(22, 1, 1);
+            var d = Open("2211");
+            var tanks = Get<DataGridView>(d, "Tanks");
+            var pumbs = Get<DataGridView>(d, "Pumbs");
+            tanks.Rows.Add();
+            Type(tanks, 0, 0, "1");
+            tanks.Rows[0].Cells[1].Value = "Gasoline 92";
+            tanks.Rows[0].Cells[2].Value = "10";
+            Row(pumbs, "1", "1", null, "Gun 1");
+            Assert.Equal(new[] { "Pumb And Tank Numbers Needed" }, Dialogs(() => Click(d, "Save")));
+            pumbs.Rows[0].Cells[2].Value = "1";
+            Row(pumbs, "1", "2", "1", "Gun 2");
+            Click(d, "Save");
+            Assert.Equal("2", Val("select count(*) from pumbd where tank=1"));
+            // The shift's end and start counters of both guns.
+            var f = Open("2212");
+            var g = Get<DataGridView>(f, "Grid2");
+            Assert.Equal(3, g.Columns.Count);
+            Type(g, 1, 1, "1200"); Type(g, 0, 1, "1500");
+            Type(g, 1, 2, "500"); Type(g, 0, 2, "650");
+            Assert.Equal("300 150", g.Rows[4].Cells[1].Value + " " + g.Rows[4].Cells[2].Value);
+            Assert.Equal("Gasoline 92 450 10 4500", Rows(Get<DataGridView>(f, "Grida"), 0, 1, 2, 3).Split(';')[0]);
+            Click(f, "Save");
+            f = Open("2212");
+            Click(f, "Get");
+            Assert.Equal("1500 650", Get<DataGridView>(f, "Grid2").Rows[0].Cells[1].Value + " " + Get<DataGridView>(f, "Grid2").Rows[0].Cells[2].Value);
+            Assert.Equal("4500", Get<Label>(f, "Amount").Text);
+            var r = Open("2213");
+            Click(r, "Get");
+            Assert.Equal("1 Gasoline 92 450 10 4500", Rows(Get<DataGridView>(r, "Grid1"), 1, 2, 3, 4, 5));
+            Get<ComboBox>(r, "Ctype").SelectedIndex = 2;
+            Click(r, "Get");
+            Assert.Equal("Gasoline 92 450 4500", Rows(Get<DataGridView>(r, "Grid1"), 2, 3, 4).Split(';')[0]);
+            Assert.Equal("Total 4500", Field<Label>(r, "Amount").Text);
+            Stop();
+        }
     }
 }
