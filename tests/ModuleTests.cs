@@ -7,37 +7,6 @@ using static Tests.TestEnv;
 
 namespace Tests
 {
-    public class ScratchH30
-    {
-        static string Dump(Control c, int d = 0)
-        {
-            if (c == null) return "null";
-            string s = new string(' ', d) + c.GetType().Name + " " + c.Name + " [" + c.Text + "] " + (c.Tag ?? "") + (c.Visible ? "" : " (hidden)") + "\n";
-            foreach (Control k in c.Controls) s += Dump(k, d + 1);
-            return s;
-        }
-        [Fact]
-        public void Explore()
-        {
-            string spec = System.Environment.GetEnvironmentVariable("H30");
-            if (spec == null) return;
-            var o = new System.Text.StringBuilder();
-            // spec: app:lang:mc[:sub];...
-            foreach (var part in spec.Split(';'))
-            {
-                var p = part.Split(':');
-                if (Win == null || App.CurApplication != int.Parse(p[0]) || App.Lang != int.Parse(p[1])) Start(int.Parse(p[0]), int.Parse(p[1]), 1);
-                var said = new System.Collections.Generic.List<string>();
-                Form f = null;
-                try { said = Dialogs(() => f = Opened(() => { Click(Win, "MC" + p[2]); if (p.Length > 3) Click(Get<Control>(Win, "SubMenu").Controls.Cast<Control>().First(c => c.Visible && (c.Tag ?? "").ToString() == p[3])); })); }
-                catch (System.Exception e) { o.Append("ERR " + e + "\n"); Errors.Clear(); }
-                o.Append("=== " + part + " said: " + string.Join("|", said) + "\n" + Dump(f) + "\n");
-            }
-            Stop();
-            System.IO.File.WriteAllText("/tmp/h30s/dump.txt", o.ToString());
-        }
-    }
-
     /// <summary>Manufacturing, contracting, tourism, export, farms, CRM, tenders, strategy, transport and fuel (issue 30).</summary>
     public class ModuleTests
     {
@@ -114,6 +83,131 @@ namespace Tests
 
         static string Rows(DataGridView g, params int[] cols) => string.Join("; ", g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
             .Select(r => string.Join(" ", cols.Select(c => r.Cells[c].Value).Where(v => v != null))));
+
+        /// <summary>A new account or item of this type in its group, as newobj saves it (an item with its purchase price); returns its serial.</summary>
+        static string New(string type, string name, string pprice = "0")
+        {
+            string s = Item.SaveNew(DataItem.GetTypeCode(type), name, type, "", "enterprise", App.DataName);
+            if (type == "2") new ItemData { Serial = s, Descx = name, Pprice = pprice }.Save();
+            return s;
+        }
+
+        static string Ref(string serial) => Val("select ref from enterprise where serial=" + serial);
+
+        /// <summary>J057: a production note takes materials out of their store and puts the product in, at the materials' cost; reloaded, saved again and deleted.</summary>
+        [Fact]
+        public void J057_ProductionOrders()
+        {
+            Start(1, 1, 1);
+            string store = New("1", "Workshop"), chair = New("2", "Chair"), wood = New("2", "Wood", "5"), nails = New("2", "Nails", "0.5");
+            var p = Open("5");
+            var f = Opened(() => Click(p, "New"));
+            Pick(Get<ComboBox>(f, "Pstore"), "Workshop");
+            Pick(Get<ComboBox>(f, "Rstore"), "Workshop");
+            // No product: nothing is saved.
+            Click(f, "Save");
+            Assert.Equal("", Val("select ref from prod", App.TransName));
+            var g1 = Get<DataGridView>(f, "Grid1");
+            var g2 = Get<DataGridView>(f, "Grid2");
+            g1.Rows.Add(); g2.Rows.Add(); g2.Rows.Add();
+            Type(g1, 0, 0, Ref(chair)); Type(g1, 0, 2, "4");
+            Type(g2, 0, 0, Ref(wood)); Type(g2, 0, 2, "8");
+            Type(g2, 1, 0, Ref(nails)); Type(g2, 1, 2, "40");
+            Assert.Equal("Chair 4 15 60", Rows(g1, 1, 2, 3, 4));
+            Assert.Equal("60", Get<Label>(f, "Total").Text);
+            Click(f, "Save");
+            Assert.Equal("1", Get<TextBox>(f, "Ref").Text);
+            Assert.Equal("60", Val("select amount from prod where ref=1", App.TransName));
+            System.Func<string> stock = () => string.Join(" ", new[] { chair, wood, nails }.Select(i => Item.GetBal(i, store)));
+            Assert.Equal("4 -8 -40", stock());
+            // The production screen lists the note; a double-click reopens it, and saving again moves the stock once.
+            p.Close();
+            p = Open("5");
+            Assert.Equal("1 Chair (4) 60", Rows(Get<DataGridView>(p, "Grid1"), 0, 2, 3));
+            var g = Get<DataGridView>(p, "Grid1");
+            g.CurrentCell = g.Rows[0].Cells[0];
+            f = Opened(() => Raise(g, "DoubleClick", System.EventArgs.Empty));
+            Assert.Equal("Wood 8 5 40; Nails 40 0.5 20", Rows(Get<DataGridView>(f, "Grid2"), 1, 2, 3, 4));
+            Click(f, "Save");
+            Assert.Equal("4 -8 -40", stock());
+            Dialogs(() => Click(f, "Delete"), Answer(DialogResult.Yes));
+            Assert.Equal("0 0 0", stock());
+            Assert.Equal("", Val("select ref from prod", App.TransName));
+            Stop();
+        }
+
+        /// <summary>J058: a project with two priced phases, a client's progress claim on both (reloaded), and the projects report.</summary>
+        [Fact]
+        public void J058_ContractsAndProjects()
+        {
+            Start(2, 1, 1);
+            string client = New("5", "Delta Builders");
+            var f = Open("5");
+            Assert.Equal(new[] { "Define Description" }, Dialogs(() => Click(f, "SavePR")));
+            Get<TextBox>(f, "Pcode").Text = Ref(client);
+            Get<TextBox>(f, "Description").Text = "Tower A";
+            Get<TextBox>(f, "Qty").Text = "10";
+            Get<TextBox>(f, "Price").Text = "1000";
+            Click(f, "SavePR");
+            Assert.Equal("10000", Val("select amount from projectd where ref=1"));
+            // Phases are added under the tree's root and priced in their own dialog (a double-click).
+            var t = Get<TreeView>(f, "Tree1");
+            foreach (string[] ph in new[] { new[] { "Foundations", "100", "20" }, new[] { "Walls", "50", "40" }, new[] { "Roof", "1", "1" } })
+            {
+                t.SelectedNode = t.Nodes[0];
+                Dialogs(() => Click(f, "Tnew"), Input(ph[0]));
+                t.SelectedNode = t.Nodes[0].Nodes.Cast<TreeNode>().Last();
+                Dialogs(() => Raise(t, "DoubleClick", System.EventArgs.Empty), d =>
+                {
+                    Get<TextBox>(d, "cqty").Text = ph[1];
+                    Get<TextBox>(d, "cprice").Text = ph[2];
+                    Click(d, "SaveDets");
+                });
+            }
+            Assert.Equal("4001", Val("select sum(ctotal) from phased where ref=1"));
+            // A phase without transactions is deleted, from the tree too.
+            Click(f, "Tdel");
+            Assert.Equal(new[] { "Foundations", "Walls" }, t.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal("", Val("select serial from phased where descx='Roof'"));
+            // The client's progress claim takes phases from the project's phase list at their price.
+            Click(f, "Rp3");
+            Assert.Equal(new[] { "Payee Not Defined", "Project Not Defined" }, Dialogs(() => Click(f, "Savedb")));
+            Get<TextBox>(f, "Dpcode").Text = Ref(client);
+            Pick(Get<ComboBox>(f, "Dproj"), "Tower A");
+            var g = Get<DataGridView>(f, "Grid1");
+            System.Action claim = () =>
+            {
+                g.CurrentCell = g.Rows[g.NewRowIndex].Cells[0];
+                Dialogs(() => Raise(g, "DoubleClick", System.EventArgs.Empty), b =>
+                {
+                    var l = Get<CheckedListBox>(b, "Phases");
+                    for (int i = 0; i < l.Items.Count; i++) l.SetItemChecked(i, true);
+                    Click(b, "Ok");
+                });
+            };
+            claim();
+            Assert.Equal("Foundations 0 100 20; Walls 0 50 40", Rows(g, 0, 1, 3, 5));
+            Type(g, 0, 3, "30");
+            Type(g, 1, 3, "10");
+            Assert.Equal("600 400", g.Rows[0].Cells[9].Value + " " + g.Rows[1].Cells[9].Value);
+            Assert.Equal("1000", Get<TextBox>(f, "Amount").Text);
+            Click(f, "Savedb");
+            Assert.Equal("1000", Val("select amount from pdebit where ref=1", App.TransName));
+            Assert.Equal("1000", Item.GetBal(client));
+            Click(f, "Newdb");
+            Dialogs(() => Click(f, "Searchdb"), Number("1"));
+            Assert.Equal("Delta Builders", Get<TextBox>(f, "Dpdescription").Text);
+            Assert.Equal("Foundations 30 600; Walls 10 400", Rows(g, 0, 3, 9));
+            // The next claim starts from what was claimed before.
+            Click(f, "Newdb");
+            Pick(Get<ComboBox>(f, "Dproj"), "Tower A");
+            claim();
+            Assert.Equal("Foundations 30 .3 70", Rows(g, 0, 1, 2, 3).Split(';')[0]);
+            // The projects report shows the claims.
+            Click(f, "Rp4");
+            Assert.Equal("Tower A 10 1000", Rows(Get<DataGridView>(f, "Pgrid"), 0, 1, 8));
+            Stop();
+        }
 
         static string Client, Service, Agent;
 
@@ -307,131 +401,6 @@ namespace Tests
             Dialogs(() => Click(r, "Type"), Choose("Agents Invoices"));
             Click(r, "RepGo");
             Assert.Equal("1 720 Pharaoh Travel", Rows(Get<DataGridView>(r, "Grid1"), 0, 2, 5));
-            Stop();
-        }
-
-        /// <summary>A new account or item of this type in its group, as newobj saves it (an item with its purchase price); returns its serial.</summary>
-        static string New(string type, string name, string pprice = "0")
-        {
-            string s = Item.SaveNew(DataItem.GetTypeCode(type), name, type, "", "enterprise", App.DataName);
-            if (type == "2") new ItemData { Serial = s, Descx = name, Pprice = pprice }.Save();
-            return s;
-        }
-
-        static string Ref(string serial) => Val("select ref from enterprise where serial=" + serial);
-
-        /// <summary>J057: a production note takes materials out of their store and puts the product in, at the materials' cost; reloaded, saved again and deleted.</summary>
-        [Fact]
-        public void J057_ProductionOrders()
-        {
-            Start(1, 1, 1);
-            string store = New("1", "Workshop"), chair = New("2", "Chair"), wood = New("2", "Wood", "5"), nails = New("2", "Nails", "0.5");
-            var p = Open("5");
-            var f = Opened(() => Click(p, "New"));
-            Pick(Get<ComboBox>(f, "Pstore"), "Workshop");
-            Pick(Get<ComboBox>(f, "Rstore"), "Workshop");
-            // No product: nothing is saved.
-            Click(f, "Save");
-            Assert.Equal("", Val("select ref from prod", App.TransName));
-            var g1 = Get<DataGridView>(f, "Grid1");
-            var g2 = Get<DataGridView>(f, "Grid2");
-            g1.Rows.Add(); g2.Rows.Add(); g2.Rows.Add();
-            Type(g1, 0, 0, Ref(chair)); Type(g1, 0, 2, "4");
-            Type(g2, 0, 0, Ref(wood)); Type(g2, 0, 2, "8");
-            Type(g2, 1, 0, Ref(nails)); Type(g2, 1, 2, "40");
-            Assert.Equal("Chair 4 15 60", Rows(g1, 1, 2, 3, 4));
-            Assert.Equal("60", Get<Label>(f, "Total").Text);
-            Click(f, "Save");
-            Assert.Equal("1", Get<TextBox>(f, "Ref").Text);
-            Assert.Equal("60", Val("select amount from prod where ref=1", App.TransName));
-            System.Func<string> stock = () => string.Join(" ", new[] { chair, wood, nails }.Select(i => Item.GetBal(i, store)));
-            Assert.Equal("4 -8 -40", stock());
-            // The production screen lists the note; a double-click reopens it, and saving again moves the stock once.
-            p.Close();
-            p = Open("5");
-            Assert.Equal("1 Chair (4) 60", Rows(Get<DataGridView>(p, "Grid1"), 0, 2, 3));
-            var g = Get<DataGridView>(p, "Grid1");
-            g.CurrentCell = g.Rows[0].Cells[0];
-            f = Opened(() => Raise(g, "DoubleClick", System.EventArgs.Empty));
-            Assert.Equal("Wood 8 5 40; Nails 40 0.5 20", Rows(Get<DataGridView>(f, "Grid2"), 1, 2, 3, 4));
-            Click(f, "Save");
-            Assert.Equal("4 -8 -40", stock());
-            Dialogs(() => Click(f, "Delete"), Answer(DialogResult.Yes));
-            Assert.Equal("0 0 0", stock());
-            Assert.Equal("", Val("select ref from prod", App.TransName));
-            Stop();
-        }
-
-        /// <summary>J058: a project with two priced phases, a client's progress claim on both (reloaded), and the projects report.</summary>
-        [Fact]
-        public void J058_ContractsAndProjects()
-        {
-            Start(2, 1, 1);
-            string client = New("5", "Delta Builders");
-            var f = Open("5");
-            Assert.Equal(new[] { "Define Description" }, Dialogs(() => Click(f, "SavePR")));
-            Get<TextBox>(f, "Pcode").Text = Ref(client);
-            Get<TextBox>(f, "Description").Text = "Tower A";
-            Get<TextBox>(f, "Qty").Text = "10";
-            Get<TextBox>(f, "Price").Text = "1000";
-            Click(f, "SavePR");
-            Assert.Equal("10000", Val("select amount from projectd where ref=1"));
-            // Phases are added under the tree's root and priced in their own dialog (a double-click).
-            var t = Get<TreeView>(f, "Tree1");
-            foreach (string[] ph in new[] { new[] { "Foundations", "100", "20" }, new[] { "Walls", "50", "40" }, new[] { "Roof", "1", "1" } })
-            {
-                t.SelectedNode = t.Nodes[0];
-                Dialogs(() => Click(f, "Tnew"), Input(ph[0]));
-                t.SelectedNode = t.Nodes[0].Nodes.Cast<TreeNode>().Last();
-                Dialogs(() => Raise(t, "DoubleClick", System.EventArgs.Empty), d =>
-                {
-                    Get<TextBox>(d, "cqty").Text = ph[1];
-                    Get<TextBox>(d, "cprice").Text = ph[2];
-                    Click(d, "SaveDets");
-                });
-            }
-            Assert.Equal("4001", Val("select sum(ctotal) from phased where ref=1"));
-            // A phase without transactions is deleted, from the tree too.
-            Click(f, "Tdel");
-            Assert.Equal(new[] { "Foundations", "Walls" }, t.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
-            Assert.Equal("", Val("select serial from phased where descx='Roof'"));
-            // The client's progress claim takes phases from the project's phase list at their price.
-            Click(f, "Rp3");
-            Assert.Equal(new[] { "Payee Not Defined", "Project Not Defined" }, Dialogs(() => Click(f, "Savedb")));
-            Get<TextBox>(f, "Dpcode").Text = Ref(client);
-            Pick(Get<ComboBox>(f, "Dproj"), "Tower A");
-            var g = Get<DataGridView>(f, "Grid1");
-            System.Action claim = () =>
-            {
-                g.CurrentCell = g.Rows[g.NewRowIndex].Cells[0];
-                Dialogs(() => Raise(g, "DoubleClick", System.EventArgs.Empty), b =>
-                {
-                    var l = Get<CheckedListBox>(b, "Phases");
-                    for (int i = 0; i < l.Items.Count; i++) l.SetItemChecked(i, true);
-                    Click(b, "Ok");
-                });
-            };
-            claim();
-            Assert.Equal("Foundations 0 100 20; Walls 0 50 40", Rows(g, 0, 1, 3, 5));
-            Type(g, 0, 3, "30");
-            Type(g, 1, 3, "10");
-            Assert.Equal("600 400", g.Rows[0].Cells[9].Value + " " + g.Rows[1].Cells[9].Value);
-            Assert.Equal("1000", Get<TextBox>(f, "Amount").Text);
-            Click(f, "Savedb");
-            Assert.Equal("1000", Val("select amount from pdebit where ref=1", App.TransName));
-            Assert.Equal("1000", Item.GetBal(client));
-            Click(f, "Newdb");
-            Dialogs(() => Click(f, "Searchdb"), Number("1"));
-            Assert.Equal("Delta Builders", Get<TextBox>(f, "Dpdescription").Text);
-            Assert.Equal("Foundations 30 600; Walls 10 400", Rows(g, 0, 3, 9));
-            // The next claim starts from what was claimed before.
-            Click(f, "Newdb");
-            Pick(Get<ComboBox>(f, "Dproj"), "Tower A");
-            claim();
-            Assert.Equal("Foundations 30 .3 70", Rows(g, 0, 1, 2, 3).Split(';')[0]);
-            // The projects report shows the claims.
-            Click(f, "Rp4");
-            Assert.Equal("Tower A 10 1000", Rows(Get<DataGridView>(f, "Pgrid"), 0, 1, 8));
             Stop();
         }
 
@@ -794,29 +763,6 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>
-        /// The entries mended by issue 32: the English Tours Report (321) opens the tours report as its
-        /// Arabic twin does; in both languages the strategy menu is 191-196, Jobs & Employee opens the
-        /// company structure and Assignment & Execution the tasks, and the risks and reports entries,
-        /// which no screen serves, no longer open the tender report or the competitors.
-        /// </summary>
-        [Fact]
-        public void MendedEntriesOpenTheirScreens()
-        {
-            Start(3, 1, 1);
-            Assert.IsType<ToursRep>(Open("321"));
-            foreach (int lang in new[] { 1, 0 })
-            {
-                Strategy(lang);
-                Assert.Equal(new[] { "191", "192", "193", "194", "195", "196" }, Program.MyApp.Mods.Select(m => m.Id));
-                Assert.IsType<CompStruct>(Menu(2));
-                Assert.IsType<Task>(Menu(4));
-                Assert.Null(Menu(5));
-                Assert.Null(Menu(6));
-            }
-            Stop();
-        }
-
         /// <summary>J104: a car with its plate and brand and a track with its distance are added, come back, and are deleted.</summary>
         [Fact]
         public void J104_CarsAndTracks()
@@ -1016,6 +962,37 @@ namespace Tests
             Click(r, "Get");
             Assert.Equal("Gasoline 92 450 4500", Rows(Get<DataGridView>(r, "Grid1"), 2, 3, 4).Split(';')[0]);
             Assert.Equal("Total 4500", Field<Label>(r, "Amount").Text);
+            Stop();
+        }
+        /// <summary>
+        /// The entries mended by issue 32: Hospital's Pay In/Out (538) opens the room payments and its
+        /// Check Out (539) the check-out; the English Tours Report (321) and Cleaning 2321-2323 open what
+        /// their Arabic twins open; the English Kitchen (414), a top-level entry, opens the kitchen; in both
+        /// languages the strategy menu is 191-196, Jobs & Employee opens the company structure and
+        /// Assignment & Execution the tasks, and the risks and reports entries, which no screen serves,
+        /// no longer open the tender report or the competitors.
+        /// </summary>
+        [Fact]
+        public void MendedEntriesOpenTheirScreens()
+        {
+            Start(5, 1, 1);
+            Assert.IsType<paid>(Open("538"));
+            Assert.IsType<BrineNor.hospital.hchkout>(Open("539"));
+            Start(23, 1, 1);
+            Assert.Equal(new[] { "machine", "Workord", "WorkRep" }, new[] { "2321", "2322", "2323" }.Select(c => Open(c).GetType().Name));
+            Start(4, 1, 1);
+            Assert.Equal("kitchen", Open("414").GetType().Name);
+            Start(3, 1, 1);
+            Assert.IsType<ToursRep>(Open("321"));
+            foreach (int lang in new[] { 1, 0 })
+            {
+                Strategy(lang);
+                Assert.Equal(new[] { "191", "192", "193", "194", "195", "196" }, Program.MyApp.Mods.Select(m => m.Id));
+                Assert.IsType<CompStruct>(Menu(2));
+                Assert.IsType<Task>(Menu(4));
+                Assert.Null(Menu(5));
+                Assert.Null(Menu(6));
+            }
             Stop();
         }
     }
