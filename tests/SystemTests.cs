@@ -14,8 +14,6 @@ namespace Tests
     /// <summary>Payroll and HR (application 99) and the System jobs; J136 (first run) is in MainWinTests.</summary>
     public class SystemTests
     {
-        /// <summary>A handler that types text into the input dialog and presses Go.</summary>
-        static Action<Form> Input(string text) => f => { Get<TextBox>(f, "textBox1").Text = text; Click(f, "button1"); };
 
         static string Users(string sql) => DataAccess.ExecVal(sql, App.UserName);
 
@@ -84,6 +82,19 @@ namespace Tests
             f = Menu(1, "9914");
             Pick(Get<ComboBox>(f, "comboBox1"), "Ann");
             Assert.Equal(new[] { "3000", "Clerk", "Sales" }, new[] { "Sal", "Cjob", "Cdep" }.Select(n => Get<Control>(f, n).Text));
+            // Ann's photo, loaded from a file in her pictures screen, shows when it opens again. (Mono's
+            // file dialog opens in the last test's folder, gone now, and then in a desktop folder.)
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+            string jpg = Path.Combine(Path.GetTempPath(), "ann.jpg");
+            new System.Drawing.Bitmap(8, 6).Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+            Dialogs(() => Click(f, "Pic"), p => Dialogs(() => Click(p, "Lod"), d =>
+            {
+                d.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = jpg;
+                Click(d.Controls.OfType<Button>().First(b => b.Text == "Open"));
+            }));
+            System.Drawing.Image shown = null;
+            Dialogs(() => Click(f, "Pic"), p => shown = Get<PictureBox>(p, "Pic").Image);
+            Assert.Equal(new System.Drawing.Size(8, 6), shown.Size);
             Dialogs(() => Click(f, "Delete"), Answer(DialogResult.Yes));
             Assert.Equal("0", Users("select count(*) from person"));
             Assert.Empty(Get<ComboBox>(f, "comboBox1").Items);

@@ -192,7 +192,7 @@ namespace DorsaLia
         {
             try
             {
-                string fil = Application.StartupPath + @"\test.jpg";
+                string fil = System.IO.Path.Combine(Application.StartupPath, "test.jpg");
 
 
                 switch (DataAccess.DbType)
@@ -295,7 +295,7 @@ namespace DorsaLia
                 // The background is cleared first, so when a reference has no picture the control
                 // shows none rather than the previous one.
                 p.BackgroundImage = null;
-                string fil = Application.StartupPath + @"\test.jpg";
+                string fil = System.IO.Path.Combine(Application.StartupPath, "test.jpg");
 
 
                 switch (DataAccess.DbType)
