@@ -22,11 +22,6 @@ namespace Tests
 
         static string Al(string sql, params object[] args) => DataAccess.ExecVal(sql, App.AlDataName, args);
 
-        static void DoubleClick(Control c)
-        {
-            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
-            Application.DoEvents();
-        }
 
         static List<string> Rows(DataGridView g, int col = 0) => g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells[col].Value)).ToList();
 

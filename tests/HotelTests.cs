@@ -75,8 +75,6 @@ namespace Tests
             r.Close();
         }
 
-        /// <summary>Types the reference into the program's number dialog and presses OK.</summary>
-        static System.Action<Form> Number(string n) => f => { Get<TextBox>(f, "textBox1").Text = n; Click(f, "button1"); };
 
         /// <summary>Guest rows (room, name) of a reservation or arrival grid.</summary>
         static void Guests(Form f, params string[] roomName)
@@ -101,7 +99,7 @@ namespace Tests
             Guests(f, null, "Ali", null, "Sara");
             Click(f, "Save");
             var a = Menu(2, "722");
-            Dialogs(() => Click(a, "FromRes"), Number("1"));
+            Dialogs(() => Click(a, "FromRes"), Input("1"));
             var g = Get<DataGridView>(a, "Grid1");
             g.Rows[0].Cells[0].Value = "101";
             g.Rows[1].Cells[0].Value = "102";
@@ -176,7 +174,7 @@ namespace Tests
             Get<TextBox>(c, "Descx").Text = "Minibar";
             Get<TextBox>(c, "Amount").Text = "35.5";
             Click(c, "Save");
-            Dialogs(() => Click(c, "Search"), Number("1"));
+            Dialogs(() => Click(c, "Search"), Input("1"));
             Assert.Equal("Laundry 20", Get<TextBox>(c, "Descx").Text + " " + Get<TextBox>(c, "Amount").Text);
             var p = Menu(2, "725");
             Assert.Equal(new[] { "Complete Data" }, Dialogs(() => Click(p, "Save")));
@@ -187,7 +185,7 @@ namespace Tests
             Assert.Equal("1", Al("select typed from paid where ref=1 and amount=100"));
             // The payment comes back by its number and is corrected in place.
             Click(p, "New");
-            Dialogs(() => Click(p, "Search"), Number("1"));
+            Dialogs(() => Click(p, "Search"), Input("1"));
             Assert.Equal("101 100", Get<TextBox>(p, "Room").Text + " " + Get<TextBox>(p, "Amount").Text);
             Get<TextBox>(p, "Amount").Text = "80";
             Click(p, "Save");
@@ -481,7 +479,7 @@ namespace Tests
             o = Order();
             Assert.Equal("35 5 30 10", string.Join(" ", DataAccess.ExecQuary("select total,discv,amount,deposit from clean where ref=1", App.TransName)[1]));
             Click(o, "New");
-            Dialogs(() => Click(o, "Search"), Number("1"));
+            Dialogs(() => Click(o, "Search"), Input("1"));
             Assert.Equal(new[] { "Shirt Dry clean 3 5 15", "Suit Dry clean 1 20 20" }, Rows(o, "Grid1").Select(r => string.Join(" ", r.Where((c, n) => n != 2))).OrderBy(x => x));
             Assert.Equal("30", Get<TextBox>(o, "Amount").Text);
             var r = Menu(4, "2314");
@@ -546,7 +544,7 @@ namespace Tests
             Assert.Equal("18", Get<Control>(w, "Total").Text);
             Click(w, "Save");
             Click(w, "New");
-            Dialogs(() => Click(w, "Search"), Number("1"));
+            Dialogs(() => Click(w, "Search"), Input("1"));
             Assert.Equal(new[] { "D1 Detergent 3 4 12", "D2 Softener 1 6 6" }, Rows(w, "Grid1").Select(r => string.Join(" ", r)));
             var rep = Menu(5, "2323");
             Assert.IsType<BrineNor.Clean.WorkRep>(rep);
@@ -558,13 +556,6 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>Double-clicks a control, or a grid cell, as a user does.</summary>
-        static void DoubleClick(Control c, DataGridViewCell cell = null)
-        {
-            if (cell != null) ((DataGridView)c).CurrentCell = cell;
-            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { System.EventArgs.Empty });
-            Application.DoEvents();
-        }
 
         /// <summary>The laser (a machine of the centre) with its programs Basic (4 sessions at 50) and Gold, an hour a session; member 1 Mona.</summary>
         static void Centre()

@@ -20,9 +20,6 @@ namespace Tests
             return Menu(mc, mods[mc - 1].ShowSub == 0 ? null : id, dialogs);
         }
 
-        /// <summary>Raises a control's event as the user's mouse or keys do (On + name, e.g. Raise(g, "KeyPress", ...)).</summary>
-        static void Raise(Control c, string name, System.EventArgs e) =>
-            c.GetType().GetMethod("On" + name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
 
         /// <summary>Clicks the tree node with this text (at any depth) as a mouse click does.</summary>
         static void ClickNode(Form f, string text)
@@ -230,8 +227,6 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>A handler that types text into the input dialog and presses its OK button.</summary>
-        static System.Action<Form> Input(string text) => f => { Get<TextBox>(f, "textBox1").Text = text; Click(f, "button1"); };
 
         /// <summary>J008: Data > Cost Centers adds a centre under the root and deletes it; one in a journal entry stays.</summary>
         [Fact]

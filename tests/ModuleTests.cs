@@ -21,12 +21,7 @@ namespace Tests
             return Menu(mc, mods[mc - 1].ShowSub == 0 ? null : id, dialogs);
         }
 
-        /// <summary>A handler that types text into the input dialog and presses its OK button.</summary>
-        static System.Action<Form> Input(string text) => f => { Get<TextBox>(f, "textBox1").Text = text; Click(f, "button1"); };
 
-        /// <summary>Raises a control's event as the user's mouse or keys do (On + name).</summary>
-        static void Raise(Control c, string name, System.EventArgs e) =>
-            c.GetType().GetMethod("On" + name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
 
         /// <summary>Adds a row of values to grid g.</summary>
         static void Row(DataGridView g, params object[] cells)
@@ -42,31 +37,6 @@ namespace Tests
             c.SelectedIndex = items.IndexOf(items.Cast<object>().First(o => o.ToString() == text));
         }
 
-        /// <summary>
-        /// For a window that a dialog's handler opens: runs job; the first modal window that it opens
-        /// (not one open before) goes to handler, and is closed when the handler leaves it open.
-        /// </summary>
-        static void Inner(System.Action job, System.Action<Form> handler)
-        {
-            var before = Application.OpenForms.Cast<Form>().ToList();
-            bool done = false;
-            using (var t = new Timer { Interval = 100 })
-            {
-                t.Tick += delegate
-                {
-                    var f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible && !before.Contains(x));
-                    if (f == null || done) return;
-                    done = true;
-                    handler(f);
-                    if (!f.IsDisposed && f.Visible) f.Close();
-                };
-                t.Start();
-                job();
-            }
-        }
-
-        /// <summary>A handler that types n into the number dialog (input, Searchd) and presses OK.</summary>
-        static System.Action<Form> Number(string n) => Input(n);
 
         /// <summary>A handler that picks the entry with this text in the choice dialog (bigcombo, Choices).</summary>
         static System.Action<Form> Choose(string text) => f => Pick(Get<ComboBox>(f, "Cchoose"), text);
@@ -195,7 +165,7 @@ namespace Tests
             Assert.Equal("1000", Val("select amount from pdebit where ref=1", App.TransName));
             Assert.Equal("1000", Item.GetBal(client));
             Click(f, "Newdb");
-            Dialogs(() => Click(f, "Searchdb"), Number("1"));
+            Dialogs(() => Click(f, "Searchdb"), Input("1"));
             Assert.Equal("Delta Builders", Get<TextBox>(f, "Dpdescription").Text);
             Assert.Equal("Foundations 30 600; Walls 10 400", Rows(g, 0, 3, 9));
             // The next claim starts from what was claimed before.
@@ -309,7 +279,7 @@ namespace Tests
             Assert.Equal("1140", Val("select amount from file where ref=1", App.TransName));
             Assert.Equal("2", Val("select count(*) from filed where ref=1 and supp=" + Val("select serial from enterprise where ref='" + Agent + "'"), App.TransName));
             Click(f, "New");
-            Dialogs(() => Click(f, "Search"), Number("1"));
+            Dialogs(() => Click(f, "Search"), Input("1"));
             Assert.Equal("Sun Tours", Get<TextBox>(f, "Pdescription").Text);
             Assert.Equal("Nile cruise Cabin 140 2 3 840 Pharaoh Travel; Nile cruise Suite 300 1 1 300 Pharaoh Travel", Rows(Get<DataGridView>(f, "Grid1"), 1, 2, 3, 4, 5, 6, 8));
             Assert.Equal("1140", Get<TextBox>(f, "Amount").Text);
@@ -345,7 +315,7 @@ namespace Tests
             Type(g, 0, 0, "1");
             Assert.Null(g.Rows[0].Cells[2].Value);
             // Reloaded and saved again, it moves the balance once.
-            Dialogs(() => Click(f, "InvSearch"), Number("1"));
+            Dialogs(() => Click(f, "InvSearch"), Input("1"));
             Assert.Equal(Agent + " " + Service, Get<TextBox>(f, "Pcode").Text + " " + Get<TextBox>(f, "Scode").Text);
             Assert.Equal("1 Cabin 540; 1 Suite 180", Rows(g, 0, 2, 6));
             Click(f, "Save");
@@ -373,7 +343,7 @@ namespace Tests
             Click(f, "NewInv");
             Get<TextBox>(f, "Pcode").Text = Client;
             Assert.Empty(Get<ComboBox>(f, "Cfile").Items);
-            Dialogs(() => Click(f, "InvSearch"), Number("1"));
+            Dialogs(() => Click(f, "InvSearch"), Input("1"));
             Assert.Equal("Sun Tours", Get<TextBox>(f, "Pdescription").Text);
             Assert.Equal("Cabin 840; Suite 300", Rows(Get<DataGridView>(f, "Grid1"), 2, 6));
             Click(f, "Save");
@@ -671,7 +641,7 @@ namespace Tests
             g.CurrentCell = g.Rows[0].Cells[0];
             Dialogs(() => Click(f, "Compt"), p =>
             {
-                Inner(() => Click(p, "Cmpt"), c =>
+                Dialogs(() => Click(p, "Cmpt"), c =>
                 {
                     var l = Get<CheckedListBox>(c, "List1");
                     for (int i = 0; i < l.Items.Count; i++) l.SetItemChecked(i, true);
@@ -754,7 +724,7 @@ namespace Tests
             Click(e, "Save");
             e.Close();
             Click(k, "New");
-            Dialogs(() => Click(k, "Search"), Number("1"));
+            Dialogs(() => Click(k, "Search"), Input("1"));
             Assert.Equal("Yearly plan", Get<TextBox>(k, "Subject").Text);
             e = Opened(() => Click(k, "Event"));
             Assert.Equal("Draft sent; Approved", Rows(Get<DataGridView>(e, "Grid1"), 1));
@@ -830,7 +800,7 @@ namespace Tests
             f = Freight();
             Assert.Equal("700", Get<TextBox>(f, "Amount").Text);
             Click(f, "New");
-            Dialogs(() => Click(f, "Search"), Number("1"));
+            Dialogs(() => Click(f, "Search"), Input("1"));
             Assert.Equal("Cairo Alex 50 10 500; Alex Cairo 40 5 200", Rows(Get<DataGridView>(f, "grid1"), 0, 1, 2, 3, 4));
             var x = Open("2122");
             Pick(Get<ComboBox>(x, "Ccar"), "Bus 1");
@@ -844,7 +814,7 @@ namespace Tests
             Type(g, r, 3, "4");
             Click(x, "Save");
             Click(x, "New");
-            Dialogs(() => Click(x, "Search"), Number("1"));
+            Dialogs(() => Click(x, "Search"), Input("1"));
             Assert.Equal("MS 777", Get<TextBox>(x, "Flight").Text);
             Assert.Equal("Nile Foods 25 4 100", Rows(g, 1, 2, 3, 4));
             var y = Open("2123");
@@ -858,7 +828,7 @@ namespace Tests
             Assert.Equal("342", Get<TextBox>(y, "Amount").Text);
             Click(y, "Save");
             Click(y, "New");
-            Dialogs(() => Click(y, "Search"), Number("1"));
+            Dialogs(() => Click(y, "Search"), Input("1"));
             Assert.Equal("XYZ 9 342", Get<TextBox>(y, "Number").Text + " " + Get<TextBox>(y, "Amount").Text);
             Assert.Equal("3", Val("select count(*) from caroper", App.TransName));
             Stop();

@@ -77,35 +77,6 @@ namespace Tests
         static string[] Lines(Form f) => Get<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
             .Select(r => r.Cells["descx"].Value + " " + r.Cells["qty"].Value).ToArray();
 
-        /// <summary>
-        /// Dialogs for a window that a dialog's handler opens: runs job; each modal window that it opens goes
-        /// to the next handler (one left open, or with no handler left, is closed). Returns the message boxes' texts.
-        /// </summary>
-        static List<string> Inner(System.Action job, params Action<Form>[] handlers)
-        {
-            var texts = new List<string>();
-            var seen = Application.OpenForms.Cast<Form>().ToList();
-            int next = 0;
-            using (var t = new Timer { Interval = 100 })
-            {
-                t.Tick += delegate
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && !seen.Contains(f)).ToList())
-                    {
-                        seen.Add(f);
-                        if (f.GetType().Name == "MessageBoxForm") texts.Add(Field<string>(f, "msgbox_text"));
-                        else if (next < handlers.Length) handlers[next++](f);
-                        if (!f.IsDisposed && f.Visible) f.Close();
-                    }
-                };
-                t.Start();
-                job();
-            }
-            return texts;
-        }
-
-        static void DoubleClick(Control c) =>
-            typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
 
         /// <summary>Double-clicks the first row of grid, as a user does.</summary>
         static void DoubleClickRow(DataGridView grid)
@@ -281,7 +252,7 @@ namespace Tests
             Dialogs(() => Click(f, "Cash"), d =>
             {
                 Get<TextBox>(d, "Paidx").Text = "5";
-                said = Inner(() => Click(d, "Ok"));
+                said = Dialogs(() => Click(d, "Ok"));
                 Get<TextBox>(d, "Paidx").Text = "20";
                 Click(d, "Ok");
             });

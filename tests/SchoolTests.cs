@@ -70,12 +70,12 @@ namespace Tests
         static void Area(string name)
         {
             var f = Menu(1, "612");
-            // Mono's timer doesn't tick inside its own handler: a dialog's dialog needs its own Dialogs, which sees the first one too.
+            // Mono's timer doesn't tick inside its own handler: a dialog's dialog needs its own Dialogs.
             Dialogs(() => Click(f, "button6"), c =>
             {
                 var t = Get<TreeView>(c, "Tree1");
                 t.SelectedNode = t.Nodes[0];
-                Dialogs(() => Click(c, "Tnew"), _ => { }, i => { Get<TextBox>(i, "textBox1").Text = name; Click(i, "button1"); });
+                Dialogs(() => Click(c, "Tnew"), Input(name));
             });
             f.Close();
         }
@@ -85,12 +85,6 @@ namespace Tests
 
         const System.Reflection.BindingFlags Any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
 
-        /// <summary>Raises an event of control c as the user's action does (OnDoubleClick, OnKeyPress...).</summary>
-        static void Raise(Control c, string on, EventArgs e)
-        {
-            typeof(Control).GetMethod(on, Any).Invoke(c, new object[] { e });
-            Application.DoEvents();
-        }
 
         /// <summary>A dbro picker's handler: types each name, Enter lists the matches, a click adds the first, Go returns them.</summary>
         static Action<Form> Choose(params string[] names) => d =>
@@ -99,7 +93,7 @@ namespace Tests
             foreach (string n in names)
             {
                 c.Text = n;
-                Raise(c, "OnKeyPress", new KeyPressEventArgs('\r'));
+                Raise(c, "KeyPress", new KeyPressEventArgs('\r'));
                 c.SelectedIndex = 0;
                 Click(c);
             }
@@ -130,7 +124,7 @@ namespace Tests
             Get<TextBox>(f, "Lects").Text = "6";
             var g = Get<DataGridView>(f, "grid1");
             g.CurrentCell = g.Rows[0].Cells[0];
-            Dialogs(() => Raise(g, "OnDoubleClick", EventArgs.Empty), Choose("Math", "Science"));
+            Dialogs(() => Raise(g, "DoubleClick", EventArgs.Empty), Choose("Math", "Science"));
             g.Rows[0].Cells[2].Value = "4";
             g.Rows[1].Cells[2].Value = "2";
             Click(f, "Save");
@@ -144,7 +138,7 @@ namespace Tests
             Get<ComboBox>(f, "Terms").SelectedIndex = 0;
             var g = Get<DataGridView>(f, "grid1");
             g.CurrentCell = g.Rows[0].Cells[1];
-            Dialogs(() => Raise(g, "OnDoubleClick", EventArgs.Empty), d =>
+            Dialogs(() => Raise(g, "DoubleClick", EventArgs.Empty), d =>
             {
                 Pick(Get<ComboBox>(d, "Csubject"), "Math");
                 Pick(Get<ComboBox>(d, "Cteacher"), "Hoda Fathy");
@@ -227,7 +221,7 @@ namespace Tests
         {
             var f = Menu(2, "2023");
             Get<ComboBox>(f, "Ccourses").SelectedIndex = 0;
-            Dialogs(() => Raise(Get<DataGridView>(f, "grid1"), "OnDoubleClick", EventArgs.Empty), d =>
+            Dialogs(() => Raise(Get<DataGridView>(f, "grid1"), "DoubleClick", EventArgs.Empty), d =>
             {
                 Pick(Get<ComboBox>(d, "Croom"), "Hall A");
                 Click(d, "Add");
@@ -498,8 +492,8 @@ namespace Tests
             Get<DateTimePicker>(f, "Edate").Value = sunday;
             Pick(Get<ComboBox>(f, "Cteacher"), "Hoda Fathy");
             // A right click marks Omar absent; Mona's double click takes a note.
-            Raise(Pupil(f, "Omar Adel"), "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
-            Dialogs(() => Raise(Pupil(f, "Mona Adel"), "OnDoubleClick", EventArgs.Empty), c =>
+            Raise(Pupil(f, "Omar Adel"), "MouseDown", new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+            Dialogs(() => Raise(Pupil(f, "Mona Adel"), "DoubleClick", EventArgs.Empty), c =>
             {
                 Pick(Get<ComboBox>(c, "Kind"), "Homework");
                 Get<TextBox>(c, "Notice").Text = "Not done";
@@ -542,7 +536,7 @@ namespace Tests
             Pick(Get<ComboBox>(f, "Subject"), "Science");
             var g = Get<DataGridView>(f, "grid1");
             g.CurrentCell = g.Rows[0].Cells[0];
-            Dialogs(() => Raise(g, "OnDoubleClick", EventArgs.Empty), Choose("Midterm", "Final"));
+            Dialogs(() => Raise(g, "DoubleClick", EventArgs.Empty), Choose("Midterm", "Final"));
             Type(g, 0, 1, "40");
             Type(g, 1, 1, "60");
             Assert.Equal("100 50", Get<TextBox>(f, "Max").Text + " " + Get<TextBox>(f, "Min").Text);
@@ -628,7 +622,7 @@ namespace Tests
             f = Menu(2, "2023");
             Assert.Equal(new[] { "Course Not Defined" }, Dialogs(() => Click(f, "Save")));
             Get<ComboBox>(f, "Ccourses").SelectedIndex = 0;
-            Dialogs(() => Raise(Get<DataGridView>(f, "grid1"), "OnDoubleClick", EventArgs.Empty), d =>
+            Dialogs(() => Raise(Get<DataGridView>(f, "grid1"), "DoubleClick", EventArgs.Empty), d =>
             {
                 Pick(Get<ComboBox>(d, "Croom"), "Hall A");
                 Get<ComboBox>(d, "Ehour").Text = "9";

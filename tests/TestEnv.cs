@@ -172,12 +172,13 @@ namespace Tests
         /// <summary>
         /// Runs job; each modal window that opens meanwhile goes to the next handler in turn (one
         /// that is left open is closed, as is any when no handler is left). Returns the texts of the
-        /// message boxes shown. An exception of an event handler fails the test.
+        /// message boxes shown. An exception of an event handler fails the test. A handler may call
+        /// Dialogs for the windows that its own clicks open: windows open before it are not its.
         /// </summary>
         public static List<string> Dialogs(Action job, params Action<Form>[] handlers)
         {
             var texts = new List<string>();
-            var seen = new HashSet<Form>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var busy = new HashSet<Form>();
             int next = 0;
             using (var t = new Timer { Interval = 200 })
@@ -204,6 +205,23 @@ namespace Tests
             }
             if (Errors.Count > 0) throw new Exception("an event handler threw", Errors[0]);
             return texts;
+        }
+
+        /// <summary>A handler that types text into the program's input or number dialog and presses OK.</summary>
+        public static Action<Form> Input(string text) => f => { Get<TextBox>(f, "textBox1").Text = text; Click(f, "button1"); };
+
+        /// <summary>Raises a control's event as the user's mouse or keys do (On + name, e.g. Raise(g, "KeyPress", ...)).</summary>
+        public static void Raise(Control c, string name, EventArgs e)
+        {
+            c.GetType().GetMethod("On" + name, Any, null, new[] { e.GetType() }, null).Invoke(c, new object[] { e });
+            Application.DoEvents();
+        }
+
+        /// <summary>Double-clicks a control, or a cell of a grid, as a user does.</summary>
+        public static void DoubleClick(Control c, DataGridViewCell cell = null)
+        {
+            if (cell != null) ((DataGridView)c).CurrentCell = cell;
+            Raise(c, "DoubleClick", EventArgs.Empty);
         }
 
         /// <summary>A handler that answers a message box with r.</summary>

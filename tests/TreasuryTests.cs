@@ -110,7 +110,6 @@ namespace Tests
             return l;
         }
 
-        static void DoubleClick(Control c) => typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
 
         /// <summary>J030: a receipt (cash, then cheque) lowers what the customer owes; both reload by number.</summary>
         [Fact]
