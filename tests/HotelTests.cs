@@ -251,14 +251,6 @@ namespace Tests
 
         static string Tr(string sql) => DataAccess.ExecVal(sql, App.TransName);
 
-        /// <summary>Types text into a grid cell and ends the edit, as a user does.</summary>
-        static void Type(DataGridView g, int row, int col, string text)
-        {
-            g.CurrentCell = g.Rows[row].Cells[col];
-            g.BeginEdit(true);
-            g.EditingControl.Text = text;
-            g.EndEdit();
-        }
 
         /// <summary>Fills the client, product and serial boxes of a maintenance screen.</summary>
         static void Device(Form f, string serial)

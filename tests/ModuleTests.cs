@@ -41,15 +41,6 @@ namespace Tests
         /// <summary>A handler that picks the entry with this text in the choice dialog (bigcombo, Choices).</summary>
         static System.Action<Form> Choose(string text) => f => Pick(Get<ComboBox>(f, "Cchoose"), text);
 
-        /// <summary>Types text into a cell as a user does, so that the grid's CellEndEdit runs.</summary>
-        static void Type(DataGridView g, int row, int col, string text)
-        {
-            g.CurrentCell = g.Rows[row].Cells[col];
-            g.BeginEdit(false);
-            g.EditingControl.Text = text;
-            g.EndEdit();
-            Application.DoEvents();
-        }
 
         static string Rows(DataGridView g, params int[] cols) => string.Join("; ", g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
             .Select(r => string.Join(" ", cols.Select(c => r.Cells[c].Value).Where(v => v != null))));

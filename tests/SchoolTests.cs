@@ -151,14 +151,6 @@ namespace Tests
         /// <summary>The student of room 1 whose name is name in the lesson screen (6131): its picture.</summary>
         static PictureBox Pupil(Form f, string name) => Get<PictureBox>(f, "pic").Controls.OfType<PictureBox>().Single(p => ((Label)p.Tag).Text == name);
 
-        /// <summary>Types value into a cell of an existing row and ends the edit, as the user does.</summary>
-        static void Type(DataGridView g, int row, int col, string value)
-        {
-            g.CurrentCell = g.Rows[row].Cells[col];
-            g.BeginEdit(false);
-            g.EditingControl.Text = value;
-            g.EndEdit();
-        }
 
         /// <summary>Courses Excel (1500, topics Formulas and Charts) and Python (2000), both of category Office, through 2011.</summary>
         static void Courses()

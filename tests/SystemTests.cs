@@ -114,18 +114,6 @@ namespace Tests
             return rf;
         }
 
-        /// <summary>Types text into a grid cell as a user does (the cell's edit ends).</summary>
-        static void Type(DataGridView g, int row, int col, string text)
-        {
-            bool added = g.Rows[row].IsNewRow;
-            g.CurrentCell = g[col, row];
-            g.BeginEdit(true);
-            g.EditingControl.Text = text;
-            g.EndEdit();
-            // Mono moves the current cell to the next new row when the first edit of a new row
-            // ends, before the grid's end-of-edit handler reads it: the edit is made once more.
-            if (added) Type(g, row, col, text);
-        }
 
         static void Pick(ComboBox c, string text) => c.SelectedItem = c.Items.Cast<object>().First(i => i.ToString() == text || (i as Item)?.Descx == text);
 

@@ -224,6 +224,22 @@ namespace Tests
             Raise(c, "DoubleClick", EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Types text into a grid cell as a user does: the edit ends and the grid's CellEndEdit runs.
+        /// Mono moves the current cell on when the first edit of the new row ends, before the grid's
+        /// handler reads it, so there the edit is made once more.
+        /// </summary>
+        public static void Type(DataGridView g, int row, int col, string text)
+        {
+            bool added = g.Rows[row].IsNewRow;
+            g.CurrentCell = g[col, row];
+            g.BeginEdit(true);
+            g.EditingControl.Text = text;
+            g.EndEdit();
+            Application.DoEvents();
+            if (added) Type(g, row, col, text);
+        }
+
         /// <summary>A handler that answers a message box with r.</summary>
         public static Action<Form> Answer(DialogResult r) => f => f.DialogResult = r;
 
