@@ -69,6 +69,12 @@ namespace Tests
             Stop(data);
             Data = data ?? (copy = Copy(Seed(app, lang)));
             Dialogs(() => Main(lang, allUse));
+            return Show(dialogs);
+        }
+
+        /// <summary>Shows the main window; dialogs go to the windows that open as it loads (log-on).</summary>
+        static MainWin Show(Action<Form>[] dialogs)
+        {
             // A refused log-on ends the program in MainWin_Load (Application.Exit): the window is gone.
             Dialogs(() => { Win = new MainWin(); try { Win.Show(); } catch (ObjectDisposedException) { } Application.DoEvents(); }, dialogs);
             return Win;
@@ -302,8 +308,7 @@ namespace Tests
             Data = data;
             Dialogs(() => Main(lang, allUse));
             foreach (var f in kept) File.WriteAllBytes(Work + f.Key, f.Value);
-            Dialogs(() => { Win = new MainWin(); try { Win.Show(); } catch (ObjectDisposedException) { } Application.DoEvents(); }, dialogs);
-            return Win;
+            return Show(dialogs);
         }
 
         /// <summary>The dbpath.txt line that Main writes (a "www" line: the remote server); null: Data.</summary>
