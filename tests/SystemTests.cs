@@ -40,6 +40,7 @@ namespace Tests
             }
             tree.SelectedNode = Node(tree, "Audit");
             Click(f, "Tdel");
+            Assert.DoesNotContain("Audit", tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
             tree.SelectedNode = Node(tree, "Sales");
             Pick(Get<ComboBox>(f, "Choose"), "Clerk");
             var g = Get<DataGridView>(f, "grid1");

@@ -178,9 +178,14 @@ namespace Tests
             string bank = NewPayee(f, 6, "City Bank");
             var t = Opened(() => Click(f, "Transfere"));
             var to = Get<ComboBox>(t, "To");
-            Assert.Equal("Treasury", Get<ComboBox>(t, "From").Text);
+            var from = Get<ComboBox>(t, "From");
+            Assert.Equal("Treasury", from.Text);
             Get<TextBox>(t, "Amount").Text = "500";
+            // The box picked by its name in each list: refused, nothing saved.
+            from.SelectedItem = from.Items.Cast<Item>().First(i => i.Descx == "Treasury");
+            to.SelectedItem = to.Items.Cast<Item>().First(i => i.Descx == "Treasury");
             Assert.Equal(new[] { "Invalid Data" }, Dialogs(() => Click(t, "Save")));
+            Assert.Equal("0", DataAccess.ExecVal("select count(*) from monyt", App.TransName));
             to.SelectedItem = to.Items.Cast<Item>().First(i => i.Descx == "City Bank");
             Get<TextBox>(t, "Comment").Text = "deposit";
             Assert.Empty(Dialogs(() => Click(t, "Save")));
@@ -253,6 +258,10 @@ namespace Tests
             Assert.Equal(3, g.Rows.Count);
             Assert.Equal(new[] { "80", "80" }, new[] { Cell(g, 1, 0), Cell(g, 1, 2) });
             Assert.Equal("100", Text(st, "Bal"));
+            // After New no payee is chosen: the statement opens on none.
+            Click(f, "NewCash");
+            Assert.Empty(Dialogs(() => Click(f, "StShow"), s => st = s));
+            Assert.Equal("", Text(st, "Head"));
             App.Demo = 1;
             Assert.Equal(new[] { App.LicenseTxt }, Dialogs(() => Click(f, "StShow")));
             Stop();
@@ -293,19 +302,20 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J037: the voucher prints through prnt (amony/emony layouts) to the default printer.</summary>
+        /// <summary>J037: the voucher prints through prnt (amony/emony layouts) to the default printer, with its amount in words.</summary>
         [Fact]
         public void J037_VoucherPrintsToThePrinter()
         {
             var f = Treasury();
             Click(f, "Recieve");
-            Voucher(f, NewPayee(f, 5, "Green Grocer"), "150");
+            Voucher(f, NewPayee(f, 5, "Green Grocer"), "1375");
             string def = new PrinterSettings().PrinterName;
             string[] before = PrintTests.Pdfs(def);
             var p = Opened(() => Click(f, "CashPrint"));
             Click(p, "button1");
             string t = PrintTests.Printed(def, before, "Green Grocer");
-            Assert.Contains("150", t);
+            Assert.Contains("1375", t);
+            Assert.Contains("Only One Thousand Three Hundred Seventy Five", System.Text.RegularExpressions.Regex.Replace(t, " +", " "));
             Stop();
         }
 
@@ -463,6 +473,18 @@ namespace Tests
             double prev = 20 * (DateTime.IsLeapYear(y) ? 366 : 365), cur = 20 * (DateTime.Now.DayOfYear - 1);
             Assert.Equal(new[] { "Delivery Van", prev.ToString(App.Format), cur.ToString(App.Format), (36500 - prev - cur).ToString(App.Format) },
                 new[] { Cell(g, 0, 1), Cell(g, 0, 5), Cell(g, 0, 6), Cell(g, 0, 8) });
+            // One bought this year is depreciated from its purchase date, not from 1 January.
+            a = Opened(() => Click(l, "AssetsData"));
+            Get<TextBox>(a, "Descx").Text = "Office Laptop";
+            Get<TextBox>(a, "Pdate").Text = "01/03/" + DateTime.Now.Year;
+            Get<TextBox>(a, "Price").Text = "3650";
+            Get<TextBox>(a, "Dep").Text = "0.5";
+            Assert.Empty(Dialogs(() => Click(a, "Save")));
+            Click(r, "Go");
+            var laptop = g.Rows.Cast<DataGridViewRow>().Single(w => Convert.ToString(w.Cells[1].Value) == "Office Laptop").Index;
+            cur = 5 * Math.Max(0, (DateTime.Today - new DateTime(DateTime.Now.Year, 3, 1)).Days);
+            Assert.Equal(new[] { 0.0.ToString(App.Format), cur.ToString(App.Format), (3650 - cur).ToString(App.Format) },
+                new[] { Cell(g, laptop, 5), Cell(g, laptop, 6), Cell(g, laptop, 8) });
             Stop();
         }
 

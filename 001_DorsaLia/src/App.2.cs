@@ -448,7 +448,7 @@ namespace DorsaLia
             string s = "";
             int l = Num.Length;
             string sand = " و ";
-            if (Lang == 1) sand = "";
+            if (Lang == 1) sand = " ";
             int i1 = 1;
             for (int i = l; i >0; i--)
             {
@@ -460,7 +460,7 @@ namespace DorsaLia
                         {
                             string tx = Fakat(Num.Substring(i-1, 1), i1);
                             if (tx != "")
-                                s = s + sand + tx;
+                                s = Lang == 0 ? s + sand + tx : tx + sand + s;
                         }
                         else
                             s = Fakat(Num.Substring(i-1, 1), i1);

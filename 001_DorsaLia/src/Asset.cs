@@ -158,11 +158,12 @@ namespace DorsaLia
             // Start of CDate's year. The "01/01/" text reads the same in day-first and month-first
             // cultures.
             DateTime StDate = DateTime.Parse("01/01/" + CDate.Year);
-            // An asset bought in the current year has no earlier-year depreciation. The
-            // current-year count still runs from 1 January, not from the purchase date.
+            // An asset bought in the current year has no earlier-year depreciation; its
+            // current-year count runs from the purchase date.
             if (CDate.Year == Ddate.Year)
             {
                 PrevYears = 0;
+                StDate = Ddate;
             }
             else
             {

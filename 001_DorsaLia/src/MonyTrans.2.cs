@@ -88,7 +88,7 @@ namespace DorsaLia
         {
             double amt, rate;
             DateTime dt;
-            if (From.SelectedItem == null || To.SelectedItem == null || From.SelectedItem == To.SelectedItem
+            if (From.SelectedItem == null || To.SelectedItem == null || ((Item)From.SelectedItem).Serial == ((Item)To.SelectedItem).Serial
                 || !double.TryParse(Amount.Text, out amt) || amt <= 0 || !double.TryParse(Rate.Text, out rate)
                 || !DateTime.TryParse(CashDate.Text, out dt))
             {

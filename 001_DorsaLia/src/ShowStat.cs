@@ -32,7 +32,7 @@ namespace DorsaLia
             App.LoadTheme(this);
             Serial = serial;
             Mode = mode;
-            Head.Text = DataAccess.ExecVal("select descx from enterprise where serial=?", App.DataName, new object[] { long.Parse(serial) });
+            Head.Text = DataAccess.ExecVal("select descx from enterprise where serial=?", App.DataName, new object[] { serial == "" ? 0 : long.Parse(serial) });
             DateTime s = new DateTime(int.Parse(App.TransName), 1, 1);
             DateTime e = new DateTime(int.Parse(App.TransName), 12, 31);
             if (Mode == "Checks") ShowChecks(s, e);

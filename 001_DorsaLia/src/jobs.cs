@@ -584,7 +584,7 @@ void Tdel_Click(object sender, System.EventArgs e)
        {
       DataAccess.Exec("delete from enterprise where serial="+Di.Serial,App.DataName);
 
-      Tree1.Nodes.Remove(Tree1.SelectedNode);
+      Tree1.SelectedNode.Remove();
        }
       else
        {
