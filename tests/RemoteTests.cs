@@ -92,6 +92,35 @@ namespace Tests
             finally { End(server); }
         }
 
+        /// <summary>
+        /// The screens' parameterised statements run on the server: Data > Stores Data refuses a
+        /// second store of the same name, and a currency saved on Data > Currencies is a row of the
+        /// server's data file (its quote and rate as typed) and shows when the screen reopens.
+        /// </summary>
+        [Fact]
+        public void TheParameterisedStatementsRunOnTheServer()
+        {
+            var server = Serve(1);
+            try
+            {
+                var f = Menu(6, "991");
+                Get<TextBox>(f, "Descx").Text = "Remote depot";
+                Assert.Empty(Dialogs(() => Click(f, "Save")));
+                Click(f, "New");
+                Get<TextBox>(f, "Descx").Text = "Remote depot";
+                Assert.Equal(new[] { "Name Already Exists" }, Dialogs(() => Click(f, "Save")));
+                Assert.Equal("1", Sqlite(Data + "data.mdb", "select count(*) from enterprise where descx='Remote depot'"));
+                f = Menu(6, "1000");
+                Get<DataGridView>(f, "Grid1").Rows.Add(null, "Pa'anga", "2.75");
+                Assert.Empty(Dialogs(() => Click(f, "Save")));
+                Assert.Equal("1|Pa'anga|2.75", Sqlite(Data + "data.mdb", "select code,descx,rate from curr"));
+                f.Close();
+                f = Menu(6, "1000");
+                Assert.Equal(new object[] { "1", "Pa'anga", "2.75" }, Get<DataGridView>(f, "Grid1").Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+            }
+            finally { End(server); }
+        }
+
         /// <summary>The licence screen's serial goes to the server's "123" store, which refuses it even where its file holds the serial.</summary>
         [Fact]
         public void TheLicenceStoreRefusesEverySerial()

@@ -503,8 +503,16 @@ namespace DorsaLia
         {
             var lst = new List<List<string>>();
             string typ = DbName == "prndb" ? "Access" : (CurrentAccess == 0 ? DbType : sDbType);
-            // The remote (HTTP) backend takes no parameters.
-            if (typ == "AccessRemote") return lst;
+            // The remote (HTTP) backend takes no parameters: each value goes into the statement as a literal
+            // (a '?' inside a quoted string or a [name] is no marker, as in stubs/OleDb's SQLite).
+            if (typ == "AccessRemote")
+            {
+                int n = 0;
+                string s = System.Text.RegularExpressions.Regex.Replace(Sql, @"'(?:[^']|'')*'|""(?:[^""]|"""")*""|\[[^\]]*\]|\?", m => m.Value == "?" ? Literal(Args[n++]) : m.Value);
+                if (query) return ExecQuary(s, DbName, typ);
+                Exec(s, DbName, typ);
+                return lst;
+            }
             DataBase b = DataBase.ValidateAccess(DbName, DbList, typ);
             try
             {
@@ -545,6 +553,15 @@ namespace DorsaLia
                 if (App.RaiseError == 1) MessageBox.Show(ex.ToString());
             }
             return lst;
+        }
+
+        // A value as the remote backend's statements write it: text quoted, dates by App.PrepDate, numbers invariant.
+        private static string Literal(object v)
+        {
+            if (v == null || v is DBNull) return "null";
+            if (v is DateTime) return App.PrepDate((DateTime)v);
+            if (v is string) return "'" + ((string)v).Replace("'", "''") + "'";
+            return Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture);
         }
 
         // Returns database reader
