@@ -131,10 +131,11 @@ namespace Tests
             f.Close();
         }
 
-        /// <summary>Math with Hoda in room 1, lecture 1 on Sunday, placed in the timetable (6123) through the lecture editor, and saved.</summary>
-        static Form Timetable()
+        /// <summary>Math with Hoda in room 1, lecture 1 on Sunday (on Saturday, with Saturday added to the days), placed in the timetable (6123) through the lecture editor, and saved.</summary>
+        static Form Timetable(bool saturday = false)
         {
             var f = Menu(2, "6123");
+            if (saturday) Click(f, "D0");
             Get<ComboBox>(f, "Terms").SelectedIndex = 0;
             var g = Get<DataGridView>(f, "grid1");
             g.CurrentCell = g.Rows[0].Cells[1];
@@ -730,6 +731,23 @@ namespace Tests
             Get<ComboBox>(f, "Ctype").SelectedIndex = 1;
             Click(f, "Go");
             Assert.Equal("Hall A Sami Nour " + DateTime.Today.ToString("dd/MM/yyyy") + " 9 12 100", Rows(g, 1, 2, 3, 4, 5, 6));
+            Stop();
+        }
+
+        /// <summary>With Saturday added to the days, a lecture placed under Saturday comes back under Saturday, not under Sunday's column.</summary>
+        [Fact]
+        public void TimetableKeepsSaturdaysLectureUnderSaturday()
+        {
+            School(61);
+            Primary();
+            Study();
+            Timetable(true).Close();
+            var f = Menu(2, "6123");
+            Click(f, "D0");
+            Get<ComboBox>(f, "Terms").SelectedIndex = 0;
+            var g = Get<DataGridView>(f, "grid1");
+            Assert.Equal("Saturday Sunday", g.Columns[1].HeaderText + " " + g.Columns[2].HeaderText);
+            Assert.Equal("Math\rHoda Fathy|", g.Rows[0].Cells[1].Value + "|" + g.Rows[0].Cells[2].Value);
             Stop();
         }
     }

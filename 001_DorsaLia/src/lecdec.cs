@@ -68,9 +68,8 @@ namespace DorsaLia
 				// number.
 				string lx=grid.Rows[grid.CurrentCell.RowIndex].Cells[0].Value.ToString().Substring(1);
 				Lassign.Text=DataAccess.ExecVal("select count(*) from lects where flag=0 and teacher="+x.Ref,App.TransName);
-				// The column index doubles as the weekday, so the grid's day columns must start at
-				// index 1 to line up with wday.
-				string sp= DataAccess.ExecVal("select room from lects where teacher="+x.Ref+" and wday="+grid.CurrentCell.ColumnIndex+" and lect="+lx,App.TransName);
+				// The weekday is the day index in the column Tag, as the timetable saves wday.
+				string sp= DataAccess.ExecVal("select room from lects where teacher="+x.Ref+" and wday="+grid.Columns[grid.CurrentCell.ColumnIndex].Tag+" and lect="+lx,App.TransName);
 				if(sp!="")
 					f=1;
 				for(int i=0;i<grid.Rows.Count;i++)

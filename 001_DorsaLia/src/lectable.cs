@@ -1018,11 +1018,10 @@ namespace DorsaLia
             {
                 for (int j = 1; j < grid1.Columns.Count; j++)
                 {
-                    // The wday value here is the column position j, the same as in ShapGrid's
-                    // loading query.
+                    // The wday value here is the day index in the column Tag, as Save writes it.
                     List<List<string>> rec = DataAccess.ExecQuary("select subject,teacher from lects where term=" + it.Serial + " and typed="
                         + it.Qty + " and room=" + grid1.Rows[i].Tag.ToString() + " and lect=" + grid1.Rows[i].Cells[0].Tag.ToString() + " and wday="
-                        + j.ToString(), App.TransName);
+                        + grid1.Columns[j].Tag.ToString(), App.TransName);
                     if (rec.Count > 1)
                     {
                         Lect lc = new Lect();
@@ -1116,12 +1115,10 @@ namespace DorsaLia
                             grid1.Rows[w].Cells[0].Value = i.ToString() + j.ToString();
                             for (int k = 1; k < grid1.Columns.Count; k++)
                             {
-                                // The wday filter uses the grid column position k, not the day
-                                // index stored in the column Tag. The two only agree when the days
-                                // are contiguous from Sat. Save writes the Tag, so loading and
-                                // saving can disagree when some days are deselected.
+                                // The wday filter uses the day index stored in the column Tag,
+                                // which Save writes, not the column position k.
                                 List<List<string>> rec = DataAccess.ExecQuary("select subject,teacher,sdesc,tdesc from lects where term=" + it.Serial + " and typed="
-                                    + it.Qty + " and room=" + i.ToString() + " and lect=" + j.ToString() + " and wday=" + k.ToString(), App.TransName);
+                                    + it.Qty + " and room=" + i.ToString() + " and lect=" + j.ToString() + " and wday=" + grid1.Columns[k].Tag.ToString(), App.TransName);
                                 if (rec.Count > 1)
                                 {
                                     Lect lc = new Lect();

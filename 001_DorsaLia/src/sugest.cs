@@ -322,7 +322,7 @@ namespace DorsaLia
                         string LN= Grid.Rows[rr].Cells[0].Value.ToString().Substring(1);
                         // A teacher already booked in the stored lectures for this weekday and
                         // period blocks the slot.
-                        string s1 = DataAccess.ExecVal("select room from lects where teacher=" + Lct.Teacher+" and wday="+k.ToString()+" and lect="+LN, App.TransName);
+                        string s1 = DataAccess.ExecVal("select room from lects where teacher=" + Lct.Teacher+" and wday="+Grid.Columns[k].Tag+" and lect="+LN, App.TransName);
                         if (s1 != "") found = 1;
                         if (found == 0)
                         {
