@@ -338,6 +338,21 @@ namespace Tests
             Stop();
         }
 
+        /// <summary>The review's cheques due today are those due today, not those of today's receipts due on this day of another month.</summary>
+        [Fact]
+        public void ReviewCountsTheChequesDueToday()
+        {
+            Start(0, 1, 1);
+            Form f = Menu(2);
+            Click(f, "Recieve");
+            string cus = TreasuryTests.NewPayee(f, 5, "Green Grocer");
+            DateTime due = Enumerable.Range(1, 11).Select(m => DateTime.Today.AddMonths(m)).First(d => d.Day == DateTime.Today.Day);
+            TreasuryTests.Voucher(f, cus, "310", chk: "C-1", due: due.ToShortDateString());
+            TreasuryTests.Voucher(f, cus, "45", chk: "C-2");
+            Assert.Equal("45", Text(Menu(5), "Dchid"));
+            Stop();
+        }
+
         /// <summary>
         /// J056: Tax Report: the sale split into its untaxed value (rice, 20) and its taxed value
         /// (tea, 3 at 5.5 with 0.5 tax in each). The Arabic menu offers it only with salestax.txt.

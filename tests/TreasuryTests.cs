@@ -26,7 +26,7 @@ namespace Tests
         }
 
         /// <summary>Makes a payee of the given type through the voucher's new-payee button (button22); returns its code.</summary>
-        static string NewPayee(Form f, int type, string name)
+        internal static string NewPayee(Form f, int type, string name)
         {
             Dialogs(() => Click(f, "button22"),
                 c => { var cc = Get<ComboBox>(c, "Cchoose"); cc.SelectedItem = cc.Items.Cast<Item>().First(i => i.Serial == type.ToString()); },
@@ -34,15 +34,15 @@ namespace Tests
             return Get<TextBox>(f, "Pcode").Text;
         }
 
-        /// <summary>Enters a new voucher for payee code and saves it; returns the messages shown.</summary>
-        static System.Collections.Generic.List<string> Voucher(Form f, string code, string amount, string date = null, string chk = "", bool loan = false)
+        /// <summary>Enters a new voucher for payee code (a cheque chk due today or on due) and saves it; returns the messages shown.</summary>
+        internal static System.Collections.Generic.List<string> Voucher(Form f, string code, string amount, string date = null, string chk = "", bool loan = false, string due = null)
         {
             Click(f, "NewCash");
             Get<TextBox>(f, "Pcode").Text = code;
             Get<TextBox>(f, "Amount").Text = amount;
             if (date != null) Get<TextBox>(f, "CashDate").Text = date;
             Get<TextBox>(f, "Chkno").Text = chk;
-            if (chk != "") Get<TextBox>(f, "Ddate").Text = Today;
+            if (chk != "") Get<TextBox>(f, "Ddate").Text = due ?? Today;
             Get<CheckBox>(f, "Loan").Checked = loan;
             return Dialogs(() => Click(f, "CashSave"));
         }

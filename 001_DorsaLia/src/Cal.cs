@@ -193,10 +193,9 @@ namespace DorsaLia
             // DateIn
             DChkIn = new List<string>();
             // Daily
-            value = DataAccess.ExecVal("select sum(amount*rate) from papin where day(date)=" + Day + " and month=" + Month, App.TransName);
-            // This list reads the same papin table as ChkIn but filters on day(date) instead of
-            // the stored day column. The two lists can therefore differ when those columns
-            // disagree.
+            value = DataAccess.ExecVal("select sum(amount*rate) from papin where day(date)=" + Day + " and month(date)=" + Month, App.TransName);
+            // This list reads the same papin table as ChkIn but filters on the cheque's due date
+            // (day(date), month(date)) instead of the voucher's stored day and month columns.
             if (value != "") value = double.Parse(value).ToString("######");
             DChkIn.Add(value);
             // Month
@@ -214,8 +213,8 @@ namespace DorsaLia
             // DateOut
             DChkOut = new List<string>();
             // Daily
-            value = DataAccess.ExecVal("select sum(amount*rate) from papout where day(date)=" + Day + " and month=" + Month, App.TransName);
-            // Mirrors DChkIn for papout, again keyed on day(date).
+            value = DataAccess.ExecVal("select sum(amount*rate) from papout where day(date)=" + Day + " and month(date)=" + Month, App.TransName);
+            // Mirrors DChkIn for papout, again keyed on the due date.
             if (value != "") value = double.Parse(value).ToString("######");
             DChkOut.Add(value);
             // Month
