@@ -395,6 +395,30 @@ namespace Tests
             Stop();
         }
 
+        /// <summary>Delete takes the entry of the journal picked in the journal box, not the same number of the first journal.</summary>
+        [Fact]
+        public void JournalDeletesTheEntryOfThePickedJournal()
+        {
+            var l = Ledger();
+            var s = Menu(8, "005");
+            Get<TextBox>(s, "Description").Text = "South ledger";
+            var type = Get<ComboBox>(s, "Ctype");
+            type.SelectedItem = type.Items.Cast<Item>().First(i => i.Descx == "DailyRecord");
+            Dialogs(() => Click(s, "Save"));
+            s.Close();
+            var j = Opened(() => Click(l, "Journal"));
+            Entry(j, "Treasury", "100", "", "Sales", "", "100");
+            var c = Get<ComboBox>(j, "Cdaily");
+            c.SelectedItem = c.Items.Cast<Item>().First(i => i.Descx == "South ledger");
+            Entry(j, "Office Expenses", "30", "", "Treasury", "", "30");
+            Click(j, "Rf1");
+            Assert.Equal("Office Expenses", Cell(Get<DataGridView>(j, "Grid1"), 0, 1));
+            Dialogs(() => Click(j, "Delete"), Answer(DialogResult.Yes));
+            long south = long.Parse(DataAccess.ExecVal("select serial from enterprise where type=56 and descx='South ledger'", App.DataName));
+            Assert.Equal(new[] { "0", "1" }, new[] { "=", "<>" }.Select(o => DataAccess.ExecVal("select count(distinct ref) from daily where id" + o + "?", App.TransName, new object[] { south })));
+            Stop();
+        }
+
         /// <summary>J041: the general ledger of an account lists its entries with the running balance.</summary>
         [Fact]
         public void J041_GeneralLedgerRunsTheBalanceOfTheEntries()

@@ -1296,9 +1296,9 @@ namespace DorsaLia
 						if (long.TryParse(this.Reference.Text,out rn))
 						{
 	        			// Delete finds the stored ref by the displayed number (type) within
-	        			// App.CurDailyId, not the journal selected in Cdaily.
-	        			string nam=DataAccess.ExecVal("select ref from daily where type="+rn.ToString()+" and id="+App.CurDailyId,App.TransName);
-						DailyRec.DelRec(nam,App.CurDailyId);
+	        			// the journal selected in Cdaily.
+	        			string nam=DataAccess.ExecVal("select ref from daily where type="+rn.ToString()+" and id="+DataBase.GetComboSelection(Cdaily),App.TransName);
+						DailyRec.DelRec(nam,DataBase.GetComboSelection(Cdaily));
 						Clear();
 						}
 					}
