@@ -437,16 +437,25 @@ namespace Tests
             Directory.Delete(moved, true);
         }
 
-        /// <summary>J128: the records that another data folder has beyond this one are loaded and saved here.</summary>
+        /// <summary>J128: the records that another data folder has beyond this one (a document series, items with their prices) are loaded and saved here.</summary>
         [Fact]
         public void J128_DataTransfer()
         {
-            // The other folder: this application's data with one more document series.
+            // The other folder: this application's data with one more document series and two items.
             Start(0, 1, 1);
             Form f = Menu(8, "005");
             Get<TextBox>(f, "Description").Text = "South branch";
             Pick(Get<ComboBox>(f, "Ctype"), "Treasury");
             Dialogs(() => Click(f, "Save"));
+            f = Menu(6, "992");
+            foreach (var it in new[] { new[] { "Copper wire", "7.25", "9.75" }, new[] { "Brass valve", "30", "41.5" } })
+            {
+                Click(f, "New");
+                Get<TextBox>(f, "Descx").Text = it[0];
+                Get<TextBox>(f, "Pprice").Text = it[1];
+                Get<TextBox>(f, "Sprice").Text = it[2];
+                Click(f, "Save");
+            }
             string other = Path.Combine(Path.GetTempPath(), "h29-other-" + Guid.NewGuid().ToString("N")) + "/";
             Directory.CreateDirectory(other);
             DataAccess.CloseAll();
@@ -456,9 +465,10 @@ namespace Tests
             Get<TextBox>(f, "sDbPath").Text = other;
             Click(f, "Lod");
             var items = Get<TreeView>(f, "sTree").Nodes[0];
-            Assert.Equal(new[] { "South branch" }, items.Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.Equal(new[] { "South branch", "Copper wire", "Brass valve" }, items.Nodes.Cast<TreeNode>().Select(n => n.Text));
             var said = Dialogs(() => Click(f, "Save"));
-            Assert.Equal("South branch|54", DataAccess.ExecVal("select descx||'|'||type from enterprise where serial=" + said.Single(), App.DataName));
+            Assert.Equal("Brass valve|2", DataAccess.ExecVal("select descx||'|'||type from enterprise where serial=" + said.Single(), App.DataName));
+            Assert.Equal(new[] { "Copper wire|7.25|9.75", "Brass valve|30|41.5" }, DataAccess.ExecQuary("select e.descx,i.pprice,i.sprice from enterprise e, item i where i.serial=e.serial and e.type=2 order by e.serial", App.DataName).Skip(1).Select(r => string.Join("|", r)));
             Stop();
             Directory.Delete(other, true);
         }

@@ -81,12 +81,9 @@ namespace DorsaLia
         }
 
 
-        /// <summary>
-        /// The parameter is never stored in this.Serial, so Serial stays null and Save would throw
-        /// until it is set.
-        /// </summary>
         public ItemData(string Serial)
         {
+            this.Serial = Serial;
             List<List<string>> str = DataAccess.ExecQuary("select store,logistic,pprice,sprice,discp,discv,addp,addv,taxp,taxv,supp,type,itype,weight,nweight,points,limit,rorder,maxbal,length,width,height,way,uprice,basic from item where serial=" + Num(Serial), App.DataName);
             if (str.Count > 1)
             {
