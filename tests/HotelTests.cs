@@ -427,6 +427,34 @@ namespace Tests
             Stop();
         }
 
+        /// <summary>The maintenance report's Call Reference shows that call: calls 1 and 2 saved, each number finds its own.</summary>
+        [Fact]
+        public void MaintenanceReportFindsTheCallByItsNumber()
+        {
+            Start(17, 1, 1);
+            Parties();
+            var problems = new[] { "Paper jam", "No power" };
+            var call = Menu(2, "1733");
+            foreach (string problem in problems)
+            {
+                Click(call, "New");
+                Device(call, "SN-1");
+                Get<TextBox>(call, "Status").Text = problem;
+                Click(call, "Save");
+            }
+            var r = Menu(6, "176");
+            Get<DateTimePicker>(r, "Sdate").Value = System.DateTime.Today;
+            Get<DateTimePicker>(r, "Edate").Value = System.DateTime.Today;
+            Pick(Get<ComboBox>(r, "Ctype"), "Calls / Entry");
+            for (int i = 1; i <= 2; i++)
+            {
+                Get<TextBox>(r, "Call").Text = i.ToString();
+                Click(r, "Go");
+                Assert.Equal(new[] { i + " " + problems[i - 1] }, Rows(r, "Grid1").Select(x => x[0] + " " + x[3]));
+            }
+            Stop();
+        }
+
         /// <summary>Customer C1, employee Sami, garments (shirt, suit), the dry-clean way at 5 and 20 a piece, and detergent D1.</summary>
         static void Laundry()
         {

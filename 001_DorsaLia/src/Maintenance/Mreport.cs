@@ -825,7 +825,7 @@ namespace DorsaLia.Maintenance
             {
                 long cref;
                 if (long.TryParse(Call.Text.Trim(), out cref))
-                    owner = owner + " and cref=" + cref.ToString(CultureInfo.InvariantCulture);
+                    owner = owner + " and ref=" + cref.ToString(CultureInfo.InvariantCulture);
                 else
                     owner = owner + " and 1=0";
             }
