@@ -461,5 +461,63 @@ namespace Tests
             Assert.Equal(new[] { "90", "" }, new[] { "Paid", "UnPaid" }.Select(n => Text(f, n)));
             Stop();
         }
+
+        /// <summary>
+        /// The cafe (app 4: Data MC2, Purchases MC4, Reports MC6) as a user enters it: Data > Items
+        /// Data saves the items (name, or name:qty bought) in a new group Stationery, Suppliers Data
+        /// Nile Supplies, and the Purchases hub buys each qty from him at 2. Returns the items' references.
+        /// </summary>
+        static string[] Bought(params string[] items)
+        {
+            Start(4, 1, 1);
+            Form f = Menu(2, "993");
+            Click(f, "New");
+            Get<TextBox>(f, "Descx").Text = "Nile Supplies";
+            Click(f, "Save");
+            string sup = Text(f, "Ref");
+            f = Menu(2, "992");
+            Dialogs(() => Click(f, "NewGroup"), Input("Stationery"));
+            var tree = Get<TreeView>(f, "Tree1");
+            Raise(tree, "NodeMouseClick", new TreeNodeMouseClickEventArgs(tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Stationery"), MouseButtons.Left, 1, 0, 0));
+            string[] refs = items.Select(i => { Click(f, "New"); Get<TextBox>(f, "Descx").Text = i.Split(':')[0]; Get<TextBox>(f, "Pprice").Text = "2"; Click(f, "Save"); return Text(f, "Ref"); }).ToArray();
+            f = Opened(() => Click(Menu(4), "Purchaseb"));
+            Get<TextBox>(f, "Pcode").Text = sup;
+            var g = Get<DataGridView>(f, "Grid1");
+            for (int i = 0, n = 0; i < items.Length; i++)
+                if (items[i].Contains(':'))
+                {
+                    Type(g, n, g.Columns["ref"].Index, refs[i]);
+                    Type(g, n++, g.Columns["qty"].Index, items[i].Split(':')[1]);
+                }
+            Assert.Empty(Dialogs(() => Click(f, "Save")));
+            return refs;
+        }
+
+        /// <summary>Refresh books a delivery note of a bundle's part as the part: with Gift set = 2 Pen, 10 Pen bought and 3 delivered leave 7 Pen.</summary>
+        [Fact]
+        public void RefreshBooksANoteOfABundlesPart()
+        {
+            string[] refs = Bought("Pen:10", "Gift set");
+            Form f = Menu(2, "999");
+            Get<TextBox>(f, "Itemd").Text = refs[1];
+            var g = Get<DataGridView>(f, "Grid1");
+            Type(g, 0, 0, refs[0]);
+            Type(g, 0, 2, "2");
+            Click(f, "Save");
+            f = Menu(2, "994");
+            Click(f, "New");
+            Get<TextBox>(f, "Descx").Text = "Delta Shop";
+            Click(f, "Save");
+            f = Opened(() => Click(Menu(4), "Deliveryb"));
+            Get<ComboBox>(f, "Cpayee").SelectedIndex = 0;
+            g = Get<DataGridView>(f, "Grid1");
+            Type(g, 0, g.Columns["ref"].Index, refs[0]);
+            Type(g, 0, g.Columns["qty"].Index, "3");
+            Assert.Empty(Dialogs(() => Click(f, "Save")));
+            Click(Menu(6, "3101"), "DataRefrech");
+            Assert.Equal(new[] { "Pen 7" }, DataAccess.ExecQuary("select serial,bal from bal where typed=2", App.TransName).Skip(1).Select(r => Item.GetBySerial(r[0]).Descx + " " + r[1]));
+            Stop();
+        }
+
     }
 }

@@ -207,13 +207,11 @@ namespace DorsaLia
                 case "rpnoted":
                 case "snoted":
                 case "rsnoted":
-                    // Unlike the default branch, this query finds bundles by the item column and
-                    // reads the part from serial. Swapping these columns would expand the wrong
-                    // rows.
+                    // As in the default branch, the parts of a bundled item are read by its serial.
                     Items = DataAccess.ExecQuary("select item," + Store + ",prop,unit,sum(qty) from " + Table + Date + " group by item," + Store + ",prop,unit", App.TransName);
                     for (int l1 = 1; l1 < Items.Count; l1++)
                     {
-                        Items2 = DataAccess.ExecQuary("select serial,qty from bundel where item=" + Items[l1][0], App.DataName);
+                        Items2 = DataAccess.ExecQuary("select item,qty from bundel where serial=" + Items[l1][0], App.DataName);
                         for (int l2 = 1; l2 < Items2.Count; l2++)
                         {
                             mon.label1.Text = "Processing " + Table + " " + l1.ToString() + "/" + Items.Count;
