@@ -519,5 +519,20 @@ namespace Tests
             Stop();
         }
 
+        /// <summary>The Purchase Group report of the year picked reads that year's file: 10 Pen bought at 2, then the program in the next year (year.txt) and this year picked.</summary>
+        [Fact]
+        public void GroupReportReadsThePickedYear()
+        {
+            Bought("Pen:10");
+            string year = App.TransName;
+            File.WriteAllText(Work + "year.txt", (int.Parse(year) + 1).ToString());
+            Restart(1, 1);
+            Form f = Menu(6, "305");
+            Dialogs(() => Click(f, "Year"), Pick(year));
+            Dialogs(() => Click(f, "Type"), Pick("Purchase Group"));
+            Click(f, "RepGo");
+            Assert.Equal(new[] { "000100020001|Stationery|10|20" }, Rows(f, "RepGrid"));
+            Stop();
+        }
     }
 }

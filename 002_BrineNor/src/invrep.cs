@@ -370,8 +370,8 @@ namespace BrineNor
                     if (!File.Exists("concord.txt")) Profit.Text = d.ToString("######.##");
                     break;
                 case "9":
-                    // Group reports ignore every filter except the dates and unit. They also read
-                    // the current transaction year, not the chosen one.
+                    // Group reports ignore every filter except the dates and unit; they read the
+                    // chosen year.
                     ShowGroup(RepGrid, "item", "pinvd");
                     break;
                 case "10":
@@ -487,7 +487,7 @@ namespace BrineNor
             // One row comes back per item, ordered by value descending. Column 0 is the item
             // serial used to look up its code.
             List<List<string>> dbs = DataAccess.ExecQuary("select " + type + ",sum(qty),sum(total),sum(cost) from " + table
-            + " where date>=" + App.PrepDate(sd) + " and date<=" + App.PrepDate(ed) + unit + " group by " + type + " order by sum(total) desc", App.TransName);
+            + " where date>=" + App.PrepDate(sd) + " and date<=" + App.PrepDate(ed) + unit + " group by " + type + " order by sum(total) desc", Year.Text);
             for (int i = 1; i < dbs.Count; i++)
             {
                 string code = DataAccess.ExecVal("select code from enterprise where serial=" + dbs[i][0], App.DataName);
