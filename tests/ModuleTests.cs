@@ -928,7 +928,7 @@ namespace Tests
         /// <summary>
         /// The entries mended by issue 32: Hospital's Pay In/Out (538) opens the room payments and its
         /// Check Out (539) the check-out; the English Tours Report (321) and Cleaning 2321-2323 open what
-        /// their Arabic twins open; the English Kitchen (414), a top-level entry, opens the kitchen; in both
+        /// their Arabic twins open; the English Kitchen (414) opens the kitchen; in both
         /// languages the strategy menu is 191-196, Jobs & Employee opens the company structure and
         /// Assignment & Execution the tasks, and the risks and reports entries, which no screen serves,
         /// no longer open the tender report or the competitors.
@@ -953,6 +953,46 @@ namespace Tests
                 Assert.IsType<Task>(Menu(4));
                 Assert.Null(Menu(5));
                 Assert.Null(Menu(6));
+            }
+            Stop();
+        }
+
+        /// <summary>The names of the screens that side button mc's entries of these captions open in turn (mc 8: the system entries).</summary>
+        static string[] Screens(int mc, params string[] caps) =>
+            caps.Select(c => Menu(mc, (mc == 8 ? Program.Systems : Program.MyApp.Mods[mc - 1].Subs).Single(s => s.Cap == c).Id)?.GetType().Name).ToArray();
+
+        /// <summary>
+        /// The entries mended by issue 39 open the screens of their captions in their languages: Colors the
+        /// theme chooser, Properties the colour settings and the data groups' Currencies the currencies
+        /// (Beauty Centers, Fuel Stations, Contracting, Dry Clean); the English hotel data and front office
+        /// (the room types, rooms, services and status, Paid In/Out and the room services); the English
+        /// restaurant group of a full licence; the English export data, orders and packing groups; and,
+        /// without it, the income statement that ends the manufacturing and the English dry-clean menus.
+        /// </summary>
+        [Fact]
+        public void MendedMenusOpenTheScreensOfTheirCaptions()
+        {
+            foreach (var (app, lang) in new[] { (24, 1), (22, 1), (2, 1), (24, 0), (22, 0), (2, 0), (23, 0) })
+            {
+                Start(app, lang, 1);
+                int data = Program.MyApp.Mods.FindIndex(m => m.Id == "6") + 1;
+                Assert.Equal(new[] { "Curr" }, Screens(data, lang == 1 ? "Currencies" : "العملات"));
+                Assert.Equal(new[] { "themechose", "Colord" }, Screens(8, lang == 1 ? new[] { "Colors", "Properties" } : new[] { "الألوان", "الخصائص" }));
+            }
+            Start(7, 1, 1);
+            Assert.Equal(new[] { "rtypes", "hosproom", "dataenter", "rstatus" }, Screens(1, "Room Types", "Rooms", "Room Services", "Room Status"));
+            Assert.Equal(new[] { "paid", "rcharge" }, Screens(2, "Paid In/Out", "Room Services"));
+            Start(4, 1, 1);
+            Assert.Equal(new[] { "layout", "bom", "layout", "kitchen" }, Screens(1, "Planner", "Recipes", "Sales & Raw Report", "Kitchen"));
+            Start(8, 1, 1);
+            Assert.Equal(new[] { "DataEntry", "packd", "contains" }, Screens(1, "Products", "Packs", "Containers"));
+            Assert.Equal(new[] { "order", "Trans" }, Screens(2, "Sales Orders", "Sales Invoices"));
+            Assert.Equal(new[] { "packs", "packlist", "packpend", "pkllist" }, Screens(3, "Packing Notes", "Packing Lists", "Pending Packing", "Packing Report"));
+            foreach (var (app, lang) in new[] { (1, 1), (1, 0), (23, 1) })
+            {
+                Start(app, lang);
+                Assert.Equal(lang == 1 ? "Income Statement" : "قائمة الدخل", Program.MyApp.Mods[5].Cap);
+                Assert.IsType<SimpleSheet>(Menu(6));
             }
             Stop();
         }

@@ -790,9 +790,6 @@ namespace BrineNor
       }
       else
       {
-        // In the English branch, the data, orders and packing groups are created and filled, but
-        // Emp.Mods.Add is not called for them. Only the purchases group and the Prep groups reach
-        // Emp.
         mod = new Mod("Data", "81");
         mod.ShowSub = 1;
         sub = new Mod("Products", "811");
@@ -801,6 +798,7 @@ namespace BrineNor
         mod.Subs.Add(sub);
         sub = new Mod("Containers", "813");
         mod.Subs.Add(sub);
+        Emp.Mods.Add(mod);
 
         mod = new Mod("Orders & Sales", "82");
         mod.ShowSub = 1;
@@ -808,6 +806,7 @@ namespace BrineNor
         mod.Subs.Add(sub);
         sub = new Mod("Sales Invoices", "822");
         mod.Subs.Add(sub);
+        Emp.Mods.Add(mod);
 
         mod = new Mod("Packing", "83");
         mod.ShowSub = 1;
@@ -819,9 +818,8 @@ namespace BrineNor
         mod.Subs.Add(sub);
         sub = new Mod("Packing Report", "834");
         mod.Subs.Add(sub);
+        Emp.Mods.Add(mod);
 
-        // The mod variable is reassigned here, so the packing group built just above is no longer
-        // referenced once this line runs.
         mod = new Mod("Purchases", "7");
         sub = new Mod("Groups", "101");
         mod.Subs.Add(sub);
@@ -934,13 +932,13 @@ namespace BrineNor
         // Arabic.
         mod = new Mod("Data", "71");
         mod.ShowSub = 1;
-        // English data ids line up differently from Arabic: "711" is rooms here, while in Arabic
-        // it is room types.
-        sub = new Mod("Rooms", "711");
+        sub = new Mod("Room Types", "711");
         mod.Subs.Add(sub);
-        sub = new Mod("Room Services", "712");
+        sub = new Mod("Rooms", "712");
         mod.Subs.Add(sub);
-        sub = new Mod("Room Status", "713");
+        sub = new Mod("Room Services", "713");
+        mod.Subs.Add(sub);
+        sub = new Mod("Room Status", "714");
         mod.Subs.Add(sub);
         Emp.Mods.Add(mod);
 
@@ -954,8 +952,9 @@ namespace BrineNor
         mod.Subs.Add(sub);
         sub = new Mod("Room Charge", "724");
         mod.Subs.Add(sub);
-        // This entry reuses "721", the id already given to reservations in the same group.
-        sub = new Mod("Paid In/Out", "721");
+        sub = new Mod("Paid In/Out", "725");
+        mod.Subs.Add(sub);
+        sub = new Mod("Room Services", "726");
         mod.Subs.Add(sub);
         Emp.Mods.Add(mod);
 
@@ -1234,9 +1233,8 @@ namespace BrineNor
           mod.Subs.Add(sub);
           sub = new Mod("Sales & Raw Report", "413");
           mod.Subs.Add(sub);
-          // With AllUse == 1, mod is replaced by a kitchen leaf "414" that is added to Emp in its
-          // place. The restaurant group and the three children built above are not added.
-          mod = new Mod("Kitchen", "414");
+          sub = new Mod("Kitchen", "414");
+          mod.Subs.Add(sub);
           Emp.Mods.Add(mod);
         }
         mod = new Mod("Sales and Delivery", "42");
@@ -2275,8 +2273,8 @@ namespace BrineNor
         Emp.Mods.Add(mod);
 
         // With AllUse == 0, the data entry keeps the caption set through Cap and takes id "1111".
-        // AllUse == 1 instead gives it eight children "991" to "998". Any other value leaves it as
-        // a plain "6" leaf.
+        // AllUse == 1 instead gives it eight children, "991" to "997" and "1000". Any other value
+        // leaves it as a plain "6" leaf.
         mod = new Mod("البيانات", "6");
         if (App.AllUse == 0)
         {
@@ -2303,7 +2301,7 @@ namespace BrineNor
           mod.Subs.Add(sub);
           sub = new Mod("أرصدة الإفتتاح", "997");
           mod.Subs.Add(sub);
-          sub = new Mod("العملات", "998");
+          sub = new Mod("العملات", "1000");
           mod.Subs.Add(sub);
         }
         Emp.Mods.Add(mod);
@@ -2382,14 +2380,14 @@ namespace BrineNor
         mod.Subs.Add(sub);
         Emp.Mods.Add(mod);
 
-        // In English, the AllUse == 0 form of this data entry is never added to Emp. With AllUse
-        // == 1, the shared Prep.Data() is added, and Prep.PrepSystem() is called in place of the
-        // inline Program.Systems list.
+        // With AllUse == 1, the shared Prep.Data() is added, and Prep.PrepSystem() is called in
+        // place of the inline Program.Systems list.
         mod = new Mod("Data", "6");
         if (App.AllUse == 0)
         {
-          mod.Cap = "Stores";
+          mod.Cap = "Income Statement";
           mod.Id = "1111";
+          Emp.Mods.Add(mod);
         }
         if (App.AllUse == 1)
         {
@@ -2465,7 +2463,7 @@ namespace BrineNor
           mod.Subs.Add(sub);
           sub = new Mod("أرصدة الإفتتاح", "997");
           mod.Subs.Add(sub);
-          sub = new Mod("العملات", "998");
+          sub = new Mod("العملات", "1000");
           mod.Subs.Add(sub);
         }
         Emp.Mods.Add(mod);
@@ -2542,8 +2540,7 @@ namespace BrineNor
           mod.Subs.Add(sub);
           sub = new Mod("Start Balances", "997");
           mod.Subs.Add(sub);
-          // The currencies entry in English uses "992", the same id as items data above it.
-          sub = new Mod("Currencies", "992");
+          sub = new Mod("Currencies", "1000");
           mod.Subs.Add(sub);
         }
         Emp.Mods.Add(mod);
@@ -2553,9 +2550,7 @@ namespace BrineNor
           Program.Systems = new List<Mod>();
           sub = new Mod("Language", "001");
           Program.Systems.Add(sub);
-          // Colors uses "001" in English, the same as Language, so the two system entries share an
-          // id.
-          sub = new Mod("Colors", "001");
+          sub = new Mod("Colors", "002");
           Program.Systems.Add(sub);
           sub = new Mod("Users", "003");
           Program.Systems.Add(sub);
@@ -2689,7 +2684,7 @@ namespace BrineNor
           mod.Subs.Add(sub);
           sub = new Mod("أرصدة الإفتتاح", "997");
           mod.Subs.Add(sub);
-          sub = new Mod("العملات", "998");
+          sub = new Mod("العملات", "1000");
           mod.Subs.Add(sub);
         }
         Emp.Mods.Add(mod);
@@ -2711,9 +2706,8 @@ namespace BrineNor
           Program.Systems.Add(sub);
           sub = new Mod("نقل البيانات", "007");
           Program.Systems.Add(sub);
-          // The last system entry is constructed but never added to Program.Systems, so the list
-          // holds seven entries here.
           sub = new Mod("الخصائص", "008");
+          Program.Systems.Add(sub);
         }
       }
       else
@@ -2756,7 +2750,7 @@ namespace BrineNor
           mod.Subs.Add(sub);
           sub = new Mod("Start Balances", "997");
           mod.Subs.Add(sub);
-          sub = new Mod("Currencies", "992");
+          sub = new Mod("Currencies", "1000");
           mod.Subs.Add(sub);
         }
         Emp.Mods.Add(mod);
@@ -2766,7 +2760,7 @@ namespace BrineNor
           Program.Systems = new List<Mod>();
           sub = new Mod("Language", "001");
           Program.Systems.Add(sub);
-          sub = new Mod("Colors", "001");
+          sub = new Mod("Colors", "002");
           Program.Systems.Add(sub);
           sub = new Mod("Users", "003");
           Program.Systems.Add(sub);
@@ -2778,8 +2772,8 @@ namespace BrineNor
           Program.Systems.Add(sub);
           sub = new Mod("Data Transfere", "007");
           Program.Systems.Add(sub);
-          // As in the Arabic branch, the last system entry is created without being added.
           sub = new Mod("Properties", "008");
+          Program.Systems.Add(sub);
         }
       }
       return Emp;
@@ -2806,13 +2800,12 @@ namespace BrineNor
         mod = new Mod("الإنتاج", "5");
         Emp.Mods.Add(mod);
 
-        // The data Mod is adjusted for AllUse == 0 but never passed to Emp.Mods.Add in either
-        // branch. Only the AllUse == 1 path adds a data group.
         mod = new Mod("البيانات", "6");
         if (App.AllUse == 0)
         {
           mod.Cap = "قائمة الدخل";
           mod.Id = "1111";
+          Emp.Mods.Add(mod);
         }
         if (App.AllUse == 1)
         {
@@ -2833,8 +2826,9 @@ namespace BrineNor
         mod = new Mod("Data", "6");
         if (App.AllUse == 0)
         {
-          mod.Cap = "Stores";
+          mod.Cap = "Income Statement";
           mod.Id = "1111";
+          Emp.Mods.Add(mod);
         }
         if (App.AllUse == 1)
         {
@@ -2909,7 +2903,7 @@ namespace BrineNor
           mod.Subs.Add(sub);
           sub = new Mod("أرصدة الإفتتاح", "997");
           mod.Subs.Add(sub);
-          sub = new Mod("العملات", "998");
+          sub = new Mod("العملات", "1000");
           mod.Subs.Add(sub);
         }
         Emp.Mods.Add(mod);
@@ -2932,8 +2926,8 @@ namespace BrineNor
           Program.Systems.Add(sub);
           sub = new Mod("نقل البيانات", "007");
           Program.Systems.Add(sub);
-          // The final system entry is created but not added, so this list ends at "007".
           sub = new Mod("الخصائص", "008");
+          Program.Systems.Add(sub);
         }
       }
       else
@@ -2991,7 +2985,7 @@ namespace BrineNor
           mod.Subs.Add(sub);
           sub = new Mod("Start Balances", "997");
           mod.Subs.Add(sub);
-          sub = new Mod("Currencies", "992");
+          sub = new Mod("Currencies", "1000");
           mod.Subs.Add(sub);
         }
         Emp.Mods.Add(mod);
@@ -3001,7 +2995,7 @@ namespace BrineNor
           Program.Systems = new List<Mod>();
           sub = new Mod("Language", "001");
           Program.Systems.Add(sub);
-          sub = new Mod("Colors", "001");
+          sub = new Mod("Colors", "002");
           Program.Systems.Add(sub);
           sub = new Mod("Users", "003");
           Program.Systems.Add(sub);
@@ -3013,8 +3007,8 @@ namespace BrineNor
           Program.Systems.Add(sub);
           sub = new Mod("Data Transfere", "007");
           Program.Systems.Add(sub);
-          // As in the Arabic branch, the last system entry is created without being added.
           sub = new Mod("Properties", "008");
+          Program.Systems.Add(sub);
         }
       }
       return Emp;
