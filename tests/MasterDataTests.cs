@@ -451,19 +451,18 @@ namespace Tests
         }
 
         /// <summary>
-        /// J141: with help.xml installed, the help panel explains the side buttons and Hide Help/Show Help
-        /// toggle it; a screen's own help shows in the floating help window until "Do Not Show Help".
+        /// J141: with the shipped help.xml, the help panel names the side buttons and lists their entries, and Hide
+        /// Help/Show Help toggle it; a screen's own help shows in the floating help window until "Do Not Show Help".
         /// </summary>
         [Fact]
         public void J141_HelpPanelAndHelpWindow()
         {
-            string xml = System.IO.Path.Combine(Bin, "help.xml");
-            System.IO.File.WriteAllText(xml, "<Help><Node Id=\"1\" Name=\"Invoices\" Aname=\"الفواتير\"><E><L Value=\"Sales\"/><L Value=\"Purchases\"/></E><A><L Value=\"مبيعات\"/></A></Node></Help>");
-            try { Start(0, 1, 1); }
-            finally { System.IO.File.Delete(xml); }
+            Start(0, 1, 1);
             // (The panel shows at the start until the mouse moves over the window, as Xvfb's pointer may do.)
             var panel = Get<Panel>(Win, "Capx");
-            Assert.Equal("Invoices Sales-Purchases", Get<Label>(Win, "ML1").Text + " " + Get<Label>(Win, "ML11").Text);
+            Assert.Equal("Invoices", Get<Label>(Win, "ML1").Text);
+            Assert.StartsWith("Groups-Items-Purchases-Purchase Returns-Sales Invoices-", Get<Label>(Win, "ML11").Text);
+            Assert.Equal("Treasury Recieve Notes-Pay Notes-Mony Transfere-Installments", Get<Label>(Win, "ML2").Text + " " + Get<Label>(Win, "ML21").Text);
             Click(Win, "Hlp");
             Assert.False(panel.Visible);
             Assert.Equal("Show Help", Get<Button>(Win, "Hlp").Text);
