@@ -58,10 +58,13 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>A room type (Suite, 150 a night) and rooms 101 to 103, saved on the rooms screen.</summary>
+        /// <summary>A room type (Suite, 150 a night), saved on the room types screen, and rooms 101 to 103, saved on the rooms screen.</summary>
         static void Rooms()
         {
-            DataAccess.Exec("insert into utypes(ref,descx) values(1,'Suite')", App.AlDataName);
+            var t = Menu(1, "711");
+            Get<TextBox>(t, "Descx").Text = "Suite";
+            Click(t, "Save");
+            t.Close();
             DataAccess.Exec("insert into rates(rtype,rcat,price,curr) values(1,1,150,1)", App.AlDataName);
             var r = Menu(1, "712");
             foreach (string n in new[] { "101", "102", "103" })
@@ -197,7 +200,7 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J086: the front-office reports show the arrivals, the guest leaving today, the departure with its occupancy, and the night audit.</summary>
+        /// <summary>J086: the front-office reports show the arrivals, the guest leaving today, the departure with its occupancy, and the night audit; arrivals, departures and occupancy name the room type saved on the room types screen.</summary>
         [Fact]
         public void J086_FrontOfficeReportsShowTheStays()
         {
@@ -226,16 +229,16 @@ namespace Tests
             Get<DateTimePicker>(f, "Sdate").Value = day;
             Get<DateTimePicker>(f, "Edate").Value = day.AddDays(1);
             Click(f, "Go");
-            Assert.Equal(new[] { "101", "102", "103" }, Rows(f, "grid1").Select(r => r[4]).OrderBy(x => x));
+            Assert.Equal(new[] { "101 Suite", "102 Suite", "103 " }, Rows(f, "grid1").Select(r => r[4] + " " + r[5]).OrderBy(x => x));
             Click(f, "Dep");
             Click(f, "Go");
-            Assert.Equal(new[] { "101 Ali 1" }, Rows(f, "grid1").Select(r => r[4] + " " + r[7] + " " + r[8]));
+            Assert.Equal(new[] { "101 Suite Ali 1" }, Rows(f, "grid1").Select(r => r[4] + " " + r[5] + " " + r[7] + " " + r[8]));
             f = Menu(3, "734");
             Get<DateTimePicker>(f, "Sdate").Value = day;
             Get<DateTimePicker>(f, "Edate").Value = day.AddDays(1);
             Click(f, "Go");
-            // Room, beds, nights, share of the days, income.
-            Assert.Equal(new[] { "101 1 1 100 150" }, Rows(f, "grid1").Select(r => string.Join(" ", r[0], r[2], r[3], r[4], r[5])));
+            // Room, type, beds, nights, share of the days, income.
+            Assert.Equal(new[] { "101 Suite 1 1 100 150" }, Rows(f, "grid1").Select(r => string.Join(" ", r[0], r[1], r[2], r[3], r[4], r[5])));
             Stop();
         }
 

@@ -633,8 +633,8 @@ namespace DorsaLia
                 {
                     i = grid1.Rows.Add();
                     grid1.Rows[i].Cells[0].Value = Nig[j][2];
-                    grid1.Rows[i].Cells[1].Value = DataAccess.ExecVal("select description from unittypes where reference=" + SqlNumber(Rrr[1][0]),
-                        App.DataName);
+                    grid1.Rows[i].Cells[1].Value = DataAccess.ExecVal("select descx from utypes where ref=" + SqlNumber(Rrr[1][0]),
+                        App.AlDataName);
                     grid1.Rows[i].Cells[2].Value = Rrr[1][1];
                     grid1.Rows[i].Cells[3].Value = Nig[j][0];
                     // The nights sum is parsed as a short. A sum above 32767, or a non-integer
@@ -669,7 +669,7 @@ namespace DorsaLia
                 grid1.Rows[j].Cells[2].Value = Resv[i][2];
                 grid1.Rows[j].Cells[3].Value = Resv[i][3];
                 grid1.Rows[j].Cells[4].Value = Resv[i][4];
-                grid1.Rows[j].Cells[5].Value = DataAccess.ExecVal("select description from unittypes where reference=" + SqlNumber(Resv[i][5]), App.DataName);
+                grid1.Rows[j].Cells[5].Value = DataAccess.ExecVal("select descx from utypes where ref=" + SqlNumber(Resv[i][5]), App.AlDataName);
                 grid1.Rows[j].Cells[6].Value = Resv[i][6];
                 grid1.Rows[j].Cells[7].Value = Resv[i][7];
                 grid1.Rows[j].Cells[8].Value = Resv[i][8];
@@ -691,7 +691,7 @@ namespace DorsaLia
                 grid1.Rows[j].Cells[2].Value = Resv[i][2];
                 grid1.Rows[j].Cells[3].Value = Resv[i][3];
                 grid1.Rows[j].Cells[4].Value = Resv[i][4];
-                grid1.Rows[j].Cells[5].Value = DataAccess.ExecVal("select description from unittypes where reference=" + SqlNumber(Resv[i][5]), App.DataName);
+                grid1.Rows[j].Cells[5].Value = DataAccess.ExecVal("select descx from utypes where ref=" + SqlNumber(Resv[i][5]), App.AlDataName);
                 grid1.Rows[j].Cells[6].Value = Resv[i][6];
                 grid1.Rows[j].Cells[7].Value = Resv[i][7];
                 grid1.Rows[j].Cells[8].Value = Resv[i][8];
@@ -709,7 +709,7 @@ namespace DorsaLia
             {
                 int j = grid1.Rows.Add();
                 grid1.Rows[j].Cells[0].Value = Rooms[i][0];
-                grid1.Rows[j].Cells[1].Value = DataAccess.ExecVal("select description from unittypes where reference=" + SqlNumber(Rooms[i][1]), App.DataName);
+                grid1.Rows[j].Cells[1].Value = DataAccess.ExecVal("select descx from utypes where ref=" + SqlNumber(Rooms[i][1]), App.AlDataName);
                 // Day columns start at index 2, after Room and Type.
                 for (int k = 2; k < grid1.Columns.Count; k++)
                 {
