@@ -40,6 +40,7 @@ namespace Tests
             p.Kill();
             p.WaitForExit();
             DbPath = null;
+            DataAccess.DbType = "Access";
             DataAccess.URL = "www.remote-data.example";
             File.Delete(Path.Combine(Application.StartupPath, "youtube.txt"));
         }
