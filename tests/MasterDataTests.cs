@@ -267,15 +267,21 @@ namespace Tests
             g.EndEdit();
         }
 
-        /// <summary>Saves items with their sale prices through Data > Items Data; returns their references.</summary>
-        static string[] Items(params string[] namePrice)
+        /// <summary>
+        /// Saves items (name:sale price, or name:sale:purchase price) through Data > Items Data; a
+        /// name alone is a New Group, which the items after it go into. Returns the items' references.
+        /// </summary>
+        internal static string[] Items(params string[] namePrice)
         {
             var f = Open("992");
             var refs = namePrice.Select(np =>
             {
+                string[] v = np.Split(':');
+                if (v.Length == 1) { Dialogs(() => Click(f, "NewGroup"), Input(np)); ClickNode(f, np); return null; }
                 Click(f, "New");
-                Get<TextBox>(f, "Descx").Text = np.Split(':')[0];
-                Get<TextBox>(f, "Sprice").Text = np.Split(':')[1];
+                Get<TextBox>(f, "Descx").Text = v[0];
+                Get<TextBox>(f, "Sprice").Text = v[1];
+                if (v.Length > 2) Get<TextBox>(f, "Pprice").Text = v[2];
                 Click(f, "Save");
                 return Get<TextBox>(f, "Ref").Text;
             }).ToArray();

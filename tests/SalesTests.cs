@@ -239,26 +239,32 @@ namespace Tests
             return hub;
         }
 
-        /// <summary>J018: a POS sale of items clicked on its pages is paid in cash: paying less is refused, then it saves and moves stock.</summary>
+        /// <summary>J018: a POS sale of items entered through Data > Items Data, bought from the Invoices hub and clicked on the POS's pages is priced at their sale prices and paid in cash: paying less is refused, then it saves and moves stock.</summary>
         [Fact]
         public void J018_PosSaleIsPaidAndMovesStock()
         {
             Start(0, 1, 1);
-            Stock();
-            var f = Opened(() => Click(Bought(), "Posb"));
-            Pick(f, "Pen"); Pick(f, "Ink");
-            Assert.Equal("11", Text(f, "Amount"));
+            string[] items = MasterDataTests.Items("Stapler:9:6", "Folder:2.5:1.5");
+            var sup = Menu(6, "993");
+            Get<TextBox>(sup, "Descx").Text = "Nile Supplies";
+            Click(sup, "Save");
+            var hub = Menu(1);
+            Enter(Opened(() => Click(hub, "Purchaseb")), Text(sup, "Ref"), items[0], "10", items[1], "4");
+            var f = Opened(() => Click(hub, "Posb"));
+            Pick(f, "Stapler"); Pick(f, "Stapler"); Pick(f, "Folder");
+            Assert.Equal(new[] { "9", "9", "2.5" }, Get<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["total"].Value));
+            Assert.Equal("20.5", Text(f, "Amount"));
             var said = new List<string>();
             Dialogs(() => Click(f, "Cash"), d =>
             {
-                Get<TextBox>(d, "Paidx").Text = "5";
+                Get<TextBox>(d, "Paidx").Text = "10";
                 said = Dialogs(() => Click(d, "Ok"));
-                Get<TextBox>(d, "Paidx").Text = "20";
+                Get<TextBox>(d, "Paidx").Text = "25";
                 Click(d, "Ok");
             });
             Assert.Equal(new[] { "Paid is less than the amount due" }, said);
-            Assert.Equal("11", DataAccess.ExecVal("select amount from sinv where id=" + App.CurPosId + " and ref=1", App.TransName));
-            Assert.Equal(new[] { "9", "3" }, new[] { Bal(Pen), Bal(Ink) });
+            Assert.Equal("20.5", DataAccess.ExecVal("select amount from sinv where id=" + App.CurPosId + " and ref=1", App.TransName));
+            Assert.Equal(new[] { "8", "3" }, items.Select(Bal));
             Stop();
         }
 

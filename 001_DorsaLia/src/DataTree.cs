@@ -228,7 +228,6 @@ namespace DorsaLia
                 DataAccess.Exec("update enterprise set ref=?,descx=? where serial=?", App.DataName, new object[] { Ref.Text.Trim(), Descx.Text.Trim(), long.Parse(serial) });
             if (Type == "2")
             {
-                DataAccess.Exec("update enterprise set pprice=?,sprice=? where serial=?", App.DataName, new object[] { Num(Pprice.Text), Num(Sprice.Text), long.Parse(serial) });
                 // A new item got its item row from Item.SaveNew; only the fields shown here change.
                 DataAccess.Exec("update item set descx=?,pprice=?,sprice=?,[limit]=? where serial=?", App.DataName,
                     new object[] { Descx.Text.Trim(), Num(Pprice.Text), Num(Sprice.Text), Num(Limit.Text), long.Parse(serial) });
