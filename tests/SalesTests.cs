@@ -335,15 +335,8 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>A Meals group with Pizza (sold at 30) and Tea (5), and Cheese (bought at 4); returns Pizza's ref.</summary>
-        static string Meals()
-        {
-            string meals = Serial(New(0, "Meals", pid: "00010002"));
-            string code = DataAccess.ExecVal("select code from enterprise where serial=" + meals, App.DataName);
-            New(2, "Tea", "0", "5", code);
-            New(2, "Cheese", "4", "0");
-            return New(2, "Pizza", "0", "30", code);
-        }
+        /// <summary>Data > Items Data's New Group Meals (the first group, the restaurant's menu) with Tea (sold at 5), Pizza (30) and Cheese (bought at 4); returns Pizza's ref.</summary>
+        static string Meals() => MasterDataTests.Items("Meals", "Tea:5", "Pizza:30", "Cheese:0:4")[2];
 
         /// <summary>The Meals, with the recipe screen (412) making Pizza of 2 Cheese; Tea has no recipe. Returns Pizza's ref.</summary>
         static string Dishes()
@@ -356,7 +349,7 @@ namespace Tests
             return pizza;
         }
 
-        /// <summary>J019: the restaurant plan (411) places two numbered tables, the recipe screen (412) keeps a dish's ingredients, the status view (413) shows the tables, and the POS (421) takes an order for a table picked on the plan, saves the bill with 12% service and prints it.</summary>
+        /// <summary>J019: the restaurant plan (411) places two numbered tables, the recipe screen (412) keeps a dish's ingredients, the status view (413) shows the tables, and the POS (421) takes an order for a table picked on the plan (a dish ordered twice makes one line), saves the bill with 12% service and prints it.</summary>
         [Fact]
         public void J019_RestaurantTablesRecipesAndPosByTable()
         {
@@ -381,14 +374,16 @@ namespace Tests
             Dialogs(() => Click(pos, "Plan"), d => Click(Get<Control>(d, "All").Controls.Cast<Control>().First(c => c.Controls[0].Text == "1")));
             Assert.Equal("1", Text(pos, "Table"));
             Assert.Equal("2", DataAccess.ExecVal("select flag from layout where ref='1'", App.DataName));
-            Pick(pos, "Pizza"); Pick(pos, "Tea");
+            // A dish ordered twice is one line of the bill.
+            Pick(pos, "Pizza"); Pick(pos, "Tea"); Pick(pos, "Tea");
             string printer = new System.Drawing.Printing.PrinterSettings().PrinterName;
             string[] before = PrintTests.Pdfs(printer);
             Assert.Empty(Dialogs(() => Click(pos, "Save")));
-            Assert.Equal(new[] { "35", "4.2", "39.2", "1" }, DataAccess.ExecQuary("select total,ataxv,amount,comment from sinv", App.TransName)[1]);
+            Assert.Equal(new[] { "40", "4.8", "44.8", "1" }, DataAccess.ExecQuary("select total,ataxv,amount,comment from sinv", App.TransName)[1]);
+            Assert.Equal(new[] { "Pizza 1 30", "Tea 2 10" }, DataAccess.ExecQuary("select descx,qty,total from sinvd order by descx", App.TransName).Skip(1).Select(r => string.Join(" ", r)));
             Assert.Equal("0", DataAccess.ExecVal("select flag from layout where ref='1'", App.DataName));
             // pdftotext spaces out the Arabic receipt's figures.
-            Assert.Contains("39.2", PrintTests.Printed(printer, before, "Table /").Replace(" ", ""));
+            Assert.Contains("44.8", PrintTests.Printed(printer, before, "Table /").Replace(" ", ""));
             Stop();
         }
 

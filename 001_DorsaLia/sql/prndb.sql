@@ -9,6 +9,7 @@ create table invd (userd text(50) collate nocase, taxp double, tax3 double, disc
   etime text(50) collate nocase, bonus double, bord double, date datetime, descx text(255) collate nocase,
   flag long, fprice double, id long, iref text(255) collate nocase, item long, ordref long, payee long,
   price double, prom long, prop long, qty double, ref text(255) collate nocase, sales long, serial long,
-  store long, total double, unit long);
+  store long, total double, unit long, netprice double, pricele double, expense double, discp double,
+  ord double, tax double, day long, month long, std text(255) collate nocase, area long, basic double);
 create table stat (idx long, comment text(255) collate nocase, credit double, date datetime, debit double,
   id long, ref long);
