@@ -354,18 +354,40 @@ namespace Tests
         }
 
         /// <summary>
-        /// J056: Tax Report: the sale split into its untaxed value (rice, 20) and its taxed value
-        /// (tea, 3 at 5.5 with 0.5 tax in each). The Arabic menu offers it only with salestax.txt.
+        /// J056: Tax Report: a sale typed into the invoice screen with sales tax on, of 5 rice at 15
+        /// untaxed and 4 oil at 18 taxed at 0.1 (items of Data > Items Data), splits into its untaxed
+        /// value (75) and its 10% value (72, tax 7.2). The Arabic menu offers it only with salestax.txt.
         /// </summary>
         [Fact]
         public void J056_TaxReportSplitsTheSalesTax()
         {
-            Books();
+            Start(0, 1, 1);
+            // What Main does when salestax.txt is in the working folder.
+            App.SalesTax = 1;
+            string[] items = MasterDataTests.Items("Rice:15", "Oil:18");
+            Form cus = Menu(6, "994");
+            Get<TextBox>(cus, "Descx").Text = "Green Grocer";
+            Click(cus, "Save");
+            Form inv = Opened(() => Click(Menu(1), "Salesb"));
+            Get<TextBox>(inv, "Pcode").Text = Text(cus, "Ref");
+            var g = Get<DataGridView>(inv, "Grid1");
+            Func<string, int> col = n => g.Columns[n].Index;
+            // Nothing was bought: each quantity is answered "No Stock" and kept.
+            Assert.Equal(new[] { "No Stock", "No Stock" }, Dialogs(() =>
+            {
+                Type(g, 0, col("ref"), items[0]); Type(g, 0, col("qty"), "5");
+                Type(g, 1, col("ref"), items[1]); Type(g, 1, col("qty"), "4"); Type(g, 1, col("tax"), "0.1");
+                Click(inv, "Save");
+            }));
+            Assert.Equal(new[] { "7.2", "154.2" }, new[] { "Stax", "Amount" }.Select(n => Text(inv, n)));
+            // Reloaded, the invoice shows the oil line's whole tax.
+            Click(inv, "Rf1");
+            Assert.Equal(new[] { "0.1", "7.2", "154.2" }, new[] { g.Rows[1].Cells["tax"].Value, g.Rows[1].Cells["totaltax"].Value, Text(inv, "Amount") });
             Form f = Menu(3, "3011");
             Click(f, "Go");
-            Assert.Equal(new[] { "1|38|0|20||16.5|1.5|||||||1.5|" + DateTime.Now.ToShortDateString() + "|Green Grocer" }, Rows(f, "Grid1"));
-            Assert.Equal(new[] { "38", "36.5", "1.5" }, new[] { "Total", "Net", "Tax" }.Select(n => Text(f, n)));
-            Assert.Equal("1,38,0,20,,16.5,1.5,,,,,,,1.5," + DateTime.Now.ToShortDateString() + ",Green Grocer", Excel(f, "Excel")[1]);
+            Assert.Equal(new[] { "1|154.2|0|75||72|7.2|||||||7.2|" + DateTime.Now.ToShortDateString() + "|Green Grocer" }, Rows(f, "Grid1"));
+            Assert.Equal(new[] { "154.2", "147", "7.2" }, new[] { "Total", "Net", "Tax" }.Select(n => Text(f, n)));
+            Assert.Equal("1,154.2,0,75,,72,7.2,,,,,,,7.2," + DateTime.Now.ToShortDateString() + ",Green Grocer", Excel(f, "Excel")[1]);
             Start(0, 0, 1);
             Menu(3);
             Assert.DoesNotContain(Get<Panel>(Win, "SubMenu").Controls.Cast<Control>(), c => c.Visible && (string)c.Tag == "3011");

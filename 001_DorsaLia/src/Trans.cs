@@ -3192,8 +3192,9 @@ namespace DorsaLia
                                 {
                                     if (Grid1.Rows[i].Cells["tax"].Value != null)
                                         rx.Taxp = Grid1.Rows[i].Cells["tax"].Value.ToString();
+                                    // A line keeps the tax of one unit (price x rate), as the tax report reads it.
                                     if (Grid1.Rows[i].Cells["totaltax"].Value != null)
-                                        rx.Tax = Grid1.Rows[i].Cells["totaltax"].Value.ToString();
+                                        rx.Tax = (Double.Parse(rx.Price) * Double.Parse(rx.Taxp)).ToString(App.Format);
                                 }
                                 if (App.BonusFlag == 1)
                                 {
@@ -3217,6 +3218,7 @@ namespace DorsaLia
 
                                 if (rx.Price == "")
                                     rx.Price = "0";
+                                rx.Basic = rx.Price;
 
                                 if (rx.Total == "")
                                     rx.Total = "0";
