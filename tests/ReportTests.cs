@@ -497,11 +497,7 @@ namespace Tests
             Get<TextBox>(f, "Descx").Text = "Nile Supplies";
             Click(f, "Save");
             string sup = Text(f, "Ref");
-            f = Menu(2, "992");
-            Dialogs(() => Click(f, "NewGroup"), Input("Stationery"));
-            var tree = Get<TreeView>(f, "Tree1");
-            Raise(tree, "NodeMouseClick", new TreeNodeMouseClickEventArgs(tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "Stationery"), MouseButtons.Left, 1, 0, 0));
-            string[] refs = items.Select(i => { Click(f, "New"); Get<TextBox>(f, "Descx").Text = i.Split(':')[0]; Get<TextBox>(f, "Pprice").Text = "2"; Click(f, "Save"); return Text(f, "Ref"); }).ToArray();
+            string[] refs = MasterDataTests.Items(items.Select(i => i.Split(':')[0] + "::2").Prepend("Stationery").ToArray()).Skip(1).ToArray();
             f = Opened(() => Click(Menu(4), "Purchaseb"));
             Get<TextBox>(f, "Pcode").Text = sup;
             var g = Get<DataGridView>(f, "Grid1");
