@@ -473,15 +473,7 @@ namespace Tests
             Get<TextBox>(f, "Description").Text = "South branch";
             Pick(Get<ComboBox>(f, "Ctype"), "Treasury");
             Dialogs(() => Click(f, "Save"));
-            f = Menu(6, "992");
-            foreach (var it in new[] { new[] { "Copper wire", "7.25", "9.75" }, new[] { "Brass valve", "30", "41.5" } })
-            {
-                Click(f, "New");
-                Get<TextBox>(f, "Descx").Text = it[0];
-                Get<TextBox>(f, "Pprice").Text = it[1];
-                Get<TextBox>(f, "Sprice").Text = it[2];
-                Click(f, "Save");
-            }
+            MasterDataTests.Items("Copper wire:9.75:7.25", "Brass valve:41.5:30");
             string other = Path.Combine(Path.GetTempPath(), "h29-other-" + Guid.NewGuid().ToString("N")) + "/";
             Directory.CreateDirectory(other);
             DataAccess.CloseAll();
