@@ -153,9 +153,6 @@ namespace BrineNor
         /// </summary>
         public static string StoredPin(long ser)
         {
-            // The remote backend takes no parameters; the serial is a parsed number there.
-            if (DataAccess.DbType == "AccessRemote")
-                return DataAccess.ExecVal("select pin from admin where serial=" + ser.ToString(), App.UserName);
             return DataAccess.ExecVal("select pin from admin where serial=?", App.UserName, new object[] { ser });
         }
 
