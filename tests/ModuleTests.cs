@@ -964,7 +964,8 @@ namespace Tests
         /// <summary>
         /// The entries mended by issue 39 open the screens of their captions in their languages: Colors the
         /// theme chooser, Properties the colour settings and the data groups' Currencies the currencies
-        /// (Beauty Centers, Fuel Stations, Contracting, Dry Clean); the English hotel data and front office
+        /// (Beauty Centers, Fuel Stations, Contracting, Dry Clean), Properties in the shared Arabic system list
+        /// (Apps.InitApp) too; the English hotel data and front office
         /// (the room types, rooms, services and status, Paid In/Out and the room services); the English
         /// restaurant group of a full licence; the English export data, orders and packing groups; and,
         /// without it, the income statement that ends the manufacturing and the English dry-clean menus.
@@ -979,6 +980,10 @@ namespace Tests
                 Assert.Equal(new[] { "Curr" }, Screens(data, lang == 1 ? "Currencies" : "العملات"));
                 Assert.Equal(new[] { "themechose", "Colord" }, Screens(8, lang == 1 ? new[] { "Colors", "Properties" } : new[] { "الألوان", "الخصائص" }));
             }
+            // The hotels have no system list of their own: a new process's start (none yet) builds the shared one.
+            Program.Systems = null;
+            Start(7, 0, 1);
+            Assert.Equal(new[] { "Colord" }, Screens(8, "الخصائص"));
             Start(7, 1, 1);
             Assert.Equal(new[] { "rtypes", "hosproom", "dataenter", "rstatus" }, Screens(1, "Room Types", "Rooms", "Room Services", "Room Status"));
             Assert.Equal(new[] { "paid", "rcharge" }, Screens(2, "Paid In/Out", "Room Services"));

@@ -136,9 +136,8 @@ namespace BrineNor
                     Program.Systems.Add(md);
                     md = new Mod("نقل البيانات", "007");
                     Program.Systems.Add(md);
-                    // This entry is created but never added, so the list for App.Lang 0 ends at
-                    // "007".
                     md = new Mod("الخصائص", "008");
+                    Program.Systems.Add(md);
                 }
                 else
                 {
