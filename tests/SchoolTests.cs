@@ -131,20 +131,23 @@ namespace Tests
             f.Close();
         }
 
-        /// <summary>Math with Hoda in room 1, lecture 1 on Sunday (on Saturday, with Saturday added to the days), placed in the timetable (6123) through the lecture editor, and saved.</summary>
+        /// <summary>Math with Hoda in room 1, lecture 1 on Sunday (with Saturday added to the days: lecture 1 on Saturday and lecture 2 on Sunday), placed in the timetable (6123) through the lecture editor, and saved.</summary>
         static Form Timetable(bool saturday = false)
         {
             var f = Menu(2, "6123");
             if (saturday) Click(f, "D0");
             Get<ComboBox>(f, "Terms").SelectedIndex = 0;
             var g = Get<DataGridView>(f, "grid1");
-            g.CurrentCell = g.Rows[0].Cells[1];
-            Dialogs(() => Raise(g, "DoubleClick", EventArgs.Empty), d =>
+            foreach (var c in saturday ? new[] { g[1, 0], g[2, 1] } : new[] { g[1, 0] })
             {
-                Pick(Get<ComboBox>(d, "Csubject"), "Math");
-                Pick(Get<ComboBox>(d, "Cteacher"), "Hoda Fathy");
-                Click(d, "Go");
-            });
+                g.CurrentCell = c;
+                Dialogs(() => Raise(g, "DoubleClick", EventArgs.Empty), d =>
+                {
+                    Pick(Get<ComboBox>(d, "Csubject"), "Math");
+                    Pick(Get<ComboBox>(d, "Cteacher"), "Hoda Fathy");
+                    Click(d, "Go");
+                });
+            }
             Click(f, "Save");
             return f;
         }
@@ -734,7 +737,7 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>With Saturday added to the days, a lecture placed under Saturday comes back under Saturday, not under Sunday's column.</summary>
+        /// <summary>With Saturday added to the days, the lectures placed under Saturday and Sunday come back each under its own day.</summary>
         [Fact]
         public void TimetableKeepsSaturdaysLectureUnderSaturday()
         {
@@ -747,7 +750,7 @@ namespace Tests
             Get<ComboBox>(f, "Terms").SelectedIndex = 0;
             var g = Get<DataGridView>(f, "grid1");
             Assert.Equal("Saturday Sunday", g.Columns[1].HeaderText + " " + g.Columns[2].HeaderText);
-            Assert.Equal("Math\rHoda Fathy|", g.Rows[0].Cells[1].Value + "|" + g.Rows[0].Cells[2].Value);
+            Assert.Equal("Math\rHoda Fathy|,|Math\rHoda Fathy", string.Join(",", new[] { 0, 1 }.Select(r => g[1, r].Value + "|" + g[2, r].Value)));
             Stop();
         }
     }
