@@ -374,13 +374,14 @@ namespace Tests
         }
 
         /// <summary>Each data right is kept and shown on its own entry: Customers Data ticked for Seller comes back ticked, and Clerk, given only Currencies, opens the currencies screen.</summary>
-        [Fact]
-        public void UsersDataRightsKeepTheirEntries()
+        [Theory]
+        [InlineData(0, 1, 10)] // Trading's Data group: 991, 992, 993, 994 Customers Data, 995, 996, 9961, 997, 998, 999, 1000 Currencies, centers.
+        [InlineData(23, 0, 7)] // Dry Clean's, in Arabic: 991, 992, 993, 994, 995, 996, 997, 1000.
+        public void UsersDataRightsKeepTheirEntries(int app, int lang, int currencies)
         {
-            Start(0, 1, 1);
+            Start(app, lang, 1);
             Form f = Menu(8, "003");
-            // The Data group's entries: 991, 992, 993, 994 Customers Data, 995, 996, 9961, 997, 998, 999, 1000 Currencies, centers.
-            foreach (var user in new[] { "Seller:3", "Clerk:10" })
+            foreach (var user in new[] { "Seller:3", "Clerk:" + currencies })
             {
                 Dialogs(() => Click(f, "button1"), Input(user.Split(':')[0]));
                 Get<TreeView>(f, "Tree1").Nodes[5].Nodes[int.Parse(user.Split(':')[1])].Checked = true;
@@ -390,11 +391,11 @@ namespace Tests
             f = Menu(8, "003");
             Pick(Get<ComboBox>(f, "Cusers"), "Seller");
             var data = Get<TreeView>(f, "Tree1").Nodes[5].Nodes.Cast<TreeNode>();
-            Assert.Equal(new[] { "Customers Data" }, data.Where(n => n.Checked).Select(n => n.Text));
+            Assert.Equal(new[] { "994" }, data.Where(n => n.Checked).Select(n => ((Mod)n.Tag).Id));
             f = Opened(() => Click(Win, "MC9"));
             Get<TextBox>(f, "New1").Text = Get<TextBox>(f, "New2").Text = "4711";
             Click(f, "Save");
-            Restart(1, 1, l => { Pick(Get<ComboBox>(l, "Cusers"), "Clerk"); Click(l, "Go"); });
+            Restart(lang, 1, l => { Pick(Get<ComboBox>(l, "Cusers"), "Clerk"); Click(l, "Go"); });
             Assert.IsType<Curr>(Menu(6, "1000"));
             Stop();
         }

@@ -307,7 +307,7 @@ namespace BrineNor
                         Tree1.Nodes[5].Nodes[0].Checked = mu.DataRight.Stores;
                         Tree1.Nodes[5].Nodes[1].Checked = mu.DataRight.Items;
                         Tree1.Nodes[5].Nodes[2].Checked = mu.DataRight.Suppliers;
-                        Tree1.Nodes[5].Nodes[3].Checked = mu.DataRight.Currencies;
+                        Tree1.Nodes[5].Nodes[3].Checked = mu.DataRight.Customers;
                         Tree1.Nodes[5].Nodes[4].Checked = mu.DataRight.Banks;
                         Tree1.Nodes[5].Nodes[5].Checked = mu.DataRight.ExpenseItems;
                         Tree1.Nodes[5].Nodes[6].Checked = mu.DataRight.StartBalance;
@@ -519,7 +519,7 @@ namespace BrineNor
                     mu.DataRight.Stores = Tree1.Nodes[5].Nodes[0].Checked;
                     mu.DataRight.Items = Tree1.Nodes[5].Nodes[1].Checked;
                     mu.DataRight.Suppliers = Tree1.Nodes[5].Nodes[2].Checked;
-                    mu.DataRight.Currencies = Tree1.Nodes[5].Nodes[3].Checked;
+                    mu.DataRight.Customers = Tree1.Nodes[5].Nodes[3].Checked;
                     mu.DataRight.Banks = Tree1.Nodes[5].Nodes[4].Checked;
                     mu.DataRight.ExpenseItems = Tree1.Nodes[5].Nodes[5].Checked;
                     mu.DataRight.StartBalance = Tree1.Nodes[5].Nodes[6].Checked;
