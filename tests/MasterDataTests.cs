@@ -255,19 +255,6 @@ namespace Tests
         }
 
         /// <summary>
-        /// Types text into a grid cell as a user does (the cell's edit ends, CellEndEdit runs). Mono's grid
-        /// commits a value typed into the new row only after CellEndEdit, so that row is added first.
-        /// </summary>
-        static void Type(DataGridView g, int row, int col, string text)
-        {
-            if (g.Rows[row].IsNewRow) g.Rows.Add();
-            g.CurrentCell = g.Rows[row].Cells[col];
-            g.BeginEdit(true);
-            g.EditingControl.Text = text;
-            g.EndEdit();
-        }
-
-        /// <summary>
         /// Saves items (name:sale price, or name:sale:purchase price) through Data > Items Data; a
         /// name alone is a New Group, which the items after it go into. Returns the items' references.
         /// </summary>
