@@ -26,7 +26,7 @@ namespace Tests
         static List<string> Rows(DataGridView g, int col = 0) => g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells[col].Value)).ToList();
 
         /// <summary>
-        /// The hospital's master data as J064 saves it: speciality Cardiology with labs ECG and Echo, doctor
+        /// The hospital's master data as HospitalMasterDataIsSaved saves it: speciality Cardiology with labs ECG and Echo, doctor
         /// Dr Hany, company Allianz (10 % discount), Heart clinic (Dr Hany, fee 150), patients Omar Said and
         /// Mona Ali of Allianz, machine X-Ray unit with checks Chest (80) and Hand (50), drug Aspirin.
         /// </summary>
@@ -50,9 +50,9 @@ namespace Tests
             DataAccess.Exec("insert into drugsd(ref,dose) values(1,'1 x 3')", al);
         }
 
-        /// <summary>J064: patients, specialties, doctors, companies, clinics, machines and their checks are saved and come back.</summary>
+        /// <summary>Patients, specialties, doctors, companies, clinics, machines and their checks are saved and come back.</summary>
         [Fact]
-        public void J064_HospitalMasterDataIsSaved()
+        public void HospitalMasterDataIsSaved()
         {
             Start(5, 1, 1);
             var f = Menu(1, "512");
@@ -122,9 +122,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J065: a check is booked on a machine and a patient with a clinic's doctor; both show in the day's lists.</summary>
+        /// <summary>A check is booked on a machine and a patient with a clinic's doctor; both show in the day's lists.</summary>
         [Fact]
-        public void J065_ChecksAndClinicVisitsAreBooked()
+        public void ChecksAndClinicVisitsAreBooked()
         {
             Start(5, 1, 1);
             Seed();
@@ -163,12 +163,12 @@ namespace Tests
         }
 
         /// <summary>
-        /// J066: a reservation is seen by the doctor's visit screen, which saves the diagnosis, the drugs
+        /// A reservation is seen by the doctor's visit screen, which saves the diagnosis, the drugs
         /// and the lab requests and charges the fee to the patient's company; a check and a lab test are
         /// recorded at their price and come back by number.
         /// </summary>
         [Fact]
-        public void J066_VisitsChecksAndLabTestsAreRecorded()
+        public void VisitsChecksAndLabTestsAreRecorded()
         {
             Start(5, 1, 1);
             Seed();
@@ -231,9 +231,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J067: a surgery package with its allowances is saved; a surgery invoice takes it, adds lines and the surgeon's fee, less a discount, and comes back by number.</summary>
+        /// <summary>A surgery package with its allowances is saved; a surgery invoice takes it, adds lines and the surgeon's fee, less a discount, and comes back by number.</summary>
         [Fact]
-        public void J067_SurgeryPackagesAndInvoices()
+        public void SurgeryPackagesAndInvoices()
         {
             Start(5, 1, 1);
             Seed();
@@ -268,12 +268,12 @@ namespace Tests
         }
 
         /// <summary>
-        /// J068: a section and two rooms are set up; a reservation is checked in, gets a room service, a
+        /// A section and two rooms are set up; a reservation is checked in, gets a room service, a
         /// payment in (538, Pay In/Out) and shows in the room status; the check-out (539) bills the stay,
         /// the service and the payment, and frees the room.
         /// </summary>
         [Fact]
-        public void J068_InPatientRoomsFromReservationToCheckOut()
+        public void InPatientRoomsFromReservationToCheckOut()
         {
             Start(5, 1, 1);
             Seed();
@@ -355,9 +355,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J069: the clinic application's data entries save a clinic, a doctor, a company and a drug with its doses, which come back; a drug's new company joins the list.</summary>
+        /// <summary>The clinic application's data entries save a clinic, a doctor, a company and a drug with its doses, which come back; a drug's new company joins the list.</summary>
         [Fact]
-        public void J069_ClinicMasterData()
+        public void ClinicMasterData()
         {
             Start(9, 1, 1);
             var f = Menu(1, "912");
@@ -397,9 +397,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J070: the clinic's reservations (MC2) keep one open booking per registered patient, doctor and day; walk-ins are booked by name.</summary>
+        /// <summary>The clinic's reservations (MC2) keep one open booking per registered patient, doctor and day; walk-ins are booked by name.</summary>
         [Fact]
-        public void J070_ClinicReservationsKeepOneBookingAPatientADay()
+        public void ClinicReservationsKeepOneBookingAPatientADay()
         {
             Start(9, 1, 1);
             Seed();
@@ -418,11 +418,11 @@ namespace Tests
         }
 
         /// <summary>
-        /// J071: the clinic's visit screen (MC3) takes a walk-in reservation, registers the patient through the
+        /// The clinic's visit screen (MC3) takes a walk-in reservation, registers the patient through the
         /// patient form and saves the visit; the prescription prints only under a licence.
         /// </summary>
         [Fact]
-        public void J071_ClinicVisitRegistersAWalkInAndPrints()
+        public void ClinicVisitRegistersAWalkInAndPrints()
         {
             Start(9, 1, 1);
             Seed();
@@ -453,9 +453,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J072: the clinic's patient report (95) lists the visits of the dates chosen with their fees and total, by company.</summary>
+        /// <summary>The clinic's patient report (95) lists the visits of the dates chosen with their fees and total, by company.</summary>
         [Fact]
-        public void J072_ClinicPatientReport()
+        public void ClinicPatientReport()
         {
             Start(9, 1, 1);
             Seed();
@@ -483,7 +483,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// The lab data as J073 saves it: Central lab, group Hematology, tests CBC (120: Hb 12-16, WBC 4-11)
+        /// The lab data as LabMasterData saves it: Central lab, group Hematology, tests CBC (120: Hb 12-16, WBC 4-11)
         /// and Glucose (30: Glucose 70-110), besides Seed's doctor, company and patients.
         /// </summary>
         static void SeedLab()
@@ -496,9 +496,9 @@ namespace Tests
             DataAccess.Exec("insert into testdets(ref,serial,descx,startv,endv,comment) values(1,1,'Hb','12','16',''),(1,2,'WBC','4','11',''),(2,1,'Glucose','70','110','')", al);
         }
 
-        /// <summary>J073: the lab application's data: labs and test groups (a code is not given twice), a doctor, a company, a test with its items, and a technician.</summary>
+        /// <summary>The lab application's data: labs and test groups (a code is not given twice), a doctor, a company, a test with its items, and a technician.</summary>
         [Fact]
-        public void J073_LabMasterData()
+        public void LabMasterData()
         {
             Start(25, 1, 1);
             var f = Menu(1, "2511");
@@ -547,11 +547,11 @@ namespace Tests
         }
 
         /// <summary>
-        /// J074: a request with two tests, less a discount, comes back by number; its samples are taken
+        /// A request with two tests, less a discount, comes back by number; its samples are taken
         /// test by test, and saving the request again keeps the samples already taken.
         /// </summary>
         [Fact]
-        public void J074_LabRequestsAndSamples()
+        public void LabRequestsAndSamples()
         {
             Start(25, 1, 1);
             SeedLab();
@@ -586,12 +586,12 @@ namespace Tests
         }
 
         /// <summary>
-        /// J075: results are entered against a sample's barcode and come back for correction; the test
+        /// Results are entered against a sample's barcode and come back for correction; the test
         /// report shows them with the normal ranges, and the lab report lists the requests, samples,
         /// results and tests of the dates with their totals.
         /// </summary>
         [Fact]
-        public void J075_LabResultsAndReports()
+        public void LabResultsAndReports()
         {
             Start(25, 1, 1);
             SeedLab();
