@@ -14,9 +14,9 @@ namespace Tests
 
         static void Pick(ComboBox c, string text) => c.SelectedItem = c.Items.Cast<object>().First(o => o.ToString() == text);
 
-        /// <summary>J082: room types with a rate, rooms, services and a room's status are saved and come back.</summary>
+        /// <summary>Room types with a rate, rooms, services and a room's status are saved and come back.</summary>
         [Fact]
-        public void J082_HotelRoomsAreSetUp()
+        public void HotelRoomsAreSetUp()
         {
             Start(7, 0, 1);
             var t = Menu(1, "711");
@@ -110,9 +110,9 @@ namespace Tests
             return a;
         }
 
-        /// <summary>J083: a reservation of two guests is saved and reloaded; the arrival takes it in and occupies the rooms.</summary>
+        /// <summary>A reservation of two guests is saved and reloaded; the arrival takes it in and occupies the rooms.</summary>
         [Fact]
-        public void J083_ReservationBecomesAnArrival()
+        public void ReservationBecomesAnArrival()
         {
             Start(7, 0, 1);
             Rooms();
@@ -136,9 +136,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J084: the departure screen shows the room's balance, warns of it and checks the guest out.</summary>
+        /// <summary>The departure screen shows the room's balance, warns of it and checks the guest out.</summary>
         [Fact]
-        public void J084_CheckOutFreesTheRoom()
+        public void CheckOutFreesTheRoom()
         {
             Start(7, 0, 1);
             Rooms();
@@ -157,9 +157,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J085: two charges and a payment on a room move its balance; a charge needs an occupied room.</summary>
+        /// <summary>Two charges and a payment on a room move its balance; a charge needs an occupied room.</summary>
         [Fact]
-        public void J085_ChargesAndPaymentsMoveTheBalance()
+        public void ChargesAndPaymentsMoveTheBalance()
         {
             Start(7, 0, 1);
             Rooms();
@@ -200,9 +200,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J086: the front-office reports show the arrivals, the guest leaving today, the departure with its occupancy, and the night audit; arrivals, departures and occupancy name the room type saved on the room types screen.</summary>
+        /// <summary>The front-office reports show the arrivals, the guest leaving today, the departure with its occupancy, and the night audit; arrivals, departures and occupancy name the room type saved on the room types screen.</summary>
         [Fact]
-        public void J086_FrontOfficeReportsShowTheStays()
+        public void FrontOfficeReportsShowTheStays()
         {
             Start(7, 0, 1);
             Rooms();
@@ -263,9 +263,9 @@ namespace Tests
             Get<TextBox>(f, "Serial").Text = serial;
         }
 
-        /// <summary>J093: a contract and a guarantee are saved, come back, and the contract is deleted.</summary>
+        /// <summary>A contract and a guarantee are saved, come back, and the contract is deleted.</summary>
         [Fact]
-        public void J093_ContractsAndGuarantees()
+        public void ContractsAndGuarantees()
         {
             Start(17, 1, 1);
             Parties();
@@ -325,9 +325,9 @@ namespace Tests
             return x;
         }
 
-        /// <summary>J094: a call finds its contract, is assigned to a technician and executed; execution closes it.</summary>
+        /// <summary>A call finds its contract, is assigned to a technician and executed; execution closes it.</summary>
         [Fact]
-        public void J094_CallsAreAssignedAndExecuted()
+        public void CallsAreAssignedAndExecuted()
         {
             Start(17, 1, 1);
             Parties();
@@ -347,9 +347,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J095: the maintenance invoice loads the execution, saves and prints it; debit notes bill the contract's counter.</summary>
+        /// <summary>The maintenance invoice loads the execution, saves and prints it; debit notes bill the contract's counter.</summary>
         [Fact]
-        public void J095_MaintenanceInvoicesAndDebits()
+        public void MaintenanceInvoicesAndDebits()
         {
             Start(17, 1, 1);
             Parties();
@@ -388,7 +388,7 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J095 elsewhere: transport's maintenance invoice is a supplier's bill on a car; the invoices hub opens the sales one.</summary>
+        /// <summary>The maintenance invoice elsewhere: transport's is a supplier's bill on a car; the invoices hub opens the sales one.</summary>
         [Fact]
         public void MaintenanceInvoicesOfCarsAndTheInvoicesHub()
         {
@@ -411,9 +411,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J096: the maintenance report lists the call as done, and the contract covering it.</summary>
+        /// <summary>The maintenance report lists the call as done, and the contract covering it.</summary>
         [Fact]
-        public void J096_MaintenanceReportShowsTheCalls()
+        public void MaintenanceReportShowsTheCalls()
         {
             Start(17, 1, 1);
             Parties();
@@ -491,9 +491,9 @@ namespace Tests
             return o;
         }
 
-        /// <summary>J109: an order of two garments is saved and reloaded by number; a collection request is saved and leaves the open list when done.</summary>
+        /// <summary>An order of two garments is saved and reloaded by number; a collection request is saved and leaves the open list when done.</summary>
         [Fact]
-        public void J109_CleaningOrdersAndRequests()
+        public void CleaningOrdersAndRequests()
         {
             Start(23, 1, 1);
             Laundry();
@@ -520,9 +520,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J110: the cleaning report lists the order with its total, and the garments with their quantities.</summary>
+        /// <summary>The cleaning report lists the order with its total, and the garments with their quantities.</summary>
         [Fact]
-        public void J110_CleaningReportShowsTheOrders()
+        public void CleaningReportShowsTheOrders()
         {
             Start(23, 1, 1);
             Laundry();
@@ -537,9 +537,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J111: a machine, a work order of two materials on it and the work-order report, from the English entries 2321-2323 (which open what their Arabic twins 2411-2413 open).</summary>
+        /// <summary>A machine, a work order of two materials on it and the work-order report, from the English entries 2321-2323 (which open what their Arabic twins 2411-2413 open).</summary>
         [Fact]
-        public void J111_MachinesWorkOrdersAndTheirReport()
+        public void MachinesWorkOrdersAndTheirReport()
         {
             Start(23, 1, 1);
             Laundry();
@@ -605,9 +605,9 @@ namespace Tests
             return s;
         }
 
-        /// <summary>J112: a member is added and found again by name; her subscription books two sessions that show as taken.</summary>
+        /// <summary>A member is added and found again by name; her subscription books two sessions that show as taken.</summary>
         [Fact]
-        public void J112_MembersAndSubscriptions()
+        public void MembersAndSubscriptions()
         {
             Start(24, 1, 1);
             Centre();
@@ -637,9 +637,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J113: a booked session is marked attended.</summary>
+        /// <summary>A booked session is marked attended.</summary>
         [Fact]
-        public void J113_AttendanceMarksTheSession()
+        public void AttendanceMarksTheSession()
         {
             Start(24, 1, 1);
             Centre();
@@ -654,9 +654,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J114: two payments of the member on the laser leave the rest of her subscription pending.</summary>
+        /// <summary>Two payments of the member on the laser leave the rest of her subscription pending.</summary>
         [Fact]
-        public void J114_PaymentsReduceWhatIsDue()
+        public void PaymentsReduceWhatIsDue()
         {
             Start(24, 1, 1);
             Centre();
@@ -679,9 +679,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J115: the subscriptions report shows each member's subscription, what is paid and pending, and each machine's.</summary>
+        /// <summary>The subscriptions report shows each member's subscription, what is paid and pending, and each machine's.</summary>
         [Fact]
-        public void J115_SubscriptionReport()
+        public void SubscriptionReport()
         {
             Start(24, 1, 1);
             Centre();
@@ -701,9 +701,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J116: a machine's programs are saved with their totals, come back, and are deleted.</summary>
+        /// <summary>A machine's programs are saved with their totals, come back, and are deleted.</summary>
         [Fact]
-        public void J116_Programs()
+        public void Programs()
         {
             Start(24, 1, 1);
             Item.SaveNew("00010011", "Laser", "10", "M1", "enterprise", App.DataName);
