@@ -11,9 +11,9 @@ namespace Tests
     /// <summary>The main window behind the start's checks: first run, the side menu of each application, log-in.</summary>
     public class MainWinTests
     {
-        /// <summary>J136: an empty data folder opens the chooser; its choice sets up the data and the menu.</summary>
+        /// <summary>An empty data folder opens the chooser; its choice sets up the data and the menu.</summary>
         [Fact]
-        public void J136_FirstRunChoosesTheApplication()
+        public void FirstRunChoosesTheApplication()
         {
             string data = MakeDataFolder();
             Start(0, 1, 0, data, Chooser(7, 1));
@@ -79,9 +79,9 @@ namespace Tests
             return Get<Label>(f, "Msg").Text;
         }
 
-        /// <summary>J122: with a pin set for the administrator, the start asks for it; a wrong pin is refused.</summary>
+        /// <summary>With a pin set for the administrator, the start asks for it; a wrong pin is refused.</summary>
         [Fact]
-        public void J122_LogonTakesTheRightPinOnly()
+        public void LogonTakesTheRightPinOnly()
         {
             Start(0);
             ChangePin("", "4711");
@@ -100,9 +100,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J123: MC9 changes the pin that the next log-in asks for, after checking the old one.</summary>
+        /// <summary>MC9 changes the pin that the next log-in asks for, after checking the old one.</summary>
         [Fact]
-        public void J123_PasswordChangeNeedsTheOldPin()
+        public void PasswordChangeNeedsTheOldPin()
         {
             Start(0);
             Assert.Equal("Password changed", ChangePin("", "4711"));
