@@ -33,9 +33,9 @@ namespace Tests
 
         static string[] Nodes(Form f) => All(f.Controls.OfType<TreeView>().First().Nodes).Select(n => n.Text).ToArray();
 
-        /// <summary>J001: Data > Stores Data adds a store under the stores' root, renames it and deletes it; the tree shows it on reopening.</summary>
+        /// <summary>Data > Stores Data adds a store under the stores' root, renames it and deletes it; the tree shows it on reopening.</summary>
         [Fact]
-        public void J001_StoresAreAddedEditedAndDeleted()
+        public void StoresAreAddedEditedAndDeleted()
         {
             Start(0, 1, 1);
             var f = Open("991");
@@ -68,9 +68,9 @@ namespace Tests
         /// <summary>A handler that searches the search dialog (keybro) for text and takes the first hit.</summary>
         static System.Action<Form> Search(string text) => f => { Get<TextBox>(f, "Itemd").Text = text; Click(f, "button1"); Click(f, "Gr1"); Click(f, "button2"); };
 
-        /// <summary>J002: items with their prices from Data > Items Data; groups, items and the item search from the Invoices hub.</summary>
+        /// <summary>Items with their prices from Data > Items Data; groups, items and the item search from the Invoices hub.</summary>
         [Fact]
-        public void J002_ItemsAndGroupsAreKept()
+        public void ItemsAndGroupsAreKept()
         {
             Start(0, 1, 1);
             var f = Open("992");
@@ -101,9 +101,9 @@ namespace Tests
             return Dialogs(() => Click(f, "Save"));
         }
 
-        /// <summary>J003: Data > Suppliers Data numbers new suppliers 041, 042... under the suppliers' root and refuses a reference in use.</summary>
+        /// <summary>Data > Suppliers Data numbers new suppliers 041, 042... under the suppliers' root and refuses a reference in use.</summary>
         [Fact]
-        public void J003_SuppliersGetTheNextReference()
+        public void SuppliersGetTheNextReference()
         {
             Start(0, 1, 1);
             var f = Open("993");
@@ -116,9 +116,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J005: Data > Bank Accounts keeps a bank; one that a cash voucher names can't be deleted.</summary>
+        /// <summary>Data > Bank Accounts keeps a bank; one that a cash voucher names can't be deleted.</summary>
         [Fact]
-        public void J005_BanksInUseStay()
+        public void BanksInUseStay()
         {
             Start(0, 1, 1);
             var f = Open("995");
@@ -130,9 +130,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J006: Data > Expenses Items and Income Items keep their items under their own roots.</summary>
+        /// <summary>Data > Expenses Items and Income Items keep their items under their own roots.</summary>
         [Fact]
-        public void J006_ExpenseAndIncomeItemsGoToTheirRoots()
+        public void ExpenseAndIncomeItemsGoToTheirRoots()
         {
             Start(0, 1, 1);
             SaveRec(Open("996"), "Rent");
@@ -142,9 +142,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J004: the customers' screen of Tourism (313) adds a customer, finds it by name and deletes it.</summary>
+        /// <summary>The customers' screen of Tourism (313) adds a customer, finds it by name and deletes it.</summary>
         [Fact]
-        public void J004_CustomersAreAddedFoundAndDeleted()
+        public void CustomersAreAddedFoundAndDeleted()
         {
             Start(3, 1, 1);
             var f = Open("313");
@@ -204,9 +204,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J007: Data > Currencies numbers the typed currencies, keeps their rates (none typed is 1) and deletes one.</summary>
+        /// <summary>Data > Currencies numbers the typed currencies, keeps their rates (none typed is 1) and deletes one.</summary>
         [Fact]
-        public void J007_CurrenciesAreNumberedAndKept()
+        public void CurrenciesAreNumberedAndKept()
         {
             Start(0, 1, 1);
             var f = Open("1000");
@@ -228,9 +228,9 @@ namespace Tests
         }
 
 
-        /// <summary>J008: Data > Cost Centers adds a centre under the root and deletes it; one in a journal entry stays.</summary>
+        /// <summary>Data > Cost Centers adds a centre under the root and deletes it; one in a journal entry stays.</summary>
         [Fact]
-        public void J008_CostCentresAreAddedAndDeleted()
+        public void CostCentresAreAddedAndDeleted()
         {
             Start(0, 1, 1);
             var f = Open("centers");
@@ -276,9 +276,9 @@ namespace Tests
             return refs;
         }
 
-        /// <summary>J009: Data > Offers lists a group's items with their prices and totals; Data > Bundel keeps a bundle's parts.</summary>
+        /// <summary>Data > Offers lists a group's items with their prices and totals; Data > Bundel keeps a bundle's parts.</summary>
         [Fact]
-        public void J009_OffersAndBundlesListTheirItems()
+        public void OffersAndBundlesListTheirItems()
         {
             Start(0, 1, 1);
             string[] refs = Items("Green tea:12.5", "Mint:4", "Gift box:30");
@@ -309,9 +309,9 @@ namespace Tests
             c.SelectedIndex = c.Items.Cast<object>().ToList().FindIndex(o => o.ToString() == text);
         }
 
-        /// <summary>J010: Data > Start Balances (and Invoices > Start Balances) keeps the items' opening stock in the store with its value; the treasury's Start keeps the cash box's.</summary>
+        /// <summary>Data > Start Balances (and Invoices > Start Balances) keeps the items' opening stock in the store with its value; the treasury's Start keeps the cash box's.</summary>
         [Fact]
-        public void J010_OpeningBalancesAreKept()
+        public void OpeningBalancesAreKept()
         {
             Start(0, 1, 1);
             Items("Green tea:12.5", "Mint:4");
@@ -345,9 +345,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J011: the header button's Company Data keeps the five header lines in Company.txt, names the header button and shows them again.</summary>
+        /// <summary>The header button's Company Data keeps the five header lines in Company.txt, names the header button and shows them again.</summary>
         [Fact]
-        public void J011_CompanyDataIsKept()
+        public void CompanyDataIsKept()
         {
             Start(0);
             string[] lines = { "Nile Trading", "Wholesale", "5 Nile St", "Cairo", "0100" };
@@ -360,11 +360,11 @@ namespace Tests
         }
 
         /// <summary>
-        /// J138: a cheque and a credit invoice falling due today raise the main window's warning, whose
+        /// A cheque and a credit invoice falling due today raise the main window's warning, whose
         /// calendar shows them on today; a note typed on another day stays there.
         /// </summary>
         [Fact]
-        public void J138_DueWarningsAndCalendarNotes()
+        public void DueWarningsAndCalendarNotes()
         {
             Start(0, 1, 1);
             string today = System.DateTime.Today.ToString("yyyy-MM-dd 00:00:00");
@@ -387,9 +387,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J139: the gadget buttons ask for the gadget licence; with it they open their dashboards.</summary>
+        /// <summary>The gadget buttons ask for the gadget licence; with it they open their dashboards.</summary>
         [Fact]
-        public void J139_GadgetsOpenTheirDashboards()
+        public void GadgetsOpenTheirDashboards()
         {
             Start(0, 1, 1);
             Items("Green tea:12.5", "Mint:4");
@@ -414,11 +414,11 @@ namespace Tests
         }
 
         /// <summary>
-        /// J140: the side panel's monthly sales chart and daily counters show this year's sales, the chart
+        /// The side panel's monthly sales chart and daily counters show this year's sales, the chart
         /// opens large on a double-click, and Hide Graphs hides them until Show Graphs.
         /// </summary>
         [Fact]
-        public void J140_SalesChartsAndCounters()
+        public void SalesChartsAndCounters()
         {
             Start(0, 1, 1);
             var day = new System.DateTime(System.DateTime.Today.Year, System.DateTime.Today.Month, 1).ToString("yyyy-MM-dd 00:00:00");
@@ -444,11 +444,11 @@ namespace Tests
         }
 
         /// <summary>
-        /// J141: with the shipped help.xml, the help panel names the side buttons and lists their entries, and Hide
+        /// With the shipped help.xml, the help panel names the side buttons and lists their entries, and Hide
         /// Help/Show Help toggle it; a screen's own help shows in the floating help window until "Do Not Show Help".
         /// </summary>
         [Fact]
-        public void J141_HelpPanelAndHelpWindow()
+        public void HelpPanelAndHelpWindow()
         {
             Start(0, 1, 1);
             // (The panel shows at the start until the mouse moves over the window, as Xvfb's pointer may do.)
@@ -486,11 +486,11 @@ namespace Tests
         }
 
         /// <summary>
-        /// J142: the offer's Print opens the print window, whose Print puts the offer on the default printer
+        /// The offer's Print opens the print window, whose Print puts the offer on the default printer
         /// and whose Preview shows it; without a licence the print window's buttons are off.
         /// </summary>
         [Fact]
-        public void J142_OfferIsPrintedAndPreviewed()
+        public void OfferIsPrintedAndPreviewed()
         {
             Start(0, 1, 1);
             Items("Green tea:12.5", "Mint:4");
@@ -511,9 +511,9 @@ namespace Tests
         /// <summary>The lines of the one file matching pattern that the working folder gained since before.</summary>
         static string[] NewFile(string pattern, string[] before) => System.IO.File.ReadAllLines(System.IO.Directory.GetFiles(Work, pattern).Except(before).Single());
 
-        /// <summary>J143: the offer's Excel button hands its grid to Excel: headers, then one row per line (a comma quoted).</summary>
+        /// <summary>The offer's Excel button hands its grid to Excel: headers, then one row per line (a comma quoted).</summary>
         [Fact]
-        public void J143_OfferIsExportedToExcel()
+        public void OfferIsExportedToExcel()
         {
             Start(0, 1, 1);
             Items("Tea, green:12.5", "Mint:4");
@@ -524,9 +524,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J144: Ctrl+G in a screen's grid charts it: names from the first text column, values from the first number column or the one chosen.</summary>
+        /// <summary>Ctrl+G in a screen's grid charts it: names from the first text column, values from the first number column or the one chosen.</summary>
         [Fact]
-        public void J144_AnyGridIsCharted()
+        public void AnyGridIsCharted()
         {
             Start(0, 1, 1);
             Items("Green tea:12", "Mint:4");
@@ -543,11 +543,11 @@ namespace Tests
         }
 
         /// <summary>
-        /// J145: the hotel's Arrival/Departure report hands its grid to Word as one table. (None of the five
+        /// The hotel's Arrival/Departure report hands its grid to Word as one table. (None of the five
         /// reports with a Word_Click handler has a Word button in its designer, so the test calls the handler.)
         /// </summary>
         [Fact]
-        public void J145_ReportIsExportedToWord()
+        public void ReportIsExportedToWord()
         {
             Start(7, 1, 1);
             DataAccess.Exec("insert into chkin(arr,timed,resref,unit,price,family) values(?,'14:00',12,'101',80,'Salem')", App.AlDataName, new object[] { System.DateTime.Today.ToString("yyyy-MM-dd 00:00:00") });
