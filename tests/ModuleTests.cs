@@ -7,7 +7,7 @@ using static Tests.TestEnv;
 
 namespace Tests
 {
-    /// <summary>Manufacturing, contracting, tourism, export, farms, CRM, tenders, strategy, transport and fuel (issue 30).</summary>
+    /// <summary>Manufacturing, contracting, tourism, export, farms, CRM, tenders, strategy, transport and fuel.</summary>
     public class ModuleTests
     {
         static string Val(string sql, string db = null) => DataAccess.ExecVal(sql, db ?? App.DataName);
@@ -55,9 +55,9 @@ namespace Tests
 
         static string Ref(string serial) => Val("select ref from enterprise where serial=" + serial);
 
-        /// <summary>J057: a production note takes materials out of their store and puts the product in, at the materials' cost; reloaded, saved again and deleted.</summary>
+        /// <summary>A production note takes materials out of their store and puts the product in, at the materials' cost; reloaded, saved again and deleted.</summary>
         [Fact]
-        public void J057_ProductionOrders()
+        public void ProductionOrders()
         {
             Start(1, 1, 1);
             string store = New("1", "Workshop"), chair = New("2", "Chair"), wood = New("2", "Wood", "5"), nails = New("2", "Nails", "0.5");
@@ -97,9 +97,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J058: a project with two priced phases, a client's progress claim on both (reloaded), and the projects report.</summary>
+        /// <summary>A project with two priced phases, a client's progress claim on both (reloaded), and the projects report.</summary>
         [Fact]
-        public void J058_ContractsAndProjects()
+        public void ContractsAndProjects()
         {
             Start(2, 1, 1);
             string client = New("5", "Delta Builders");
@@ -207,9 +207,9 @@ namespace Tests
             Client = Val("select ref from enterprise where descx='Sun Tours'");
         }
 
-        /// <summary>J059: a tour service with two types and an agent offering both are saved, come back and are deleted.</summary>
+        /// <summary>A tour service with two types and an agent offering both are saved, come back and are deleted.</summary>
         [Fact]
-        public void J059_TourServicesAndAgents()
+        public void TourServicesAndAgents()
         {
             Start(3, 1, 1);
             Tours();
@@ -257,9 +257,9 @@ namespace Tests
             return f;
         }
 
-        /// <summary>J060: a tour file of two services from an agent is saved with its total and reloaded by number.</summary>
+        /// <summary>A tour file of two services from an agent is saved with its total and reloaded by number.</summary>
         [Fact]
-        public void J060_TourFiles()
+        public void TourFiles()
         {
             Start(3, 1, 1);
             Tours();
@@ -279,9 +279,9 @@ namespace Tests
 
         static string Bal(string rf) => Item.GetBal(Val("select serial from enterprise where ref='" + rf + "'"));
 
-        /// <summary>J061: the agent's execution of the file's services takes them at the agent's cost and moves the agent's balance.</summary>
+        /// <summary>The agent's execution of the file's services takes them at the agent's cost and moves the agent's balance.</summary>
         [Fact]
-        public void J061_TourServiceExecution()
+        public void TourServiceExecution()
         {
             Start(3, 1, 1);
             Tours();
@@ -314,9 +314,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J062: the tour invoice takes a client's uninvoiced file with its services and moves the client's balance.</summary>
+        /// <summary>The tour invoice takes a client's uninvoiced file with its services and moves the client's balance.</summary>
         [Fact]
-        public void J062_TourInvoices()
+        public void TourInvoices()
         {
             Start(3, 1, 1);
             Tours();
@@ -342,9 +342,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J063: the tours report (English 321) shows the file's services, the client invoices and the agents' executions.</summary>
+        /// <summary>The tours report (English 321) shows the file's services, the client invoices and the agents' executions.</summary>
         [Fact]
-        public void J063_ToursReport()
+        public void ToursReport()
         {
             Start(3, 1, 1);
             Tours();
@@ -365,9 +365,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J087: packs and containers are added in their grids, renamed, and deleted unless a packing note uses them; a closed container leaves the packing screens.</summary>
+        /// <summary>Packs and containers are added in their grids, renamed, and deleted unless a packing note uses them; a closed container leaves the packing screens.</summary>
         [Fact]
-        public void J087_PackingData()
+        public void PackingData()
         {
             Start(8, 0, 1);
             var p = Open("812");
@@ -424,9 +424,9 @@ namespace Tests
             return f;
         }
 
-        /// <summary>J088: packing notes of two boxes alike and one other show in the packing list (boxes 1-2 counted twice), the packing report and the packed details; the notes come back by number and are deleted.</summary>
+        /// <summary>Packing notes of two boxes alike and one other show in the packing list (boxes 1-2 counted twice), the packing report and the packed details; the notes come back by number and are deleted.</summary>
         [Fact]
-        public void J088_PackingNotesAndLists()
+        public void PackingNotesAndLists()
         {
             Start(8, 0, 1);
             DataAccess.Exec("insert into packd(reference,description) values(1,'Carton')", App.DataName);
@@ -464,9 +464,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J089: a farm section with a plot, a well drawn on it, an expense and an income booked on the well, and the year's plan showing the well's net by month.</summary>
+        /// <summary>A farm section with a plot, a well drawn on it, an expense and an income booked on the well, and the year's plan showing the well's net by month.</summary>
         [Fact]
-        public void J089_FarmLayoutTransactionsAndPlan()
+        public void FarmLayoutTransactionsAndPlan()
         {
             Start(10, 1, 1);
             var l = Open("1001");
@@ -514,9 +514,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J090: sales men are added as employees; a work group with a manager and two members is saved, reopened and deleted.</summary>
+        /// <summary>Sales men are added as employees; a work group with a manager and two members is saved, reopened and deleted.</summary>
         [Fact]
-        public void J090_CrmSalesMenAndWorkGroups()
+        public void CrmSalesMenAndWorkGroups()
         {
             Start(11, 0, 1);
             foreach (string n in new[] { "Omar", "Hala" })
@@ -564,9 +564,9 @@ namespace Tests
             });
         }
 
-        /// <summary>J091: a client's requested activity is assigned to a sales man for a day, and shows in his list for that day.</summary>
+        /// <summary>A client's requested activity is assigned to a sales man for a day, and shows in his list for that day.</summary>
         [Fact]
-        public void J091_CrmActivitiesAssignment()
+        public void CrmActivitiesAssignment()
         {
             Start(11, 0, 1);
             Activity();
@@ -586,9 +586,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J092: the follow-up report lists the clients with activities in the month and, by activity, each one with its date, follow-up date and sales man.</summary>
+        /// <summary>The follow-up report lists the clients with activities in the month and, by activity, each one with its date, follow-up date and sales man.</summary>
         [Fact]
-        public void J092_CrmFollowUpReport()
+        public void CrmFollowUpReport()
         {
             Start(11, 0, 1);
             Activity();
@@ -602,9 +602,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J097: an offer of two lines for a client, the competitors' prices of its first line, the tenders report and the comparison marking the lowest price.</summary>
+        /// <summary>An offer of two lines for a client, the competitors' prices of its first line, the tenders report and the comparison marking the lowest price.</summary>
         [Fact]
-        public void J097_TendersOffersReportAndComparison()
+        public void TendersOffersReportAndComparison()
         {
             Start(18, 1, 1);
             foreach (string n in new[] { "Alpha Co", "Beta Co" })
@@ -670,9 +670,9 @@ namespace Tests
         static System.Collections.Generic.IEnumerable<TreeNode> All(TreeNodeCollection ns) =>
             ns.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(All(n.Nodes)));
 
-        /// <summary>J098: the company structure (192) saves elements under the tree's elements, shows them again, finds and deletes them; the assignments (194) save a task with its events.</summary>
+        /// <summary>The company structure (192) saves elements under the tree's elements, shows them again, finds and deletes them; the assignments (194) save a task with its events.</summary>
         [Fact]
-        public void J098_StrategicStructureAndExecution()
+        public void StrategicStructureAndExecution()
         {
             Strategy(1);
             var f = Open("192");
@@ -724,9 +724,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J104: a car with its plate and brand and a track with its distance are added, come back, and are deleted.</summary>
+        /// <summary>A car with its plate and brand and a track with its distance are added, come back, and are deleted.</summary>
         [Fact]
-        public void J104_CarsAndTracks()
+        public void CarsAndTracks()
         {
             Start(21, 1, 1);
             var c = Open("2111");
@@ -780,9 +780,9 @@ namespace Tests
             return f;
         }
 
-        /// <summary>J105: freight, tourism and car transport movements are saved with their totals and reloaded by number.</summary>
+        /// <summary>Freight, tourism and car transport movements are saved with their totals and reloaded by number.</summary>
         [Fact]
-        public void J105_TransportMovements()
+        public void TransportMovements()
         {
             Start(21, 1, 1);
             Fleet();
@@ -840,9 +840,9 @@ namespace Tests
             return f;
         }
 
-        /// <summary>J106: the car delivery note issues items from the store to a car and comes back by number.</summary>
+        /// <summary>The car delivery note issues items from the store to a car and comes back by number.</summary>
         [Fact]
-        public void J106_CarDeliveryNote()
+        public void CarDeliveryNote()
         {
             Start(21, 1, 1);
             Fleet();
@@ -861,9 +861,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J107: the transport report shows the freight lines, the cars' movements, the items issued to cars and the per-car totals.</summary>
+        /// <summary>The transport report shows the freight lines, the cars' movements, the items issued to cars and the per-car totals.</summary>
         [Fact]
-        public void J107_TransportReport()
+        public void TransportReport()
         {
             Start(21, 1, 1);
             Fleet();
@@ -885,9 +885,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J108: a tank with two pump guns, a shift's counters that sell 450 litres at 10 (saved and reloaded), and the fuel report of the sales and shift totals.</summary>
+        /// <summary>A tank with two pump guns, a shift's counters that sell 450 litres at 10 (saved and reloaded), and the fuel report of the sales and shift totals.</summary>
         [Fact]
-        public void J108_FuelPumpsTransactionsAndReport()
+        public void FuelPumpsTransactionsAndReport()
         {
             Start(22, 1, 1);
             var d = Open("2211");
@@ -926,15 +926,15 @@ namespace Tests
             Stop();
         }
         /// <summary>
-        /// The entries mended by issue 32: Hospital's Pay In/Out (538) opens the room payments and its
+        /// These entries open their screens: Hospital's Pay In/Out (538) opens the room payments and its
         /// Check Out (539) the check-out; the English Tours Report (321) and Cleaning 2321-2323 open what
         /// their Arabic twins open; the English Kitchen (414) opens the kitchen; in both
         /// languages the strategy menu is 191-196, Jobs & Employee opens the company structure and
         /// Assignment & Execution the tasks, and the risks and reports entries, which no screen serves,
-        /// no longer open the tender report or the competitors.
+        /// do not open the tender report or the competitors.
         /// </summary>
         [Fact]
-        public void MendedEntriesOpenTheirScreens()
+        public void MenuEntriesOpenTheirScreens()
         {
             Start(5, 1, 1);
             Assert.IsType<paid>(Open("538"));
@@ -962,7 +962,7 @@ namespace Tests
             caps.Select(c => Menu(mc, (mc == 8 ? Program.Systems : Program.MyApp.Mods[mc - 1].Subs).Single(s => s.Cap == c).Id)?.GetType().Name).ToArray();
 
         /// <summary>
-        /// The entries mended by issue 39 open the screens of their captions in their languages: Colors the
+        /// These entries open the screens of their captions in their languages: Colors the
         /// theme chooser, Properties the colour settings and the data groups' Currencies the currencies
         /// (Beauty Centers, Fuel Stations, Contracting, Dry Clean), Properties in the shared Arabic system list
         /// (Apps.InitApp) too; the English hotel data and front office
@@ -971,7 +971,7 @@ namespace Tests
         /// without it, the income statement that ends the manufacturing and the English dry-clean menus.
         /// </summary>
         [Fact]
-        public void MendedMenusOpenTheScreensOfTheirCaptions()
+        public void MenusOpenTheScreensOfTheirCaptions()
         {
             foreach (var (app, lang) in new[] { (24, 1), (22, 1), (2, 1), (24, 0), (22, 0), (2, 0), (23, 0) })
             {
