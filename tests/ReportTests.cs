@@ -107,9 +107,9 @@ namespace Tests
             return PrintTests.Printed(def, before, text);
         }
 
-        /// <summary>J045: Reports > Balances lists item stock with its value, and customer and supplier balances.</summary>
+        /// <summary>Reports > Balances lists item stock with its value, and customer and supplier balances.</summary>
         [Fact]
-        public void J045_BalancesShowStockAndAccounts()
+        public void BalancesShowStockAndAccounts()
         {
             Books();
             Form f = Menu(3, "301");
@@ -130,9 +130,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J046: Statements: the customer's invoice and payments with the running balance; it prints.</summary>
+        /// <summary>Statements: the customer's invoice and payments with the running balance; it prints.</summary>
         [Fact]
-        public void J046_StatementShowsTheCustomersDocuments()
+        public void StatementShowsTheCustomersDocuments()
         {
             Books();
             Form f = Menu(3, "302");
@@ -151,9 +151,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J047: Item Card: the tea's purchase, sale and delivery note with the running stock.</summary>
+        /// <summary>Item Card: the tea's purchase, sale and delivery note with the running stock.</summary>
         [Fact]
-        public void J047_ItemCardFollowsTheItemsMoves()
+        public void ItemCardFollowsTheItemsMoves()
         {
             Books();
             Form f = Menu(3, "303");
@@ -166,9 +166,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J048: Treasury & Cheques: the cash box statement and the unpaid received cheques; it prints; in demo the filters stay shut.</summary>
+        /// <summary>Treasury & Cheques: the cash box statement and the unpaid received cheques; it prints; in demo the filters stay shut.</summary>
         [Fact]
-        public void J048_TreasuryReportShowsCashAndCheques()
+        public void TreasuryReportShowsCashAndCheques()
         {
             Books();
             Form f = Menu(3, "304");
@@ -188,9 +188,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J049: Invoices Report: the purchase and the sale with their totals; it exports and prints.</summary>
+        /// <summary>Invoices Report: the purchase and the sale with their totals; it exports and prints.</summary>
         [Fact]
-        public void J049_InvoicesReportListsPurchasesAndSales()
+        public void InvoicesReportListsPurchasesAndSales()
         {
             Books();
             Form f = Menu(3, "305");
@@ -208,9 +208,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J050: POS Report: the day's sale by invoice and, as sales analysis, by product with cost and profit; it prints.</summary>
+        /// <summary>POS Report: the day's sale by invoice and, as sales analysis, by product with cost and profit; it prints.</summary>
         [Fact]
-        public void J050_PosReportAnalysesTheSales()
+        public void PosReportAnalysesTheSales()
         {
             Books();
             Form f = Menu(3, "306");
@@ -243,9 +243,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J051: Limit Report: only the item whose stock is under its order limit.</summary>
+        /// <summary>Limit Report: only the item whose stock is under its order limit.</summary>
         [Fact]
-        public void J051_LimitReportListsItemsUnderTheirLimit()
+        public void LimitReportListsItemsUnderTheirLimit()
         {
             Books();
             foreach (string it in new[] { Tea, Rice }) new ItemData(it) { Serial = it, Descx = Item.GetBySerial(it).Descx, Limit = "10" }.Save();
@@ -257,12 +257,12 @@ namespace Tests
         }
 
         /// <summary>
-        /// J052: Income Statement (Reports 308, and MC6 1111 without a full licence): the cost of
+        /// Income Statement (Reports 308, and MC6 1111 without a full licence): the cost of
         /// sales is purchases less the stock left (90 - 57.5, the delivery note included), the net
         /// profit is less the expenses, in whole numbers.
         /// </summary>
         [Fact]
-        public void J052_IncomeStatementShowsTheProfit()
+        public void IncomeStatementShowsTheProfit()
         {
             var figures = new[] { "Sales", "Purchases", "CurStock", "Cost", "GProfit", "Expenses", "NProfit" };
             Books();
@@ -277,9 +277,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J053: Notes Report: the delivery note with its amount; it prints.</summary>
+        /// <summary>Notes Report: the delivery note with its amount; it prints.</summary>
         [Fact]
-        public void J053_NotesReportListsTheDeliveryNote()
+        public void NotesReportListsTheDeliveryNote()
         {
             Books();
             Form f = Menu(3, "309");
@@ -302,9 +302,9 @@ namespace Tests
             Click(f, "button2");
         };
 
-        /// <summary>J054: Balance Revision: the cash box and the customer balance at the start of each day of the month.</summary>
+        /// <summary>Balance Revision: the cash box and the customer balance at the start of each day of the month.</summary>
         [Fact]
-        public void J054_BalanceRevisionShowsDailyBalances()
+        public void BalanceRevisionShowsDailyBalances()
         {
             Books();
             Form f = Menu(3, "310");
@@ -318,9 +318,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J055: the review dashboard (MC5, and Reports 3101) shows today's, the month's and the year's totals; Refresh recomputes the balances alike.</summary>
+        /// <summary>The review dashboard (MC5, and Reports 3101) shows today's, the month's and the year's totals; Refresh recomputes the balances alike.</summary>
         [Fact]
-        public void J055_ReviewShowsTheDaysTotals()
+        public void ReviewShowsTheDaysTotals()
         {
             var cells = new[] { "Sd", "Sm", "Sy", "Pd", "Cid", "Cod", "Chid", "Dchid", "Dchim" };
             var shown = new[] { "38", "38", "38", "90", "30", "50", "10", "10", "10" };
@@ -354,12 +354,12 @@ namespace Tests
         }
 
         /// <summary>
-        /// J056: Tax Report: a sale typed into the invoice screen with sales tax on, of 5 rice at 15
+        /// Tax Report: a sale typed into the invoice screen with sales tax on, of 5 rice at 15
         /// untaxed and 4 oil at 18 taxed at 0.1 (items of Data > Items Data), splits into its untaxed
         /// value (75) and its 10% value (72, tax 7.2). The Arabic menu offers it only with salestax.txt.
         /// </summary>
         [Fact]
-        public void J056_TaxReportSplitsTheSalesTax()
+        public void TaxReportSplitsTheSalesTax()
         {
             Start(0, 1, 1);
             // What Main does when salestax.txt is in the working folder.
