@@ -101,9 +101,9 @@ namespace Tests
             throw new Exception("no menu entry " + code);
         }
 
-        /// <summary>J012: the Purchases hub hands the picked items, less one taken out of its slot, to a purchase invoice, which saves, reloads by its number and moves stock and the supplier's balance.</summary>
+        /// <summary>The Purchases hub hands the picked items, less one taken out of its slot, to a purchase invoice, which saves, reloads by its number and moves stock and the supplier's balance.</summary>
         [Fact]
-        public void J012_PurchaseInvoiceSavesReloadsAndMovesStock()
+        public void PurchaseInvoiceSavesReloadsAndMovesStock()
         {
             Start(4, 1, 1);
             Stock();
@@ -132,9 +132,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J013: a purchase return from the Invoices hub takes stock out and the supplier's debt down; returning more than the stock is cut to the stock.</summary>
+        /// <summary>A purchase return from the Invoices hub takes stock out and the supplier's debt down; returning more than the stock is cut to the stock.</summary>
         [Fact]
-        public void J013_PurchaseReturnCannotExceedStock()
+        public void PurchaseReturnCannotExceedStock()
         {
             Start(0, 1, 1);
             Stock();
@@ -148,9 +148,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J015: a sales invoice needs a customer; then it saves, moves stock out and the customer's balance up, and reloads by number.</summary>
+        /// <summary>A sales invoice needs a customer; then it saves, moves stock out and the customer's balance up, and reloads by number.</summary>
         [Fact]
-        public void J015_SalesInvoiceNeedsACustomerAndMovesStock()
+        public void SalesInvoiceNeedsACustomerAndMovesStock()
         {
             Start(0, 1, 1);
             Stock();
@@ -169,9 +169,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J016: a sales return brings the goods back into stock and takes the customer's balance down.</summary>
+        /// <summary>A sales return brings the goods back into stock and takes the customer's balance down.</summary>
         [Fact]
-        public void J016_SalesReturnBringsStockBack()
+        public void SalesReturnBringsStockBack()
         {
             Start(0, 1, 1);
             Stock();
@@ -185,9 +185,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J014: a purchase order of the items picked on the hub needs a supplier; it saves and reloads, and an invoice drawn from it marks what was delivered.</summary>
+        /// <summary>A purchase order of the items picked on the hub needs a supplier; it saves and reloads, and an invoice drawn from it marks what was delivered.</summary>
         [Fact]
-        public void J014_PurchaseOrderFeedsTheInvoice()
+        public void PurchaseOrderFeedsTheInvoice()
         {
             Start(0, 1, 1);
             Stock();
@@ -211,9 +211,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J017: a sales order saves for a customer; once an invoice is drawn from it, it cannot be deleted.</summary>
+        /// <summary>A sales order saves for a customer; once an invoice is drawn from it, it cannot be deleted.</summary>
         [Fact]
-        public void J017_SalesOrderWithInvoicesCannotBeDeleted()
+        public void SalesOrderWithInvoicesCannotBeDeleted()
         {
             Start(0, 1, 1);
             Stock();
@@ -239,9 +239,9 @@ namespace Tests
             return hub;
         }
 
-        /// <summary>J018: a POS sale of items entered through Data > Items Data, bought from the Invoices hub and clicked on the POS's pages is priced at their sale prices and paid in cash: paying less is refused, then it saves and moves stock.</summary>
+        /// <summary>A POS sale of items entered through Data > Items Data, bought from the Invoices hub and clicked on the POS's pages is priced at their sale prices and paid in cash: paying less is refused, then it saves and moves stock.</summary>
         [Fact]
-        public void J018_PosSaleIsPaidAndMovesStock()
+        public void PosSaleIsPaidAndMovesStock()
         {
             Start(0, 1, 1);
             string[] items = MasterDataTests.Items("Stapler:9:6", "Folder:2.5:1.5");
@@ -268,9 +268,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J023: a store transfer needs two different stores; it moves the stock from one to the other and reloads by number.</summary>
+        /// <summary>A store transfer needs two different stores; it moves the stock from one to the other and reloads by number.</summary>
         [Fact]
-        public void J023_TransferMovesStockBetweenStores()
+        public void TransferMovesStockBetweenStores()
         {
             Start(0, 1, 1);
             Stock();
@@ -290,9 +290,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J024: a settlement of the items picked on the hub needs its store; a decrease takes stock out and an increase puts it in.</summary>
+        /// <summary>A settlement of the items picked on the hub needs its store; a decrease takes stock out and an increase puts it in.</summary>
         [Fact]
-        public void J024_SettlementAdjustsStock()
+        public void SettlementAdjustsStock()
         {
             Start(0, 1, 1);
             Stock();
@@ -312,9 +312,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J025: a delivery note (Purchases hub) needs a customer; it saves, reloads and takes the goods out of stock.</summary>
+        /// <summary>A delivery note (Purchases hub) needs a customer; it saves, reloads and takes the goods out of stock.</summary>
         [Fact]
-        public void J025_DeliveryNoteTakesStockOut()
+        public void DeliveryNoteTakesStockOut()
         {
             Start(4, 1, 1);
             Stock();
@@ -349,9 +349,9 @@ namespace Tests
             return pizza;
         }
 
-        /// <summary>J019: the restaurant plan (411) places two numbered tables, the recipe screen (412) keeps a dish's ingredients, the status view (413) shows the tables, and the POS (421) takes an order for a table picked on the plan (a dish ordered twice makes one line), saves the bill with 12% service and prints it.</summary>
+        /// <summary>The restaurant plan (411) places two numbered tables, the recipe screen (412) keeps a dish's ingredients, the status view (413) shows the tables, and the POS (421) takes an order for a table picked on the plan (a dish ordered twice makes one line), saves the bill with 12% service and prints it.</summary>
         [Fact]
-        public void J019_RestaurantTablesRecipesAndPosByTable()
+        public void RestaurantTablesRecipesAndPosByTable()
         {
             Start(4, 0, 1);
             string pizza = Dishes();
@@ -387,9 +387,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J020: the kitchen (414) lists the dishes with a recipe that a table ordered; Done takes a dish off the list.</summary>
+        /// <summary>The kitchen (414) lists the dishes with a recipe that a table ordered; Done takes a dish off the list.</summary>
         [Fact]
-        public void J020_KitchenListsTheTablesDishes()
+        public void KitchenListsTheTablesDishes()
         {
             Start(4, 0, 1);
             Dishes();
@@ -430,9 +430,9 @@ namespace Tests
             return f;
         }
 
-        /// <summary>J021: a delivery order needs a customer and items; it saves for a customer added on the phone, and its invoice bills him.</summary>
+        /// <summary>A delivery order needs a customer and items; it saves for a customer added on the phone, and its invoice bills him.</summary>
         [Fact]
-        public void J021_DeliveryOrderAndInvoice()
+        public void DeliveryOrderAndInvoice()
         {
             Start(4, 1, 1);
             Meals();
@@ -445,9 +445,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J022: the collection screen (423) lists the day's unpaid invoices; declining leaves it, confirming records the payment and settles the customer.</summary>
+        /// <summary>The collection screen (423) lists the day's unpaid invoices; declining leaves it, confirming records the payment and settles the customer.</summary>
         [Fact]
-        public void J022_CollectionPaysTheInvoice()
+        public void CollectionPaysTheInvoice()
         {
             Start(4, 1, 1);
             Meals();
@@ -464,9 +464,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J026: the serials of a purchase invoice are kept; a sale must name a serial that came in, which it marks as gone out.</summary>
+        /// <summary>The serials of a purchase invoice are kept; a sale must name a serial that came in, which it marks as gone out.</summary>
         [Fact]
-        public void J026_SerialsComeInWithPurchasesAndGoOutWithSales()
+        public void SerialsComeInWithPurchasesAndGoOutWithSales()
         {
             Start(0, 1, 1);
             Stock();
@@ -487,9 +487,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J027: a unit conversion needs both items and quantities; it takes the one item out of the store and puts the other in.</summary>
+        /// <summary>A unit conversion needs both items and quantities; it takes the one item out of the store and puts the other in.</summary>
         [Fact]
-        public void J027_UnitConversionMovesBothItems()
+        public void UnitConversionMovesBothItems()
         {
             Start(0, 1, 1);
             Stock();
@@ -503,9 +503,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J028: a maintenance plan needs serial, product, client and period; one due this month shows the warning button on the next start (C17), which lists it.</summary>
+        /// <summary>A maintenance plan needs serial, product, client and period; one due this month shows the warning button on the next start (C17), which lists it.</summary>
         [Fact]
-        public void J028_MaintenancePlanWarnsWhenDue()
+        public void MaintenancePlanWarnsWhenDue()
         {
             Start(17, 1, 1);
             Stock();
@@ -522,9 +522,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J029: the tree (Show Tree) lists the items and a group's items as it opens, other kinds of account on choice, and a double-click picks an entry.</summary>
+        /// <summary>The tree (Show Tree) lists the items and a group's items as it opens, other kinds of account on choice, and a double-click picks an entry.</summary>
         [Fact]
-        public void J029_TreeBrowsesTheAccounts()
+        public void TreeBrowsesTheAccounts()
         {
             Start(0, 1, 1);
             Stock();
@@ -550,7 +550,7 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>The job entries that the tests above do not take open their screens: side-menu codes of the applications that have them, and hub buttons.</summary>
+        /// <summary>The entries that the tests above do not take open their screens: side-menu codes of the applications that have them, and hub buttons.</summary>
         [Fact]
         public void EntriesOpenTheirScreens()
         {
