@@ -240,9 +240,9 @@ namespace Tests
             return f;
         }
 
-        /// <summary>J076: certificates, students with their parents, student details and distribution.</summary>
+        /// <summary>Certificates, students with their parents, student details and distribution.</summary>
         [Fact]
-        public void J076_StudentsCertificatesAndDistribution()
+        public void StudentsCertificatesAndDistribution()
         {
             School(6);
             var f = Menu(1, "611");
@@ -307,9 +307,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J077: the fees of grade 1, two payments of a student and one taken back, and the fees report.</summary>
+        /// <summary>The fees of grade 1, two payments of a student and one taken back, and the fees report.</summary>
         [Fact]
-        public void J077_FeesAreDefinedCollectedAndReported()
+        public void FeesAreDefinedCollectedAndReported()
         {
             School(6);
             Primary();
@@ -352,9 +352,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J078: two buses, two students' subscriptions in an area, and both put on one bus.</summary>
+        /// <summary>Two buses, two students' subscriptions in an area, and both put on one bus.</summary>
         [Fact]
-        public void J078_BusesSubscriptionsAndDistribution()
+        public void BusesSubscriptionsAndDistribution()
         {
             School(6);
             Primary();
@@ -402,9 +402,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J079: subjects, a term's subjects, the timetable and each teacher's, lessons held, their preparation and a swap of two periods.</summary>
+        /// <summary>Subjects, a term's subjects, the timetable and each teacher's, lessons held, their preparation and a swap of two periods.</summary>
         [Fact]
-        public void J079_TimetableAndLessons()
+        public void TimetableAndLessons()
         {
             School(61);
             Primary();
@@ -473,9 +473,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J080: an absence and a note taken in a lesson show in the attendance and notice reports.</summary>
+        /// <summary>An absence and a note taken in a lesson show in the attendance and notice reports.</summary>
         [Fact]
-        public void J080_AttendanceAndNoticeReports()
+        public void AttendanceAndNoticeReports()
         {
             School(61);
             Primary();
@@ -512,9 +512,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J081: exams of a term's subject, the students' degrees, the subject's results and the general result.</summary>
+        /// <summary>Exams of a term's subject, the students' degrees, the subject's results and the general result.</summary>
         [Fact]
-        public void J081_ExamsDegreesAndResults()
+        public void ExamsDegreesAndResults()
         {
             School(62);
             Primary();
@@ -574,9 +574,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J099: two courses of one new category with their topics, and a diploma of both less a discount.</summary>
+        /// <summary>Two courses of one new category with their topics, and a diploma of both less a discount.</summary>
         [Fact]
-        public void J099_CoursesAndDiplomas()
+        public void CoursesAndDiplomas()
         {
             Start(20, 1, 1);
             var f = Menu(1, "2011");
@@ -607,9 +607,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J100: rooms, a trainer's courses, a booking of Hall A for the planned course, and the day's room planner.</summary>
+        /// <summary>Rooms, a trainer's courses, a booking of Hall A for the planned course, and the day's room planner.</summary>
         [Fact]
-        public void J100_RoomsTrainersBookingAndPlanner()
+        public void RoomsTrainersBookingAndPlanner()
         {
             Training();
             var f = Menu(2, "2022");
@@ -646,9 +646,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J101: a planned course comes back with its course, trainer, room and price, and keeps its course from being deleted.</summary>
+        /// <summary>A planned course comes back with its course, trainer, room and price, and keeps its course from being deleted.</summary>
         [Fact]
-        public void J101_PlannedCourses()
+        public void PlannedCourses()
         {
             Training();
             var f = Menu(3);
@@ -670,9 +670,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J102: two subscribers of a planned course, a day's attendance, and payments that settle one subscriber.</summary>
+        /// <summary>Two subscribers of a planned course, a day's attendance, and payments that settle one subscriber.</summary>
         [Fact]
-        public void J102_SubscriptionsAttendanceAndPayments()
+        public void SubscriptionsAttendanceAndPayments()
         {
             Training();
             var f = Menu(4, "2031");
@@ -710,9 +710,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J103: the courses report shows the planned course with its subscribers, paid and pending, each subscriber's, and the room bookings.</summary>
+        /// <summary>The courses report shows the planned course with its subscribers, paid and pending, each subscriber's, and the room bookings.</summary>
         [Fact]
-        public void J103_CoursesReport()
+        public void CoursesReport()
         {
             Training();
             Subscribers().Close();
