@@ -11,7 +11,7 @@ using Action = System.Action;
 
 namespace Tests
 {
-    /// <summary>Payroll and HR (application 99) and the System jobs; J136 (first run) is in MainWinTests.</summary>
+    /// <summary>Payroll and HR (application 99) and the System entries; the first run is in MainWinTests.</summary>
     public class SystemTests
     {
 
@@ -19,9 +19,9 @@ namespace Tests
 
         static TreeNode Node(TreeView t, string text) => t.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).First(n => n.Text == text);
 
-        /// <summary>J117: units and jobs are added to their trees, a unit's activities, a job's activities, a unit's needed jobs and an employee are saved and come back; a unit and the employee are deleted.</summary>
+        /// <summary>Units and jobs are added to their trees, a unit's activities, a job's activities, a unit's needed jobs and an employee are saved and come back; a unit and the employee are deleted.</summary>
         [Fact]
-        public void J117_UnitsJobsAndEmployees()
+        public void UnitsJobsAndEmployees()
         {
             Start(99, 1, 1);
             Form f = Menu(1, "9912");
@@ -118,9 +118,9 @@ namespace Tests
 
         static void Pick(ComboBox c, string text) => c.SelectedItem = c.Items.Cast<object>().First(i => i.ToString() == text || (i as Item)?.Descx == text);
 
-        /// <summary>J118: attendance, overtime, penalties and loans are saved and come back; the attendance report counts the absent days.</summary>
+        /// <summary>Attendance, overtime, penalties and loans are saved and come back; the attendance report counts the absent days.</summary>
         [Fact]
-        public void J118_AttendanceOvertimePenaltiesLoans()
+        public void AttendanceOvertimePenaltiesLoans()
         {
             Start(99, 1, 1);
             string rf = Hire("Ann", "3000");
@@ -180,9 +180,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J119: an employee's vacation and bonus are saved, listed and read back; a vacation that ends before it starts is refused.</summary>
+        /// <summary>An employee's vacation and bonus are saved, listed and read back; a vacation that ends before it starts is refused.</summary>
         [Fact]
-        public void J119_VacationsAndBonuses()
+        public void VacationsAndBonuses()
         {
             Start(99, 1, 1);
             Hire("Ann", "3000");
@@ -217,9 +217,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J120: the payroll sheet of this month takes each employee's salary less absence, penalty and loan instalment, with the overtime beside it.</summary>
+        /// <summary>The payroll sheet of this month takes each employee's salary less absence, penalty and loan instalment, with the overtime beside it.</summary>
         [Fact]
-        public void J120_PayrollSheet()
+        public void PayrollSheet()
         {
             Start(99, 1, 1);
             string rf = Hire("Ann", "3000");
@@ -294,9 +294,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J121: a job and its sub-job are assigned, two executions of a project phase are saved, and the work report lists the employee.</summary>
+        /// <summary>A job and its sub-job are assigned, two executions of a project phase are saved, and the work report lists the employee.</summary>
         [Fact]
-        public void J121_WorkAssignmentExecutionAndReport()
+        public void WorkAssignmentExecutionAndReport()
         {
             Start(99, 1, 1);
             Hire("Ann", "3000");
@@ -336,9 +336,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J124: a user's rights and document series are saved and come back, and they limit the screens the user opens.</summary>
+        /// <summary>A user's rights and document series are saved and come back, and they limit the screens the user opens.</summary>
         [Fact]
-        public void J124_UsersRightsAndSeries()
+        public void UsersRightsAndSeries()
         {
             Start(0, 1, 1);
             Form f = Menu(8, "005");
@@ -407,9 +407,9 @@ namespace Tests
             catch (TargetInvocationException e) when (e.InnerException is NotSupportedException) { }
         }
 
-        /// <summary>J125: a log-on is recorded and the log-on log lists it; with users.txt the user report takes its place.</summary>
+        /// <summary>A log-on is recorded and the log-on log lists it; with users.txt the user report takes its place.</summary>
         [Fact]
-        public void J125_LogonLog()
+        public void LogonLog()
         {
             Start(0, 1, 1);
             Form f = Opened(() => Click(Win, "MC9"));
@@ -425,9 +425,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J126: a new document series is added and renamed; a series needs a name and a type.</summary>
+        /// <summary>A new document series is added and renamed; a series needs a name and a type.</summary>
         [Fact]
-        public void J126_DocumentSeries()
+        public void DocumentSeries()
         {
             Start(0, 1, 1);
             Form f = Menu(8, "005");
@@ -443,9 +443,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J127: the data location is written to dbpath.txt, and the restarted program works on that folder.</summary>
+        /// <summary>The data location is written to dbpath.txt, and the restarted program works on that folder.</summary>
         [Fact]
-        public void J127_DataLocation()
+        public void DataLocation()
         {
             Start(0, 1, 1);
             string moved = Path.Combine(Path.GetTempPath(), "h29-moved-" + Guid.NewGuid().ToString("N")) + "/";
@@ -464,9 +464,9 @@ namespace Tests
             Directory.Delete(moved, true);
         }
 
-        /// <summary>J128: the records that another data folder has beyond this one (a document series, items with their prices) are loaded and saved here.</summary>
+        /// <summary>The records that another data folder has beyond this one (a document series, items with their prices) are loaded and saved here.</summary>
         [Fact]
-        public void J128_DataTransfer()
+        public void DataTransfer()
         {
             // The other folder: this application's data with one more document series and two items.
             Start(0, 1, 1);
@@ -492,9 +492,9 @@ namespace Tests
             Directory.Delete(other, true);
         }
 
-        /// <summary>J129: a property group and its values are saved and come back; with a group the program uses properties.</summary>
+        /// <summary>A property group and its values are saved and come back; with a group the program uses properties.</summary>
         [Fact]
-        public void J129_Properties()
+        public void Properties()
         {
             Start(0, 1, 1);
             Form f = Menu(8, "008");
@@ -528,9 +528,9 @@ namespace Tests
             }
         }
 
-        /// <summary>J130: System > Language (001) and the Lang button switch rtl.txt, which the restarted program reads.</summary>
+        /// <summary>System > Language (001) and the Lang button switch rtl.txt, which the restarted program reads.</summary>
         [Fact]
-        public void J130_Language()
+        public void Language()
         {
             string rtl = Path.Combine(Application.StartupPath, "rtl.txt");
             Start(0, 0, 1);
@@ -544,9 +544,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J131: the Colors button (MC7) and System > Colors (002) choose the theme of the next start.</summary>
+        /// <summary>The Colors button (MC7) and System > Colors (002) choose the theme of the next start.</summary>
         [Fact]
-        public void J131_Theme()
+        public void ThemeChooser()
         {
             Start(0, 1, 1);
             Assert.IsType<themechose>(Menu(8, "002"));
@@ -556,7 +556,7 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>Issue 32: the "---" button of the theme chooser opens the theme editor, whose Save makes the edited theme the one MainWin loads.</summary>
+        /// <summary>The "---" button of the theme chooser opens the theme editor, whose Save makes the edited theme the one MainWin loads.</summary>
         [Fact]
         public void ThemeEditorSavesTheThemeMainWinLoads()
         {
@@ -585,9 +585,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J132: Backup Data (MC10) copies the data files into App.BackUpPath(), and the main window reports the backup.</summary>
+        /// <summary>Backup Data (MC10) copies the data files into App.BackUpPath(), and the main window reports the backup.</summary>
         [Fact]
-        public void J132_Backup()
+        public void Backup()
         {
             Start(0, 1, 1);
             var done = new System.Collections.Generic.List<string>();
@@ -607,9 +607,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J133: Program Update (MC11) starts the updater from the working folder and ends the program.</summary>
+        /// <summary>Program Update (MC11) starts the updater from the working folder and ends the program.</summary>
         [Fact]
-        public void J133_ProgramUpdate()
+        public void ProgramUpdate()
         {
             Start(0, 1, 1);
             Func<string[]> updaters = () => Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(d => d.All(char.IsDigit))
@@ -625,9 +625,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J134: the licence screen refuses a serial that the licence server doesn't know; the copy stays a demo.</summary>
+        /// <summary>The licence screen refuses a serial that the licence server doesn't know; the copy stays a demo.</summary>
         [Fact]
-        public void J134_LicenceRefused()
+        public void LicenceRefused()
         {
             Start(0, 1, 0);
             Form f = Opened(() => Click(Win, "Lisence"));
@@ -640,9 +640,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J135: the gadget licence screen refuses a serial that the licence server doesn't know.</summary>
+        /// <summary>The gadget licence screen refuses a serial that the licence server doesn't know.</summary>
         [Fact]
-        public void J135_GadgetLicenceRefused()
+        public void GadgetLicenceRefused()
         {
             Start(0, 1, 1);
             Form f = Opened(() => Click(Win, "GadLisence"));
@@ -654,9 +654,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J137: the year-end transfer carries a supplier's opening balance into the next year's file, and asks before it replaces balances there.</summary>
+        /// <summary>The year-end transfer carries a supplier's opening balance into the next year's file, and asks before it replaces balances there.</summary>
         [Fact]
-        public void J137_YearEndTransfer()
+        public void YearEndTransfer()
         {
             Start(0, 1, 1);
             Form f = Menu(6, "993");
