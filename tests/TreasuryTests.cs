@@ -111,9 +111,9 @@ namespace Tests
         }
 
 
-        /// <summary>J030: a receipt (cash, then cheque) lowers what the customer owes; both reload by number.</summary>
+        /// <summary>A receipt (cash, then cheque) lowers what the customer owes; both reload by number.</summary>
         [Fact]
-        public void J030_ReceiptVouchersSaveMoveThePayeeAndReload()
+        public void ReceiptVouchersSaveMoveThePayeeAndReload()
         {
             var f = Treasury();
             Click(f, "Recieve");
@@ -143,9 +143,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J031: a payment raises the supplier's balance; editing it moves the difference, deleting takes it back.</summary>
+        /// <summary>A payment raises the supplier's balance; editing it moves the difference, deleting takes it back.</summary>
         [Fact]
-        public void J031_PaymentVoucherIsSavedEditedAndDeleted()
+        public void PaymentVoucherIsSavedEditedAndDeleted()
         {
             var f = Treasury();
             Click(f, "Pay");
@@ -169,9 +169,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J032: a transfer from the cash box to a bank moves both balances; the same box on both sides is refused.</summary>
+        /// <summary>A transfer from the cash box to a bank moves both balances; the same box on both sides is refused.</summary>
         [Fact]
-        public void J032_MoneyTransferMovesCashToTheBank()
+        public void MoneyTransferMovesCashToTheBank()
         {
             var f = Treasury();
             Click(f, "Recieve");
@@ -198,9 +198,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J033: the month's loan installments (rentd) with their total; ticking Paid and saving marks them collected.</summary>
+        /// <summary>The month's loan installments (rentd) with their total; ticking Paid and saving marks them collected.</summary>
         [Fact]
-        public void J033_InstallmentsOfTheMonthAreMarkedPaid()
+        public void InstallmentsOfTheMonthAreMarkedPaid()
         {
             var f = Treasury();
             Click(f, "Pay");
@@ -222,9 +222,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J034: the day's receipts and payments of the cash box and its closing balance; earlier days are brought forward.</summary>
+        /// <summary>The day's receipts and payments of the cash box and its closing balance; earlier days are brought forward.</summary>
         [Fact]
-        public void J034_DailyCashSheetShowsTheDayAndBringsEarlierDaysForward()
+        public void DailyCashSheetShowsTheDayAndBringsEarlierDaysForward()
         {
             var f = Treasury();
             Click(f, "Recieve");
@@ -243,9 +243,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J035: the payee's statement from the voucher: each voucher with the running balance; a demo copy shows the licence text.</summary>
+        /// <summary>The payee's statement from the voucher: each voucher with the running balance; a demo copy shows the licence text.</summary>
         [Fact]
-        public void J035_StatementOfThePayeeFromTheVoucher()
+        public void StatementOfThePayeeFromTheVoucher()
         {
             var f = Treasury();
             Click(f, "Pay");
@@ -267,9 +267,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J036: an advance paid as a loan is settled by expense lines; what is left comes back as a receipt.</summary>
+        /// <summary>An advance paid as a loan is settled by expense lines; what is left comes back as a receipt.</summary>
         [Fact]
-        public void J036_LoanSettlementBooksTheLinesAndReceivesTheRest()
+        public void LoanSettlementBooksTheLinesAndReceivesTheRest()
         {
             var f = Treasury();
             Click(f, "Pay");
@@ -302,9 +302,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J037: the voucher prints through prnt (amony/emony layouts) to the default printer, with its amount in words.</summary>
+        /// <summary>The voucher prints through prnt (amony/emony layouts) to the default printer, with its amount in words.</summary>
         [Fact]
-        public void J037_VoucherPrintsToThePrinter()
+        public void VoucherPrintsToThePrinter()
         {
             var f = Treasury();
             Click(f, "Recieve");
@@ -319,9 +319,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J038: vouchers are found with the search window, payees with the type picker and the search keyboard.</summary>
+        /// <summary>Vouchers are found with the search window, payees with the type picker and the search keyboard.</summary>
         [Fact]
-        public void J038_SearchFindsVouchersAndPayees()
+        public void SearchFindsVouchersAndPayees()
         {
             var f = Treasury();
             Click(f, "Recieve");
@@ -344,9 +344,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J039: the default chart is built once; accounts are added under a parent and deleted, and come back on reopening.</summary>
+        /// <summary>The default chart is built once; accounts are added under a parent and deleted, and come back on reopening.</summary>
         [Fact]
-        public void J039_ChartOfAccountsIsBuiltAddedToAndDeleted()
+        public void ChartOfAccountsIsBuiltAddedToAndDeleted()
         {
             var l = Ledger();
             var c = Opened(() => Click(l, "Accounts"));
@@ -373,9 +373,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J040: balanced journal entries of two lines are saved, numbered and reloaded; an unbalanced one is refused.</summary>
+        /// <summary>Balanced journal entries of two lines are saved, numbered and reloaded; an unbalanced one is refused.</summary>
         [Fact]
-        public void J040_JournalEntriesBalanceSaveAndReload()
+        public void JournalEntriesBalanceSaveAndReload()
         {
             var l = Ledger();
             var j = Opened(() => Click(l, "Journal"));
@@ -419,9 +419,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J041: the general ledger of an account lists its entries with the running balance.</summary>
+        /// <summary>The general ledger of an account lists its entries with the running balance.</summary>
         [Fact]
-        public void J041_GeneralLedgerRunsTheBalanceOfTheEntries()
+        public void GeneralLedgerRunsTheBalanceOfTheEntries()
         {
             var l = Posted();
             var g = Get<DataGridView>(l, "Grid1");
@@ -437,9 +437,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J042: the trial balance at level 1 shows the main groups' movements.</summary>
+        /// <summary>The trial balance at level 1 shows the main groups' movements.</summary>
         [Fact]
-        public void J042_TrialBalanceTotalsTheGroups()
+        public void TrialBalanceTotalsTheGroups()
         {
             var l = Posted();
             Click(l, "Trial");
@@ -451,9 +451,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J043: a financial statement: a credit line (sales) and a debit line (expenses) of the accounts, and the net.</summary>
+        /// <summary>A financial statement: a credit line (sales) and a debit line (expenses) of the accounts, and the net.</summary>
         [Fact]
-        public void J043_FinancialStatementLinesAddUpTheAccounts()
+        public void FinancialStatementLinesAddUpTheAccounts()
         {
             var l = Posted();
             var m = Opened(() => Click(l, "Statements"));
@@ -473,9 +473,9 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>J044: an asset card is saved and reopened; the asset list depreciates it by the day up to today.</summary>
+        /// <summary>An asset card is saved and reopened; the asset list depreciates it by the day up to today.</summary>
         [Fact]
-        public void J044_AssetsAreSavedAndDepreciatedInTheList()
+        public void AssetsAreSavedAndDepreciatedInTheList()
         {
             var l = Ledger();
             var a = Opened(() => Click(l, "AssetsData"));
