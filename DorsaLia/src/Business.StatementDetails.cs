@@ -9,13 +9,13 @@ namespace DorsaLia
     {
         public static void UpdateStatementsd(List<Statement> Cs, int Type, DateTime Sdate, DateTime Edate, string Table, string DbName, int Debit, string Desc, string Payee, string Curr, Monitor mon)
         {
-            List<List<string>> List1;
+            List<List<string>> rows;
             string fo = " خارجية";
             if (App.Lang == 1) fo = "Forign ";
-            string filt1 = "";
+            string payeeFilter = "";
             if (Payee != "0")
             {
-                filt1 = " and payee=" + Payee;
+                payeeFilter = " and payee=" + Payee;
             }
             string lc = "";
             if (Table == "pinv")
@@ -32,26 +32,26 @@ namespace DorsaLia
                 case "rsinv":
                     Table = Table + "d";
                     if (Curr == "") {
-                        List1 = DataAccess.ExecQuary("select ref,id,date,total*rate,payee,item,qty,price " + lc + " from " + Table + " where date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + filt1, DbName);
+                        rows = DataAccess.ExecQuary("select ref,id,date,total*rate,payee,item,qty,price " + lc + " from " + Table + " where date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + payeeFilter, DbName);
                     }
                     else {
-                        List1 = DataAccess.ExecQuary("select ref,id,date,total,payee,item,qty,price " + lc + " from " + Table + " where date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + filt1 + Curr, DbName);                         
+                        rows = DataAccess.ExecQuary("select ref,id,date,total,payee,item,qty,price " + lc + " from " + Table + " where date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + payeeFilter + Curr, DbName);                         
                     }
-                    for (int i = 1; i < List1.Count; i++)
+                    for (int i = 1; i < rows.Count; i++)
                     {
-                        mon.label1.Text = "Processing " + i + "/" + List1.Count;
+                        mon.label1.Text = "Processing " + i + "/" + rows.Count;
                         mon.Refresh();
                         Stat state = new Stat();
-                        state.Date = DateTime.Parse(List1[i][2]);
-                        state.Ref = List1[i][0];
-                        state.Id = List1[i][1];
-                        state.Item = List1[i][5];
-                        state.Qty = List1[i][6];
-                        state.Price = List1[i][7];
+                        state.Date = DateTime.Parse(rows[i][2]);
+                        state.Ref = rows[i][0];
+                        state.Id = rows[i][1];
+                        state.Item = rows[i][5];
+                        state.Qty = rows[i][6];
+                        state.Price = rows[i][7];
                         if (lc != "") state.Desc = Desc; else state.Desc = Desc;
                         if (Table == "sinv")
                         {
-                            string txt = DataAccess.ExecVal("select count(*) from sinvd where item=9999991 and ref=" + List1[i][0] + " and id=" + List1[i][1], App.TransName);
+                            string txt = DataAccess.ExecVal("select count(*) from sinvd where item=9999991 and ref=" + rows[i][0] + " and id=" + rows[i][1], App.TransName);
                             if (txt != "" & txt != "0")
                             {
                                 if (App.Lang == 0) state.Desc = "فاتورة صيانة";else state.Desc = "Mentainance Invoice";
@@ -59,22 +59,22 @@ namespace DorsaLia
                         }
                         try
                         {
-                            if (Debit == 1) state.Debit = double.Parse(List1[i][3]); else state.Credit = double.Parse(List1[i][3]);
+                            if (Debit == 1) state.Debit = double.Parse(rows[i][3]); else state.Credit = double.Parse(rows[i][3]);
                         }
                         catch (Exception ex)
                         {
                         }
                         if (lc != "")
                         {
-                            state.Lc = List1[i][8];
+                            state.Lc = rows[i][8];
                             if (state.Lc == "1") state.Desc = state.Desc + fo;
-                            if (Debit == 1) state.Debit = double.Parse(List1[i][3]); else state.Credit = double.Parse(List1[i][3]);
+                            if (Debit == 1) state.Debit = double.Parse(rows[i][3]); else state.Credit = double.Parse(rows[i][3]);
                         }
                         state.Type = Type;
                         int f = 0, k;
                         for (k = 0; k < Cs.Count; k++)
                         {
-                            if (Cs[k].Serial == List1[i][4])
+                            if (Cs[k].Serial == rows[i][4])
                             {
                                 f = 1;
                                 Cs[k].States.Add(state);
@@ -84,7 +84,7 @@ namespace DorsaLia
                         if (f == 0)
                         {
                             Statement C;
-                            if (Curr == "") C = new Statement(List1[i][4], Sdate, ""); else C = new Statement(List1[i][4], Sdate, "", Curr);
+                            if (Curr == "") C = new Statement(rows[i][4], Sdate, ""); else C = new Statement(rows[i][4], Sdate, "", Curr);
                             C.States.Add(state);
                             Cs.Add(C);
                         }
@@ -93,30 +93,30 @@ namespace DorsaLia
                 case "monyt":
                     if (Curr == "")
                     {
-                        List1 = DataAccess.ExecQuary("select ref,id,date,amount*rate,payee,comment from " + Table + " where date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + filt1, DbName);
+                        rows = DataAccess.ExecQuary("select ref,id,date,amount*rate,payee,comment from " + Table + " where date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + payeeFilter, DbName);
                     }
-                    else { List1 = DataAccess.ExecQuary("select ref,id,date,amount,payee,comment from " + Table + " where date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + filt1 + Curr, DbName); }
-                    for (int i = 1; i < List1.Count; i++)
+                    else { rows = DataAccess.ExecQuary("select ref,id,date,amount,payee,comment from " + Table + " where date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + payeeFilter + Curr, DbName); }
+                    for (int i = 1; i < rows.Count; i++)
                     {
-                        mon.label1.Text = "Processing " + i + "/" + List1.Count;
+                        mon.label1.Text = "Processing " + i + "/" + rows.Count;
                         mon.Refresh();
                         Stat state = new Stat();
-                        state.Date = DateTime.Parse(List1[i][2]);
-                        state.Ref = List1[i][0];
-                        state.Id = List1[i][1];
+                        state.Date = DateTime.Parse(rows[i][2]);
+                        state.Ref = rows[i][0];
+                        state.Id = rows[i][1];
                         try
                         {
-                            state.Credit = double.Parse(List1[i][3]);
+                            state.Credit = double.Parse(rows[i][3]);
                         }
                         catch (Exception ex)
                         {
                         }
                         state.Type = Type;
-                        state.Desc = Desc + " " + List1[i][5];
+                        state.Desc = Desc + " " + rows[i][5];
                         int f = 0, k;
                         for (k = 0; k < Cs.Count; k++)
                         {
-                            if (Cs[k].Serial == List1[i][4])
+                            if (Cs[k].Serial == rows[i][4])
                             {
                                 f = 1;
                                 Cs[k].States.Add(state);
@@ -126,41 +126,41 @@ namespace DorsaLia
                         if (f == 0)
                         {
                             Statement C;
-                            if (Curr == "") C = new Statement(List1[i][4], Sdate, ""); else  C = new Statement(List1[i][4], Sdate, "", Curr);
+                            if (Curr == "") C = new Statement(rows[i][4], Sdate, ""); else  C = new Statement(rows[i][4], Sdate, "", Curr);
                             C.States.Add(state);
                             Cs.Add(C);
                         }
                     }
                     if (Payee != "0")
                     {
-                        filt1 = " and payeex=" + Payee;
+                        payeeFilter = " and payeex=" + Payee;
                     }
                     if (Curr == "")
                     {
-                        List1 = DataAccess.ExecQuary("select ref,id,date,amount*rate,payeex,comment from " + Table + " where date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + filt1, DbName);
+                        rows = DataAccess.ExecQuary("select ref,id,date,amount*rate,payeex,comment from " + Table + " where date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + payeeFilter, DbName);
                     }
-                    else { List1 = DataAccess.ExecQuary("select ref,id,date,amount,payeex,comment from " + Table + " where date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + filt1 + Curr, DbName); }
-                    for (int i = 1; i < List1.Count; i++)
+                    else { rows = DataAccess.ExecQuary("select ref,id,date,amount,payeex,comment from " + Table + " where date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + payeeFilter + Curr, DbName); }
+                    for (int i = 1; i < rows.Count; i++)
                     {
-                        mon.label1.Text = "Processing " + i + "/" + List1.Count;
+                        mon.label1.Text = "Processing " + i + "/" + rows.Count;
                         mon.Refresh();
                         Stat state = new Stat();
-                        state.Date = DateTime.Parse(List1[i][2]);
-                        state.Ref = List1[i][0];
-                        state.Id = List1[i][1];
+                        state.Date = DateTime.Parse(rows[i][2]);
+                        state.Ref = rows[i][0];
+                        state.Id = rows[i][1];
                         try
                         {
-                            state.Debit = double.Parse(List1[i][3]);
+                            state.Debit = double.Parse(rows[i][3]);
                         }
                         catch (Exception ex)
                         {
                         }
                         state.Type = Type;
-                        state.Desc = Desc + " " + List1[i][5];
+                        state.Desc = Desc + " " + rows[i][5];
                         int f = 0, k;
                         for (k = 0; k < Cs.Count; k++)
                         {
-                            if (Cs[k].Serial == List1[i][4])
+                            if (Cs[k].Serial == rows[i][4])
                             {
                                 f = 1;
                                 Cs[k].States.Add(state);
@@ -170,7 +170,7 @@ namespace DorsaLia
                         if (f == 0)
                         {
                             Statement C;
-                            if (Curr == "") C = new Statement(List1[i][4], Sdate, ""); else C = new Statement(List1[i][4], Sdate, "", Curr);
+                            if (Curr == "") C = new Statement(rows[i][4], Sdate, ""); else C = new Statement(rows[i][4], Sdate, "", Curr);
                             C.States.Add(state);
                             Cs.Add(C);
                         }
@@ -179,22 +179,22 @@ namespace DorsaLia
                 case "ppayin":
                 case "ppayout":
                     if (Curr == "") {
-                        List1 = DataAccess.ExecQuary("select date,amount*rate,payee" + lc + " from " + Table + " where date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + filt1, DbName);
+                        rows = DataAccess.ExecQuary("select date,amount*rate,payee" + lc + " from " + Table + " where date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + payeeFilter, DbName);
                     }
                     else { 
-                        List1 = DataAccess.ExecQuary("select date,amount,payee" + lc + " from " + Table + " where date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + filt1 + Curr, DbName); }
-                    for (int i = 1; i < List1.Count; i++)
+                        rows = DataAccess.ExecQuary("select date,amount,payee" + lc + " from " + Table + " where date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + payeeFilter + Curr, DbName); }
+                    for (int i = 1; i < rows.Count; i++)
                     {
-                        mon.label1.Text = "Processing " + i + "/" + List1.Count;
+                        mon.label1.Text = "Processing " + i + "/" + rows.Count;
                         mon.Refresh();
                         Stat state = new Stat();
-                        state.Date = DateTime.Parse(List1[i][0]);
+                        state.Date = DateTime.Parse(rows[i][0]);
                         state.Ref = "";
                         state.Id = "";
                         state.Desc = Desc;
                         try
                         {
-                            if (Debit == 1) state.Debit = double.Parse(List1[i][1]); else state.Credit = double.Parse(List1[i][1]);
+                            if (Debit == 1) state.Debit = double.Parse(rows[i][1]); else state.Credit = double.Parse(rows[i][1]);
                         }
                         catch (Exception ex)
                         {
@@ -203,7 +203,7 @@ namespace DorsaLia
                         int f = 0, k;
                         for (k = 0; k < Cs.Count; k++)
                         {
-                            if (Cs[k].Serial == List1[i][2])
+                            if (Cs[k].Serial == rows[i][2])
                             {
                                 f = 1;
                                 Cs[k].States.Add(state);
@@ -213,38 +213,38 @@ namespace DorsaLia
                         if (f == 0)
                         {
                             Statement C = null;
-                            if (Curr == "") C = new Statement(List1[i][2], Sdate, ""); else C = new Statement(List1[i][2], Sdate, "", Curr);
+                            if (Curr == "") C = new Statement(rows[i][2], Sdate, ""); else C = new Statement(rows[i][2], Sdate, "", Curr);
                             C.States.Add(state);
                             Cs.Add(C);
                         }
                     }
                     break;
                 default:
-                    string filt2 = "";
+                    string ptypeFilter = "";
                     int d = 0;
-                    if (Table == "Cashin" || Table == "Cashout") { d = 1; filt2 = " and ptype<>5"; }
+                    if (Table == "Cashin" || Table == "Cashout") { d = 1; ptypeFilter = " and ptype<>5"; }
                     if (Curr == "") {
-                        List1 = DataAccess.ExecQuary("select ref,id,date,amount*rate,payee" + lc + ",comment from " + Table + " where date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + filt1 + filt2, DbName);
+                        rows = DataAccess.ExecQuary("select ref,id,date,amount*rate,payee" + lc + ",comment from " + Table + " where date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + payeeFilter + ptypeFilter, DbName);
                     }
                     else { 
-                        List1 = DataAccess.ExecQuary("select ref,id,date,amount,payee" + lc + ",comment from " + Table + " where date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + filt1 + filt2 + Curr, DbName); }
-                    for (int i = 1; i < List1.Count; i++)
+                        rows = DataAccess.ExecQuary("select ref,id,date,amount,payee" + lc + ",comment from " + Table + " where date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + payeeFilter + ptypeFilter + Curr, DbName); }
+                    for (int i = 1; i < rows.Count; i++)
                     {
-                        mon.label1.Text = "Processing " + i + "/" + List1.Count;
+                        mon.label1.Text = "Processing " + i + "/" + rows.Count;
                         mon.Refresh();
                         Stat state = new Stat();
-                        state.Date = DateTime.Parse(List1[i][2]);
-                        state.Ref = List1[i][0];
-                        state.Id = List1[i][1];
-                        if (File.Exists("concord.txt") & d == 0) List1[i][6] = "";
+                        state.Date = DateTime.Parse(rows[i][2]);
+                        state.Ref = rows[i][0];
+                        state.Id = rows[i][1];
+                        if (File.Exists("concord.txt") & d == 0) rows[i][6] = "";
                         if (lc != "")
                         {
-                            if (List1[i][5] == "1") state.Desc = Desc + " " + List1[i][6];
+                            if (rows[i][5] == "1") state.Desc = Desc + " " + rows[i][6];
                         }
-                        else state.Desc = Desc + " " + List1[i][5];
+                        else state.Desc = Desc + " " + rows[i][5];
                         if (Table == "sinv")
                         {
-                            string txt = DataAccess.ExecVal("select count(*) from sinvd where item=9999991 and ref=" + List1[i][0] + " and id=" + List1[i][1], App.TransName);
+                            string txt = DataAccess.ExecVal("select count(*) from sinvd where item=9999991 and ref=" + rows[i][0] + " and id=" + rows[i][1], App.TransName);
                             if (txt != "" & txt != "0")
                             {
                                 if (App.Lang == 0) state.Desc = "فاتورة صيانة"; else state.Desc = "Mentainance Invoice";
@@ -257,16 +257,16 @@ namespace DorsaLia
                                 string tt = DataAccess.ExecVal("select typed from " + Table + " where ref=" + state.Ref + " and id=" + state.Id, DbName);
                                 if (tt == "1")
                                 {
-                                    if (Debit == 1) state.Credit = double.Parse(List1[i][3]); else state.Debit = double.Parse(List1[i][3]);
+                                    if (Debit == 1) state.Credit = double.Parse(rows[i][3]); else state.Debit = double.Parse(rows[i][3]);
                                 }
                                 else
                                 {
-                                    if (Debit == 1) state.Debit = double.Parse(List1[i][3]); else state.Credit = double.Parse(List1[i][3]);
+                                    if (Debit == 1) state.Debit = double.Parse(rows[i][3]); else state.Credit = double.Parse(rows[i][3]);
                                 }
                             }
                             else
                             {
-                                if (Debit == 1) state.Debit = double.Parse(List1[i][3]); else state.Credit = double.Parse(List1[i][3]);
+                                if (Debit == 1) state.Debit = double.Parse(rows[i][3]); else state.Credit = double.Parse(rows[i][3]);
                             }
                         }
                         catch (Exception ex)
@@ -274,18 +274,18 @@ namespace DorsaLia
                         }
                         if (lc != "")
                         {
-                            if (List1[i][5] == "1")
+                            if (rows[i][5] == "1")
                             {
-                                state.Lc = List1[i][5];
+                                state.Lc = rows[i][5];
                                 if (state.Lc == "1") state.Desc = state.Desc + fo;
-                                if (Debit == 1) state.Debit = double.Parse(List1[i][6]); else state.Credit = double.Parse(List1[i][6]);
+                                if (Debit == 1) state.Debit = double.Parse(rows[i][6]); else state.Credit = double.Parse(rows[i][6]);
                             }
                         }
                         state.Type = Type;
                         int f = 0, k;
                         for (k = 0; k < Cs.Count; k++)
                         {
-                            if (Cs[k].Serial == List1[i][4])
+                            if (Cs[k].Serial == rows[i][4])
                             {
                                 f = 1;
                                 Cs[k].States.Add(state);
@@ -295,7 +295,7 @@ namespace DorsaLia
                         if (f == 0)
                         {
                             Statement C;
-                            if (Curr == "") C = new Statement(List1[i][4], Sdate, ""); else C = new Statement(List1[i][4], Sdate, "", Curr);
+                            if (Curr == "") C = new Statement(rows[i][4], Sdate, ""); else C = new Statement(rows[i][4], Sdate, "", Curr);
                             C.States.Add(state);
                             Cs.Add(C);
                         }
@@ -306,13 +306,13 @@ namespace DorsaLia
         }
         public static void UpdateStatementsdtax(List<Statement> Cs, int Type, DateTime Sdate, DateTime Edate, string Table, string DbName, int Debit, string Desc, string Payee, string Curr, Monitor mon)
         {
-            List<List<string>> List1;
+            List<List<string>> rows;
             string fo = " خارجية";
             if (App.Lang == 1) fo = "Forign ";
-            string filt1 = "";
+            string payeeFilter = "";
             if (Payee != "0")
             {
-                filt1 = " and payee=" + Payee;
+                payeeFilter = " and payee=" + Payee;
             }
             string lc = "";
             if (Table == "pinv")
@@ -327,19 +327,19 @@ namespace DorsaLia
                 case "rpinv":
                 case "sinv":
                 case "rsinv":
-                    List1 = DataAccess.ExecQuary("select ref,id,date,staxv,payee " + lc + " from " + Table + " where staxv<>0 and date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + filt1 + Curr, DbName);
-                    for (int i = 1; i < List1.Count; i++)
+                    rows = DataAccess.ExecQuary("select ref,id,date,staxv,payee " + lc + " from " + Table + " where staxv<>0 and date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + payeeFilter + Curr, DbName);
+                    for (int i = 1; i < rows.Count; i++)
                     {
-                        mon.label1.Text = "Processing " + i + "/" + List1.Count;
+                        mon.label1.Text = "Processing " + i + "/" + rows.Count;
                         mon.Refresh();
                         Stat state = new Stat();
-                        state.Date = DateTime.Parse(List1[i][2]);
-                        state.Ref = List1[i][0];
-                        state.Id = List1[i][1];
+                        state.Date = DateTime.Parse(rows[i][2]);
+                        state.Ref = rows[i][0];
+                        state.Id = rows[i][1];
                         if (lc != "")  state.Desc = Desc; else state.Desc = tax + " " +Desc;
                         if (Table == "sinv")
                         {
-                            string txt = DataAccess.ExecVal("select count(*) from sinvd where item=9999991 and ref=" + List1[i][0] + " and id=" + List1[i][1], App.TransName);
+                            string txt = DataAccess.ExecVal("select count(*) from sinvd where item=9999991 and ref=" + rows[i][0] + " and id=" + rows[i][1], App.TransName);
                             if (txt != "" & txt != "0")
                             {
                                 if (App.Lang == 0) state.Desc = "فاتورة صيانة"; else state.Desc = "Mentainance Invoice";
@@ -347,22 +347,22 @@ namespace DorsaLia
                         }
                         try
                         {
-                            if (Debit == 1) state.Debit = double.Parse(List1[i][3]); else state.Credit = double.Parse(List1[i][3]);
+                            if (Debit == 1) state.Debit = double.Parse(rows[i][3]); else state.Credit = double.Parse(rows[i][3]);
                         }
                         catch (Exception ex)
                         {
                         }
                         if (lc != "")
                         {
-                            state.Lc = List1[i][5];
+                            state.Lc = rows[i][5];
                             if (state.Lc == "1") state.Desc = state.Desc + fo;
-                            if (Debit == 1) state.Debit = double.Parse(List1[i][3]); else state.Credit = double.Parse(List1[i][3]);
+                            if (Debit == 1) state.Debit = double.Parse(rows[i][3]); else state.Credit = double.Parse(rows[i][3]);
                         }
                         state.Type = Type;
                         int f = 0, k;
                         for (k = 0; k < Cs.Count; k++)
                         {
-                            if (Cs[k].Serial == List1[i][4])
+                            if (Cs[k].Serial == rows[i][4])
                             {
                                 f = 1;
                                 Cs[k].States.Add(state);
@@ -372,7 +372,7 @@ namespace DorsaLia
                         if (f == 0)
                         {
                             Statement C;
-                            if (Curr == "") C = new Statement(List1[i][4], Sdate, ""); else C = new Statement(List1[i][4], Sdate, "", Curr);
+                            if (Curr == "") C = new Statement(rows[i][4], Sdate, ""); else C = new Statement(rows[i][4], Sdate, "", Curr);
                             C.States.Add(state);
                             Cs.Add(C);
                         }
@@ -384,40 +384,40 @@ namespace DorsaLia
         }
         public static void UpdateStatementsddisc(List<Statement> Cs, int Type, DateTime Sdate, DateTime Edate, string Table, string DbName, int Debit, string Desc, string Payee, string Curr, Monitor mon)
         {
-            List<List<string>> List1;
+            List<List<string>> rows;
             string fo = " خارجية";
             if (App.Lang == 1) fo = "Forign ";
-            string filt1 = "";
+            string payeeFilter = "";
             if (Payee != "0")
             {
-                filt1 = " and payee=" + Payee;
+                payeeFilter = " and payee=" + Payee;
             }
             string lc = "";
             if (Table == "pinv")
             {
                 if (Curr == "") lc = ",lc,total*rate"; else lc = ",lc,total";
             }
-            string tax = "Discount";
-            if (App.Lang == 0) tax = "خصم";
+            string discount = "Discount";
+            if (App.Lang == 0) discount = "خصم";
             switch (Table)
             {
                 case "pinv":
                 case "rpinv":
                 case "sinv":
                 case "rsinv":
-                    List1 = DataAccess.ExecQuary("select ref,id,date,discv,payee " + lc + " from " + Table + " where discv<>0 and date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + filt1 + Curr, DbName);
-                    for (int i = 1; i < List1.Count; i++)
+                    rows = DataAccess.ExecQuary("select ref,id,date,discv,payee " + lc + " from " + Table + " where discv<>0 and date>=" + App.PrepDate(Sdate) + " and date<=" + App.PrepDate(Edate) + payeeFilter + Curr, DbName);
+                    for (int i = 1; i < rows.Count; i++)
                     {
-                        mon.label1.Text = "Processing " + i + "/" + List1.Count;
+                        mon.label1.Text = "Processing " + i + "/" + rows.Count;
                         mon.Refresh();
                         Stat state = new Stat();
-                        state.Date = DateTime.Parse(List1[i][2]);
-                        state.Ref = List1[i][0];
-                        state.Id = List1[i][1];
-                        if (lc != "") state.Desc = Desc; else state.Desc = tax + " " + Desc;
+                        state.Date = DateTime.Parse(rows[i][2]);
+                        state.Ref = rows[i][0];
+                        state.Id = rows[i][1];
+                        if (lc != "") state.Desc = Desc; else state.Desc = discount + " " + Desc;
                         if (Table == "sinv")
                         {
-                            string txt = DataAccess.ExecVal("select count(*) from sinvd where item=9999991 and ref=" + List1[i][0] + " and id=" + List1[i][1], App.TransName);
+                            string txt = DataAccess.ExecVal("select count(*) from sinvd where item=9999991 and ref=" + rows[i][0] + " and id=" + rows[i][1], App.TransName);
                             if (txt != "" & txt != "0")
                             {
                                 if (App.Lang == 0) state.Desc = "فاتورة صيانة"; else state.Desc = "Mentainance Invoice";
@@ -425,22 +425,22 @@ namespace DorsaLia
                         }
                         try
                         {
-                            if (Debit == 1) state.Debit = double.Parse(List1[i][3]); else state.Credit = double.Parse(List1[i][3]);
+                            if (Debit == 1) state.Debit = double.Parse(rows[i][3]); else state.Credit = double.Parse(rows[i][3]);
                         }
                         catch (Exception ex)
                         {
                         }
                         if (lc != "")
                         {
-                            state.Lc = List1[i][5];
+                            state.Lc = rows[i][5];
                             if (state.Lc == "1") state.Desc = state.Desc + fo;
-                            if (Debit == 1) state.Debit = double.Parse(List1[i][3]); else state.Credit = double.Parse(List1[i][3]);
+                            if (Debit == 1) state.Debit = double.Parse(rows[i][3]); else state.Credit = double.Parse(rows[i][3]);
                         }
                         state.Type = Type;
                         int f = 0, k;
                         for (k = 0; k < Cs.Count; k++)
                         {
-                            if (Cs[k].Serial == List1[i][4])
+                            if (Cs[k].Serial == rows[i][4])
                             {
                                 f = 1;
                                 Cs[k].States.Add(state);
@@ -450,7 +450,7 @@ namespace DorsaLia
                         if (f == 0)
                         {
                             Statement C;
-                            if (Curr == "") C = new Statement(List1[i][4], Sdate, ""); else C = new Statement(List1[i][4], Sdate, "", Curr);
+                            if (Curr == "") C = new Statement(rows[i][4], Sdate, ""); else C = new Statement(rows[i][4], Sdate, "", Curr);
                             C.States.Add(state);
                             Cs.Add(C);
                         }

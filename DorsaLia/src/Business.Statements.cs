@@ -347,7 +347,7 @@ namespace DorsaLia
        }
        public static void UpdateStatements(List<Statement> Cs, int Type, DateTime Sdate, DateTime Edate, string Table, string DbName, int Debit, string Desc, string Payee, string Curr, Monitor mon,string curusers)
        {
-           int curusers1 = int.Parse(curusers);
+           int userSerial = int.Parse(curusers);
            List<List<string>> Data;
            string Lmsg = " خارجية";
            if (App.Lang == 1)
@@ -419,9 +419,9 @@ namespace DorsaLia
                            {
                                Statement c;
                                if (Curr == "")
-                                   c = new Statement(Data[i][4], Sdate, "",curusers1);
+                                   c = new Statement(Data[i][4], Sdate, "",userSerial);
                                else
-                                   c = new Statement(Data[i][4], Sdate, "", Curr,curusers1);
+                                   c = new Statement(Data[i][4], Sdate, "", Curr,userSerial);
                                c.States.Add(s);
                                Cs.Add(c);
                            }
@@ -470,9 +470,9 @@ namespace DorsaLia
                        {
                            Statement c;
                            if (Curr == "")
-                               c = new Statement(Data[i][4], Sdate, "",curusers1);
+                               c = new Statement(Data[i][4], Sdate, "",userSerial);
                            else
-                               c = new Statement(Data[i][4], Sdate, "", Curr,curusers1);
+                               c = new Statement(Data[i][4], Sdate, "", Curr,userSerial);
                            c.States.Add(s);
                            Cs.Add(c);
                        }
@@ -530,9 +530,9 @@ namespace DorsaLia
                            {
                                Statement c = null;
                                if (Curr == "")
-                                   c = new Statement(Data[i][2], Sdate, "",curusers1);
+                                   c = new Statement(Data[i][2], Sdate, "",userSerial);
                                else
-                                   c = new Statement(Data[i][2], Sdate, "", Curr,curusers1);
+                                   c = new Statement(Data[i][2], Sdate, "", Curr,userSerial);
                                c.States.Add(s);
                                Cs.Add(c);
                            }
@@ -633,9 +633,9 @@ namespace DorsaLia
                            {
                                Statement c;
                                if (Curr == "")
-                                   c = new Statement(Data[i][4], Sdate, "",curusers1);
+                                   c = new Statement(Data[i][4], Sdate, "",userSerial);
                                else
-                                   c = new Statement(Data[i][4], Sdate, "", Curr,curusers1);
+                                   c = new Statement(Data[i][4], Sdate, "", Curr,userSerial);
                                c.States.Add(s);
                                Cs.Add(c);
                            }
