@@ -17,8 +17,8 @@ namespace DorsaLia
         public static void UpdateItemBal(List<Bal> Bals, string Table, string Store, string Sign, string Date, Monitor mon)
         {
             string Query = "";
-            List<List<string>> Items, Items2;
-            string nqty; int nl, nb;
+            List<List<string>> Items, Parts;
+            string nqty; int found, partFound;
             Bal B;
             switch (Table) 
             {
@@ -32,47 +32,47 @@ namespace DorsaLia
                     Items = DataAccess.ExecQuary("select item," + Store + ",prop,unit,sum(qty+bonus) from " + Table + Date + Query + " group by item," + Store + ",prop,unit", App.TransName);
                     // Row 0 of every ExecQuary result is skipped in each loop in this method, so
                     // results are read from index 1 onward.
-                    for (int l1 = 1; l1 < Items.Count; l1++)
+                    for (int row = 1; row < Items.Count; row++)
                     {
                         // Looks up the parts of a bundled item. Each part's quantity per bundle is
                         // multiplied by the document quantity.
-                        Items2 = DataAccess.ExecQuary("select item,qty from bundel where serial=" + Items[l1][0], App.DataName);
-                        for (int l2 = 1; l2 < Items2.Count; l2++)
+                        Parts = DataAccess.ExecQuary("select item,qty from bundel where serial=" + Items[row][0], App.DataName);
+                        for (int part = 1; part < Parts.Count; part++)
                         {
                             // The progress label is updated once per bundle part, so a bundle with
                             // three parts refreshes three times for the same row.
-                            mon.label1.Text = "Processing " + Table + " " + l1.ToString() + "/" + Items.Count;
+                            mon.label1.Text = "Processing " + Table + " " + row.ToString() + "/" + Items.Count;
                             mon.Refresh();
                             // Empty or zero sums are skipped, so no balance entry is created for
                             // an item whose movements cancel out to "0". A sum written as "0.0" is
                             // not caught by this test and still adds a zero-balance entry.
-                            if (Items[l1][4] != "" & Items[l1][4] != "0")
+                            if (Items[row][4] != "" & Items[row][4] != "0")
                             {
                                 // Example: 4 bundles with 3 of a part each gives a nqty of 12. The
                                 // product is turned into text and parsed back for each use.
-                                nqty = (double.Parse(Items[l1][4]) * double.Parse(Items2[l2][1])).ToString();
-                                nb = 0;
-                                for (int l4 = 0; l4 < Bals.Count; l4++)
+                                nqty = (double.Parse(Items[row][4]) * double.Parse(Parts[part][1])).ToString();
+                                partFound = 0;
+                                for (int k = 0; k < Bals.Count; k++)
                                 {
                                     // Bundle parts are matched on item and store only; prop and
                                     // unit are ignored and stay unset on new entries. A part entry
                                     // can therefore sit beside a prop/unit entry for the same item
                                     // and store without merging.
-                                    if (Bals[l4].Serial == Items2[l2][0] & Bals[l4].Store == Items[l1][1])
+                                    if (Bals[k].Serial == Parts[part][0] & Bals[k].Store == Items[row][1])
                                     {
-                                        nb = 1;
+                                        partFound = 1;
                                         if (Sign == "+")
-                                            Bals[l4].CBal = Bals[l4].CBal + double.Parse(nqty);
+                                            Bals[k].CBal = Bals[k].CBal + double.Parse(nqty);
                                         else
-                                            Bals[l4].CBal = Bals[l4].CBal - double.Parse(nqty);
+                                            Bals[k].CBal = Bals[k].CBal - double.Parse(nqty);
                                         break;
                                     }
                                 }
-                                if (nb == 0)
+                                if (partFound == 0)
                                 {
                                     B = new Bal();
-                                    B.Serial = Items2[l2][0];
-                                    B.Store = Items[l1][1];
+                                    B.Serial = Parts[part][0];
+                                    B.Store = Items[row][1];
                                     if (Sign == "+")
                                         B.CBal = B.CBal + double.Parse(nqty);
                                     else
@@ -84,38 +84,38 @@ namespace DorsaLia
                         // With fewer than two rows (header only) the item has no parts and is
                         // booked as itself. A bundle item that has parts is never booked under its
                         // own serial.
-                        if (Items2.Count < 2)
+                        if (Parts.Count < 2)
                         {
-                            mon.label1.Text = "Processing " + Table + " " + l1.ToString() + "/" + Items.Count;
+                            mon.label1.Text = "Processing " + Table + " " + row.ToString() + "/" + Items.Count;
                             mon.Refresh();
-                            if (Items[l1][4] != "" & Items[l1][4] != "0")
+                            if (Items[row][4] != "" & Items[row][4] != "0")
                             {
-                                nl = 0;
-                                for (int l3 = 0; l3 < Bals.Count; l3++)
+                                found = 0;
+                                for (int k = 0; k < Bals.Count; k++)
                                 {
                                     // Plain items are matched on all four keys: item, store, prop
                                     // and unit.
-                                    if (Bals[l3].Serial == Items[l1][0] & Bals[l3].Store == Items[l1][1] & Bals[l3].Prop == Items[l1][2] & Bals[l3].Unit == Items[l1][3])
+                                    if (Bals[k].Serial == Items[row][0] & Bals[k].Store == Items[row][1] & Bals[k].Prop == Items[row][2] & Bals[k].Unit == Items[row][3])
                                     {
-                                        nl = 1;
+                                        found = 1;
                                         if (Sign == "+")
-                                            Bals[l3].CBal = Bals[l3].CBal + double.Parse(Items[l1][4]);
+                                            Bals[k].CBal = Bals[k].CBal + double.Parse(Items[row][4]);
                                         else
-                                            Bals[l3].CBal = Bals[l3].CBal - double.Parse(Items[l1][4]);
+                                            Bals[k].CBal = Bals[k].CBal - double.Parse(Items[row][4]);
                                         break;
                                     }
                                 }
-                                if (nl == 0)
+                                if (found == 0)
                                 {
                                     B = new Bal();
-                                    B.Serial = Items[l1][0];
-                                    B.Store = Items[l1][1];
-                                    B.Prop = Items[l1][2];
-                                    B.Unit = Items[l1][3];
+                                    B.Serial = Items[row][0];
+                                    B.Store = Items[row][1];
+                                    B.Prop = Items[row][2];
+                                    B.Unit = Items[row][3];
                                     if (Sign == "+")
-                                        B.CBal = B.CBal + double.Parse(Items[l1][4]);
+                                        B.CBal = B.CBal + double.Parse(Items[row][4]);
                                     else
-                                        B.CBal = B.CBal - double.Parse(Items[l1][4]);
+                                        B.CBal = B.CBal - double.Parse(Items[row][4]);
                                     Bals.Add(B);
                                 }
                             }
@@ -127,36 +127,36 @@ namespace DorsaLia
                 case "exprocd":
                 case "exprocq":
                     Items = DataAccess.ExecQuary("select item," + Store + ",prop,unit,sum(qty) from " + Table + Date + " and typed=1 group by item," + Store + ",prop,unit", App.TransName);
-                    for (int l1 = 1; l1 < Items.Count; l1++)
+                    for (int row = 1; row < Items.Count; row++)
                     {
-                        mon.label1.Text = "Processing " + Table + " " + l1.ToString() + "/" + Items.Count;
+                        mon.label1.Text = "Processing " + Table + " " + row.ToString() + "/" + Items.Count;
                         mon.Refresh();
-                        if (Items[l1][4] != "" & Items[l1][4] != "0")
+                        if (Items[row][4] != "" & Items[row][4] != "0")
                         {
-                            nl = 0;
-                            for (int l3 = 0; l3 < Bals.Count; l3++)
+                            found = 0;
+                            for (int k = 0; k < Bals.Count; k++)
                             {
-                                if (Bals[l3].Serial == Items[l1][0] & Bals[l3].Store == Items[l1][1] & Bals[l3].Prop == Items[l1][2] & Bals[l3].Unit == Items[l1][3])
+                                if (Bals[k].Serial == Items[row][0] & Bals[k].Store == Items[row][1] & Bals[k].Prop == Items[row][2] & Bals[k].Unit == Items[row][3])
                                 {
-                                    nl = 1;
+                                    found = 1;
                                     if (Sign == "+")
-                                        Bals[l3].CBal = Bals[l3].CBal + double.Parse(Items[l1][4]);
+                                        Bals[k].CBal = Bals[k].CBal + double.Parse(Items[row][4]);
                                     else
-                                        Bals[l3].CBal = Bals[l3].CBal - double.Parse(Items[l1][4]);
+                                        Bals[k].CBal = Bals[k].CBal - double.Parse(Items[row][4]);
                                     break;
                                 }
                             }
-                            if (nl == 0)
+                            if (found == 0)
                             {
                                 B = new Bal();
-                                B.Serial = Items[l1][0];
-                                B.Store = Items[l1][1];
-                                B.Prop = Items[l1][2];
-                                B.Unit = Items[l1][3];
+                                B.Serial = Items[row][0];
+                                B.Store = Items[row][1];
+                                B.Prop = Items[row][2];
+                                B.Unit = Items[row][3];
                                 if (Sign == "+")
-                                    B.CBal = B.CBal + double.Parse(Items[l1][4]);
+                                    B.CBal = B.CBal + double.Parse(Items[row][4]);
                                 else
-                                    B.CBal = B.CBal - double.Parse(Items[l1][4]);
+                                    B.CBal = B.CBal - double.Parse(Items[row][4]);
                                 Bals.Add(B);
                             }
                         }
@@ -168,36 +168,36 @@ namespace DorsaLia
                     else
                         Sign = "+";
                     Items = DataAccess.ExecQuary("select item," + Store + ",prop,unit,sum(qty) from " + Table + Date + " and typed=2 group by item," + Store + ",prop,unit", App.TransName);
-                    for (int l1 = 1; l1 < Items.Count; l1++)
+                    for (int row = 1; row < Items.Count; row++)
                     {
-                        mon.label1.Text = "Processing " + Table + " " + l1.ToString() + "/" + Items.Count;
+                        mon.label1.Text = "Processing " + Table + " " + row.ToString() + "/" + Items.Count;
                         mon.Refresh();
-                        if (Items[l1][4] != "" & Items[l1][4] != "0")
+                        if (Items[row][4] != "" & Items[row][4] != "0")
                         {
-                            nl = 0;
-                            for (int l3 = 0; l3 < Bals.Count; l3++)
+                            found = 0;
+                            for (int k = 0; k < Bals.Count; k++)
                             {
-                                if (Bals[l3].Serial == Items[l1][0] & Bals[l3].Store == Items[l1][1] & Bals[l3].Prop == Items[l1][2] & Bals[l3].Unit == Items[l1][3])
+                                if (Bals[k].Serial == Items[row][0] & Bals[k].Store == Items[row][1] & Bals[k].Prop == Items[row][2] & Bals[k].Unit == Items[row][3])
                                 {
-                                    nl = 1;
+                                    found = 1;
                                     if (Sign == "+")
-                                        Bals[l3].CBal = Bals[l3].CBal + double.Parse(Items[l1][4]);
+                                        Bals[k].CBal = Bals[k].CBal + double.Parse(Items[row][4]);
                                     else
-                                        Bals[l3].CBal = Bals[l3].CBal - double.Parse(Items[l1][4]);
+                                        Bals[k].CBal = Bals[k].CBal - double.Parse(Items[row][4]);
                                     break;
                                 }
                             }
-                            if (nl == 0)
+                            if (found == 0)
                             {
                                 B = new Bal();
-                                B.Serial = Items[l1][0];
-                                B.Store = Items[l1][1];
-                                B.Prop = Items[l1][2];
-                                B.Unit = Items[l1][3];
+                                B.Serial = Items[row][0];
+                                B.Store = Items[row][1];
+                                B.Prop = Items[row][2];
+                                B.Unit = Items[row][3];
                                 if (Sign == "+")
-                                    B.CBal = B.CBal + double.Parse(Items[l1][4]);
+                                    B.CBal = B.CBal + double.Parse(Items[row][4]);
                                 else
-                                    B.CBal = B.CBal - double.Parse(Items[l1][4]);
+                                    B.CBal = B.CBal - double.Parse(Items[row][4]);
                                 Bals.Add(B);
                             }
                         }
@@ -209,34 +209,34 @@ namespace DorsaLia
                 case "rsnoted":
                     // As in the default branch, the parts of a bundled item are read by its serial.
                     Items = DataAccess.ExecQuary("select item," + Store + ",prop,unit,sum(qty) from " + Table + Date + " group by item," + Store + ",prop,unit", App.TransName);
-                    for (int l1 = 1; l1 < Items.Count; l1++)
+                    for (int row = 1; row < Items.Count; row++)
                     {
-                        Items2 = DataAccess.ExecQuary("select item,qty from bundel where serial=" + Items[l1][0], App.DataName);
-                        for (int l2 = 1; l2 < Items2.Count; l2++)
+                        Parts = DataAccess.ExecQuary("select item,qty from bundel where serial=" + Items[row][0], App.DataName);
+                        for (int part = 1; part < Parts.Count; part++)
                         {
-                            mon.label1.Text = "Processing " + Table + " " + l1.ToString() + "/" + Items.Count;
+                            mon.label1.Text = "Processing " + Table + " " + row.ToString() + "/" + Items.Count;
                             mon.Refresh();
-                            if (Items[l1][4] != "" & Items[l1][4] != "0")
+                            if (Items[row][4] != "" & Items[row][4] != "0")
                             {
-                                nqty = (double.Parse(Items[l1][4]) * double.Parse(Items2[l2][1])).ToString();
-                                nb = 0;
-                                for (int l4 = 0; l4 < Bals.Count; l4++)
+                                nqty = (double.Parse(Items[row][4]) * double.Parse(Parts[part][1])).ToString();
+                                partFound = 0;
+                                for (int k = 0; k < Bals.Count; k++)
                                 {
-                                    if (Bals[l4].Serial == Items2[l2][0] & Bals[l4].Store == Items[l1][1])
+                                    if (Bals[k].Serial == Parts[part][0] & Bals[k].Store == Items[row][1])
                                     {
-                                        nb = 1;
+                                        partFound = 1;
                                         if (Sign == "+")
-                                            Bals[l4].CBal = Bals[l4].CBal + double.Parse(nqty);
+                                            Bals[k].CBal = Bals[k].CBal + double.Parse(nqty);
                                         else
-                                            Bals[l4].CBal = Bals[l4].CBal - double.Parse(nqty);
+                                            Bals[k].CBal = Bals[k].CBal - double.Parse(nqty);
                                         break;
                                     }
                                 }
-                                if (nb == 0)
+                                if (partFound == 0)
                                 {
                                     B = new Bal();
-                                    B.Serial = Items2[l2][0];
-                                    B.Store = Items[l1][1];
+                                    B.Serial = Parts[part][0];
+                                    B.Store = Items[row][1];
                                     if (Sign == "+")
                                         B.CBal = B.CBal + double.Parse(nqty);
                                     else
@@ -245,36 +245,36 @@ namespace DorsaLia
                                 }
                             }
                         }
-                        if (Items2.Count < 2)
+                        if (Parts.Count < 2)
                         {
-                            mon.label1.Text = "Processing " + Table + " " + l1.ToString() + "/" + Items.Count;
+                            mon.label1.Text = "Processing " + Table + " " + row.ToString() + "/" + Items.Count;
                             mon.Refresh();
-                            if (Items[l1][4] != "" & Items[l1][4] != "0")
+                            if (Items[row][4] != "" & Items[row][4] != "0")
                             {
-                                nl = 0;
-                                for (int l3 = 0; l3 < Bals.Count; l3++)
+                                found = 0;
+                                for (int k = 0; k < Bals.Count; k++)
                                 {
-                                    if (Bals[l3].Serial == Items[l1][0] & Bals[l3].Store == Items[l1][1] & Bals[l3].Prop == Items[l1][2] & Bals[l3].Unit == Items[l1][3])
+                                    if (Bals[k].Serial == Items[row][0] & Bals[k].Store == Items[row][1] & Bals[k].Prop == Items[row][2] & Bals[k].Unit == Items[row][3])
                                     {
-                                        nl = 1;
+                                        found = 1;
                                         if (Sign == "+")
-                                            Bals[l3].CBal = Bals[l3].CBal + double.Parse(Items[l1][4]);
+                                            Bals[k].CBal = Bals[k].CBal + double.Parse(Items[row][4]);
                                         else
-                                            Bals[l3].CBal = Bals[l3].CBal - double.Parse(Items[l1][4]);
+                                            Bals[k].CBal = Bals[k].CBal - double.Parse(Items[row][4]);
                                         break;
                                     }
                                 }
-                                if (nl == 0)
+                                if (found == 0)
                                 {
                                     B = new Bal();
-                                    B.Serial = Items[l1][0];
-                                    B.Store = Items[l1][1];
-                                    B.Prop = Items[l1][2];
-                                    B.Unit = Items[l1][3];
+                                    B.Serial = Items[row][0];
+                                    B.Store = Items[row][1];
+                                    B.Prop = Items[row][2];
+                                    B.Unit = Items[row][3];
                                     if (Sign == "+")
-                                        B.CBal = B.CBal + double.Parse(Items[l1][4]);
+                                        B.CBal = B.CBal + double.Parse(Items[row][4]);
                                     else
-                                        B.CBal = B.CBal - double.Parse(Items[l1][4]);
+                                        B.CBal = B.CBal - double.Parse(Items[row][4]);
                                     Bals.Add(B);
                                 }
                             }
@@ -287,34 +287,34 @@ namespace DorsaLia
                     // Each row counts as one unit: count(*) is booked, not a quantity column, and
                     // prop and unit are not grouped or matched.
                     Items = DataAccess.ExecQuary("select item," + Store + ",count(*) from " + Table + Date + " group by item," + Store, App.TransName);
-                    for (int l1 = 1; l1 < Items.Count; l1++)
+                    for (int row = 1; row < Items.Count; row++)
                     {
-                        mon.label1.Text = "Processing " + Table + " " + l1.ToString() + "/" + Items.Count;
+                        mon.label1.Text = "Processing " + Table + " " + row.ToString() + "/" + Items.Count;
                         mon.Refresh();
-                        if (Items[l1][2] != "" & Items[l1][2] != "0")
+                        if (Items[row][2] != "" & Items[row][2] != "0")
                         {
-                            nl = 0;
-                            for (int l3 = 0; l3 < Bals.Count; l3++)
+                            found = 0;
+                            for (int k = 0; k < Bals.Count; k++)
                             {
-                                if (Bals[l3].Serial == Items[l1][0] & Bals[l3].Store == Items[l1][1])
+                                if (Bals[k].Serial == Items[row][0] & Bals[k].Store == Items[row][1])
                                 {
-                                    nl = 1;
+                                    found = 1;
                                     if (Sign == "+")
-                                        Bals[l3].CBal = Bals[l3].CBal + double.Parse(Items[l1][2]);
+                                        Bals[k].CBal = Bals[k].CBal + double.Parse(Items[row][2]);
                                     else
-                                        Bals[l3].CBal = Bals[l3].CBal - double.Parse(Items[l1][2]);
+                                        Bals[k].CBal = Bals[k].CBal - double.Parse(Items[row][2]);
                                     break;
                                 }
                             }
-                            if (nl == 0)
+                            if (found == 0)
                             {
                                 B = new Bal();
-                                B.Serial = Items[l1][0];
-                                B.Store = Items[l1][1];
+                                B.Serial = Items[row][0];
+                                B.Store = Items[row][1];
                                 if (Sign == "+")
-                                    B.CBal = B.CBal + double.Parse(Items[l1][2]);
+                                    B.CBal = B.CBal + double.Parse(Items[row][2]);
                                 else
-                                    B.CBal = B.CBal - double.Parse(Items[l1][2]);
+                                    B.CBal = B.CBal - double.Parse(Items[row][2]);
                                 Bals.Add(B);
                             }
                         }
@@ -323,34 +323,34 @@ namespace DorsaLia
                 case "expired":
                 case "trans":
                     Items = DataAccess.ExecQuary("select item," + Store + ",prop,unit,sum(qty) from " + Table + Date + " group by item," + Store + ",prop,unit", App.TransName);
-                    for (int l1 = 1; l1 < Items.Count; l1++)
+                    for (int row = 1; row < Items.Count; row++)
                     {
-                        Items2 = DataAccess.ExecQuary("select item,qty from bundel where serial=" + Items[l1][0], App.DataName);
-                        for (int l2 = 1; l2 < Items2.Count; l2++)
+                        Parts = DataAccess.ExecQuary("select item,qty from bundel where serial=" + Items[row][0], App.DataName);
+                        for (int part = 1; part < Parts.Count; part++)
                         {
-                            mon.label1.Text = "Processing " + Table + " " + l1.ToString() + "/" + Items.Count;
+                            mon.label1.Text = "Processing " + Table + " " + row.ToString() + "/" + Items.Count;
                             mon.Refresh();
-                            if (Items[l1][4] != "" & Items[l1][4] != "0")
+                            if (Items[row][4] != "" & Items[row][4] != "0")
                             {
-                                nqty = (double.Parse(Items[l1][4]) * double.Parse(Items2[l2][1])).ToString();
-                                nb = 0;
-                                for (int l4 = 0; l4 < Bals.Count; l4++)
+                                nqty = (double.Parse(Items[row][4]) * double.Parse(Parts[part][1])).ToString();
+                                partFound = 0;
+                                for (int k = 0; k < Bals.Count; k++)
                                 {
-                                    if (Bals[l4].Serial == Items2[l2][0] & Bals[l4].Store == Items[l1][1])
+                                    if (Bals[k].Serial == Parts[part][0] & Bals[k].Store == Items[row][1])
                                     {
-                                        nb = 1;
+                                        partFound = 1;
                                         if (Sign == "+")
-                                            Bals[l4].CBal = Bals[l4].CBal + double.Parse(nqty);
+                                            Bals[k].CBal = Bals[k].CBal + double.Parse(nqty);
                                         else
-                                            Bals[l4].CBal = Bals[l4].CBal - double.Parse(nqty);
+                                            Bals[k].CBal = Bals[k].CBal - double.Parse(nqty);
                                         break;
                                     }
                                 }
-                                if (nb == 0)
+                                if (partFound == 0)
                                 {
                                     B = new Bal();
-                                    B.Serial = Items2[l2][0];
-                                    B.Store = Items[l1][1];
+                                    B.Serial = Parts[part][0];
+                                    B.Store = Items[row][1];
                                     if (Sign == "+")
                                         B.CBal = B.CBal + double.Parse(nqty);
                                     else
@@ -359,36 +359,36 @@ namespace DorsaLia
                                 }
                             }
                         }
-                        if (Items2.Count < 2)
+                        if (Parts.Count < 2)
                         {
-                            mon.label1.Text = "Processing " + Table + " " + l1.ToString() + "/" + Items.Count;
+                            mon.label1.Text = "Processing " + Table + " " + row.ToString() + "/" + Items.Count;
                             mon.Refresh();
-                            if (Items[l1][4] != "" & Items[l1][4] != "0")
+                            if (Items[row][4] != "" & Items[row][4] != "0")
                             {
-                                nl = 0;
-                                for (int l3 = 0; l3 < Bals.Count; l3++)
+                                found = 0;
+                                for (int k = 0; k < Bals.Count; k++)
                                 {
-                                    if (Bals[l3].Serial == Items[l1][0] & Bals[l3].Store == Items[l1][1] & Bals[l3].Prop == Items[l1][2] & Bals[l3].Unit == Items[l1][3])
+                                    if (Bals[k].Serial == Items[row][0] & Bals[k].Store == Items[row][1] & Bals[k].Prop == Items[row][2] & Bals[k].Unit == Items[row][3])
                                     {
-                                        nl = 1;
+                                        found = 1;
                                         if (Sign == "+")
-                                            Bals[l3].CBal = Bals[l3].CBal + double.Parse(Items[l1][4]);
+                                            Bals[k].CBal = Bals[k].CBal + double.Parse(Items[row][4]);
                                         else
-                                            Bals[l3].CBal = Bals[l3].CBal - double.Parse(Items[l1][4]);
+                                            Bals[k].CBal = Bals[k].CBal - double.Parse(Items[row][4]);
                                         break;
                                     }
                                 }
-                                if (nl == 0)
+                                if (found == 0)
                                 {
                                     B = new Bal();
-                                    B.Serial = Items[l1][0];
-                                    B.Store = Items[l1][1];
-                                    B.Prop = Items[l1][2];
-                                    B.Unit = Items[l1][3];
+                                    B.Serial = Items[row][0];
+                                    B.Store = Items[row][1];
+                                    B.Prop = Items[row][2];
+                                    B.Unit = Items[row][3];
                                     if (Sign == "+")
-                                        B.CBal = B.CBal + double.Parse(Items[l1][4]);
+                                        B.CBal = B.CBal + double.Parse(Items[row][4]);
                                     else
-                                        B.CBal = B.CBal - double.Parse(Items[l1][4]);
+                                        B.CBal = B.CBal - double.Parse(Items[row][4]);
                                     Bals.Add(B);
                                 }
                             }
@@ -400,36 +400,36 @@ namespace DorsaLia
                     // Only status=0 rows are counted, and bundles are not expanded for these
                     // tables.
                     Items = DataAccess.ExecQuary("select item," + Store + ",prop,unit,sum(qty) from " + Table + Date + " and status=0 group by item," + Store + ",prop,unit", App.TransName);
-                    for (int l1 = 1; l1 < Items.Count; l1++)
+                    for (int row = 1; row < Items.Count; row++)
                     {
-                        mon.label1.Text = "Processing " + Table + " " + l1.ToString() + "/" + Items.Count;
+                        mon.label1.Text = "Processing " + Table + " " + row.ToString() + "/" + Items.Count;
                         mon.Refresh();
-                        if (Items[l1][4] != "" & Items[l1][4] != "0")
+                        if (Items[row][4] != "" & Items[row][4] != "0")
                         {
-                            nl = 0;
-                            for (int l3 = 0; l3 < Bals.Count; l3++)
+                            found = 0;
+                            for (int k = 0; k < Bals.Count; k++)
                             {
-                                if (Bals[l3].Serial == Items[l1][0] & Bals[l3].Store == Items[l1][1] & Bals[l3].Prop == Items[l1][2] & Bals[l3].Unit == Items[l1][3])
+                                if (Bals[k].Serial == Items[row][0] & Bals[k].Store == Items[row][1] & Bals[k].Prop == Items[row][2] & Bals[k].Unit == Items[row][3])
                                 {
-                                    nl = 1;
+                                    found = 1;
                                     if (Sign == "+")
-                                        Bals[l3].CBal = Bals[l3].CBal + double.Parse(Items[l1][4]);
+                                        Bals[k].CBal = Bals[k].CBal + double.Parse(Items[row][4]);
                                     else
-                                        Bals[l3].CBal = Bals[l3].CBal - double.Parse(Items[l1][4]);
+                                        Bals[k].CBal = Bals[k].CBal - double.Parse(Items[row][4]);
                                     break;
                                 }
                             }
-                            if (nl == 0)
+                            if (found == 0)
                             {
                                 B = new Bal();
-                                B.Serial = Items[l1][0];
-                                B.Store = Items[l1][1];
-                                B.Prop = Items[l1][2];
-                                B.Unit = Items[l1][3];
+                                B.Serial = Items[row][0];
+                                B.Store = Items[row][1];
+                                B.Prop = Items[row][2];
+                                B.Unit = Items[row][3];
                                 if (Sign == "+")
-                                    B.CBal = B.CBal + double.Parse(Items[l1][4]);
+                                    B.CBal = B.CBal + double.Parse(Items[row][4]);
                                 else
-                                    B.CBal = B.CBal - double.Parse(Items[l1][4]);
+                                    B.CBal = B.CBal - double.Parse(Items[row][4]);
                                 Bals.Add(B);
                             }
                         }
@@ -439,36 +439,36 @@ namespace DorsaLia
                     // The row's own type decides the direction, so the Sign argument is ignored.
                     // Type "2" adds and every other type subtracts.
                     Items = DataAccess.ExecQuary("select item,store,type,prop,unit,sum(qty) from " + Table + Date + " group by item,store,type,prop,unit", App.TransName);
-                    for (int l1 = 1; l1 < Items.Count; l1++)
+                    for (int row = 1; row < Items.Count; row++)
                     {
-                        mon.label1.Text = "Processing " + Table + " " + l1.ToString() + "/" + Items.Count;
+                        mon.label1.Text = "Processing " + Table + " " + row.ToString() + "/" + Items.Count;
                         mon.Refresh();
-                        if (Items[l1][5] != "" & Items[l1][5] != "0")
+                        if (Items[row][5] != "" & Items[row][5] != "0")
                         {
-                            nl = 0;
-                            for (int l3 = 0; l3 < Bals.Count; l3++)
+                            found = 0;
+                            for (int k = 0; k < Bals.Count; k++)
                             {
-                                if (Bals[l3].Serial == Items[l1][0] & Bals[l3].Store == Items[l1][1] & Bals[l3].Prop == Items[l1][3] & Bals[l3].Unit == Items[l1][4])
+                                if (Bals[k].Serial == Items[row][0] & Bals[k].Store == Items[row][1] & Bals[k].Prop == Items[row][3] & Bals[k].Unit == Items[row][4])
                                 {
-                                    nl = 1;
-                                    if (Items[l1][2] == "2")
-                                        Bals[l3].CBal = Bals[l3].CBal + double.Parse(Items[l1][5]);
+                                    found = 1;
+                                    if (Items[row][2] == "2")
+                                        Bals[k].CBal = Bals[k].CBal + double.Parse(Items[row][5]);
                                     else
-                                        Bals[l3].CBal = Bals[l3].CBal - double.Parse(Items[l1][5]);
+                                        Bals[k].CBal = Bals[k].CBal - double.Parse(Items[row][5]);
                                     break;
                                 }
                             }
-                            if (nl == 0)
+                            if (found == 0)
                             {
                                 B = new Bal();
-                                B.Serial = Items[l1][0];
-                                B.Store = Items[l1][1];
-                                B.Prop = Items[l1][3];
-                                B.Unit = Items[l1][4];
-                                if (Items[l1][2] == "2")
-                                    B.CBal = B.CBal + double.Parse(Items[l1][5]);
+                                B.Serial = Items[row][0];
+                                B.Store = Items[row][1];
+                                B.Prop = Items[row][3];
+                                B.Unit = Items[row][4];
+                                if (Items[row][2] == "2")
+                                    B.CBal = B.CBal + double.Parse(Items[row][5]);
                                 else
-                                    B.CBal = B.CBal - double.Parse(Items[l1][5]);
+                                    B.CBal = B.CBal - double.Parse(Items[row][5]);
                                 Bals.Add(B);
                             }
                         }
@@ -479,55 +479,55 @@ namespace DorsaLia
                     // itemx arrives by qtyt and is always added. Both are matched on item and
                     // store only, so prop and unit are not set.
                     Items = DataAccess.ExecQuary("select item,store,sum(qtyf) from " + Table + Date + " group by item,store", App.TransName);
-                    for (int l1 = 1; l1 < Items.Count; l1++)
+                    for (int row = 1; row < Items.Count; row++)
                     {
-                        mon.label1.Text = "Processing " + Table + " " + l1.ToString() + "/" + Items.Count;
+                        mon.label1.Text = "Processing " + Table + " " + row.ToString() + "/" + Items.Count;
                         mon.Refresh();
-                        if (Items[l1][2] != "" & Items[l1][2] != "0")
+                        if (Items[row][2] != "" & Items[row][2] != "0")
                         {
-                            nl = 0;
-                            for (int l3 = 0; l3 < Bals.Count; l3++)
+                            found = 0;
+                            for (int k = 0; k < Bals.Count; k++)
                             {
-                                if (Bals[l3].Serial == Items[l1][0] & Bals[l3].Store == Items[l1][1])
+                                if (Bals[k].Serial == Items[row][0] & Bals[k].Store == Items[row][1])
                                 {
-                                    nl = 1;
-                                    Bals[l3].CBal = Bals[l3].CBal - double.Parse(Items[l1][2]);
+                                    found = 1;
+                                    Bals[k].CBal = Bals[k].CBal - double.Parse(Items[row][2]);
                                     break;
                                 }
                             }
-                            if (nl == 0)
+                            if (found == 0)
                             {
                                 B = new Bal();
-                                B.Serial = Items[l1][0];
-                                B.Store = Items[l1][1];
-                                B.CBal = B.CBal - double.Parse(Items[l1][2]);
+                                B.Serial = Items[row][0];
+                                B.Store = Items[row][1];
+                                B.CBal = B.CBal - double.Parse(Items[row][2]);
                                 Bals.Add(B);
                             }
                         }
                     }
                     Items = DataAccess.ExecQuary("select itemx,store,sum(qtyt) from " + Table + Date + " group by itemx,store", App.TransName);
-                    for (int l1 = 1; l1 < Items.Count; l1++)
+                    for (int row = 1; row < Items.Count; row++)
                     {
-                        mon.label1.Text = "Processing " + Table + " " + l1.ToString() + "/" + Items.Count;
+                        mon.label1.Text = "Processing " + Table + " " + row.ToString() + "/" + Items.Count;
                         mon.Refresh();
-                        if (Items[l1][2] != "" & Items[l1][2] != "0")
+                        if (Items[row][2] != "" & Items[row][2] != "0")
                         {
-                            nl = 0;
-                            for (int l3 = 0; l3 < Bals.Count; l3++)
+                            found = 0;
+                            for (int k = 0; k < Bals.Count; k++)
                             {
-                                if (Bals[l3].Serial == Items[l1][0] & Bals[l3].Store == Items[l1][1])
+                                if (Bals[k].Serial == Items[row][0] & Bals[k].Store == Items[row][1])
                                 {
-                                    nl = 1;
-                                    Bals[l3].CBal = Bals[l3].CBal + double.Parse(Items[l1][2]);
+                                    found = 1;
+                                    Bals[k].CBal = Bals[k].CBal + double.Parse(Items[row][2]);
                                     break;
                                 }
                             }
-                            if (nl == 0)
+                            if (found == 0)
                             {
                                 B = new Bal();
-                                B.Serial = Items[l1][0];
-                                B.Store = Items[l1][1];
-                                B.CBal = B.CBal + double.Parse(Items[l1][2]);
+                                B.Serial = Items[row][0];
+                                B.Store = Items[row][1];
+                                B.CBal = B.CBal + double.Parse(Items[row][2]);
                                 Bals.Add(B);
                             }
                         }
@@ -586,35 +586,35 @@ namespace DorsaLia
             Monitor mon = new Monitor();
             mon.Show();
             mon.TopMost = true;
-            for (int l1 = 0; l1 < Bals.Count; l1++)
+            for (int i = 0; i < Bals.Count; i++)
             {
-                mon.label1.Text = "Updateing " + l1.ToString() + "/" + Bals.Count.ToString();
+                mon.label1.Text = "Updateing " + i.ToString() + "/" + Bals.Count.ToString();
                 mon.Refresh();
                 // The start value is added here as well, so accounts reset to start beforehand
                 // still end up with start plus their movements. Example: start 100 and movements
                 // of -30 give a bal of 70.
-                string mstart = DataAccess.ExecVal("select start from bal where serial=" + Bals[l1].Serial, App.TransName);
+                string mstart = DataAccess.ExecVal("select start from bal where serial=" + Bals[i].Serial, App.TransName);
                 if (mstart != "" & mstart != "0")
-                    Bals[l1].CBal = Bals[l1].CBal + double.Parse(mstart);
+                    Bals[i].CBal = Bals[i].CBal + double.Parse(mstart);
                 string mbal = "0";
                 // An exact zero is written as "0" rather than going through App.Format.
-                if (Bals[l1].CBal != 0)
-                    mbal = Bals[l1].CBal.ToString(App.Format);
+                if (Bals[i].CBal != 0)
+                    mbal = Bals[i].CBal.ToString(App.Format);
                 if (mbal == "")
                     mbal = "0";
                 // Checks whether a row exists by reading its serial back. The update runs only
                 // when the returned text equals the serial exactly.
-                string id = DataAccess.ExecVal("select serial from bal where serial=" + Bals[l1].Serial, App.TransName);
-                if (id == Bals[l1].Serial)
-                    DataAccess.Exec("update bal set bal=" + mbal + " where serial=" + Bals[l1].Serial, App.TransName);
+                string id = DataAccess.ExecVal("select serial from bal where serial=" + Bals[i].Serial, App.TransName);
+                if (id == Bals[i].Serial)
+                    DataAccess.Exec("update bal set bal=" + mbal + " where serial=" + Bals[i].Serial, App.TransName);
                 else
                 {
-                    List<List<string>> t2 = DataAccess.ExecQuary("select code,pid,type from enterprise where serial=" + Bals[l1].Serial, App.DataName);
+                    List<List<string>> account = DataAccess.ExecQuary("select code,pid,type from enterprise where serial=" + Bals[i].Serial, App.DataName);
                     // Only the first matching enterprise row is used. Quotes in code and pid are
                     // doubled so they fit inside SQL string literals, while type is inserted
                     // unquoted.
-                    if (t2.Count > 1)
-                        DataAccess.Exec("insert into bal(serial,code,pid,typed,start,bal) values(" + Bals[l1].Serial + ",'" + t2[1][0].Replace("'", "''") + "','" + t2[1][1].Replace("'", "''") + "'," + t2[1][2] + ",0," + mbal + ")", App.TransName);
+                    if (account.Count > 1)
+                        DataAccess.Exec("insert into bal(serial,code,pid,typed,start,bal) values(" + Bals[i].Serial + ",'" + account[1][0].Replace("'", "''") + "','" + account[1][1].Replace("'", "''") + "'," + account[1][2] + ",0," + mbal + ")", App.TransName);
                 }
             }
             mon.Close();

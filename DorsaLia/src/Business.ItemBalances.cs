@@ -270,18 +270,18 @@ namespace DorsaLia
         }
         public static void UpdateItemsBals(DateTime Edate)
         {
-            string Cnt = DataAccess.ExecVal("select count(*) from pdata",App.DataName );
-            string Cnt2 = DataAccess.ExecVal("select count(*) from udata",App.DataName);
-            if (Cnt == "" & Cnt2 =="")
+            string PropCnt = DataAccess.ExecVal("select count(*) from pdata",App.DataName );
+            string UnitCnt = DataAccess.ExecVal("select count(*) from udata",App.DataName);
+            if (PropCnt == "" & UnitCnt =="")
                 DataAccess.Exec("update bal set prop=0,unit=0 where typed=2", App.TransName);
-            if (Cnt == "0" & Cnt2 =="0")
+            if (PropCnt == "0" & UnitCnt =="0")
                 DataAccess.Exec("update bal set prop=0,unit=0 where typed=2", App.TransName);
-            if (Cnt == "0" & Cnt2 == "")
+            if (PropCnt == "0" & UnitCnt == "")
                 DataAccess.Exec("update bal set prop=0,unit=0 where typed=2", App.TransName);
-            if (Cnt == "" & Cnt2 == "0")
+            if (PropCnt == "" & UnitCnt == "0")
                 DataAccess.Exec("update bal set prop=0,unit=0 where typed=2", App.TransName);
             
-            if (Cnt!="")
+            if (PropCnt!="")
                 DeleteItemDuplcatesp();
             else
                 DeleteItemDuplcates();
@@ -441,8 +441,8 @@ namespace DorsaLia
                             List<List<string>> Itemx = DataAccess.ExecQuary("select code,pid,type from enterprise where serial=" + Bals[i].Serial, App.DataName);
                             if (Itemx.Count > 1)
                             {
-                                string Exp1 = "insert into bal(serial,code,pid,typed,store,start,bal,prop,unit) values(" + Bals[i].Serial + ",'" + SqlText(Itemx[1][0]) + "','" + SqlText(Itemx[1][1]) + "'," + Itemx[1][2] + "," + Bals[i].Store + ",0," + aBal + "," + Bals[i].Prop + "," + Bals[i].Unit + ")";
-                                DataAccess.Exec(Exp1, App.TransName);
+                                string Exp = "insert into bal(serial,code,pid,typed,store,start,bal,prop,unit) values(" + Bals[i].Serial + ",'" + SqlText(Itemx[1][0]) + "','" + SqlText(Itemx[1][1]) + "'," + Itemx[1][2] + "," + Bals[i].Store + ",0," + aBal + "," + Bals[i].Prop + "," + Bals[i].Unit + ")";
+                                DataAccess.Exec(Exp, App.TransName);
                             }
                         }
                     }
