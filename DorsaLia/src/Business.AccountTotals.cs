@@ -287,9 +287,9 @@ namespace DorsaLia
                     if (App.Lang == 0)
                         cmnexp = "مصروفات قيزا";
                     cmnexp = cmnexp + " " + Dd + "-" + Mm + "/" + qList[s][0] + "-" + qList[s][1];
-                    string rf1 = DataAccess.ExecVal("select rf from cashout where comment='" + cmn + "'", App.TransName);
+                    string visaRef = DataAccess.ExecVal("select rf from cashout where comment='" + cmn + "'", App.TransName);
                     DataAccess.Exec("delete from cashout where comment='" + cmn + "'", App.TransName);
-                    string rf2 = DataAccess.ExecVal("select rf from cashout where comment='" + cmnexp + "'", App.TransName);
+                    string expenseRef = DataAccess.ExecVal("select rf from cashout where comment='" + cmnexp + "'", App.TransName);
                     DataAccess.Exec("delete from cashout where comment='" + cmnexp + "'", App.TransName);					
                     if (qList[s][2] != "" & qList[s][2] != "0")
                     {
@@ -298,8 +298,8 @@ namespace DorsaLia
                         string amoe = (double.Parse(qList[s][2])*0.02).ToString(App.Format);
                         Pay Pn = new Pay(1,App.TransName );
                         Pn.Id = CashId;
-                        if (rf1 != "")
-                            Pn.Ref = rf1;
+                        if (visaRef != "")
+                            Pn.Ref = visaRef;
                         Pn.Comment = cmn;
                         Item It = Item.GetBySerial(BankId);
                         Pn.Payee = It.Serial;
@@ -318,12 +318,12 @@ namespace DorsaLia
                         //expense
                         Pn =new Pay(1,App.TransName);
                         Pn.Id = CashId;
-                        if (rf2 != "")
-                            Pn.Ref = rf2;
+                        if (expenseRef != "")
+                            Pn.Ref = expenseRef;
                         Pn.Comment = cmnexp;
-                        Item It2 = Item.GetBySerial(ExpenseId);
-                        Pn.Payee = It2.Serial;
-                        Pn.Pdescx = It2.Descx;
+                        Item Expense = Item.GetBySerial(ExpenseId);
+                        Pn.Payee = Expense.Serial;
+                        Pn.Pdescx = Expense.Descx;
                         Pn.Date = Date.ToString(App.DateFormat);
                         Pn.Ptype = "2";
                         Pn.Amount = amoe;
@@ -399,9 +399,9 @@ namespace DorsaLia
                         cmnexp = "مصروفات قيزا";
 
                     cmnexp = cmnexp + " " + Dd + "-" + Mm + "/" + qList[s][0] + "-" + qList[s][1];
-                    string rf1 = DataAccess.ExecVal("select rf from cashout where comment='" + cmn + "'", App.TransName);
+                    string visaRef = DataAccess.ExecVal("select rf from cashout where comment='" + cmn + "'", App.TransName);
                     DataAccess.Exec("delete from cashout where comment='" + cmn + "'", App.TransName);
-                    string rf2 = DataAccess.ExecVal("select rf from cashout where comment='" + cmnexp + "'", App.TransName);
+                    string expenseRef = DataAccess.ExecVal("select rf from cashout where comment='" + cmnexp + "'", App.TransName);
                     DataAccess.Exec("delete from cashout where comment='" + cmnexp + "'", App.TransName);
                     if (qList[s][2] != "" & qList[s][2] != "0")
                     {
@@ -410,8 +410,8 @@ namespace DorsaLia
                         string amoe = (double.Parse(qList[s][2]) * 0.02).ToString(App.Format);
                         Pay Pn = new Pay(1, App.TransName);
                         Pn.Id = CashId;
-                        if (rf1 != "")
-                            Pn.Ref = rf1;
+                        if (visaRef != "")
+                            Pn.Ref = visaRef;
                         Pn.Comment = cmn;
                         Item It = Item.GetBySerial(BankId);
                         Pn.Payee = It.Serial;
@@ -430,12 +430,12 @@ namespace DorsaLia
                         //expense
                         Pn = new Pay(1, App.TransName);
                         Pn.Id = CashId;
-                        if (rf2 != "")
-                            Pn.Ref = rf2;
+                        if (expenseRef != "")
+                            Pn.Ref = expenseRef;
                         Pn.Comment = cmnexp;
-                        Item It2 = Item.GetBySerial(ExpenseId);
-                        Pn.Payee = It2.Serial;
-                        Pn.Pdescx = It2.Descx;
+                        Item Expense = Item.GetBySerial(ExpenseId);
+                        Pn.Payee = Expense.Serial;
+                        Pn.Pdescx = Expense.Descx;
                         Pn.Date = Date.ToString(App.DateFormat);
                         Pn.Ptype = "2";
                         Pn.Amount = amoe;
