@@ -9,7 +9,6 @@ namespace DorsaLia
     {
         public static double ProcessItemCard(string item, string store, DateTime Sdate, DateTime Edate, string DbName)
         {
-            List<List<string>> Temp = new List<List<string>>();
             double CurrentBalance = 0;
             CurrentBalance = GetTransQty(item, "bal", Sdate, store, "", DbName);
             CurrentBalance += GetTransQty(item, "pinvd", Sdate, store, "", DbName);
@@ -54,13 +53,13 @@ namespace DorsaLia
         public static double GetTransCount(string item, string Table, DateTime Edate, string store, string state, string DbName)
         {
             double Result = 0;
-            string store2 = "";
-            string state2 = "";
+            string storeFilter = "";
+            string stateFilter = "";
             if (state != "")
-                state2 = " and state=" + state;
+                stateFilter = " and state=" + state;
             if (store != "")
-                store2 = " and store=" + store;
-            string temp = DataAccess.ExecVal("select count(*) from " + Table + " where item=" + item + store2 + " and " + App.PrepGdates(Edate, "<="), DbName);
+                storeFilter = " and store=" + store;
+            string temp = DataAccess.ExecVal("select count(*) from " + Table + " where item=" + item + storeFilter + " and " + App.PrepGdates(Edate, "<="), DbName);
 
             if (temp != "")
                 Result = Convert.ToDouble(temp);
@@ -68,13 +67,13 @@ namespace DorsaLia
         }
         public static void ProcessCardCount(string item, string Table, DateTime Sdate, DateTime Edate, string store, string field, string state, string DbName)
         {
-            string store2 = "";
-            string state2 = "";
+            string storeFilter = "";
+            string stateFilter = "";
             if (state != "")
-                state2 = " and state=" + state;
+                stateFilter = " and state=" + state;
             if (store != "")
-                store2 = " and store=" + store;
-            List<List<string>> Temp = DataAccess.ExecQuary("select ref,date from " + Table + " where item=" + item + store2 + " and " + App.PrepGdates(Edate, "<="), DbName);
+                storeFilter = " and store=" + store;
+            List<List<string>> Temp = DataAccess.ExecQuary("select ref,date from " + Table + " where item=" + item + storeFilter + " and " + App.PrepGdates(Edate, "<="), DbName);
             for (int i = 1; i < Temp.Count; i++)
             {
                 string s = "insert into card(" + field + ",ref,[date],comment,id) values(1," + Temp[i][0] + ",'" + SqlLiteral(Temp[i][1]) + "','',0)";
@@ -84,25 +83,25 @@ namespace DorsaLia
         public static void ProcessCard(string item, string Table, DateTime Sdate, DateTime Edate, string store, string field, string type, string DbName)
         {
             string CurrTableName = GetTableDesc(Table);
-            string store2 = "";
+            string storeFilter = "";
             if (store != "")
-                store2 = " and store=" + store;
+                storeFilter = " and store=" + store;
             List<List<string>> Temp = new List<List<string>>();
             switch (Table)
             {
                 case "trans":
                     {
                         if (store != "")
-                            store2 = " and tox=" + store;
-                        Temp = DataAccess.ExecQuary("select qty,ref,date,id from " + Table + " where item=" + item + store2 + " and " + App.PrepGdates(Edate, "<="), DbName);
+                            storeFilter = " and tox=" + store;
+                        Temp = DataAccess.ExecQuary("select qty,ref,date,id from " + Table + " where item=" + item + storeFilter + " and " + App.PrepGdates(Edate, "<="), DbName);
                         for (int i = 1; i < Temp.Count; i++)
                         {
                             string s = "insert into card([add],ref,[date],comment,id) values(" + Temp[i][0] + "," + Temp[i][1] + ",'" + SqlLiteral(Temp[i][2]) + "','" + SqlLiteral(CurrTableName) + "'," + Temp[i][3] + ")";
                             DataAccess.Exec(s, App.PrnName);
                         }
                         if (store != "")
-                            store2 = " and fromx=" + store;
-                        Temp = DataAccess.ExecQuary("select qty,ref,date,id from " + Table + " where item=" + item + store2 + " and " + App.PrepGdates(Edate, "<="), DbName);
+                            storeFilter = " and fromx=" + store;
+                        Temp = DataAccess.ExecQuary("select qty,ref,date,id from " + Table + " where item=" + item + storeFilter + " and " + App.PrepGdates(Edate, "<="), DbName);
                         for (int i = 1; i < Temp.Count; i++)
                         {
                             string s = "insert into card(sub,ref,[date],comment,id) values(" + Temp[i][0] + "," + Temp[i][1] + ",'" + SqlLiteral(Temp[i][2]) + "','" + SqlLiteral(CurrTableName) + "'," + Temp[i][3] + ")";
@@ -113,7 +112,7 @@ namespace DorsaLia
             }
             if (type == "")
             {
-                Temp = DataAccess.ExecQuary("select qty,bonus,ref,date,id,payee from " + Table + " where item=" + item + store2 + " and " + App.PrepGdate(Sdate, Edate), DbName);
+                Temp = DataAccess.ExecQuary("select qty,bonus,ref,date,id,payee from " + Table + " where item=" + item + storeFilter + " and " + App.PrepGdate(Sdate, Edate), DbName);
                 for (int i = 1; i < Temp.Count; i++)
                 {
                     double QtyComp = 0;
@@ -128,7 +127,7 @@ namespace DorsaLia
             }
             else
             {
-                Temp = DataAccess.ExecQuary("select qty,ref,date,id from " + Table + " where item=" + item + store2 + " and " + App.PrepGdate(Sdate, Edate), DbName);
+                Temp = DataAccess.ExecQuary("select qty,ref,date,id from " + Table + " where item=" + item + storeFilter + " and " + App.PrepGdate(Sdate, Edate), DbName);
                 for (int i = 1; i < Temp.Count; i++)
                 {
                     string s = "insert into card(" + field + ",ref,[date],comment,id) values(" + Temp[i][0] + "," + Temp[i][1] + ",'" + SqlLiteral(Temp[i][2]) + "','" + SqlLiteral(CurrTableName) + "'," + Temp[i][3] + ")";
@@ -139,9 +138,9 @@ namespace DorsaLia
         public static double GetTransQty(string item, string Table, DateTime Edate, string store, string type, string DbName)
         {
             double Result = 0;
-            string store2 = "";
+            string storeFilter = "";
             if (store != "")
-                store2 = " and store=" + store;
+                storeFilter = " and store=" + store;
             List<List<string>> Temp = new List<List<string>>();
             switch (Table)
             {
@@ -159,16 +158,16 @@ namespace DorsaLia
                 case "trans":
                     {
                         if (store != "")
-                            store2 = " and tox=" + store;
-                        Temp = DataAccess.ExecQuary("select sum(qty) from " + Table + " where item=" + item + store2 + " and " + App.PrepGdates(Edate, "<"), DbName);
+                            storeFilter = " and tox=" + store;
+                        Temp = DataAccess.ExecQuary("select sum(qty) from " + Table + " where item=" + item + storeFilter + " and " + App.PrepGdates(Edate, "<"), DbName);
                         if (Temp.Count > 1)
                         {
                             if (Temp[1][0] != "")
                                 Result = Result + Convert.ToDouble(Temp[1][0]);
                         }
                         if (store != "")
-                            store2 = " and fromx=" + store;
-                        Temp = DataAccess.ExecQuary("select sum(qty) from " + Table + " where item=" + item + store2 + " and " + App.PrepGdates(Edate, "<"), DbName);
+                            storeFilter = " and fromx=" + store;
+                        Temp = DataAccess.ExecQuary("select sum(qty) from " + Table + " where item=" + item + storeFilter + " and " + App.PrepGdates(Edate, "<"), DbName);
                         if (Temp.Count > 1)
                         {
                             if (Temp[1][0] != "")
@@ -183,7 +182,7 @@ namespace DorsaLia
                     {
                         if (type == "")
                         {
-                            Temp = DataAccess.ExecQuary("select sum(qty) from " + Table + " where item=" + item + store2 + " and " + App.PrepGdates(Edate, "<"), DbName);
+                            Temp = DataAccess.ExecQuary("select sum(qty) from " + Table + " where item=" + item + storeFilter + " and " + App.PrepGdates(Edate, "<"), DbName);
                             if (Temp.Count > 1)
                             {
                                 if (Temp[1][0] != "")
@@ -192,7 +191,7 @@ namespace DorsaLia
                         }
                         else
                         {
-                            Temp = DataAccess.ExecQuary("select sum(qty) from " + Table + " where type=" + type + " and item=" + item + store2 + " and " + App.PrepGdates(Edate, "<"), DbName);
+                            Temp = DataAccess.ExecQuary("select sum(qty) from " + Table + " where type=" + type + " and item=" + item + storeFilter + " and " + App.PrepGdates(Edate, "<"), DbName);
                             if (Temp.Count > 1)
                             {
                                 if (Temp[1][0] != "")
@@ -205,7 +204,7 @@ namespace DorsaLia
                     {
                         if (type == "")
                         {
-                            Temp = DataAccess.ExecQuary("select sum(qty),sum(bonus) from " + Table + " where item=" + item + store2 + " and " + App.PrepGdates(Edate, "<"), DbName);
+                            Temp = DataAccess.ExecQuary("select sum(qty),sum(bonus) from " + Table + " where item=" + item + storeFilter + " and " + App.PrepGdates(Edate, "<"), DbName);
                             if (Temp.Count > 1)
                             {
                                 if (Temp[1][0] != "")
@@ -216,7 +215,7 @@ namespace DorsaLia
                         }
                         else
                         {
-                            Temp = DataAccess.ExecQuary("select sum(qty) from " + Table + " where type=" + type + " and item=" + item + store2 + " and " + App.PrepGdates(Edate, "<"), DbName);
+                            Temp = DataAccess.ExecQuary("select sum(qty) from " + Table + " where type=" + type + " and item=" + item + storeFilter + " and " + App.PrepGdates(Edate, "<"), DbName);
                             if (Temp.Count > 1)
                             {
                                 if (Temp[1][0] != "")
@@ -230,7 +229,6 @@ namespace DorsaLia
 
         public static double ProcessPayeeState(string payee, DateTime Sdate, DateTime Edate, string Cur, string DbName)
         {
-            List<List<string>> Temp = new List<List<string>>();
             double CurrentBalance = 0;
             CurrentBalance = GetTransValue(payee, "bal", Sdate, Cur, DbName);
             CurrentBalance -= GetTransValue(payee, "pinv", Sdate, Cur, DbName);
@@ -257,9 +255,9 @@ namespace DorsaLia
         public static void ProcessState(string payee, string Table, DateTime Sdate, DateTime Edate, string field, string Cur, string DbName)
         {
             string CurrTableName = GetTableDesc(Table);
-            string cur2 = "";
+            string curFilter = "";
             if (Cur != "")
-                cur2 = " and curr=" + Cur;
+                curFilter = " and curr=" + Cur;
             List<List<string>> Temp = new List<List<string>>();
             switch (Table)
             {
@@ -267,27 +265,27 @@ namespace DorsaLia
                     if (Cur == "")
                         Temp = DataAccess.ExecQuary("select amount*rate,ref,date,id from " + Table + " where payee=" + payee + " and " + App.PrepGdate(Sdate, Edate), DbName);
                     else
-                        Temp = DataAccess.ExecQuary("select amount,ref,date,id from " + Table + " where payee=" + payee + " and " + App.PrepGdate(Sdate, Edate) + cur2, DbName);
+                        Temp = DataAccess.ExecQuary("select amount,ref,date,id from " + Table + " where payee=" + payee + " and " + App.PrepGdate(Sdate, Edate) + curFilter, DbName);
                     for (int i = 1; i < Temp.Count; i++)
                     {
-                        double amount1 = 0;
+                        double amount = 0;
                         if (Temp[i][0] != "")
-                            amount1 = amount1 + Convert.ToDouble(Temp[i][0]);
+                            amount = amount + Convert.ToDouble(Temp[i][0]);
                         string Desc = CurrTableName + " " + DataAccess.ExecVal("select descx from enterprise where serial=" + Temp[i][3], App.DataName);
-                        string s = "insert into stat(idx,credit,ref,[date],comment,id) values(0," + amount1.ToString() + "," + Temp[i][1] + ",'" + SqlLiteral(Temp[i][2]) + "','" + SqlLiteral(Desc) + "'," + Temp[i][3] + ")";
+                        string s = "insert into stat(idx,credit,ref,[date],comment,id) values(0," + amount.ToString() + "," + Temp[i][1] + ",'" + SqlLiteral(Temp[i][2]) + "','" + SqlLiteral(Desc) + "'," + Temp[i][3] + ")";
                         DataAccess.Exec(s, App.PrnName);
                     }
                     if (Cur == "")
                         Temp = DataAccess.ExecQuary("select amount*rate,ref,date,id from " + Table + " where payeex=" + payee + " and " + App.PrepGdate(Sdate, Edate), DbName);
                     else
-                        Temp = DataAccess.ExecQuary("select amount,ref,date,id from " + Table + " where payeex=" + payee + " and " + App.PrepGdate(Sdate, Edate) + cur2, DbName);
+                        Temp = DataAccess.ExecQuary("select amount,ref,date,id from " + Table + " where payeex=" + payee + " and " + App.PrepGdate(Sdate, Edate) + curFilter, DbName);
                     for (int i = 1; i < Temp.Count; i++)
                     {
-                        double amount1 = 0;
+                        double amount = 0;
                         if (Temp[i][0] != "")
-                            amount1 = amount1 + Convert.ToDouble(Temp[i][0]);
-                        string Desc = CurrTableName + " " + DataAccess.ExecVal("select descx from enterprise where serial=" + Temp[i][3] + cur2, App.DataName);
-                        string s = "insert into stat(idx,debit,ref,[date],comment,id) values(0," + amount1.ToString() + "," + Temp[i][1] + ",'" + SqlLiteral(Temp[i][2]) + "','" + SqlLiteral(Desc) + "'," + Temp[i][3] + ")";
+                            amount = amount + Convert.ToDouble(Temp[i][0]);
+                        string Desc = CurrTableName + " " + DataAccess.ExecVal("select descx from enterprise where serial=" + Temp[i][3] + curFilter, App.DataName);
+                        string s = "insert into stat(idx,debit,ref,[date],comment,id) values(0," + amount.ToString() + "," + Temp[i][1] + ",'" + SqlLiteral(Temp[i][2]) + "','" + SqlLiteral(Desc) + "'," + Temp[i][3] + ")";
                         DataAccess.Exec(s, App.PrnName);
                     }
                     return;
@@ -296,14 +294,14 @@ namespace DorsaLia
                     if (Cur == "")
                         Temp = DataAccess.ExecQuary("select amount*rate,ref,date,id from " + Table + " where ptype<>5 and payee=" + payee + " and " + App.PrepGdate(Sdate, Edate), DbName);
                     else
-                        Temp = DataAccess.ExecQuary("select amount,ref,date,id from " + Table + " where ptype<>5 and payee=" + payee + " and " + App.PrepGdate(Sdate, Edate) + cur2, DbName);
+                        Temp = DataAccess.ExecQuary("select amount,ref,date,id from " + Table + " where ptype<>5 and payee=" + payee + " and " + App.PrepGdate(Sdate, Edate) + curFilter, DbName);
                     for (int i = 1; i < Temp.Count; i++)
                     {
-                        double amount1 = 0;
+                        double amount = 0;
                         if (Temp[i][0] != "")
-                            amount1 = amount1 + Convert.ToDouble(Temp[i][0]);
+                            amount = amount + Convert.ToDouble(Temp[i][0]);
                         string Desc = CurrTableName + " " + DataAccess.ExecVal("select descx from enterprise where serial=" + Temp[i][3], App.DataName);
-                        string s = "insert into stat(idx," + field + ",ref,[date],comment,id) values(0," + amount1.ToString() + "," + Temp[i][1] + ",'" + SqlLiteral(Temp[i][2]) + "','" + SqlLiteral(Desc) + "'," + Temp[i][3] + ")";
+                        string s = "insert into stat(idx," + field + ",ref,[date],comment,id) values(0," + amount.ToString() + "," + Temp[i][1] + ",'" + SqlLiteral(Temp[i][2]) + "','" + SqlLiteral(Desc) + "'," + Temp[i][3] + ")";
                         DataAccess.Exec(s, App.PrnName);
                     }
                     return;
@@ -311,14 +309,14 @@ namespace DorsaLia
                     if (Cur == "")
                         Temp = DataAccess.ExecQuary("select amount*rate,ref,date,id from " + Table + " where ret=1 and payee=" + payee + " and " + App.PrepGdate(Sdate, Edate), DbName);
                     else
-                        Temp = DataAccess.ExecQuary("select amount,ref,date,id from " + Table + " where ret=1 and payee=" + payee + " and " + App.PrepGdate(Sdate, Edate) + cur2, DbName);
+                        Temp = DataAccess.ExecQuary("select amount,ref,date,id from " + Table + " where ret=1 and payee=" + payee + " and " + App.PrepGdate(Sdate, Edate) + curFilter, DbName);
                     for (int i = 1; i < Temp.Count; i++)
                     {
-                        double amount1 = 0;
+                        double amount = 0;
                         if (Temp[i][0] != "")
-                            amount1 = amount1 + Convert.ToDouble(Temp[i][0]);
+                            amount = amount + Convert.ToDouble(Temp[i][0]);
                         string Desc = CurrTableName + " " + DataAccess.ExecVal("select descx from enterprise where serial=" + Temp[i][3], App.DataName);
-                        string s = "insert into stat(idx," + field + ",ref,[date],comment,id) values(0," + amount1.ToString() + "," + Temp[i][1] + ",'" + SqlLiteral(Temp[i][2]) + "','" + SqlLiteral(Desc) + "'," + Temp[i][3] + ")";
+                        string s = "insert into stat(idx," + field + ",ref,[date],comment,id) values(0," + amount.ToString() + "," + Temp[i][1] + ",'" + SqlLiteral(Temp[i][2]) + "','" + SqlLiteral(Desc) + "'," + Temp[i][3] + ")";
                         DataAccess.Exec(s, App.PrnName);
                     }
                     return;
@@ -326,31 +324,29 @@ namespace DorsaLia
             if (Cur == "")
                 Temp = DataAccess.ExecQuary("select amount*rate,ref,date,id from " + Table + " where payee=" + payee + " and " + App.PrepGdate(Sdate, Edate), DbName);
             else
-                Temp = DataAccess.ExecQuary("select amount,ref,date,id from " + Table + " where payee=" + payee + " and " + App.PrepGdate(Sdate, Edate) + cur2, DbName);
+                Temp = DataAccess.ExecQuary("select amount,ref,date,id from " + Table + " where payee=" + payee + " and " + App.PrepGdate(Sdate, Edate) + curFilter, DbName);
             for (int i = 1; i < Temp.Count; i++)
             {
-                double amount1 = 0;
+                double amount = 0;
                 if (Temp[i][0] != "")
-                    amount1 = amount1 + Convert.ToDouble(Temp[i][0]);
+                    amount = amount + Convert.ToDouble(Temp[i][0]);
                 string Desc = CurrTableName + " " + DataAccess.ExecVal("select descx from enterprise where serial=" + Temp[i][3] , App.DataName);
-                string s = "insert into stat(idx," + field + ",ref,[date],comment,id) values(0," + amount1.ToString() + "," + Temp[i][1] + ",'" + SqlLiteral(Temp[i][2]) + "','" + SqlLiteral(Desc) + "'," + Temp[i][3] + ")";
+                string s = "insert into stat(idx," + field + ",ref,[date],comment,id) values(0," + amount.ToString() + "," + Temp[i][1] + ",'" + SqlLiteral(Temp[i][2]) + "','" + SqlLiteral(Desc) + "'," + Temp[i][3] + ")";
                 DataAccess.Exec(s, App.PrnName);
             }
         }
         public static double GetTransValue(string payee, string Table, DateTime Edate, string Cur, string DbName)
         {
             double Result = 0;
-            string store2 = "";
-            string cur2 = "";
+            string curFilter = "";
             if (Cur != "")
-                cur2 = " and curr=" + Cur;
+                curFilter = " and curr=" + Cur;
             List<List<string>> Temp = new List<List<string>>();
             switch (Table)
             {
                 case "bal":
                     {
-                        string x = "";
-                        x = DataAccess.ExecVal("select start from bal where serial=" + payee, DbName);
+                        string x = DataAccess.ExecVal("select start from bal where serial=" + payee, DbName);
                         if (x != "")
                             Result = Convert.ToDouble(x);
                         return Result;
@@ -360,7 +356,7 @@ namespace DorsaLia
                     if (Cur == "")
                         Temp = DataAccess.ExecQuary("select sum(amount*rate) from " + Table + " where ptype<>5 and payee=" + payee + " and " + App.PrepGdates(Edate, "<"), DbName);
                     else
-                        Temp = DataAccess.ExecQuary("select sum(amount) from " + Table + " where ptype<>5 and payee=" + payee + " and " + App.PrepGdates(Edate, "<") + cur2, DbName);
+                        Temp = DataAccess.ExecQuary("select sum(amount) from " + Table + " where ptype<>5 and payee=" + payee + " and " + App.PrepGdates(Edate, "<") + curFilter, DbName);
                     if (Temp.Count > 1)
                     {
                         if (Temp[1][0] != "")
@@ -372,7 +368,7 @@ namespace DorsaLia
                         if (Cur == "")
                             Temp = DataAccess.ExecQuary("select sum(amount*rate) from " + Table + " where payee=" + payee + " and " + App.PrepGdates(Edate, "<"), DbName);
                         else
-                            Temp = DataAccess.ExecQuary("select sum(amount) from " + Table + " where payee=" + payee + " and " + App.PrepGdates(Edate, "<") + cur2, DbName);
+                            Temp = DataAccess.ExecQuary("select sum(amount) from " + Table + " where payee=" + payee + " and " + App.PrepGdates(Edate, "<") + curFilter, DbName);
                         if (Temp.Count > 1)
                         {
                             if (Temp[1][0] != "")
@@ -425,14 +421,10 @@ namespace DorsaLia
         public static void UpdatePayment(string Ref, string Id, int Type)
         {
             string Table = "cashin";
-            string Table2 = "papin";
-            string Table3 = "invpayi";
             string diag = "-";
             if (Type == 1 || Type == 4)
             {
                 Table = "cashout";
-                Table2 = "papout";
-                Table3 = "invpayo";
                 diag = "+";
             }
             List<string> Comm = new List<string>();
@@ -448,8 +440,8 @@ namespace DorsaLia
                 }
                 else
                 {
-                    List<List<string>> Temp2 = DataAccess.ExecQuary("select type,code,pid from enterprise where serial=" + Temp[1][0], App.DataName);
-                    qrys = "insert into bal(serial,typed,code,pid,bal,start) values(" + Temp[1][0] + "," + Temp2[1][0] + ",'" + SqlLiteral(Temp2[1][1]) + "','" + SqlLiteral(Temp2[1][2]) + "'," + diag + Temp[1][1] + ",0)";
+                    List<List<string>> account = DataAccess.ExecQuary("select type,code,pid from enterprise where serial=" + Temp[1][0], App.DataName);
+                    qrys = "insert into bal(serial,typed,code,pid,bal,start) values(" + Temp[1][0] + "," + account[1][0] + ",'" + SqlLiteral(account[1][1]) + "','" + SqlLiteral(account[1][2]) + "'," + diag + Temp[1][1] + ",0)";
                     Comm.Add(qrys);
                 }
             }
