@@ -7,25 +7,22 @@ namespace DorsaLia
     {
         public static void UpdateDebitCredit(string Ref, string Id, string Type)
         {
-            string txt = "pdebit"; string sign = "+";
-            if (Type == "2") { txt = "pcredit"; sign = "-"; }
+            string table = "pdebit"; string sign = "+";
+            if (Type == "2") { table = "pcredit"; sign = "-"; }
             List<string> sqlsAll = new List<string>();
             List<List<string>> data;
-            string txt1 = "";
-            List<List<string>> list = DataAccess.ExecQuary("select payee,amount*rate from " + txt + " where ref=" + Ref + " and id=" + Id,App.TransName);
+            List<List<string>> list = DataAccess.ExecQuary("select payee,amount*rate from " + table + " where ref=" + Ref + " and id=" + Id,App.TransName);
             if (list.Count > 1)
             {
                 string c = DataAccess.ExecVal("select count(*) from bal where serial=" + list[1][0],App.TransName);
                 if (c != "" & c != "0")
                 {
-                    txt1 = "update bal set bal=bal" + sign + list[1][1] + " where serial=" + list[1][0];
-                    sqlsAll.Add(txt1);
+                    sqlsAll.Add("update bal set bal=bal" + sign + list[1][1] + " where serial=" + list[1][0]);
                 }
                 else
                 {
                     data = DataAccess.ExecQuary("select type,code,pid from enterprise where serial=" + list[1][0],App.DataName);
-                    txt1 = "insert into bal(serial,typed,code,pid,bal,start) values(" + list[1][0] + "," + data[1][0] + ",'" + data[1][1] + "','" + data[1][2] + "'," + sign + list[1][1] + ",0)";
-                    sqlsAll.Add(txt1);
+                    sqlsAll.Add("insert into bal(serial,typed,code,pid,bal,start) values(" + list[1][0] + "," + data[1][0] + ",'" + data[1][1] + "','" + data[1][2] + "'," + sign + list[1][1] + ",0)");
                 }
             }
             DataAccess.Exec(sqlsAll,App.TransName);
@@ -34,39 +31,36 @@ namespace DorsaLia
         public static void DeleteDebitCredit(string Ref, string Id, string Type, int opt)
         {
 
-            string txt = "pdebit";
-            string txtb = "pdebitd";
+            string table = "pdebit";
+            string tableb = "pdebitd";
             string sign = "-";
             if (Type == "2")
             {
-                txt = "pcredit";
-                txtb = "pcreditd";
+                table = "pcredit";
+                tableb = "pcreditd";
                 sign = "+";
             }
 
             List<string> sqlsAll = new List<string>();
-            string txt1 = "";
-            List<List<string>> list = DataAccess.ExecQuary("select payee,amount*rate from " + txt + " where ref=" + Ref + " and id=" + Id,App.TransName);
+            List<List<string>> list = DataAccess.ExecQuary("select payee,amount*rate from " + table + " where ref=" + Ref + " and id=" + Id,App.TransName);
             if (list.Count > 1)
             {
                 string c = DataAccess.ExecVal("select count(*) from bal where serial=" + list[1][0],App.TransName);
                 if (c != "" & c != "0")
                 {
-                    txt1 = "update bal set bal=bal" + sign + list[1][1] + " where serial=" + list[1][0];
-                    sqlsAll.Add(txt1);
+                    sqlsAll.Add("update bal set bal=bal" + sign + list[1][1] + " where serial=" + list[1][0]);
                 }
                 else
                 {
-                    List<List<string>> list2 = DataAccess.ExecQuary("select type,code,pid from enterprise where serial=" + list[1][0],App.DataName);
-                    txt1 = "insert into bal(serial,typed,code,pid,bal,start) values(" + list[1][0] + "," + list2[1][0] + ",'" + list2[1][1] + "','" + list2[1][2] + "'," + sign + list[1][1] + ",0)";
-                    sqlsAll.Add(txt1);
+                    List<List<string>> account = DataAccess.ExecQuary("select type,code,pid from enterprise where serial=" + list[1][0],App.DataName);
+                    sqlsAll.Add("insert into bal(serial,typed,code,pid,bal,start) values(" + list[1][0] + "," + account[1][0] + ",'" + account[1][1] + "','" + account[1][2] + "'," + sign + list[1][1] + ",0)");
                 }
 
 
             }
 
-            sqlsAll.Add("delete from " + txt + " where ref=" + Ref + " and id=" + Id);
-            sqlsAll.Add("delete from " + txtb + " where ref=" + Ref + " and id=" + Id);
+            sqlsAll.Add("delete from " + table + " where ref=" + Ref + " and id=" + Id);
+            sqlsAll.Add("delete from " + tableb + " where ref=" + Ref + " and id=" + Id);
 
             DataAccess.Exec(sqlsAll,App.TransName);
 
@@ -76,7 +70,6 @@ namespace DorsaLia
         public static void DeleteWorkOrder(string Ref, string Id, int opt)
         {
             List<string> sqlsAll = new List<string>();
-            string s = "";
             List<List<string>> list = DataAccess.ExecQuary("select payee,amount*rate from workord where ref=" + Ref + " and id=" + Id,App.TransName);
             if (list.Count > 1)
             {
@@ -85,14 +78,12 @@ namespace DorsaLia
                     string c = DataAccess.ExecVal("select count(*) from bal where serial=" + list[1][0],App.TransName);
                     if (c != "" & c != "0")
                     {
-                        s = "update bal set bal=bal-" + list[1][1] + " where serial=" + list[1][0];
-                        sqlsAll.Add(s);
+                        sqlsAll.Add("update bal set bal=bal-" + list[1][1] + " where serial=" + list[1][0]);
                     }
                     else
                     {
                         string type = DataAccess.ExecVal("select type from enterprise where serial=" + list[1][0],App.DataName);
-                        s = "insert into bal(serial,typed,bal,start) values(" + list[1][0] + "," + type + ",-" + list[1][1] + ",0)";
-                        sqlsAll.Add(s);
+                        sqlsAll.Add("insert into bal(serial,typed,bal,start) values(" + list[1][0] + "," + type + ",-" + list[1][1] + ",0)");
                     }
                 }
                 sqlsAll.Add("delete from workord where ref=" + Ref + " and id=" + Id);
@@ -113,7 +104,6 @@ namespace DorsaLia
 
         public static void UpdateWorkOrder(string Ref, string Id)
         {
-            string s = "";
             List<string> sqlsAll = new List<string>();
             List<List<string>> list = DataAccess.ExecQuary("select payee,amount*rate from workord where ref=" + Ref + " and id=" + Id,App.TransName);
             if (list.Count > 1)
@@ -123,14 +113,12 @@ namespace DorsaLia
                     string c = DataAccess.ExecVal("select count(*) from bal where serial=" + list[1][0],App.TransName);
                     if (c != "" & c != "0")
                     {
-                        s = "update bal set bal=bal+" + list[1][1] + " where serial=" + list[1][0];
-                        sqlsAll.Add(s);
+                        sqlsAll.Add("update bal set bal=bal+" + list[1][1] + " where serial=" + list[1][0]);
                     }
                     else
                     {
-                        List<List<string>> list2 = DataAccess.ExecQuary("select type,code,pid from enterprise where serial=" + list[1][0],App.DataName);
-                        s = "insert into bal(serial,typed,code,pid,bal,start) values(" + list[1][0] + "," + list2[1][0] + ",'" + list2[1][1] + "','" + list2[1][2] + "'," + list[1][1] + ",0)";
-                        sqlsAll.Add(s);
+                        List<List<string>> account = DataAccess.ExecQuary("select type,code,pid from enterprise where serial=" + list[1][0],App.DataName);
+                        sqlsAll.Add("insert into bal(serial,typed,code,pid,bal,start) values(" + list[1][0] + "," + account[1][0] + ",'" + account[1][1] + "','" + account[1][2] + "'," + list[1][1] + ",0)");
                     }
                 }
             }
@@ -141,36 +129,31 @@ namespace DorsaLia
 
         public static void UpdateMony(string Ref, string Id, int Type)
         {
-            string txt = "monyt";
+            string table = "monyt";
             List<string> sqlsAll = new List<string>();
-            string s = "";
-            List<List<string>> list = DataAccess.ExecQuary("select payee,payeex,amount*rate from " + txt + " where ref='" + Ref + "' and id=" + Id,App.TransName);
+            List<List<string>> list = DataAccess.ExecQuary("select payee,payeex,amount*rate from " + table + " where ref='" + Ref + "' and id=" + Id,App.TransName);
             if (list.Count > 1)
             {
                 string c = DataAccess.ExecVal("select count(*) from bal where serial=" + list[1][0],App.TransName);
                 if (c != "" & c != "0")
                 {
-                    s = "update bal set bal=bal-" + list[1][2] + " where serial=" + list[1][0];
-                    sqlsAll.Add(s);
+                    sqlsAll.Add("update bal set bal=bal-" + list[1][2] + " where serial=" + list[1][0]);
                 }
                 else
                 {
-                    List<List<string>> list2 = DataAccess.ExecQuary("select type,code,pid from enterprise where serial=" + list[1][0],App.DataName);
-                    s = "insert into bal(serial,typed,code,pid,bal,start) values(" + list[1][0] + "," + list2[1][0] + ",'" + list2[1][1] + "','" + list2[1][2] + "',-" + list[1][2] + ",0)";
-                    sqlsAll.Add(s);
+                    List<List<string>> account = DataAccess.ExecQuary("select type,code,pid from enterprise where serial=" + list[1][0],App.DataName);
+                    sqlsAll.Add("insert into bal(serial,typed,code,pid,bal,start) values(" + list[1][0] + "," + account[1][0] + ",'" + account[1][1] + "','" + account[1][2] + "',-" + list[1][2] + ",0)");
                 }
 
                 c = DataAccess.ExecVal("select count(*) from bal where serial=" + list[1][1],App.TransName);
                 if (c != "" & c != "0")
                 {
-                    s = "update bal set bal=bal+" + list[1][2] + " where serial=" + list[1][1];
-                    sqlsAll.Add(s);
+                    sqlsAll.Add("update bal set bal=bal+" + list[1][2] + " where serial=" + list[1][1]);
                 }
                 else
                 {
-                    List<List<string>> list2 = DataAccess.ExecQuary("select type,code from enterprise where serial=" + list[1][1],App.DataName);
-                    s = "insert into bal(serial,typed,code,bal,start) values(" + list[1][1] + "," + list2[1][0] + ",'" + list2[1][1] + "'," + list[1][2] + ",0)";
-                    sqlsAll.Add(s);
+                    List<List<string>> account = DataAccess.ExecQuary("select type,code from enterprise where serial=" + list[1][1],App.DataName);
+                    sqlsAll.Add("insert into bal(serial,typed,code,bal,start) values(" + list[1][1] + "," + account[1][0] + ",'" + account[1][1] + "'," + list[1][2] + ",0)");
                 }
             }
 
@@ -180,17 +163,14 @@ namespace DorsaLia
 
         public static void DeleteMony(string Ref, string Id)
         {
-            string txt = "monyt";
+            string table = "monyt";
             List<string> sqlsAll = new List<string>();
-            string s = "";
-            List<List<string>> list = DataAccess.ExecQuary("select payee,payeex,amount*rate from " + txt + " where ref='" + Ref + "' and id=" + Id,App.TransName);
+            List<List<string>> list = DataAccess.ExecQuary("select payee,payeex,amount*rate from " + table + " where ref='" + Ref + "' and id=" + Id,App.TransName);
             if (list.Count > 1)
             {
-                s = "update bal set bal=bal+" + list[1][2] + " where serial=" + list[1][0];
-                sqlsAll.Add(s);
-                s = "update bal set bal=bal-" + list[1][2] + " where serial=" + list[1][1];
-                sqlsAll.Add(s);
-                sqlsAll.Add("delete from " + txt + " where ref='" + Ref + "' and id=" + Id);
+                sqlsAll.Add("update bal set bal=bal+" + list[1][2] + " where serial=" + list[1][0]);
+                sqlsAll.Add("update bal set bal=bal-" + list[1][2] + " where serial=" + list[1][1]);
+                sqlsAll.Add("delete from " + table + " where ref='" + Ref + "' and id=" + Id);
             }
 
 
@@ -276,20 +256,17 @@ namespace DorsaLia
         {
             string table = "porderd";
             if (Type > 2) table = "sorderd";
-            string txt = "update " + table + " set cqty=qty-done where ref=" + Ref + " and id=" + Id;
-            DataAccess.Exec(txt, App.TransName);
+            DataAccess.Exec("update " + table + " set cqty=qty-done where ref=" + Ref + " and id=" + Id, App.TransName);
 
         }
         public static void DeleteOrder(string Ref, string Id, int Type, int opt)
         {
             string table = "porder";
             string tableb = "porderd";
-            int tp = 1;
             if (Type > 2)
             {
                 table = "sorder";
                 tableb = "sorderd";
-                tp = 2;
             }
 
             List<List<string>> data = DataAccess.ExecQuary("select payee,amount*rate,pay,payid from " + table + " where ref=" + Ref + " and id=" + Id,App.TransName);
@@ -308,12 +285,10 @@ namespace DorsaLia
         {
             string table = "poffer";
             string tableb = "pofferd";
-            int tp = 1;
             if (Type > 2)
             {
                 table = "soffer";
                 tableb = "sofferd";
-                tp = 2;
             }
 
             List<List<string>> data = DataAccess.ExecQuary("select payee,amount*rate,pay,payid from " + table + " where ref=" + Ref + " and id=" + Id,App.TransName);
@@ -330,19 +305,16 @@ namespace DorsaLia
 
         public static void DeleteProdNote(string Ref, string Id, int opt)
         {
-            string txt;
             List<string> sqlsAll = new List<string>();
             List<List<string>> data = DataAccess.ExecQuary("select item,qty,store from proddx where status=0 and ref=" + Ref + " and id=" + Id,App.TransName);
             for (int f = 1; f < data.Count; f++)
             {
-                txt = Item.GetUpdateBal(data[f][0], data[f][2], data[f][1], "-");
-                sqlsAll.Add(txt);
+                sqlsAll.Add(Item.GetUpdateBal(data[f][0], data[f][2], data[f][1], "-"));
             }
             data = DataAccess.ExecQuary("select item,qty,store from proddy where status=0 and ref=" + Ref + " and id=" + Id,App.TransName);
             for (int f = 1; f < data.Count; f++)
             {
-                txt = Item.GetUpdateBal(data[f][0], data[f][2], data[f][1], "+");
-                sqlsAll.Add(txt);
+                sqlsAll.Add(Item.GetUpdateBal(data[f][0], data[f][2], data[f][1], "+"));
             }
 
             sqlsAll.Add("delete from prod where ref=" + Ref + " and id=" + Id);
@@ -358,19 +330,16 @@ namespace DorsaLia
 
         public static void UpdateProdNote(string Ref, string Id)
         {
-            string txt, ua;
             List<string> sqlsAll = new List<string>();
             List<List<string>> data = DataAccess.ExecQuary("select item,qty,store from proddx where store<>0 and ref=" + Ref + " and id=" + Id,App.TransName);
             for (int f = 1; f < data.Count; f++)
             {
-                txt = Item.GetUpdateBal(data[f][0], data[f][2], data[f][1], "+");
-                sqlsAll.Add(txt);
+                sqlsAll.Add(Item.GetUpdateBal(data[f][0], data[f][2], data[f][1], "+"));
             }
             data = DataAccess.ExecQuary("select item,qty,store from proddy where ref=" + Ref + " and id=" + Id,App.TransName);
             for (int f = 1; f < data.Count; f++)
             {
-                txt = Item.GetUpdateBal(data[f][0], data[f][2], data[f][1], "-");
-                sqlsAll.Add(txt);
+                sqlsAll.Add(Item.GetUpdateBal(data[f][0], data[f][2], data[f][1], "-"));
             }
 
             DataAccess.Exec(sqlsAll,App.TransName);
@@ -378,13 +347,12 @@ namespace DorsaLia
 
         public static void DeleteInvoice(string Ref, string Id, int Type, int opt, string usemonth)
         {
-            string txtm = "";
-            if (usemonth != "0" & usemonth != "") txtm = " and month(date)=" + usemonth;
+            string monthFilter = "";
+            if (usemonth != "0" & usemonth != "") monthFilter = " and month(date)=" + usemonth;
 
-            string txt = "pinv";
-            string txtb = "pinvd";
-            string txtc = "porderd";
-            int tp = 2;
+            string table = "pinv";
+            string tableb = "pinvd";
+            string orderTable = "porderd";
             string sign = "+";
             string osign = "-";
 
@@ -392,26 +360,22 @@ namespace DorsaLia
             {
                 case 2:
                     sign = "-"; osign = "+";
-                    txt = "rpinv";
-                    txtb = "rpinvd";
-                    tp = 1;
+                    table = "rpinv";
+                    tableb = "rpinvd";
                     break;
                 case 3:
                     sign = "-"; osign = "+";
-                    txt = "sinv";
-                    txtb = "sinvd";
-                    txtc = "sorderd";
-                    tp = 1;
+                    table = "sinv";
+                    tableb = "sinvd";
+                    orderTable = "sorderd";
                     break;
                 case 4:
-                    txt = "rsinv";
-                    txtb = "rsinvd";
-                    tp = 2;
+                    table = "rsinv";
+                    tableb = "rsinvd";
                     break;
             }
             List<string> sqlsAll = new List<string>();
-            string s = "";
-            List<List<string>> list = DataAccess.ExecQuary("select payee,amount*rate,pay,payid from " + txt + " where ref=" + Ref + " and id=" + Id + txtm,App.TransName);
+            List<List<string>> list = DataAccess.ExecQuary("select payee,amount*rate,pay,payid from " + table + " where ref=" + Ref + " and id=" + Id + monthFilter,App.TransName);
             if (list.Count > 1)
             {
                 if (list[1][0] != "0")
@@ -421,36 +385,33 @@ namespace DorsaLia
                     string c = DataAccess.ExecVal("select count(*) from bal where serial=" + list[1][0],App.TransName);
                     if (c != "" & c != "0")
                     {
-                        s = "update bal set bal=bal" + sign + list[1][1] + " where serial=" + list[1][0];
-                        sqlsAll.Add(s);
+                        sqlsAll.Add("update bal set bal=bal" + sign + list[1][1] + " where serial=" + list[1][0]);
                     }
                     else
                     {
                         string type = DataAccess.ExecVal("select type from enterprise where serial=" + list[1][0],App.DataName);
-                        s = "insert into bal(serial,typed,bal,start) values(" + list[1][0] + "," + type + "," + sign + list[1][1] + ",0)";
-                        sqlsAll.Add(s);
+                        sqlsAll.Add("insert into bal(serial,typed,bal,start) values(" + list[1][0] + "," + type + "," + sign + list[1][1] + ",0)");
 
                     }
 
                     if (list[1][2] != "") DeletePayment(list[1][2], list[1][3], Type, 1);
                 }
 
-                sqlsAll.Add("delete from " + txt + " where ref=" + Ref + " and id=" + Id + txtm);
+                sqlsAll.Add("delete from " + table + " where ref=" + Ref + " and id=" + Id + monthFilter);
             }
 
-            List<List<string>> data2 = DataAccess.ExecQuary("select item,qty+bonus,store,ordref,prop,unit from " + txtb + " where ref=" + Ref + " and id=" + Id + txtm,App.TransName);
-            for (int f = 1; f < data2.Count; f++)
+            List<List<string>> lines = DataAccess.ExecQuary("select item,qty+bonus,store,ordref,prop,unit from " + tableb + " where ref=" + Ref + " and id=" + Id + monthFilter,App.TransName);
+            for (int f = 1; f < lines.Count; f++)
             {
                 if (App.UseProp == 1 || App.UseUnit == 1)
-                    sqlsAll.Add(Item.GetUpdateBal(data2[f][0], data2[f][4], data2[f][5], data2[f][2], data2[f][1], osign));
+                    sqlsAll.Add(Item.GetUpdateBal(lines[f][0], lines[f][4], lines[f][5], lines[f][2], lines[f][1], osign));
                 else
-                    sqlsAll.Add(Item.GetUpdateBal(data2[f][0], data2[f][2], data2[f][1], osign));
-                if (data2[f][3] != "0")
+                    sqlsAll.Add(Item.GetUpdateBal(lines[f][0], lines[f][2], lines[f][1], osign));
+                if (lines[f][3] != "0")
                 {
-                    s = "update " + txtc + " set done=done-" + data2[f][1] + " where item=" + data2[f][0] + " and ref=" + data2[f][3];
-                    sqlsAll.Add(s);
+                    sqlsAll.Add("update " + orderTable + " set done=done-" + lines[f][1] + " where item=" + lines[f][0] + " and ref=" + lines[f][3]);
                 }
-                sqlsAll.Add("delete from " + txtb + " where ref=" + Ref + " and id=" + Id + txtm);
+                sqlsAll.Add("delete from " + tableb + " where ref=" + Ref + " and id=" + Id + monthFilter);
             }
 
 
@@ -461,7 +422,6 @@ namespace DorsaLia
         public static void DeleteTransfere(string Ref, string Id, int opt)
         {
 
-            string txt = "";
             List<string> sqlsAll = new List<string>();
             List<List<string>> list = DataAccess.ExecQuary("select item,qty,fromx,tox,prop,unit from trans where ref=" + Ref + " and id=" + Id,App.TransName);
             for (int f = 1; f < list.Count; f++)
@@ -509,7 +469,6 @@ namespace DorsaLia
             }
 
 
-            string txt = "";
             List<string> sqlsAll = new List<string>();
             List<List<string>> list = DataAccess.ExecQuary("select item,qty,store,payee from " + tableb + " where ref=" + Ref + " and id=" + Id,App.TransName);
             for (int f = 1; f < list.Count; f++)
@@ -517,8 +476,7 @@ namespace DorsaLia
                 string c = DataAccess.ExecVal("select count(*) from bal where serial=" + list[f][0] + " and store=" + list[f][2],App.TransName);
                 if (c != "" & c != "0")
                 {
-                    txt = "update bal set bal=bal" + sign + list[f][1] + " where serial=" + list[f][0] + " and store=" + list[f][2];
-                    sqlsAll.Add(txt);
+                    sqlsAll.Add("update bal set bal=bal" + sign + list[f][1] + " where serial=" + list[f][0] + " and store=" + list[f][2]);
                 }
             }
 
@@ -532,29 +490,24 @@ namespace DorsaLia
         public static void UpdateNote(string Ref, string Id, string Type)
         {
 
-            string table = "pnote";
             string tableb = "pnoted";
             string sign = "+";
             switch (Type)
             {
                 case "2":
                     sign = "-";
-                    table = "rpnote";
                     tableb = "rpnoted";
                     break;
                 case "3":
                     sign = "-";
-                    table = "snote";
                     tableb = "snoted";
                     break;
                 case "4":
                     sign = "+";
-                    table = "rsnote";
                     tableb = "rsnoted";
                     break;
             }
 
-            string txt = "";
             List<string> sqlsAll = new List<string>();
             List<List<string>> list = DataAccess.ExecQuary("select item,qty,store,payee,prop,unit from " + tableb + " where ref=" + Ref + " and id=" + Id,App.TransName);
             for (int f = 1; f < list.Count; f++)
@@ -574,7 +527,6 @@ namespace DorsaLia
         public static void UpdateTransfere(string Ref, string Id)
         {
 
-            string txt = "";
             List<string> sqlsAll = new List<string>();
             List<List<string>> list = DataAccess.ExecQuary("select item,qty,fromx,tox,prop,unit from trans where ref=" + Ref + " and id=" + Id,App.TransName);
             for (int f = 1; f < list.Count; f++)
