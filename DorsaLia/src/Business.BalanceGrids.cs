@@ -154,8 +154,8 @@ namespace DorsaLia
             Item It;
             string SPrice;
             string PP;
-            double Val2;
-            string Val1;
+            double rowValue;
+            string rowValueText;
             switch (type)
             {
                 case 1:
@@ -181,9 +181,8 @@ namespace DorsaLia
                             continue;
                         }
                         k = grid1.Rows.Add();
-                        Item Itt = Item.GetBySerial(Data[i][0]);
+                        It = Item.GetBySerial(Data[i][0]);
                         grid1.Rows[k].Tag = Data[i][0];
-                        It = Itt;
                         if (sum == 0)
                         {
                             if (Data[i][3] != "0")
@@ -219,18 +218,18 @@ namespace DorsaLia
                         if (price == "1") PP = DataAccess.ExecVal("select pprice from item where serial=" + Data[i][0], App.DataName);
                         if (price == "2") PP = SPrice;
 
-                        Val1 = "0";
+                        rowValueText = "0";
                         try
                         {
-                            Val2 = double.Parse(PP) * double.Parse(Data[i][1]);
-                            Val = Val + Val2;
-                            Val1 = Val2.ToString(App.Format);
+                            rowValue = double.Parse(PP) * double.Parse(Data[i][1]);
+                            Val = Val + rowValue;
+                            rowValueText = rowValue.ToString(App.Format);
                         }
                         catch (Exception)
                         {
 
                         }
-                        grid1.Rows[k].Cells[3].Value = Val1;
+                        grid1.Rows[k].Cells[3].Value = rowValueText;
 
                         if (price == "3")
                         {
@@ -286,14 +285,14 @@ namespace DorsaLia
                             grid1.Rows[k].Cells[1].Value = It.Descx;
 
 
-                            Val2 = 0;
-                            if (Data[i][1] != "") Val2 = double.Parse(Data[i][1]);
+                            rowValue = 0;
+                            if (Data[i][1] != "") rowValue = double.Parse(Data[i][1]);
 
-                            if (Val2 >= 0)
-                                grid1.Rows[k].Cells[2].Value = Val2.ToString(App.Format);
+                            if (rowValue >= 0)
+                                grid1.Rows[k].Cells[2].Value = rowValue.ToString(App.Format);
                             else
-                                grid1.Rows[k].Cells[3].Value = (-Val2).ToString(App.Format);
-                            Val = Val + Val2;
+                                grid1.Rows[k].Cells[3].Value = (-rowValue).ToString(App.Format);
+                            Val = Val + rowValue;
                         }
                         Application.DoEvents();
                     }
@@ -330,14 +329,14 @@ namespace DorsaLia
                             grid1.Rows[k].Cells[1].Value = It.Descx;
 
 
-                            Val2 = 0;
-                            if (Data[i][1] != "") Val2 = double.Parse(Data[i][1]);
+                            rowValue = 0;
+                            if (Data[i][1] != "") rowValue = double.Parse(Data[i][1]);
 
-                            if (Val2 >= 0)
-                                grid1.Rows[k].Cells[2].Value = Val2.ToString(App.Format);
+                            if (rowValue >= 0)
+                                grid1.Rows[k].Cells[2].Value = rowValue.ToString(App.Format);
                             else
-                                grid1.Rows[k].Cells[3].Value = (-Val2).ToString(App.Format);
-                            Val = Val + Val2;
+                                grid1.Rows[k].Cells[3].Value = (-rowValue).ToString(App.Format);
+                            Val = Val + rowValue;
                         }
                         Application.DoEvents();
                     }
@@ -364,14 +363,14 @@ namespace DorsaLia
                         grid1.Rows[k].Cells[1].Value = It.Descx;
 
 
-                        Val2 = 0;
-                        if (Data[i][1] != "") Val2 = double.Parse(Data[i][1]);
+                        rowValue = 0;
+                        if (Data[i][1] != "") rowValue = double.Parse(Data[i][1]);
 
-                        if (Val2 >= 0)
-                            grid1.Rows[k].Cells[2].Value = Val2.ToString(App.Format);
+                        if (rowValue >= 0)
+                            grid1.Rows[k].Cells[2].Value = rowValue.ToString(App.Format);
                         else
-                            grid1.Rows[k].Cells[3].Value = (-Val2).ToString(App.Format);
-                        Val = Val + Val2;
+                            grid1.Rows[k].Cells[3].Value = (-rowValue).ToString(App.Format);
+                        Val = Val + rowValue;
                         Application.DoEvents();
                     }
                     break;
@@ -397,14 +396,14 @@ namespace DorsaLia
                         grid1.Rows[k].Cells[1].Value = It.Descx;
 
 
-                        Val2 = 0;
-                        if (Data[i][1] != "") Val2 = double.Parse(Data[i][1]);
+                        rowValue = 0;
+                        if (Data[i][1] != "") rowValue = double.Parse(Data[i][1]);
 
-                        if (Val2 >= 0)
-                            grid1.Rows[k].Cells[2].Value = Val2.ToString(App.Format);
+                        if (rowValue >= 0)
+                            grid1.Rows[k].Cells[2].Value = rowValue.ToString(App.Format);
                         else
-                            grid1.Rows[k].Cells[3].Value = (-Val2).ToString(App.Format);
-                        Val = Val + Val2;
+                            grid1.Rows[k].Cells[3].Value = (-rowValue).ToString(App.Format);
+                        Val = Val + rowValue;
                         Application.DoEvents();
                     }
                     break;
@@ -524,20 +523,20 @@ namespace DorsaLia
 
             if (Store != "") SetBal(Payee, Store, Val.ToString(App.Format));
           
-            List<List<double>> Data2;
-            Data2 = GetMonthCard(Payee);
+            List<List<double>> months;
+            months = GetMonthCard(Payee);
             double sAdd = 0;
             double sSub = 0;
-            for (int i = 0; i < Data2.Count; i++)
+            for (int i = 0; i < months.Count; i++)
             {
                 k = grid2.Rows.Add();
                 grid2.Rows[k].Cells[0].Value = App.GetlMonthDesc(i);
-                for (int j = 0; j < Data2[0].Count; j++)
+                for (int j = 0; j < months[0].Count; j++)
                 {
-                        grid2.Rows[k].Cells[j + 1].Value = Data2[i][j].ToString("#######.##");
+                        grid2.Rows[k].Cells[j + 1].Value = months[i][j].ToString("#######.##");
                 }
-                sAdd = sAdd + Data2[i][0] - Data2[i][2];
-                sSub = sSub + Data2[i][1] - Data2[i][3];
+                sAdd = sAdd + months[i][0] - months[i][2];
+                sSub = sSub + months[i][1] - months[i][3];
                 grid2.Rows[k].Cells[5].Value = sAdd.ToString();
                 grid2.Rows[k].Cells[6].Value = sSub.ToString("#######.##");
             }
@@ -580,21 +579,20 @@ namespace DorsaLia
                 
             }
             SetBal(Payee, Val.ToString(App.Format));
-            List<List<double>> Data2;
+            List<List<double>> months;
             if (grid2 != null)
             {
-                Data2 = GetMonthState(Payee);
-                double sAdd = 0;
+                months = GetMonthState(Payee);
                 double sSub = 0;
-                for (int i = 0; i < Data2.Count; i++)
+                for (int i = 0; i < months.Count; i++)
                 {
                     k = grid2.Rows.Add();
                     grid2.Rows[k].Cells[0].Value = App.GetlMonthDesc(i);
-                    for (int j = 0; j < Data2[0].Count; j++)
+                    for (int j = 0; j < months[0].Count; j++)
                     {
-                        grid2.Rows[k].Cells[j + 1].Value = Data2[i][j].ToString(App.Format);
+                        grid2.Rows[k].Cells[j + 1].Value = months[i][j].ToString(App.Format);
                     }
-                    sSub = sSub + Data2[i][0] - Data2[i][1];
+                    sSub = sSub + months[i][0] - months[i][1];
                     if (sSub > 0) grid2.Rows[k].Cells[3].Value = sSub.ToString(App.Format);
                     else grid2.Rows[k].Cells[4].Value = (-sSub).ToString(App.Format);
                 }

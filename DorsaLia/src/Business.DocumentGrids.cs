@@ -52,22 +52,22 @@ namespace DorsaLia
             string tb = "cashin";
             if (Type == 2) tb = "cashout";
 
-            string s1 = "";
+            string filter = "";
 
-            if (Payee != "") s1 = s1 + " and payee=" + Payee;
-            if (Sales != "") s1 = s1 + " and sales=" + Sales;
-            if (cur != "") s1 = s1 + " and curr=" + cur;
-            if (Id != "") s1 = s1 + " and id=" + Id;
-            if (Ptype != "" & Ptype != "-1") s1 = s1 + " and ptype=" + Ptype;
-            if (Ptype == "-1") s1 = s1 + " and loan=1";
-            if (prj != "") s1 = s1 + " and proj=" + prj;
-            if (ph != "") s1 = s1 + " and phase=" + ph;
+            if (Payee != "") filter = filter + " and payee=" + Payee;
+            if (Sales != "") filter = filter + " and sales=" + Sales;
+            if (cur != "") filter = filter + " and curr=" + cur;
+            if (Id != "") filter = filter + " and id=" + Id;
+            if (Ptype != "" & Ptype != "-1") filter = filter + " and ptype=" + Ptype;
+            if (Ptype == "-1") filter = filter + " and loan=1";
+            if (prj != "") filter = filter + " and proj=" + prj;
+            if (ph != "") filter = filter + " and phase=" + ph;
 
-            string ss = "select id,ref,date,payee,amount,comment,curr,rate,sales,ptype,proj,phase from " + tb + " where " + App.PrepGdate(Sdate, Edate) + s1 + " order by ref";
+            string sql = "select id,ref,date,payee,amount,comment,curr,rate,sales,ptype,proj,phase from " + tb + " where " + App.PrepGdate(Sdate, Edate) + filter + " order by ref";
 
             string s;
             
-            List<List<string>> dt = DataAccess.ExecQuary(ss, DbName);
+            List<List<string>> dt = DataAccess.ExecQuary(sql, DbName);
 
             for (int i = 1; i < dt.Count; i++)
             {
@@ -142,18 +142,18 @@ namespace DorsaLia
 
             }
 
-            string s1 = "";
+            string filter = "";
 
-            if (Payee != "") s1 = s1 + " and payee=" + Payee;
-            if (Store != "") s1 = s1 + " and store=" + Store;
-            if (Sales != "") s1 = s1 + " and sales=" + Sales;
-            if (ptype != "") s1 = s1 + " and type=" + ptype;
-            if (cur != "") s1 = s1 + " and curr=" + cur;
-            if (Id != "") s1 = s1 + " and id=" + Id;
+            if (Payee != "") filter = filter + " and payee=" + Payee;
+            if (Store != "") filter = filter + " and store=" + Store;
+            if (Sales != "") filter = filter + " and sales=" + Sales;
+            if (ptype != "") filter = filter + " and type=" + ptype;
+            if (cur != "") filter = filter + " and curr=" + cur;
+            if (Id != "") filter = filter + " and id=" + Id;
 
-            string ss = "select id,ref,date,payee,amount,store,curr,rate from " + tb + " where " + App.PrepGdate(Sdate, Edate) + s1;
+            string sql = "select id,ref,date,payee,amount,store,curr,rate from " + tb + " where " + App.PrepGdate(Sdate, Edate) + filter;
 
-            List<List<string>> dt = DataAccess.ExecQuary(ss, DbName);
+            List<List<string>> dt = DataAccess.ExecQuary(sql, DbName);
 
             for (int i = 1; i < dt.Count; i++)
             {
@@ -215,18 +215,18 @@ namespace DorsaLia
 
             }
 
-            string s1 = "";
+            string filter = "";
 
-            if (Payee != "") s1 = s1 + " and payee=" + Payee;
-            if (Sales != "") s1 = s1 + " and sales=" + Sales;
-            if (Store != "") s1 = s1 + " and store=" + Store;
-            if (Item != "") s1 = s1 + " and item=" + Item;
-            if (cur != "") s1 = s1 + " and curr=" + cur;
-            if (Id != "") s1 = s1 + " and id=" + Id;
+            if (Payee != "") filter = filter + " and payee=" + Payee;
+            if (Sales != "") filter = filter + " and sales=" + Sales;
+            if (Store != "") filter = filter + " and store=" + Store;
+            if (Item != "") filter = filter + " and item=" + Item;
+            if (cur != "") filter = filter + " and curr=" + cur;
+            if (Id != "") filter = filter + " and id=" + Id;
 
-            string ss = "select id,ref,date,item,price,qty,total,store from " + tb + " where " + App.PrepGdate(Sdate, Edate) + s1;
+            string sql = "select id,ref,date,item,price,qty,total,store from " + tb + " where " + App.PrepGdate(Sdate, Edate) + filter;
 
-            List<List<string>> dt = DataAccess.ExecQuary(ss, DbName);
+            List<List<string>> dt = DataAccess.ExecQuary(sql, DbName);
 
             for (int i = 1; i < dt.Count; i++)
             {
@@ -312,19 +312,19 @@ namespace DorsaLia
 
             }
 
-            string s1 = "";
+            string filter = "";
 
-            if (Payee != "") s1 = s1 + " and payee=" + Payee;
-            if (Store != "") s1 = s1 + " and store=" + Store;
-            if (Sales != "") s1 = s1 + " and sales=" + Sales;
-            if (ptype != "") s1 = s1 + " and type=" + ptype;
-            if (cur != "") s1 = s1 + " and curr=" + cur;
-            if (Id != "") s1 = s1 + " and id=" + Id;
-            if (pd != "" & ptype != "1") s1 = s1 + " and paid=" + pd;
+            if (Payee != "") filter = filter + " and payee=" + Payee;
+            if (Store != "") filter = filter + " and store=" + Store;
+            if (Sales != "") filter = filter + " and sales=" + Sales;
+            if (ptype != "") filter = filter + " and type=" + ptype;
+            if (cur != "") filter = filter + " and curr=" + cur;
+            if (Id != "") filter = filter + " and id=" + Id;
+            if (pd != "" & ptype != "1") filter = filter + " and paid=" + pd;
 
-            string ss = "select id,ref,date,payee,discv,total,store,curr,rate,sales,amount,paid,type,staxv from " + tb + " where " + App.PrepGdate(Sdate, Edate) + s1 + " order by date,ref";
+            string sql = "select id,ref,date,payee,discv,total,store,curr,rate,sales,amount,paid,type,staxv from " + tb + " where " + App.PrepGdate(Sdate, Edate) + filter + " order by date,ref";
 
-            List<List<string>> dt = DataAccess.ExecQuary(ss, DbName);
+            List<List<string>> dt = DataAccess.ExecQuary(sql, DbName);
 
             string s;
             string y;
@@ -455,19 +455,19 @@ namespace DorsaLia
 
             }
 
-            string s1 = "";
+            string filter = "";
 
-            if (Payee != "") s1 = s1 + " and payee=" + Payee;
-            if (Sales != "") s1 = s1 + " and sales=" + Sales;
-            if (Store != "") s1 = s1 + " and store=" + Store;
-            if (Item != "") s1 = s1 + " and item=" + Item;
-            if (cur != "") s1 = s1 + " and curr=" + cur;
-            if (Id != "") s1 = s1 + " and id=" + Id;
+            if (Payee != "") filter = filter + " and payee=" + Payee;
+            if (Sales != "") filter = filter + " and sales=" + Sales;
+            if (Store != "") filter = filter + " and store=" + Store;
+            if (Item != "") filter = filter + " and item=" + Item;
+            if (cur != "") filter = filter + " and curr=" + cur;
+            if (Id != "") filter = filter + " and id=" + Id;
             
 
-            string ss = "select id,ref,date,item,price,qty,total,payee,total-cost,sales,bonus from " + tb + " where " + App.PrepGdate(Sdate, Edate) + s1 +" order by date,ref";
+            string sql = "select id,ref,date,item,price,qty,total,payee,total-cost,sales,bonus from " + tb + " where " + App.PrepGdate(Sdate, Edate) + filter +" order by date,ref";
 
-            List<List<string>> dt = DataAccess.ExecQuary(ss, DbName);
+            List<List<string>> dt = DataAccess.ExecQuary(sql, DbName);
 
             string g;
             List<List<string>> v;

@@ -175,7 +175,6 @@ namespace DorsaLia
             List<List<string>> tfirst;
             int c;
             string av;
-            string q;
             for (i = 1; i < Outlet.Count; i++)
             {
                 // Price is recorded only when it is non-empty and non-zero. invprice keeps the
@@ -261,8 +260,7 @@ namespace DorsaLia
                 // counter.
                 if (Outlet[i][3] != "0")
                 {
-                    q = "update " + TableOrd + " set done=done+" + Outlet[i][1] + " where item=" + Outlet[i][0] + " and ref=" + Outlet[i][3];
-                    Qurry.Add(q);
+                    Qurry.Add("update " + TableOrd + " set done=done+" + Outlet[i][1] + " where item=" + Outlet[i][0] + " and ref=" + Outlet[i][3]);
                 }
             }
             // UpdateCost runs after the batch is sent, so it reads the saved lines. It applies

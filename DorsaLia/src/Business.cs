@@ -179,7 +179,6 @@ namespace DorsaLia
         /// </summary>
         private static string GetWeeks(int week,string m)
         {
-            string weeks="";
             DateTime D1 = DateTime.Now;
             DateTime D2 = DateTime.Now;
             switch (week)
@@ -212,8 +211,7 @@ namespace DorsaLia
                     }
                     break;
             }
-            weeks = App.PrepGdate(D1, D2);
-            return weeks;
+            return App.PrepGdate(D1, D2);
         }
 
         /// <summary>
