@@ -103,34 +103,34 @@ namespace DorsaLia
 		{
 			Grid1.Rows.Clear();
 			//make condition for cperson
-			string ST1 = "";
+			string filter = "";
 			if (Cperson.SelectedIndex != -1)
-				ST1 = " and serial=" + DataBase.GetComboSelection(Cperson);
+				filter = " and serial=" + DataBase.GetComboSelection(Cperson);
 			//get list
 			//  table empact columns(serx,serial,phase,date,qty,comment)
-			List<List<string>> LIST1 = DataAccess.ExecQuary("select serx,serial,phase,qty,date,comment from empact where proj=" + DataBase.GetComboSelection(Cproj) + " and " + App.PrepGdate(Sdate.Value, Edate.Value) + ST1, App.TransName);
+			List<List<string>> acts = DataAccess.ExecQuary("select serx,serial,phase,qty,date,comment from empact where proj=" + DataBase.GetComboSelection(Cproj) + " and " + App.PrepGdate(Sdate.Value, Edate.Value) + filter, App.TransName);
 			//loop on records of list
-			for (int i = 1; i < LIST1.Count; i++)
+			for (int i = 1; i < acts.Count; i++)
 			{
 				//add row in grid
 				int d = Grid1.Rows.Add();
 				//tag=serx of empact
-				Grid1.Rows[d].Tag = LIST1[i][0];
+				Grid1.Rows[d].Tag = acts[i][0];
 				//person
-				Grid1.Rows[d].Cells[2].Value = DataAccess.ExecVal("select descx from enterprise where serial=" + LIST1[i][1], App.DataName);
+				Grid1.Rows[d].Cells[2].Value = DataAccess.ExecVal("select descx from enterprise where serial=" + acts[i][1], App.DataName);
 				//phase description and quantity
-				List<List<string>> LIST2 = DataAccess.ExecQuary("select descx,cqty from phased where serial=" + LIST1[i][2], App.DataName);
-				if (LIST2.Count > 1)
+				List<List<string>> phase = DataAccess.ExecQuary("select descx,cqty from phased where serial=" + acts[i][2], App.DataName);
+				if (phase.Count > 1)
 				{
 					//phase
-					Grid1.Rows[d].Cells[0].Value = LIST2[1][0];
+					Grid1.Rows[d].Cells[0].Value = phase[1][0];
 					//original qty
-					Grid1.Rows[d].Cells[1].Value = LIST2[1][1];
+					Grid1.Rows[d].Cells[1].Value = phase[1][1];
 				}
 				//Date Adjust
-				Grid1.Rows[d].Cells[3].Value = App.AdjustDate(LIST1[i][4]);
+				Grid1.Rows[d].Cells[3].Value = App.AdjustDate(acts[i][4]);
 				//executed qty
-				Grid1.Rows[d].Cells[4].Value = LIST1[i][3];
+				Grid1.Rows[d].Cells[4].Value = acts[i][3];
 			}
 		}
 		//procedure go_click for get all new data
@@ -142,11 +142,11 @@ namespace DorsaLia
 			else
 			{
 				//msg for choose project
-				string ST1 = "يجب تحديد مشروع";
+				string msg = "يجب تحديد مشروع";
 				//case of english language
-				if (App.Lang == 1) ST1 = "Choose a Project";
+				if (App.Lang == 1) msg = "Choose a Project";
 				//show msg
-				MessageBox.Show(ST1);
+				MessageBox.Show(msg);
 			}
 		}
 
