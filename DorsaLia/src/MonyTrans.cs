@@ -81,18 +81,18 @@ namespace DorsaLia
                 this.Day = dt[1];
                 this.Month = dt[0];
             }
-            string d = this.Day;
-            if (d.Length == 1) d = "0" + d;
-            string d1 = this.Month;
-            if (d1.Length == 1) d1 = "0" + d1;
-            Std = d1 + d;
+            string dd = this.Day;
+            if (dd.Length == 1) dd = "0" + dd;
+            string mm = this.Month;
+            if (mm.Length == 1) mm = "0" + mm;
+            Std = mm + dd;
             if (Comment == null) Comment = "";
             Refout = DataAccess.ExecVal("select type from enterprise where serial=" + Payee, App.DataName);
             Refin = DataAccess.ExecVal("select type from enterprise where serial=" + Payeex, App.DataName);
-            string scr1 = "insert into "+Table+"(";
-                scr1 += "id,ref,payee,payeex,amount,comment,[desc],pdesc,[date],[month],[day],std,curr,rate,sales,refout,refin) values(";
-            scr1 += Id + ",'" + Ref + "'," + Payee + "," + Payeex + "," + Amount + ",'" + Comment.Replace("'", "''") + "','" + (Desc ?? "").Replace("'", "''") + "','" + (Pdesc ?? "").Replace("'", "''") + "','" + Date + "'," + Month + "," + Day + ",'"+Std+"'," + this.Curr + "," + Rate + "," + Sales+","+Refout+","+Refin + ")";
-            lst.Add(scr1);
+            string sql = "insert into "+Table+"(";
+                sql += "id,ref,payee,payeex,amount,comment,[desc],pdesc,[date],[month],[day],std,curr,rate,sales,refout,refin) values(";
+            sql += Id + ",'" + Ref + "'," + Payee + "," + Payeex + "," + Amount + ",'" + Comment.Replace("'", "''") + "','" + (Desc ?? "").Replace("'", "''") + "','" + (Pdesc ?? "").Replace("'", "''") + "','" + Date + "'," + Month + "," + Day + ",'"+Std+"'," + this.Curr + "," + Rate + "," + Sales+","+Refout+","+Refin + ")";
+            lst.Add(sql);
             DataAccess.Exec(lst, DbName);
             Business.UpdateMony(Ref, Id,Type);
             LogAction.Add("94", "0", "0", Ref, "", lc);

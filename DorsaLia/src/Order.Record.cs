@@ -48,18 +48,18 @@ namespace DorsaLia
         public static List<Item> GetOrderItems(string payee, string table)
         {
             List<Item> list = new List<Item>();
-            List<List<string>> t2 = DataAccess.ExecQuary("select item,qty-done-cqty,price,ref from " + table + " where qty-done-cqty>0 and payee=" + payee, App.TransName);
-            for (int i = 1; i < t2.Count; i++)
+            List<List<string>> rows = DataAccess.ExecQuary("select item,qty-done-cqty,price,ref from " + table + " where qty-done-cqty>0 and payee=" + payee, App.TransName);
+            for (int i = 1; i < rows.Count; i++)
             {
-                string bal = Item.GetBalA(t2[i][0]);
+                string bal = Item.GetBalA(rows[i][0]);
                 double dBal = 0;
                 if (bal != "" & bal != "0") dBal = double.Parse(bal);
                 if (dBal > 0)
                 {
-                    Item I = Item.GetBySerial(t2[i][0]);
-                    I.Qty = t2[i][1];
-                    I.Price = t2[i][2];
-                    I.Serial = t2[i][3];
+                    Item I = Item.GetBySerial(rows[i][0]);
+                    I.Qty = rows[i][1];
+                    I.Price = rows[i][2];
+                    I.Serial = rows[i][3];
                     list.Add(I);
                 }
             }
@@ -190,22 +190,22 @@ namespace DorsaLia
             }
             //----OrderD
             Items = new List<OrdDets>();
-            List<List<string>> t1 = DataAccess.ExecQuary("select " + OrdDets.Fields() + " from " + Tabled + " where ref=" + Ref + " and id=" + Id, DbName);
-            for (int i = 1; i < t1.Count; i++)
+            List<List<string>> lines = DataAccess.ExecQuary("select " + OrdDets.Fields() + " from " + Tabled + " where ref=" + Ref + " and id=" + Id, DbName);
+            for (int i = 1; i < lines.Count; i++)
             {
                 OrdDets Itm = new OrdDets();
-                Itm.Id = t1[i][0];
-                Itm.Ref = t1[i][1];
-                Itm.Item = t1[i][2];
-                Itm.Descx = t1[i][3];
-                Itm.Qty = t1[i][4];
-                Itm.Cqty = t1[i][5];
-                Itm.Price = t1[i][6];
-                Itm.Done = t1[i][7];
-                Itm.Total = t1[i][8];
-                Itm.Payee = t1[i][9];
-                Itm.Prop = t1[i][17];
-                Itm.Unit = t1[i][18];
+                Itm.Id = lines[i][0];
+                Itm.Ref = lines[i][1];
+                Itm.Item = lines[i][2];
+                Itm.Descx = lines[i][3];
+                Itm.Qty = lines[i][4];
+                Itm.Cqty = lines[i][5];
+                Itm.Price = lines[i][6];
+                Itm.Done = lines[i][7];
+                Itm.Total = lines[i][8];
+                Itm.Payee = lines[i][9];
+                Itm.Prop = lines[i][17];
+                Itm.Unit = lines[i][18];
                 Items.Add(Itm);
             }
         }
