@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
-using System.Windows;
 using System.Windows.Forms;
 
 using DorsaLia;
@@ -127,7 +126,6 @@ namespace DorsaLia
 		/// </summary>
 		public static OrgUnit GetDepartement(string depType,string depName)
 		{
-			OrgJob job;
 			OrgUnit ut, org = new OrgUnit(depName);
 
 			switch (depType)
@@ -136,16 +134,12 @@ namespace DorsaLia
 					// The second string argument goes to the constructor's years parameter and the
 					// last one to qty. For example, "12" and "1" mean one post with the years
 					// value 12.
-					job = new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "12", "مدير عام المشتريات", "1");
-					org.Jobs.Add(job);
+					org.Jobs.Add(new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "12", "مدير عام المشتريات", "1"));
 
 					ut = new OrgUnit("قسم المشتريات المحلية");
-					job = new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "7", "رئيس قسم مشتريات محلية", "1");
-					ut.Jobs.Add(job);
-					job = new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "3", "محاسب مشتريات", "2");
-					ut.Jobs.Add(job);
-					job = new OrgJob(new OJob("سكرتيرة", "دبلوم تجارة"), "3", "سكرتارية مشتريات", "1");
-					ut.Jobs.Add(job);
+					ut.Jobs.Add(new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "7", "رئيس قسم مشتريات محلية", "1"));
+					ut.Jobs.Add(new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "3", "محاسب مشتريات", "2"));
+					ut.Jobs.Add(new OrgJob(new OJob("سكرتيرة", "دبلوم تجارة"), "3", "سكرتارية مشتريات", "1"));
 
 					ut.Activites.Add(GetActList("Suppliers List", "قوائم الموردين"));
 					ut.Activites.Add(GetActList("Requirment Evaluation", "جمع الإحتياجات"));
@@ -158,12 +152,9 @@ namespace DorsaLia
 					org.Units.Add(ut);
 
 					ut = new OrgUnit("قسم المشتريات الخارجية");
-					job = new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "7", "رئيس قسم مشتريات خارجية", "1");
-					ut.Jobs.Add(job);
-					job = new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "3", "محاسب مشتريات", "2");
-					ut.Jobs.Add(job);
-					job = new OrgJob(new OJob("سكرتيرة", "دبلوم تجارة"), "3", "سكرتارية مشتريات", "1");
-					ut.Jobs.Add(job);
+					ut.Jobs.Add(new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "7", "رئيس قسم مشتريات خارجية", "1"));
+					ut.Jobs.Add(new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "3", "محاسب مشتريات", "2"));
+					ut.Jobs.Add(new OrgJob(new OJob("سكرتيرة", "دبلوم تجارة"), "3", "سكرتارية مشتريات", "1"));
 
 					ut.Activites.Add(GetActList("Suppliers List", "قوائم الموردين"));
 					ut.Activites.Add(GetActList("Requirment Evaluation", "جمع الإحتياجات"));
@@ -174,30 +165,22 @@ namespace DorsaLia
 					break;
 
 				case "Payroll & Personel":
-					job = new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "12", "مدير عام شئون موظفين", "1");
-					org.Jobs.Add(job);
+					org.Jobs.Add(new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "12", "مدير عام شئون موظفين", "1"));
 
 					ut = new OrgUnit("قسم التوظيف");
-					job = new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "7", "مسئول توظيف", "1");
-					ut.Jobs.Add(job);
-					job = new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "3", "محاسب توظيف", "2");
-					ut.Jobs.Add(job);
-					job = new OrgJob(new OJob("سكرتيرة", "دبلوم تجارة"), "3", "سكرتارية توظيف", "1");
-					ut.Jobs.Add(job);
+					ut.Jobs.Add(new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "7", "مسئول توظيف", "1"));
+					ut.Jobs.Add(new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "3", "محاسب توظيف", "2"));
+					ut.Jobs.Add(new OrgJob(new OJob("سكرتيرة", "دبلوم تجارة"), "3", "سكرتارية توظيف", "1"));
 
 					ut.Activites.Add(GetActList("Procure", "تدبير موظفين"));
 					ut.Activites.Add(GetActList("Hire", "توظيف"));
 					org.Units.Add(ut);
 
 					ut = new OrgUnit("قسم شئون العاملين");
-					job = new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "7", "مسئول شئون عاملين", "1");
-					ut.Jobs.Add(job);
-					job = new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "3", "محاسب أرشيف", "1");
-					ut.Jobs.Add(job);
-					job = new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "3", "محاسب تنقلات", "1");
-					ut.Jobs.Add(job);
-					job = new OrgJob(new OJob("سكرتيرة", "دبلوم تجارة"), "3", "سكرتارية شئون", "1");
-					ut.Jobs.Add(job);
+					ut.Jobs.Add(new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "7", "مسئول شئون عاملين", "1"));
+					ut.Jobs.Add(new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "3", "محاسب أرشيف", "1"));
+					ut.Jobs.Add(new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "3", "محاسب تنقلات", "1"));
+					ut.Jobs.Add(new OrgJob(new OJob("سكرتيرة", "دبلوم تجارة"), "3", "سكرتارية شئون", "1"));
 
 					ut.Activites.Add(GetActList("Archiving", "أرشفة أوراق"));
 					ut.Activites.Add(GetActList("Archive Request", "طلب أوراق"));
@@ -207,14 +190,10 @@ namespace DorsaLia
 					org.Units.Add(ut);
 
 					ut = new OrgUnit("قسم المرتبات");
-					job = new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "7", "مسئول مسئول", "1");
-					ut.Jobs.Add(job);
-					job = new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "3", "محاسب مرتبات", "1");
-					ut.Jobs.Add(job);
-					job = new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "3", "محاسب ضرائب", "1");
-					ut.Jobs.Add(job);
-					job = new OrgJob(new OJob("سكرتيرة", "دبلوم تجارة"), "3", "سكرتارية مرتبات", "1");
-					ut.Jobs.Add(job);
+					ut.Jobs.Add(new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "7", "مسئول مسئول", "1"));
+					ut.Jobs.Add(new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "3", "محاسب مرتبات", "1"));
+					ut.Jobs.Add(new OrgJob(new OJob("محاسب", "بكالوريوس تجارة"), "3", "محاسب ضرائب", "1"));
+					ut.Jobs.Add(new OrgJob(new OJob("سكرتيرة", "دبلوم تجارة"), "3", "سكرتارية مرتبات", "1"));
 			
 					ut.Activites.Add(GetActList("ٍSalary Transactions", "إعداد حركة المرتبات"));
 					ut.Activites.Add(GetActList("Payrol Prepare", "إعداد كشوف المرتبات"));
@@ -223,11 +202,9 @@ namespace DorsaLia
 					org.Units.Add(ut);
 
 					// These two units are added with no jobs or activities.
-					ut = new OrgUnit("قسم التعاقدات");
-					org.Units.Add(ut);
+					org.Units.Add(new OrgUnit("قسم التعاقدات"));
 
-					ut = new OrgUnit("قسم التدريب");
-					org.Units.Add(ut);
+					org.Units.Add(new OrgUnit("قسم التدريب"));
 					break;
 			}
 

@@ -34,9 +34,7 @@ namespace DorsaLia
                 case "Trding":
                     string sdb = "إدارة شئون الموظفين";
 
-                    OrgUnit org = WorkFlow.GetDepartement("Payroll & Personel", sdb);
-
-                    Units.Add(org);
+                    Units.Add(WorkFlow.GetDepartement("Payroll & Personel", sdb));
 
                     break;
 
@@ -52,14 +50,12 @@ namespace DorsaLia
             string sdb = "إدارة شئون العاملين";
             if (App.Lang == 1) sdb = "Human Resources";
 
-            OrgUnit org = WorkFlow.GetDepartement("Payroll & Personel", sdb);
-            FillDep(org, tr);
+            FillDep(WorkFlow.GetDepartement("Payroll & Personel", sdb), tr);
 
             sdb = "إدارة المشتريات";
             if (App.Lang == 1) sdb = "Purchases & Procurement";
 
-            OrgUnit org1 = WorkFlow.GetDepartement("Purchases & Procurement", sdb);
-            FillDep(org1, tr);
+            FillDep(WorkFlow.GetDepartement("Purchases & Procurement", sdb), tr);
         }
         /// <summary>
         /// Recursive. The department node's Tag is its OrgUnit. Jobs are tagged "2", activities "3"
@@ -93,11 +89,11 @@ namespace DorsaLia
 
                 for (int x = 0; x < org.Activites[i].Acts.Count; x++)
                 {
-                    TreeNode ta2 = new TreeNode(org.Activites[i].Acts[x].Description);
-                    ta2.ForeColor = Color.Green;
-                    ta2.Tag = "31";
+                    TreeNode actNode = new TreeNode(org.Activites[i].Acts[x].Description);
+                    actNode.ForeColor = Color.Green;
+                    actNode.Tag = "31";
 
-                    ta.Nodes.Add(ta2);
+                    ta.Nodes.Add(actNode);
                 }
                 trj.Nodes.Add(ta);
             }
