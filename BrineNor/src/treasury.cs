@@ -135,8 +135,8 @@ namespace BrineNor
         {
             this.InitializeComponent();
             if (App.Lang == 0)
-                App.Rtl((Control)this);
-            App.LoadTheme((Control)this);
+                App.Rtl(this);
+            App.LoadTheme(this);
             this.PTypes = new List<Item>();
             this.Types = new List<Item>();
             this.nTypes = new List<Item>();
@@ -148,119 +148,87 @@ namespace BrineNor
             {
                 // Payment types use serials 0, 1 and 2. Ptype starts on the first entry, so cash
                 // stays the default as long as it is listed first.
-                Item obj1 = new Item("0", "0", "نقدي");
-                this.PTypes.Add(obj1);
-                Item obj2 = new Item("1", "1", "شيك");
-                this.PTypes.Add(obj2);
+                this.PTypes.Add(new Item("0", "0", "نقدي"));
+                this.PTypes.Add(new Item("1", "1", "شيك"));
 
-                Item obj3 = new Item("2", "2", "إشعار تسوية");
-                this.PTypes.Add(obj3);
+                this.PTypes.Add(new Item("2", "2", "إشعار تسوية"));
 
                 string a = "عميل";
                 // This marker file only changes the customer caption. The type serial stays 5.
                 if (File.Exists("tunis.txt"))
                     a = "حريف";
-                Item obj4 = new Item("5", "5", a);
-                this.Types.Add(obj4);
-                Item obj5 = new Item("4", "4", "مورد");
-                this.Types.Add(obj5);
-                Item obj6 = new Item("7", "7", "بند صرف");
-                this.Types.Add(obj6);
-                Item obj7 = new Item("8", "8", "بند إيراد");
-                this.Types.Add(obj7);
-                Item obj8 = new Item("6", "6", "بنك");
-                this.Types.Add(obj8);
-                Item obj9 = new Item("13", "13", "موظف");
-                this.Types.Add(obj9);
+                this.Types.Add(new Item("5", "5", a));
+                this.Types.Add(new Item("4", "4", "مورد"));
+                this.Types.Add(new Item("7", "7", "بند صرف"));
+                this.Types.Add(new Item("8", "8", "بند إيراد"));
+                this.Types.Add(new Item("6", "6", "بنك"));
+                this.Types.Add(new Item("13", "13", "موظف"));
                 // "Others" has an empty serial. PayeeSearch accepts it, but it is kept out of
                 // nTypes because button22 runs int.Parse on the chosen serial.
-                Item obj10 = new Item("", "", "أخري");
-                this.Types.Add(obj10);
+                this.Types.Add(new Item("", "", "أخري"));
 
                 // Same as Types without "Others", so every entry here has a numeric serial that
                 // newobj can take.
-                Item obj14 = new Item("5", "5", a);
-                this.nTypes.Add(obj14);
-                Item obj15 = new Item("4", "4", "مورد");
-                this.nTypes.Add(obj15);
-                Item obj16 = new Item("7", "7", "بند صرف");
-                this.nTypes.Add(obj16);
-                Item obj17 = new Item("8", "8", "بند إيراد");
-                this.nTypes.Add(obj17);
-                Item obj18 = new Item("6", "6", "بنك");
-                this.nTypes.Add(obj18);
-                Item obj19 = new Item("13", "13", "موظف");
-                this.nTypes.Add(obj19);
+                this.nTypes.Add(new Item("5", "5", a));
+                this.nTypes.Add(new Item("4", "4", "مورد"));
+                this.nTypes.Add(new Item("7", "7", "بند صرف"));
+                this.nTypes.Add(new Item("8", "8", "بند إيراد"));
+                this.nTypes.Add(new Item("6", "6", "بنك"));
+                this.nTypes.Add(new Item("13", "13", "موظف"));
                 // Cheque grid column order: 0 number, 1 due date, 2 amount, 3 bank, 4 place. The
                 // handlers gride and grid2 use these indexes, so columns must not be reordered.
-                int num = this.Grid2.Columns.Add("", "رقم الشيك");
-                this.Grid2.Columns[num].Width = 110;
-                int index = this.Grid2.Columns.Add("", "إستحقاق");
-                this.Grid2.Columns[index].Width = 90;
-                num = this.Grid2.Columns.Add("", "القبمة");
-                this.Grid2.Columns[num].Width = 70;
-                num = this.Grid2.Columns.Add("", "البنك");
-                this.Grid2.Columns[num].Width = 200;
+                int col = this.Grid2.Columns.Add("", "رقم الشيك");
+                this.Grid2.Columns[col].Width = 110;
+                int dueCol = this.Grid2.Columns.Add("", "إستحقاق");
+                this.Grid2.Columns[dueCol].Width = 90;
+                col = this.Grid2.Columns.Add("", "القبمة");
+                this.Grid2.Columns[col].Width = 70;
+                col = this.Grid2.Columns.Add("", "البنك");
+                this.Grid2.Columns[col].Width = 200;
                 // Bank and place are filled only through the picker in grid2, which puts the
                 // serial in the cell Tag and the name in the cell Value.
-                this.Grid2.Columns[num].ReadOnly = true;
-                num = this.Grid2.Columns.Add("", "المكان");
-                this.Grid2.Columns[num].Width = 200;
-                this.Grid2.Columns[num].ReadOnly = true;
+                this.Grid2.Columns[col].ReadOnly = true;
+                col = this.Grid2.Columns.Add("", "المكان");
+                this.Grid2.Columns[col].Width = 200;
+                this.Grid2.Columns[col].ReadOnly = true;
             }
             else
             {
-                Item obj1 = new Item("0", "0", "Cash");
-                this.PTypes.Add(obj1);
-                Item obj2 = new Item("1", "1", "Cheque");
-                this.PTypes.Add(obj2);
+                this.PTypes.Add(new Item("0", "0", "Cash"));
+                this.PTypes.Add(new Item("1", "1", "Cheque"));
 
-                Item obj3 = new Item("2", "2", "Settlement");
-                this.PTypes.Add(obj3);
+                this.PTypes.Add(new Item("2", "2", "Settlement"));
 
-                Item obj4 = new Item("5", "5", "Customer");
-                this.Types.Add(obj4);
-                Item obj5 = new Item("4", "4", "Supplier");
-                this.Types.Add(obj5);
-                Item obj6 = new Item("7", "7", "Expense Item");
-                this.Types.Add(obj6);
-                Item obj7 = new Item("8", "8", "Income Item");
-                this.Types.Add(obj7);
-                Item obj8 = new Item("6", "6", "Bank");
-                this.Types.Add(obj8);
-                Item obj9 = new Item("13", "13", "Employee");
-                this.Types.Add(obj9);
-                Item obj10 = new Item("", "", "Others");
-                this.Types.Add(obj10);
+                this.Types.Add(new Item("5", "5", "Customer"));
+                this.Types.Add(new Item("4", "4", "Supplier"));
+                this.Types.Add(new Item("7", "7", "Expense Item"));
+                this.Types.Add(new Item("8", "8", "Income Item"));
+                this.Types.Add(new Item("6", "6", "Bank"));
+                this.Types.Add(new Item("13", "13", "Employee"));
+                this.Types.Add(new Item("", "", "Others"));
 
-                Item obj14 = new Item("5", "5", "Customer");
-                this.nTypes.Add(obj14);
-                Item obj15 = new Item("4", "4", "Supplier");
-                this.nTypes.Add(obj15);
-                Item obj16 = new Item("7", "7", "Expense Item");
-                this.nTypes.Add(obj16);
-                Item obj17 = new Item("8", "8", "Income Item");
-                this.nTypes.Add(obj17);
-                Item obj18 = new Item("6", "6", "Bank");
-                this.nTypes.Add(obj18);
-                Item obj19 = new Item("13", "13", "Employee");
-                this.nTypes.Add(obj19);
-                int num = this.Grid2.Columns.Add("", "Chkno");
-                this.Grid2.Columns[num].Width = 110;
-                int index = this.Grid2.Columns.Add("", "Due");
-                this.Grid2.Columns[index].Width = 90;
-                num = this.Grid2.Columns.Add("", "Amount");
-                this.Grid2.Columns[num].Width = 70;
-                num = this.Grid2.Columns.Add("", "Bank");
-                this.Grid2.Columns[num].Width = 200;
-                this.Grid2.Columns[num].ReadOnly = true;
-                num = this.Grid2.Columns.Add("", "place");
-                this.Grid2.Columns[num].Width = 200;
-                this.Grid2.Columns[num].ReadOnly = true;
+                this.nTypes.Add(new Item("5", "5", "Customer"));
+                this.nTypes.Add(new Item("4", "4", "Supplier"));
+                this.nTypes.Add(new Item("7", "7", "Expense Item"));
+                this.nTypes.Add(new Item("8", "8", "Income Item"));
+                this.nTypes.Add(new Item("6", "6", "Bank"));
+                this.nTypes.Add(new Item("13", "13", "Employee"));
+                int col = this.Grid2.Columns.Add("", "Chkno");
+                this.Grid2.Columns[col].Width = 110;
+                int dueCol = this.Grid2.Columns.Add("", "Due");
+                this.Grid2.Columns[dueCol].Width = 90;
+                col = this.Grid2.Columns.Add("", "Amount");
+                this.Grid2.Columns[col].Width = 70;
+                col = this.Grid2.Columns.Add("", "Bank");
+                this.Grid2.Columns[col].Width = 200;
+                this.Grid2.Columns[col].ReadOnly = true;
+                col = this.Grid2.Columns.Add("", "place");
+                this.Grid2.Columns[col].Width = 200;
+                this.Grid2.Columns[col].ReadOnly = true;
             }
             // Preselect the first payment type so Ptype.Tag is never null before the user picks
             // one.
-            this.Ptype.Tag = (object)this.PTypes[0].Serial;
+            this.Ptype.Tag = this.PTypes[0].Serial;
             this.Ptype.Text = this.PTypes[0].Descx;
             this.Recieve.Click += new EventHandler(this.Pchoose);
             this.Pay.Click += new EventHandler(this.Pchoose);
@@ -275,19 +243,19 @@ namespace BrineNor
                 this.Recieve.Enabled = false;
                 // Removing the image and dimming the colour makes the disabled button look
                 // different from the enabled ones.
-                this.Recieve.BackgroundImage = (Image)null;
+                this.Recieve.BackgroundImage = null;
                 this.Recieve.BackColor = Program.Dim;
             }
             if (App.CurUser != null && App.CurUser.Serial != "99999" && !Program.CurRights.CashRight.Payables)
             {
                 this.Pay.Enabled = false;
-                this.Pay.BackgroundImage = (Image)null;
+                this.Pay.BackgroundImage = null;
                 this.Pay.BackColor = Program.Dim;
             }
             if (App.CurUser != null && App.CurUser.Serial != "99999" && !Program.CurRights.CashRight.MonyTrans)
             {
                 this.Transfere.Enabled = false;
-                this.Transfere.BackgroundImage = (Image)null;
+                this.Transfere.BackgroundImage = null;
                 this.Transfere.BackColor = Program.Dim;
             }
             this.Rf1.Click += new EventHandler(this.rfclick);
@@ -306,7 +274,7 @@ namespace BrineNor
                 // serial before any query here, since nearly all of them filter on id=Cash.Tag.
                 this.Ids = App.GetIds("54");
                 this.Cash.Text = this.Ids[0].Descx;
-                this.Cash.Tag = (object)this.Ids[0].Serial;
+                this.Cash.Tag = this.Ids[0].Serial;
                 // Users whose serial is not 99999 are limited to the cash boxes listed for them in
                 // usetypes. If none are listed, the first enterprise row of type 54 is used, but
                 // Ids stays empty.
@@ -318,21 +286,20 @@ namespace BrineNor
                     // 0 is never used as data.
                     for (int index = 1; index < values.Count; ++index)
                     {
-                        Item obj = new Item(values[index][0], values[index][0], values[index][1]);
-                        this.Ids.Add(obj);
+                        this.Ids.Add(new Item(values[index][0], values[index][0], values[index][1]));
                     }
                     if (this.Ids.Count > 0)
                     {
                         this.Cash.Text = this.Ids[0].Descx;
-                        this.Cash.Tag = (object)this.Ids[0].Serial;
+                        this.Cash.Tag = this.Ids[0].Serial;
                     }
                     else
                     {
-                        List<List<string>> listList = DataAccess.ExecQuary("select serial,descx from enterprise where type=54", App.DataName);
-                        if (listList.Count > 1)
+                        List<List<string>> boxes = DataAccess.ExecQuary("select serial,descx from enterprise where type=54", App.DataName);
+                        if (boxes.Count > 1)
                         {
-                            this.Cash.Text = listList[1][1];
-                            this.Cash.Tag = (object)listList[1][0];
+                            this.Cash.Text = boxes[1][1];
+                            this.Cash.Tag = boxes[1][0];
                         }
                     }
                 }
@@ -352,10 +319,10 @@ namespace BrineNor
         {
             if (e.ColumnIndex != 2)
                 return;
-            double num = 0.0;
+            double total = 0.0;
             for (int index = 0; index < this.Grid2.Rows.Count - 1; ++index)
-                num += Convert.ToDouble(this.Grid2.Rows[index].Cells[2].Value.ToString());
-            this.Amount.Text = num.ToString();
+                total += Convert.ToDouble(this.Grid2.Rows[index].Cells[2].Value.ToString());
+            this.Amount.Text = total.ToString();
         }
 
         /// <summary>
@@ -369,8 +336,8 @@ namespace BrineNor
                 new keybro("6", "enterprise").ShowDialog();
                 if (App.Choices.Count > 0)
                 {
-                    this.Grid2.CurrentCell.Tag = (object)App.Choices[0].Serial;
-                    this.Grid2.CurrentCell.Value = (object)App.Choices[0].Descx;
+                    this.Grid2.CurrentCell.Tag = App.Choices[0].Serial;
+                    this.Grid2.CurrentCell.Value = App.Choices[0].Descx;
                 }
             }
             if (this.Grid2.CurrentCell.ColumnIndex != 4)
@@ -378,8 +345,8 @@ namespace BrineNor
             new keybro("6", "enterprise").ShowDialog();
             if (App.Choices.Count <= 0)
                 return;
-            this.Grid2.CurrentCell.Tag = (object)App.Choices[0].Serial;
-            this.Grid2.CurrentCell.Value = (object)App.Choices[0].Descx;
+            this.Grid2.CurrentCell.Tag = App.Choices[0].Serial;
+            this.Grid2.CurrentCell.Value = App.Choices[0].Descx;
         }
 
         /// <summary>
@@ -388,23 +355,23 @@ namespace BrineNor
         /// </summary>
         private void codekey(object sender, KeyPressEventArgs e)
         {
-            string str = "";
+            string table = "";
             switch (this.Ctype)
             {
                 case 1:
                 case 4:
-                    str = "cashout";
+                    table = "cashout";
                     break;
                 case 2:
                 case 3:
-                    str = "cashin";
+                    table = "cashin";
                     break;
             }
             // Every other key only types into the box; no lookup runs.
             if (e.KeyChar != '\r')
                 return;
             // Single quotes are doubled so that a typed quote cannot end the string literal early.
-            string val = DataAccess.ExecVal("select ref from " + str + " where lc='" + this.Code.Text.Replace("'", "''") + "' and id=" + this.Cash.Tag.ToString(), App.TransName);
+            string val = DataAccess.ExecVal("select ref from " + table + " where lc='" + this.Code.Text.Replace("'", "''") + "' and id=" + this.Cash.Tag.ToString(), App.TransName);
             // An empty result means no voucher matched; the form is left as it was.
             if (!(val != ""))
                 return;
@@ -472,25 +439,25 @@ namespace BrineNor
         /// </summary>
         private void CashSave_Click(object sender, EventArgs e)
         {
-            int num = 0;
+            int failed = 0;
             if (this.Amount.Text == "" || this.Amount.Text == "0" || this.Pcode.Text == "")
             {
                 MessageBox.Show("Invalid Data");
-                num = 1;
+                failed = 1;
             }
             if (this.Chkno.Text != "" && this.Ddate.Text == "")
             {
                 MessageBox.Show("Invalid Due Date");
-                num = 1;
+                failed = 1;
             }
             // Users other than 99999 need update rights (App.Updf not 0) to save.
             if (App.CurUser != null && App.CurUser.Serial != "99999" && App.Updf == 0)
             {
-                string text = "غير مسموح لك بالتعديل او الحفظ";
+                string message = "غير مسموح لك بالتعديل او الحفظ";
                 if (App.Lang == 1)
-                    text = "No Allow To Modify or Save";
-                MessageBox.Show(text);
-                num = 1;
+                    message = "No Allow To Modify or Save";
+                MessageBox.Show(message);
+                failed = 1;
             }
             // A cheque number must be unique across both papin and papout. The only exception is
             // the voucher being saved, whose reference may already own it.
@@ -499,26 +466,26 @@ namespace BrineNor
                 string val1 = DataAccess.ExecVal("select ref from papin where chkno='" + this.Chkno.Text.Replace("'", "''") + "'", App.TransName);
                 if (val1 != "" && val1 != this.Reference.Text)
                 {
-                    string text = "رقم الشيك موجود من قبل";
+                    string message = "رقم الشيك موجود من قبل";
                     if (App.Lang == 1)
-                        text = "Cheque Number Already Exists";
-                    MessageBox.Show(text);
-                    num = 1;
+                        message = "Cheque Number Already Exists";
+                    MessageBox.Show(message);
+                    failed = 1;
                 }
                 else
                 {
                     string val2 = DataAccess.ExecVal("select ref from papout where chkno='" + this.Chkno.Text.Replace("'", "''") + "'", App.TransName);
                     if (val2 != "" && val2 != this.Reference.Text)
                     {
-                        string text = "رقم الشيك موجود من قبل";
+                        string message = "رقم الشيك موجود من قبل";
                         if (App.Lang == 1)
-                            text = "Cheque Number Already Exists";
-                        MessageBox.Show(text);
-                        num = 1;
+                            message = "Cheque Number Already Exists";
+                        MessageBox.Show(message);
+                        failed = 1;
                     }
                 }
             }
-            if (num == 0)
+            if (failed == 0)
                 this.SaveRec();
             string val3 = DataAccess.ExecVal("select max(ref) from " + this.CashTable + " where id=" + this.Cash.Tag.ToString(), App.TransName);
             if (!(val3 != ""))
@@ -537,7 +504,7 @@ namespace BrineNor
             // Cash.Tag is null when the Choices dialog was closed without a choice. The first
             // allowed cash box is used in that case.
             if (this.Cash.Tag == null)
-                this.Cash.Tag = (object)this.Ids[0].Serial;
+                this.Cash.Tag = this.Ids[0].Serial;
             FormDb.SaveCashTrans(this.Cap, this.Ctype, this.Cash.Tag.ToString());
             if (!(Nox != "0"))
                 return;
@@ -552,7 +519,7 @@ namespace BrineNor
         private void LoadCashRefs()
         {
             if (this.Cash.Tag == null)
-                this.Cash.Tag = (object)this.Ids[0].Serial;
+                this.Cash.Tag = this.Ids[0].Serial;
             string id = this.Cash.Tag.ToString();
             this.Rf1.Text = "";
             this.Rf2.Text = "";
@@ -563,14 +530,14 @@ namespace BrineNor
             this.Rf7.Text = "";
             this.Rf8.Text = "";
             this.Rf9.Text = "";
-            int num = 0;
+            int count = 0;
             List<List<string>> values = DataAccess.ExecQuary("select ref from " + this.CashTable + " where" +" id=" + id + " and ref>=" + CurCashRef +" order by ref", App.TransName);
             for (int index = 1; index < values.Count; ++index)
             {
                 if (values[index][0] != "")
                 {
-                    ++num;
-                    if (num > 10)
+                    ++count;
+                    if (count > 10)
                         break;
                     // Buttons are matched by row index, not by count, so an empty reference leaves
                     // its own button blank rather than shifting the rest.
@@ -624,16 +591,15 @@ namespace BrineNor
             Button button = (Button)sender;
             // Stretch marks the chosen button; the other one is set back to Tile.
             button.BackgroundImageLayout = ImageLayout.Stretch;
-            string name;
-            switch (name = button.Name)
+            switch (button.Name)
             {
                 case "Recieve":
                     // The loan and settlement panel is shown only for payments.
                     this.panel1.Visible = false;
-                    string str1 = "Recieved Value";
+                    string receivedCaption = "Recieved Value";
                     if (App.Lang == 0)
-                        str1 = "القيمة المحصلة";
-                    this.label3.Text = str1;
+                        receivedCaption = "القيمة المحصلة";
+                    this.label3.Text = receivedCaption;
                     this.Ctype = 2;
                     this.CashTable = "cashin";
                     this.label7.Text = "أذن قبض";
@@ -642,10 +608,10 @@ namespace BrineNor
                     break;
                 case "Pay":
                     this.panel1.Visible = true;
-                    string str2 = "Paid Value";
+                    string paidCaption = "Paid Value";
                     if (App.Lang == 0)
-                        str2 = "القيمة المدفوعة";
-                    this.label3.Text = str2;
+                        paidCaption = "القيمة المدفوعة";
+                    this.label3.Text = paidCaption;
                     this.Ctype = 1;
                     this.CashTable = "cashout";
                     this.label7.Text = "أذن صرف";
@@ -703,16 +669,16 @@ namespace BrineNor
             pr.SetVal("RepHeader", "Type", this.label7.Text);
             // The amount in words, followed by the currency name.
             pr.SetVal("RepHeader", "Fakat", App.FakatAll(this.Amount.Text) + " " + this.Curr.Text);
-            string str = "دفع إلي";
+            string partyCaption = "دفع إلي";
             if (App.Lang == 1)
-                str = "Pay To";
-            string Txt = "  " + str + " : " + this.Pcode.Text + "\r\n  " + this.Pdescription.Text;
+                partyCaption = "Pay To";
+            string Txt = "  " + partyCaption + " : " + this.Pcode.Text + "\r\n  " + this.Pdescription.Text;
             if (this.Ctype == 2)
             {
-                str = "سداد من";
+                partyCaption = "سداد من";
                 if (App.Lang == 1)
-                    str = "Recipt From";
-                Txt = "  " + str + " : " + this.Pcode.Text + "\r\n  " + this.Pdescription.Text;
+                    partyCaption = "Recipt From";
+                Txt = "  " + partyCaption + " : " + this.Pcode.Text + "\r\n  " + this.Pdescription.Text;
             }
             try
             {
@@ -720,12 +686,12 @@ namespace BrineNor
                 // here is ignored, so the rest of the print still runs.
                 if (this.Chkno.Text != "")
                 {
-                    List<string> stringList = new List<string>();
-                    stringList.Add(this.Chkno.Text);
-                    stringList.Add(this.Bdescription.Text);
-                    stringList.Add(this.Amount.Text);
-                    stringList.Add(this.Ddate.Text);
-                    pr.Dvalues.Add(stringList);
+                    List<string> chequeRow = new List<string>();
+                    chequeRow.Add(this.Chkno.Text);
+                    chequeRow.Add(this.Bdescription.Text);
+                    chequeRow.Add(this.Amount.Text);
+                    chequeRow.Add(this.Ddate.Text);
+                    pr.Dvalues.Add(chequeRow);
                 }
             }
             catch (Exception)
@@ -756,7 +722,7 @@ namespace BrineNor
         public void GetCashRec(string rf)
         {
             FormDb.GetCashTrans(this.Cap, rf, this.Ctype, this.Cash.Tag.ToString());
-            this.Nox = DataAccess.ExecVal("select nox from " + this.CashTable + " where ref=" + rf + " and id=" + (object)this.Cash.Tag.ToString(), App.TransName);
+            this.Nox = DataAccess.ExecVal("select nox from " + this.CashTable + " where ref=" + rf + " and id=" + this.Cash.Tag.ToString(), App.TransName);
         }
 
         private void Delete_Click(object sender, EventArgs e)
@@ -764,17 +730,17 @@ namespace BrineNor
             // Deleting needs a voucher on screen and a yes from the confirmation prompt.
             if (!(this.Reference.Text != "" & DorsaLia.Wind.Assert()))
                 return;
-            int num = 0;
+            int refused = 0;
             // Users other than 99999 need delete rights (App.Delf not 0).
             if (App.CurUser != null && App.CurUser.Serial != "99999" && App.Delf == 0)
             {
-                string str = "غير مسموح لك بالحذف";
+                string message = "غير مسموح لك بالحذف";
                 if (App.Lang == 1)
-                    str = "No Allow To Delete";
-                MessageBox.Show(str);
-                num = 1;
+                    message = "No Allow To Delete";
+                MessageBox.Show(message);
+                refused = 1;
             }
-            if (num != 0)
+            if (refused != 0)
                 return;
             Business.DeletePayment(this.Reference.Text, this.Cash.Tag.ToString(), this.Ctype, 1);
             // After the delete, the form is cleared and the strip reloaded so that the deleted
@@ -790,7 +756,7 @@ namespace BrineNor
         private void Pcode_TextChanged(object sender, EventArgs e)
         {
             Item byRef = Item.GetByRef(this.Pcode.Text, 0);
-            this.Pcode.Tag = (object)byRef.Serial;
+            this.Pcode.Tag = byRef.Serial;
             this.Pdescription.Text = byRef.Descx;
             // Cleared first so that an old balance never stays next to a new name.
             this.Cbal.Text = "";
@@ -864,7 +830,7 @@ namespace BrineNor
         private void Bcode_TextChanged(object sender, EventArgs e)
         {
             Item byRef = Item.GetByRef(this.Bcode.Text, 0);
-            this.Bcode.Tag = (object)byRef.Serial;
+            this.Bcode.Tag = byRef.Serial;
             this.Bdescription.Text = byRef.Descx;
         }
 
@@ -949,8 +915,7 @@ namespace BrineNor
             List<List<string>> values = DataAccess.ExecQuary("select serial,descx from phased where ref=" + selectedItem.Ref, App.DataName);
             for (int index = 1; index < values.Count; ++index)
             {
-                Item obj = new Item(values[index][0], values[index][0], values[index][1]);
-                this.Cphase.Items.Add((object)obj);
+                this.Cphase.Items.Add(new Item(values[index][0], values[index][0], values[index][1]));
             }
         }
 
@@ -969,7 +934,7 @@ namespace BrineNor
             new Choices(this.Ids, this.Cash).ShowDialog();
             if (this.Cash.Tag == null)
             {
-                this.Cash.Tag = (object)this.Ids[0].Serial;
+                this.Cash.Tag = this.Ids[0].Serial;
                 this.Cash.Text = this.Ids[0].Descx;
             }
             this.ClearCash();
@@ -986,7 +951,7 @@ namespace BrineNor
             new Choices(this.PTypes, this.Ptype).ShowDialog();
             if (this.Ptype.Tag != null)
                 return;
-            this.Ptype.Tag = (object)this.PTypes[0].Serial;
+            this.Ptype.Tag = this.PTypes[0].Serial;
             this.Ptype.Text = this.PTypes[0].Descx;
         }
 
@@ -1048,22 +1013,22 @@ namespace BrineNor
         /// </summary>
         private void button12_Click(object sender, EventArgs e)
         {
-            string str = "";
+            string table = "";
             switch (this.Ctype)
             {
                 case 1:
                 case 4:
-                    str = "cashout";
+                    table = "cashout";
                     break;
                 case 2:
                 case 3:
-                    str = "cashin";
+                    table = "cashin";
                     break;
             }
             new numbers(this.Code).ShowDialog();
             if (!(this.Amount.Text == ""))
                 return;
-            string val = DataAccess.ExecVal("select ref from " + str + " where lc='" + this.Code.Text.Replace("'", "''") + "'", App.TransName);
+            string val = DataAccess.ExecVal("select ref from " + table + " where lc='" + this.Code.Text.Replace("'", "''") + "'", App.TransName);
             if (!(val != ""))
                 return;
             this.GetCashRec(val);
