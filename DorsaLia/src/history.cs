@@ -81,8 +81,8 @@ namespace DorsaLia
                 // App.Choices is not reset here before the dialog, unlike in Browse_Click.
                 for (int index = 0; index < App.Choices.Count; ++index)
                 {
-                    int num2 = this.grid1.Rows.Add();
-                    this.grid1.Rows[num2].Cells[0].Value = (object)App.Choices[index].Descx;
+                    int row = this.grid1.Rows.Add();
+                    this.grid1.Rows[row].Cells[0].Value = App.Choices[index].Descx;
                 }
             }
         }
@@ -93,7 +93,7 @@ namespace DorsaLia
         /// </summary>
         public void ShapGrid()
         {
-            int num1 = 0;
+            int col = 0;
             DataGridViewButtonColumn buttonColumn = new DataGridViewButtonColumn();
             buttonColumn.FlatStyle = FlatStyle.Flat;
             DataGridViewComboBoxColumn comboBoxColumn = new DataGridViewComboBoxColumn();
@@ -103,37 +103,37 @@ namespace DorsaLia
             // names that repeat.
             if (App.Lang == 0)
             {
-                num1 = this.grid1.Columns.Add("", "إسم المادة");
-                this.grid1.Columns[num1].Width = 120;
-                num1 = this.grid1.Columns.Add("", "ساعات");
-                this.grid1.Columns[num1].Width = 50;
-                num1 = this.grid1.Columns.Add("", "درجة");
-                this.grid1.Columns[num1].Width = 60;
-                num1 = this.grid1.Columns.Add("", "عظمي");
-                this.grid1.Columns[num1].Width = 60;
-                num1 = this.grid1.Columns.Add("", "صغري");
-                this.grid1.Columns[num1].Width = 60;
-                num1 = this.grid1.Columns.Add("", "السنة");
-                this.grid1.Columns[num1].Width = 60;
-                num1 = this.grid1.Columns.Add("", "ملاحظات");
-                this.grid1.Columns[num1].Width = 190;
+                col = this.grid1.Columns.Add("", "إسم المادة");
+                this.grid1.Columns[col].Width = 120;
+                col = this.grid1.Columns.Add("", "ساعات");
+                this.grid1.Columns[col].Width = 50;
+                col = this.grid1.Columns.Add("", "درجة");
+                this.grid1.Columns[col].Width = 60;
+                col = this.grid1.Columns.Add("", "عظمي");
+                this.grid1.Columns[col].Width = 60;
+                col = this.grid1.Columns.Add("", "صغري");
+                this.grid1.Columns[col].Width = 60;
+                col = this.grid1.Columns.Add("", "السنة");
+                this.grid1.Columns[col].Width = 60;
+                col = this.grid1.Columns.Add("", "ملاحظات");
+                this.grid1.Columns[col].Width = 190;
             }
             else
             {
-                num1 = this.grid1.Columns.Add("Subject Name", "Subject Name");
-                this.grid1.Columns[num1].Width = 120;
-                num1 = this.grid1.Columns.Add("Hours", "Hours");
-                this.grid1.Columns[num1].Width = 50;
-                num1 = this.grid1.Columns.Add("Price", "Degree");
-                this.grid1.Columns[num1].Width = 60;
-                num1 = this.grid1.Columns.Add("Total", "Max.");
-                this.grid1.Columns[num1].Width = 60;
-                num1 = this.grid1.Columns.Add("Total", "Min.");
-                this.grid1.Columns[num1].Width = 60;
-                num1 = this.grid1.Columns.Add("Total", "Year");
-                this.grid1.Columns[num1].Width = 60;
-                num1 = this.grid1.Columns.Add("Total", "Comment");
-                this.grid1.Columns[num1].Width = 190;
+                col = this.grid1.Columns.Add("Subject Name", "Subject Name");
+                this.grid1.Columns[col].Width = 120;
+                col = this.grid1.Columns.Add("Hours", "Hours");
+                this.grid1.Columns[col].Width = 50;
+                col = this.grid1.Columns.Add("Price", "Degree");
+                this.grid1.Columns[col].Width = 60;
+                col = this.grid1.Columns.Add("Total", "Max.");
+                this.grid1.Columns[col].Width = 60;
+                col = this.grid1.Columns.Add("Total", "Min.");
+                this.grid1.Columns[col].Width = 60;
+                col = this.grid1.Columns.Add("Total", "Year");
+                this.grid1.Columns[col].Width = 60;
+                col = this.grid1.Columns.Add("Total", "Comment");
+                this.grid1.Columns[col].Width = 190;
             }
         }
 
@@ -144,23 +144,23 @@ namespace DorsaLia
             // chosen, so an incomplete selection shows an empty grid.
             if (!(this.Student.Text != "") || this.Certificate.SelectedIndex == -1 || !IsNumber(this.Student.Text))
                 return;
-            string str1 = "";
+            string semesterFilter = "";
             // With no semester selected, rows from every semester of the certificate are listed.
             if (this.Semister.SelectedIndex != -1)
-                str1 = " and semister=" + DataBase.GetComboSelection(this.Semister);
-            List<List<string>> data = DataAccess.ExecQuary("select sdesc,hours,degree,maxd,mind,yeard,comment from historyd where student=" + this.Student.Text + " and certificate=" + DataBase.GetComboSelection(this.Certificate) + str1, this.DbName);
+                semesterFilter = " and semister=" + DataBase.GetComboSelection(this.Semister);
+            List<List<string>> data = DataAccess.ExecQuary("select sdesc,hours,degree,maxd,mind,yeard,comment from historyd where student=" + this.Student.Text + " and certificate=" + DataBase.GetComboSelection(this.Certificate) + semesterFilter, this.DbName);
             // Starts at 1 because the first returned row is skipped; the column order must match
             // the select list, which matches the grid columns 0 to 6.
-            for (int index1 = 1; index1 < data.Count; ++index1)
+            for (int i = 1; i < data.Count; ++i)
             {
-                int num1 = this.grid1.Rows.Add();
-                this.grid1.Rows[num1].Cells[0].Value = (object)data[index1][0];
-                this.grid1.Rows[num1].Cells[1].Value = (object)data[index1][1];
-                this.grid1.Rows[num1].Cells[2].Value = (object)data[index1][2];
-                this.grid1.Rows[num1].Cells[3].Value = (object)data[index1][3];
-                this.grid1.Rows[num1].Cells[4].Value = (object)data[index1][4];
-                this.grid1.Rows[num1].Cells[5].Value = (object)data[index1][5];
-                this.grid1.Rows[num1].Cells[6].Value = (object)data[index1][6];
+                int row = this.grid1.Rows.Add();
+                this.grid1.Rows[row].Cells[0].Value = data[i][0];
+                this.grid1.Rows[row].Cells[1].Value = data[i][1];
+                this.grid1.Rows[row].Cells[2].Value = data[i][2];
+                this.grid1.Rows[row].Cells[3].Value = data[i][3];
+                this.grid1.Rows[row].Cells[4].Value = data[i][4];
+                this.grid1.Rows[row].Cells[5].Value = data[i][5];
+                this.grid1.Rows[row].Cells[6].Value = data[i][6];
             }
         }
 
@@ -213,39 +213,39 @@ namespace DorsaLia
                 // The semester filter is always added here, even when no semester is chosen, so
                 // the delete and the inserts both use whatever the semester combo reports when
                 // nothing is selected.
-                string str2 = " and semister=" + DataBase.GetComboSelection(this.Semister);
+                string semesterFilter = " and semister=" + DataBase.GetComboSelection(this.Semister);
                 // Rows are removed before any insert runs, so if the insert batch then fails, this
                 // student's rows for the certificate and semester are already gone.
-                DataAccess.Exec("delete from historyd where student=" + this.Student.Text + " and certificate=" + DataBase.GetComboSelection(this.Certificate) + str2, this.DbName);
-                List<string> stringList = new List<string>();
-                for (int index1 = 0; index1 < this.grid1.Rows.Count; ++index1)
+                DataAccess.Exec("delete from historyd where student=" + this.Student.Text + " and certificate=" + DataBase.GetComboSelection(this.Certificate) + semesterFilter, this.DbName);
+                List<string> inserts = new List<string>();
+                for (int row = 0; row < this.grid1.Rows.Count; ++row)
                 {
                     // Rows without a subject name are skipped, which also skips the grid's blank
                     // new-row line.
-                    if (this.grid1.Rows[index1].Cells[0].Value != null)
+                    if (this.grid1.Rows[row].Cells[0].Value != null)
                     {
                         // Columns 1 to 5 (hours, degree, max, min, year) must be numeric in the
                         // insert, so empty or null cells become "0" and are written back into the
                         // grid as well.
-                        for (int index2 = 1; index2 <= 5; ++index2)
+                        for (int col = 1; col <= 5; ++col)
                         {
-                            if (this.grid1.Rows[index1].Cells[index2].Value == null)
-                                this.grid1.Rows[index1].Cells[index2].Value = (object)"0";
-                            if (this.grid1.Rows[index1].Cells[index2].Value.ToString() == "")
-                                this.grid1.Rows[index1].Cells[index2].Value = (object)"0";
+                            if (this.grid1.Rows[row].Cells[col].Value == null)
+                                this.grid1.Rows[row].Cells[col].Value = "0";
+                            if (this.grid1.Rows[row].Cells[col].Value.ToString() == "")
+                                this.grid1.Rows[row].Cells[col].Value = "0";
                         }
                         // The comment column is text, so a null becomes an empty string rather
                         // than "0".
-                        if (this.grid1.Rows[index1].Cells[6].Value == null)
-                            this.grid1.Rows[index1].Cells[6].Value = (object)"";
-                        string subject = SqlText(this.grid1.Rows[index1].Cells[0].Value.ToString());
+                        if (this.grid1.Rows[row].Cells[6].Value == null)
+                            this.grid1.Rows[row].Cells[6].Value = "";
+                        string subject = SqlText(this.grid1.Rows[row].Cells[0].Value.ToString());
                         // The subject reference is looked up by exact description for each row,
                         // one query per row; a name typed by hand that matches no subject leaves
                         // that value to whatever ExecVal returns.
-                        stringList.Add("insert into historyd(student,certificate,semister,subject,sdesc,hours,degree,maxd,mind,yeard,comment,result) values(" + this.Student.Text + "," + DataBase.GetComboSelection(this.Certificate) + "," + DataBase.GetComboSelection(this.Semister) + "," + DataAccess.ExecVal("select reference from subjects where description='" + subject + "'", this.DbName) + ",'" + subject + "'," + SqlNumber(this.grid1.Rows[index1].Cells[1].Value.ToString()) + "," + SqlNumber(this.grid1.Rows[index1].Cells[2].Value.ToString()) + "," + SqlNumber(this.grid1.Rows[index1].Cells[3].Value.ToString()) + "," + SqlNumber(this.grid1.Rows[index1].Cells[4].Value.ToString()) + "," + SqlNumber(this.grid1.Rows[index1].Cells[5].Value.ToString()) + ",'" + SqlText(this.grid1.Rows[index1].Cells[6].Value.ToString()) + "',1)");
+                        inserts.Add("insert into historyd(student,certificate,semister,subject,sdesc,hours,degree,maxd,mind,yeard,comment,result) values(" + this.Student.Text + "," + DataBase.GetComboSelection(this.Certificate) + "," + DataBase.GetComboSelection(this.Semister) + "," + DataAccess.ExecVal("select reference from subjects where description='" + subject + "'", this.DbName) + ",'" + subject + "'," + SqlNumber(this.grid1.Rows[row].Cells[1].Value.ToString()) + "," + SqlNumber(this.grid1.Rows[row].Cells[2].Value.ToString()) + "," + SqlNumber(this.grid1.Rows[row].Cells[3].Value.ToString()) + "," + SqlNumber(this.grid1.Rows[row].Cells[4].Value.ToString()) + "," + SqlNumber(this.grid1.Rows[row].Cells[5].Value.ToString()) + ",'" + SqlText(this.grid1.Rows[row].Cells[6].Value.ToString()) + "',1)");
                     }
                 }
-                DataAccess.Exec(stringList, this.DbName);
+                DataAccess.Exec(inserts, this.DbName);
             }
             this.Cursor = Cursors.Default;
         }
