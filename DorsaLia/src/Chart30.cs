@@ -213,8 +213,8 @@ namespace DorsaLia
             if (choice != null)
             {
                 int day;
-                double num2;
-                string str;
+                double amount;
+                string sumText;
                 switch (choice)
                 {
                     case "1":
@@ -222,13 +222,13 @@ namespace DorsaLia
                         day = 1;
                         while (day < 0x20)
                         {
-                            num2 = 1.0;
-                            str = DataAccess.ExecVal("select sum(amount*rate) from sinv where month(date)=" + this.CurMonth + " and day(date)=" + day.ToString(), App.TransName);
-                            if ((str != "") && (str != "0"))
+                            amount = 1.0;
+                            sumText = DataAccess.ExecVal("select sum(amount*rate) from sinv where month(date)=" + this.CurMonth + " and day(date)=" + day.ToString(), App.TransName);
+                            if ((sumText != "") && (sumText != "0"))
                             {
-                                num2 = double.Parse(str);
+                                amount = double.Parse(sumText);
                             }
-                            vals.Add(num2);
+                            vals.Add(amount);
                             day++;
                         }
                         break;
@@ -238,13 +238,13 @@ namespace DorsaLia
                         day = 1;
                         while (day < 0x20)
                         {
-                            num2 = 1.0;
-                            str = DataAccess.ExecVal("select sum(amount*rate) from pinv where month(date)=" + this.CurMonth + " and day(date)=" + day.ToString(), App.TransName);
-                            if ((str != "") && (str != "0"))
+                            amount = 1.0;
+                            sumText = DataAccess.ExecVal("select sum(amount*rate) from pinv where month(date)=" + this.CurMonth + " and day(date)=" + day.ToString(), App.TransName);
+                            if ((sumText != "") && (sumText != "0"))
                             {
-                                num2 = double.Parse(str);
+                                amount = double.Parse(sumText);
                             }
-                            vals.Add(num2);
+                            vals.Add(amount);
                             day++;
                         }
                         break;
@@ -254,13 +254,13 @@ namespace DorsaLia
                         day = 1;
                         while (day < 0x20)
                         {
-                            num2 = 1.0;
-                            str = DataAccess.ExecVal("select sum(amount*rate) from cashin where month(date)=" + this.CurMonth + " and day(date)=" + day.ToString(), App.TransName);
-                            if ((str != "") && (str != "0"))
+                            amount = 1.0;
+                            sumText = DataAccess.ExecVal("select sum(amount*rate) from cashin where month(date)=" + this.CurMonth + " and day(date)=" + day.ToString(), App.TransName);
+                            if ((sumText != "") && (sumText != "0"))
                             {
-                                num2 = double.Parse(str);
+                                amount = double.Parse(sumText);
                             }
-                            vals.Add(num2);
+                            vals.Add(amount);
                             day++;
                         }
                         break;
@@ -270,13 +270,13 @@ namespace DorsaLia
                         day = 1;
                         while (day < 0x20)
                         {
-                            num2 = 1.0;
-                            str = DataAccess.ExecVal("select sum(amount*rate) from cashout where month(date)=" + this.CurMonth + " and day(date)=" + day.ToString(), App.TransName);
-                            if ((str != "") && (str != "0"))
+                            amount = 1.0;
+                            sumText = DataAccess.ExecVal("select sum(amount*rate) from cashout where month(date)=" + this.CurMonth + " and day(date)=" + day.ToString(), App.TransName);
+                            if ((sumText != "") && (sumText != "0"))
                             {
-                                num2 = double.Parse(str);
+                                amount = double.Parse(sumText);
                             }
-                            vals.Add(num2);
+                            vals.Add(amount);
                             day++;
                         }
                         break;
@@ -286,13 +286,13 @@ namespace DorsaLia
                         day = 1;
                         while (day < 0x20)
                         {
-                            num2 = 1.0;
-                            str = DataAccess.ExecVal("select sum(amount) from papin where month(date)=" + this.CurMonth + " and day(date)=" + day.ToString(), App.TransName);
-                            if ((str != "") && (str != "0"))
+                            amount = 1.0;
+                            sumText = DataAccess.ExecVal("select sum(amount) from papin where month(date)=" + this.CurMonth + " and day(date)=" + day.ToString(), App.TransName);
+                            if ((sumText != "") && (sumText != "0"))
                             {
-                                num2 = double.Parse(str);
+                                amount = double.Parse(sumText);
                             }
-                            vals.Add(num2);
+                            vals.Add(amount);
                             day++;
                         }
                         break;
@@ -302,13 +302,13 @@ namespace DorsaLia
                         day = 1;
                         while (day < 0x20)
                         {
-                            num2 = 1.0;
-                            str = DataAccess.ExecVal("select sum(amount) from papout where month(date)=" + this.CurMonth + " and day(date)=" + day.ToString(), App.TransName);
-                            if ((str != "") && (str != "0"))
+                            amount = 1.0;
+                            sumText = DataAccess.ExecVal("select sum(amount) from papout where month(date)=" + this.CurMonth + " and day(date)=" + day.ToString(), App.TransName);
+                            if ((sumText != "") && (sumText != "0"))
                             {
-                                num2 = double.Parse(str);
+                                amount = double.Parse(sumText);
                             }
-                            vals.Add(num2);
+                            vals.Add(amount);
                             day++;
                         }
                         break;
@@ -324,107 +324,107 @@ namespace DorsaLia
         public void DrawVals(List<double> Vals)
         {
             GraphPoint point;
-            double num = 0.0;
+            double max = 0.0;
             int index = 0;
             while (index < Vals.Count)
             {
-                if (Vals[index] > num)
+                if (Vals[index] > max)
                 {
-                    num = Vals[index];
+                    max = Vals[index];
                 }
                 index++;
             }
-            double num3 = 143.0 / num;
+            double scale = 143.0 / max;
             index = 0;
             while (index < Vals.Count)
             {
-                string str = "V" + (index + 1).ToString();
-                string str2 = "T" + (index + 1).ToString();
+                string barName = "V" + (index + 1).ToString();
+                string labelName = "T" + (index + 1).ToString();
                 if (index < 8)
                 {
-                    this.vp1.Controls[str].Visible = false;
-                    this.vp1.Controls[str2].Visible = false;
-                    this.vp1.Controls[str2].Text = "";
+                    this.vp1.Controls[barName].Visible = false;
+                    this.vp1.Controls[labelName].Visible = false;
+                    this.vp1.Controls[labelName].Text = "";
                 }
                 if ((index > 7) && (index < 0x10))
                 {
-                    this.vp2.Controls[str].Visible = false;
-                    this.vp2.Controls[str2].Visible = false;
-                    this.vp2.Controls[str2].Text = "";
+                    this.vp2.Controls[barName].Visible = false;
+                    this.vp2.Controls[labelName].Visible = false;
+                    this.vp2.Controls[labelName].Text = "";
                 }
                 if ((index > 15) && (index < 0x18))
                 {
-                    this.vp3.Controls[str].Visible = false;
-                    this.vp3.Controls[str2].Visible = false;
-                    this.vp3.Controls[str2].Text = "";
+                    this.vp3.Controls[barName].Visible = false;
+                    this.vp3.Controls[labelName].Visible = false;
+                    this.vp3.Controls[labelName].Text = "";
                 }
                 if (index > 0x17)
                 {
-                    this.vp4.Controls[str].Visible = false;
-                    this.vp4.Controls[str2].Visible = false;
-                    this.vp4.Controls[str2].Text = "";
+                    this.vp4.Controls[barName].Visible = false;
+                    this.vp4.Controls[labelName].Visible = false;
+                    this.vp4.Controls[labelName].Text = "";
                 }
                 index++;
             }
             index = 0;
             while (index < Vals.Count)
             {
-                string str3 = "V" + (index + 1).ToString();
-                string str4 = "T" + (index + 1).ToString();
+                string barName = "V" + (index + 1).ToString();
+                string labelName = "T" + (index + 1).ToString();
                 if (index < 8)
                 {
-                    this.vp1.Controls[str3].Visible = true;
-                    this.vp1.Controls[str4].Visible = true;
-                    this.vp1.Controls[str3].Width = (short) Convert.ToInt16((double)(Vals[index] * num3));
+                    this.vp1.Controls[barName].Visible = true;
+                    this.vp1.Controls[labelName].Visible = true;
+                    this.vp1.Controls[barName].Width = Convert.ToInt16(Vals[index] * scale);
                     if (Vals[index] > 1.0)
                     {
-                        this.vp1.Controls[str4].Text = Vals[index].ToString(App.Format);
+                        this.vp1.Controls[labelName].Text = Vals[index].ToString(App.Format);
                     }
                     if (App.Lang == 0)
                     {
-                        this.vp1.Controls[str3].Left = 150 - this.vp1.Controls[str3].Width;
+                        this.vp1.Controls[barName].Left = 150 - this.vp1.Controls[barName].Width;
                     }
                 }
                 if ((index > 7) && (index < 0x10))
                 {
-                    this.vp2.Controls[str3].Visible = true;
-                    this.vp2.Controls[str4].Visible = true;
-                    this.vp2.Controls[str3].Width = (short) Convert.ToInt16((double)(Vals[index] * num3));
+                    this.vp2.Controls[barName].Visible = true;
+                    this.vp2.Controls[labelName].Visible = true;
+                    this.vp2.Controls[barName].Width = Convert.ToInt16(Vals[index] * scale);
                     if (Vals[index] > 1.0)
                     {
-                        this.vp2.Controls[str4].Text = Vals[index].ToString(App.Format);
+                        this.vp2.Controls[labelName].Text = Vals[index].ToString(App.Format);
                     }
                     if (App.Lang == 0)
                     {
-                        this.vp2.Controls[str3].Left = 150 - this.vp2.Controls[str3].Width;
+                        this.vp2.Controls[barName].Left = 150 - this.vp2.Controls[barName].Width;
                     }
                 }
                 if ((index > 15) && (index < 0x18))
                 {
-                    this.vp3.Controls[str3].Visible = true;
-                    this.vp3.Controls[str4].Visible = true;
-                    this.vp3.Controls[str3].Width = (short) Convert.ToInt16((double)(Vals[index] * num3));
+                    this.vp3.Controls[barName].Visible = true;
+                    this.vp3.Controls[labelName].Visible = true;
+                    this.vp3.Controls[barName].Width = Convert.ToInt16(Vals[index] * scale);
                     if (Vals[index] > 1.0)
                     {
-                        this.vp3.Controls[str4].Text = Vals[index].ToString(App.Format);
+                        this.vp3.Controls[labelName].Text = Vals[index].ToString(App.Format);
                     }
                     if (App.Lang == 0)
                     {
-                        this.vp3.Controls[str3].Left = 150 - this.vp3.Controls[str3].Width;
+                        this.vp3.Controls[barName].Left = 150 - this.vp3.Controls[barName].Width;
                     }
                 }
                 if (index > 0x17)
                 {
-                    this.vp4.Controls[str3].Visible = true;
-                    this.vp4.Controls[str4].Visible = true;
-                    this.vp4.Controls[str3].Width = (short) Convert.ToInt16((double)(Vals[index] * num3));
+                    this.vp4.Controls[barName].Visible = true;
+                    this.vp4.Controls[labelName].Visible = true;
+                    this.vp4.Controls[barName].Width = Convert.ToInt16(Vals[index] * scale);
                     if (Vals[index] > 1.0)
                     {
-                        this.vp4.Controls[str4].Text = Vals[index].ToString(App.Format);
+                        this.vp4.Controls[labelName].Text = Vals[index].ToString(App.Format);
                     }
                     if (App.Lang == 0)
                     {
-                        this.vp4.Controls[str3].Left = 150 - this.vp4.Controls[str3].Width;
+                        this.vp4.Controls[barName].Left = 150 - this.vp4.Controls[barName].Width;
                     }
                 }
                 index++;
