@@ -38,7 +38,7 @@ namespace DorsaLia
     private Label label10;
     private ComboBox Ccurrent;
     private Label label11;
-    private IContainer components = (IContainer) null;
+    private IContainer components = null;
 
     public datatransfer()
     {
@@ -47,19 +47,19 @@ namespace DorsaLia
       // RightToLeftLayout set on their own to mirror.
       if (App.Lang == 0)
       {
-        App.Rtl((Control) this);
+        App.Rtl(this);
         this.sTree.RightToLeftLayout = true;
         this.dTree.RightToLeftLayout = true;
       }
-      App.LoadTheme((Control) this);
+      App.LoadTheme(this);
       // dbpath.txt supplies both values: its whole text fills the destination path, and each line
       // becomes a choice in the Current list.
       if (File.Exists("dbpath.txt"))
       {
         this.dDbPath.Text = File.ReadAllText("dbpath.txt");
-        string[] strArray = File.ReadAllLines("dbpath.txt");
-        for (int index = 0; index < strArray.Length; ++index)
-          this.Ccurrent.Items.Add((object) strArray[index]);
+        string[] paths = File.ReadAllLines("dbpath.txt");
+        for (int index = 0; index < paths.Length; ++index)
+          this.Ccurrent.Items.Add(paths[index]);
       }
       if (!File.Exists("dataapprev.txt"))
         return;
@@ -110,80 +110,80 @@ namespace DorsaLia
     /// </summary>
     public void LoadPayments()
     {
-      string str1 = "Recieved Payments";
+      string receivedCaption = "Recieved Payments";
       if (App.Lang == 0)
-        str1 = "المقبوضات";
-      TreeNode treeNode1 = new TreeNode();
-      treeNode1.Tag = (object) "12";
+        receivedCaption = "المقبوضات";
+      TreeNode receivedNode = new TreeNode();
+      receivedNode.Tag = "12";
       Monitor monitor = new Monitor();
       monitor.Show();
       monitor.TopMost = true;
-      List<List<string>> stringListList1 = DataAccess.ExecQuary("select ref,id from cashin where date>=" + App.PrepDate(this.Sdate.Value) + " and date<=" + App.PrepDate(this.Edate.Value), App.TransName);
-      treeNode1.Text = str1 + "[" + (object) (stringListList1.Count - 1) + "]";
+      List<List<string>> receivedRows = DataAccess.ExecQuary("select ref,id from cashin where date>=" + App.PrepDate(this.Sdate.Value) + " and date<=" + App.PrepDate(this.Edate.Value), App.TransName);
+      receivedNode.Text = receivedCaption + "[" + (receivedRows.Count - 1) + "]";
       this.Refresh();
-      for (int index = 1; index < stringListList1.Count; ++index)
+      for (int index = 1; index < receivedRows.Count; ++index)
       {
-        monitor.label1.Text = str1 + (object) index + "/" + (object) stringListList1.Count;
+        monitor.label1.Text = receivedCaption + index + "/" + receivedRows.Count;
         monitor.Refresh();
         // Received payments (cashin, tag "12") use Pay kind 2. Paid payments (cashout, tag "11")
         // use kind 1.
         Pay pay = new Pay(2, App.TransName);
-        pay.GetTrans(stringListList1[index][0], stringListList1[index][1]);
-        TreeNode treeNode2 = new TreeNode();
-        treeNode2.Tag = (object) pay;
-        treeNode2.Text = pay.ToString();
-        treeNode1.Nodes.Add(treeNode2);
+        pay.GetTrans(receivedRows[index][0], receivedRows[index][1]);
+        TreeNode node = new TreeNode();
+        node.Tag = pay;
+        node.Text = pay.ToString();
+        receivedNode.Nodes.Add(node);
       }
       if (DataAccess.CurrentAccess == 0)
-        this.dTree.Nodes.Add(treeNode1);
+        this.dTree.Nodes.Add(receivedNode);
       else
-        this.sTree.Nodes.Add(treeNode1);
-      string str2 = "Paid Payments";
+        this.sTree.Nodes.Add(receivedNode);
+      string paidCaption = "Paid Payments";
       if (App.Lang == 0)
-        str2 = "المدفوعات";
-      TreeNode treeNode3 = new TreeNode();
-      treeNode3.Tag = (object) "11";
-      List<List<string>> stringListList2 = DataAccess.ExecQuary("select ref,id from cashout where date>=" + App.PrepDate(this.Sdate.Value) + " and date<=" + App.PrepDate(this.Edate.Value), App.TransName);
-      treeNode3.Text = str2 + "[" + (object) (stringListList2.Count - 1) + "]";
+        paidCaption = "المدفوعات";
+      TreeNode paidNode = new TreeNode();
+      paidNode.Tag = "11";
+      List<List<string>> paidRows = DataAccess.ExecQuary("select ref,id from cashout where date>=" + App.PrepDate(this.Sdate.Value) + " and date<=" + App.PrepDate(this.Edate.Value), App.TransName);
+      paidNode.Text = paidCaption + "[" + (paidRows.Count - 1) + "]";
       this.Refresh();
-      for (int index = 1; index < stringListList2.Count; ++index)
+      for (int index = 1; index < paidRows.Count; ++index)
       {
-        monitor.label1.Text = str2 + (object) index + "/" + (object) stringListList2.Count;
+        monitor.label1.Text = paidCaption + index + "/" + paidRows.Count;
         monitor.Refresh();
         Pay pay = new Pay(1, App.TransName);
-        pay.GetTrans(stringListList2[index][0], stringListList2[index][1]);
-        TreeNode treeNode2 = new TreeNode();
-        treeNode2.Tag = (object) pay;
-        treeNode2.Text = pay.ToString();
-        treeNode3.Nodes.Add(treeNode2);
+        pay.GetTrans(paidRows[index][0], paidRows[index][1]);
+        TreeNode node = new TreeNode();
+        node.Tag = pay;
+        node.Text = pay.ToString();
+        paidNode.Nodes.Add(node);
       }
       if (DataAccess.CurrentAccess == 0)
-        this.dTree.Nodes.Add(treeNode3);
+        this.dTree.Nodes.Add(paidNode);
       else
-        this.sTree.Nodes.Add(treeNode3);
-      string str3 = "Mony Transfere";
+        this.sTree.Nodes.Add(paidNode);
+      string transferCaption = "Mony Transfere";
       if (App.Lang == 0)
-        str3 = "تحولات مالية";
-      TreeNode treeNode4 = new TreeNode();
-      treeNode4.Tag = (object) "13";
-      List<List<string>> stringListList3 = DataAccess.ExecQuary("select ref,id from monyt where date>=" + App.PrepDate(this.Sdate.Value) + " and date<=" + App.PrepDate(this.Edate.Value), App.TransName);
-      treeNode4.Text = str3 + "[" + (object) (stringListList3.Count - 1) + "]";
+        transferCaption = "تحولات مالية";
+      TreeNode transferNode = new TreeNode();
+      transferNode.Tag = "13";
+      List<List<string>> transferRows = DataAccess.ExecQuary("select ref,id from monyt where date>=" + App.PrepDate(this.Sdate.Value) + " and date<=" + App.PrepDate(this.Edate.Value), App.TransName);
+      transferNode.Text = transferCaption + "[" + (transferRows.Count - 1) + "]";
       this.Refresh();
-      for (int index = 1; index < stringListList3.Count; ++index)
+      for (int index = 1; index < transferRows.Count; ++index)
       {
-        monitor.label1.Text = str3 + (object) index + "/" + (object) stringListList3.Count;
+        monitor.label1.Text = transferCaption + index + "/" + transferRows.Count;
         monitor.Refresh();
         MonyTrans monyTrans = new MonyTrans(App.TransName);
-        monyTrans.GetTrans(stringListList3[index][0], stringListList3[index][1]);
-        TreeNode treeNode2 = new TreeNode();
-        treeNode2.Tag = (object) monyTrans;
-        treeNode2.Text = monyTrans.ToString();
-        treeNode4.Nodes.Add(treeNode2);
+        monyTrans.GetTrans(transferRows[index][0], transferRows[index][1]);
+        TreeNode node = new TreeNode();
+        node.Tag = monyTrans;
+        node.Text = monyTrans.ToString();
+        transferNode.Nodes.Add(node);
       }
       if (DataAccess.CurrentAccess == 0)
-        this.dTree.Nodes.Add(treeNode4);
+        this.dTree.Nodes.Add(transferNode);
       else
-        this.sTree.Nodes.Add(treeNode4);
+        this.sTree.Nodes.Add(transferNode);
       // A single monitor window reports progress for all three branches and is closed once they
       // are all built.
       monitor.Close();
@@ -195,101 +195,101 @@ namespace DorsaLia
     /// </summary>
     public void LoadInvoices()
     {
-      string str1 = "Purchase Invoices";
+      string purchaseCaption = "Purchase Invoices";
       if (App.Lang == 0)
-        str1 = "فواتير المشتريات";
-      TreeNode treeNode1 = new TreeNode();
-      treeNode1.Tag = (object) "1";
+        purchaseCaption = "فواتير المشتريات";
+      TreeNode purchaseNode = new TreeNode();
+      purchaseNode.Tag = "1";
       Monitor monitor = new Monitor();
       monitor.Show();
       monitor.TopMost = true;
-      List<List<string>> stringListList1 = DataAccess.ExecQuary("select ref,id from pinv where date>=" + App.PrepDate(this.Sdate.Value) + " and date<=" + App.PrepDate(this.Edate.Value), App.TransName);
-      treeNode1.Text = str1 + "[" + (object) (stringListList1.Count - 1) + "]";
+      List<List<string>> purchaseRows = DataAccess.ExecQuary("select ref,id from pinv where date>=" + App.PrepDate(this.Sdate.Value) + " and date<=" + App.PrepDate(this.Edate.Value), App.TransName);
+      purchaseNode.Text = purchaseCaption + "[" + (purchaseRows.Count - 1) + "]";
       this.Refresh();
-      for (int index = 1; index < stringListList1.Count; ++index)
+      for (int index = 1; index < purchaseRows.Count; ++index)
       {
-        monitor.label1.Text = str1 + (object) index + "/" + (object) stringListList1.Count;
+        monitor.label1.Text = purchaseCaption + index + "/" + purchaseRows.Count;
         monitor.Refresh();
         Invoice invoice = new Invoice(1, App.TransName, "");
-        invoice.GetTrans(stringListList1[index][0], stringListList1[index][1]);
-        TreeNode treeNode2 = new TreeNode();
-        treeNode2.Tag = (object) invoice;
-        treeNode2.Text = invoice.ToString();
-        treeNode1.Nodes.Add(treeNode2);
+        invoice.GetTrans(purchaseRows[index][0], purchaseRows[index][1]);
+        TreeNode node = new TreeNode();
+        node.Tag = invoice;
+        node.Text = invoice.ToString();
+        purchaseNode.Nodes.Add(node);
       }
       if (DataAccess.CurrentAccess == 0)
-        this.dTree.Nodes.Add(treeNode1);
+        this.dTree.Nodes.Add(purchaseNode);
       else
-        this.sTree.Nodes.Add(treeNode1);
-      string str2 = "Purchase Returns";
+        this.sTree.Nodes.Add(purchaseNode);
+      string purchaseReturnCaption = "Purchase Returns";
       if (App.Lang == 0)
-        str2 = "مرتجع المشتريات";
-      TreeNode treeNode3 = new TreeNode();
-      treeNode3.Tag = (object) "2";
-      List<List<string>> stringListList2 = DataAccess.ExecQuary("select ref,id from rpinv where date>=" + App.PrepDate(this.Sdate.Value) + " and date<=" + App.PrepDate(this.Edate.Value), App.TransName);
-      treeNode3.Text = str2 + "[" + (object) (stringListList2.Count - 1) + "]";
+        purchaseReturnCaption = "مرتجع المشتريات";
+      TreeNode purchaseReturnNode = new TreeNode();
+      purchaseReturnNode.Tag = "2";
+      List<List<string>> purchaseReturnRows = DataAccess.ExecQuary("select ref,id from rpinv where date>=" + App.PrepDate(this.Sdate.Value) + " and date<=" + App.PrepDate(this.Edate.Value), App.TransName);
+      purchaseReturnNode.Text = purchaseReturnCaption + "[" + (purchaseReturnRows.Count - 1) + "]";
       this.Refresh();
-      for (int index = 1; index < stringListList2.Count; ++index)
+      for (int index = 1; index < purchaseReturnRows.Count; ++index)
       {
-        monitor.label1.Text = str2 + (object) index + "/" + (object) stringListList2.Count;
+        monitor.label1.Text = purchaseReturnCaption + index + "/" + purchaseReturnRows.Count;
         monitor.Refresh();
         Invoice invoice = new Invoice(2, App.TransName, "");
-        invoice.GetTrans(stringListList2[index][0], stringListList2[index][1]);
-        TreeNode treeNode2 = new TreeNode();
-        treeNode2.Tag = (object) invoice;
-        treeNode2.Text = invoice.ToString();
-        treeNode3.Nodes.Add(treeNode2);
+        invoice.GetTrans(purchaseReturnRows[index][0], purchaseReturnRows[index][1]);
+        TreeNode node = new TreeNode();
+        node.Tag = invoice;
+        node.Text = invoice.ToString();
+        purchaseReturnNode.Nodes.Add(node);
       }
       if (DataAccess.CurrentAccess == 0)
-        this.dTree.Nodes.Add(treeNode3);
+        this.dTree.Nodes.Add(purchaseReturnNode);
       else
-        this.sTree.Nodes.Add(treeNode3);
-      string str3 = "Sales Invoices";
+        this.sTree.Nodes.Add(purchaseReturnNode);
+      string salesCaption = "Sales Invoices";
       if (App.Lang == 0)
-        str3 = "فواتير المبيعات";
-      TreeNode treeNode4 = new TreeNode();
-      treeNode4.Tag = (object) "3";
-      List<List<string>> stringListList3 = DataAccess.ExecQuary("select ref,id from sinv where date>=" + App.PrepDate(this.Sdate.Value) + " and date<=" + App.PrepDate(this.Edate.Value), App.TransName);
-      treeNode4.Text = str3 + "[" + (object) (stringListList3.Count - 1) + "]";
+        salesCaption = "فواتير المبيعات";
+      TreeNode salesNode = new TreeNode();
+      salesNode.Tag = "3";
+      List<List<string>> salesRows = DataAccess.ExecQuary("select ref,id from sinv where date>=" + App.PrepDate(this.Sdate.Value) + " and date<=" + App.PrepDate(this.Edate.Value), App.TransName);
+      salesNode.Text = salesCaption + "[" + (salesRows.Count - 1) + "]";
       this.Refresh();
-      for (int index = 1; index < stringListList3.Count; ++index)
+      for (int index = 1; index < salesRows.Count; ++index)
       {
-        monitor.label1.Text = str3 + (object) index + "/" + (object) stringListList3.Count;
+        monitor.label1.Text = salesCaption + index + "/" + salesRows.Count;
         monitor.Refresh();
         Invoice invoice = new Invoice(3, App.TransName, "");
-        invoice.GetTrans(stringListList3[index][0], stringListList3[index][1]);
-        TreeNode treeNode2 = new TreeNode();
-        treeNode2.Tag = (object) invoice;
-        treeNode2.Text = invoice.ToString();
-        treeNode4.Nodes.Add(treeNode2);
+        invoice.GetTrans(salesRows[index][0], salesRows[index][1]);
+        TreeNode node = new TreeNode();
+        node.Tag = invoice;
+        node.Text = invoice.ToString();
+        salesNode.Nodes.Add(node);
       }
       if (DataAccess.CurrentAccess == 0)
-        this.dTree.Nodes.Add(treeNode4);
+        this.dTree.Nodes.Add(salesNode);
       else
-        this.sTree.Nodes.Add(treeNode4);
-      string str4 = "Sales Returns";
+        this.sTree.Nodes.Add(salesNode);
+      string salesReturnCaption = "Sales Returns";
       if (App.Lang == 0)
-        str4 = "مرتجع المبيعات";
-      TreeNode treeNode5 = new TreeNode();
-      treeNode5.Tag = (object) "4";
-      List<List<string>> stringListList4 = DataAccess.ExecQuary("select ref,id from rsinv where date>=" + App.PrepDate(this.Sdate.Value) + " and date<=" + App.PrepDate(this.Edate.Value), App.TransName);
-      treeNode5.Text = str4 + "[" + (object) (stringListList4.Count - 1) + "]";
+        salesReturnCaption = "مرتجع المبيعات";
+      TreeNode salesReturnNode = new TreeNode();
+      salesReturnNode.Tag = "4";
+      List<List<string>> salesReturnRows = DataAccess.ExecQuary("select ref,id from rsinv where date>=" + App.PrepDate(this.Sdate.Value) + " and date<=" + App.PrepDate(this.Edate.Value), App.TransName);
+      salesReturnNode.Text = salesReturnCaption + "[" + (salesReturnRows.Count - 1) + "]";
       this.Refresh();
-      for (int index = 1; index < stringListList4.Count; ++index)
+      for (int index = 1; index < salesReturnRows.Count; ++index)
       {
-        monitor.label1.Text = str4 + (object) index + "/" + (object) stringListList4.Count;
+        monitor.label1.Text = salesReturnCaption + index + "/" + salesReturnRows.Count;
         monitor.Refresh();
         Invoice invoice = new Invoice(4, App.TransName, "");
-        invoice.GetTrans(stringListList4[index][0], stringListList4[index][1]);
-        TreeNode treeNode2 = new TreeNode();
-        treeNode2.Tag = (object) invoice;
-        treeNode2.Text = invoice.ToString();
-        treeNode5.Nodes.Add(treeNode2);
+        invoice.GetTrans(salesReturnRows[index][0], salesReturnRows[index][1]);
+        TreeNode node = new TreeNode();
+        node.Tag = invoice;
+        node.Text = invoice.ToString();
+        salesReturnNode.Nodes.Add(node);
       }
       if (DataAccess.CurrentAccess == 0)
-        this.dTree.Nodes.Add(treeNode5);
+        this.dTree.Nodes.Add(salesReturnNode);
       else
-        this.sTree.Nodes.Add(treeNode5);
+        this.sTree.Nodes.Add(salesReturnNode);
       monitor.Close();
     }
 
@@ -300,53 +300,53 @@ namespace DorsaLia
     /// </summary>
     public void LoadItems(string max)
     {
-      string str1 = "Items";
+      string caption = "Items";
       if (App.Lang == 0)
-        str1 = "العناصر";
-      TreeNode treeNode1 = new TreeNode();
+        caption = "العناصر";
+      TreeNode itemsNode = new TreeNode();
       // The node tags "0", "1" to "4", "11", "12" and "13" are parsed by SaveAll to choose how the
       // children are saved. Any new branch needs a matching case there.
-      treeNode1.Tag = (object) "0";
+      itemsNode.Tag = "0";
       Monitor monitor = new Monitor();
       monitor.Show();
       monitor.TopMost = true;
-      List<List<string>> stringListList1;
+      List<List<string>> rows;
       if (max == "")
-        stringListList1 = DataAccess.ExecQuary("select serial,ref,code,pid,descx,type,edate from enterprise where edate>=" + App.PrepDate(this.Sdate.Value) + " and edate<=" + App.PrepDate(this.Edate.Value) + " order by serial", App.DataName);
+        rows = DataAccess.ExecQuary("select serial,ref,code,pid,descx,type,edate from enterprise where edate>=" + App.PrepDate(this.Sdate.Value) + " and edate<=" + App.PrepDate(this.Edate.Value) + " order by serial", App.DataName);
       else
-        stringListList1 = DataAccess.ExecQuary("select serial,ref,code,pid,descx,type,edate from enterprise where serial>" + max + " order by serial", App.DataName);
+        rows = DataAccess.ExecQuary("select serial,ref,code,pid,descx,type,edate from enterprise where serial>" + max + " order by serial", App.DataName);
       // The first row of the result is skipped in the loop and left out of the count. For example,
       // 4 rows show as "Items[3]".
-      treeNode1.Text = str1 + "[" + (object) (stringListList1.Count - 1) + "]";
+      itemsNode.Text = caption + "[" + (rows.Count - 1) + "]";
       this.Refresh();
-      for (int index = 1; index < stringListList1.Count; ++index)
+      for (int index = 1; index < rows.Count; ++index)
       {
         // The progress text divides by the full row count, so 3 records show 1/4 through 3/4.
-        monitor.label1.Text = str1 + (object) index + "/" + (object) stringListList1.Count;
+        monitor.label1.Text = caption + index + "/" + rows.Count;
         monitor.Refresh();
         DataItem dataItem = new DataItem();
-        dataItem.Serial = stringListList1[index][0];
-        dataItem.Reference = stringListList1[index][1];
-        dataItem.Code = stringListList1[index][2];
-        dataItem.Pid = stringListList1[index][3];
-        dataItem.Description = stringListList1[index][4];
-        dataItem.Type = stringListList1[index][5];
-        dataItem.Edate = stringListList1[index][6];
+        dataItem.Serial = rows[index][0];
+        dataItem.Reference = rows[index][1];
+        dataItem.Code = rows[index][2];
+        dataItem.Pid = rows[index][3];
+        dataItem.Description = rows[index][4];
+        dataItem.Type = rows[index][5];
+        dataItem.Edate = rows[index][6];
         // Only items of type "2" carry the extra ItemData details that are saved with them.
         if (dataItem.Type == "2")
         {
-          ItemData itemData = new ItemData(stringListList1[index][0]);
+          ItemData itemData = new ItemData(rows[index][0]);
           dataItem.Dets = itemData;
         }
-        TreeNode treeNode2 = new TreeNode();
-        treeNode2.Text = dataItem.Description;
-        treeNode2.Tag = (object) dataItem;
-        treeNode1.Nodes.Add(treeNode2);
+        TreeNode node = new TreeNode();
+        node.Text = dataItem.Description;
+        node.Tag = dataItem;
+        itemsNode.Nodes.Add(node);
       }
       if (DataAccess.CurrentAccess == 0)
-        this.dTree.Nodes.Add(treeNode1);
+        this.dTree.Nodes.Add(itemsNode);
       else
-        this.sTree.Nodes.Add(treeNode1);
+        this.sTree.Nodes.Add(itemsNode);
       monitor.Close();
     }
 
@@ -380,13 +380,13 @@ namespace DorsaLia
       switch (int.Parse(tr.Tag.ToString()))
       {
         case 0:
-          string str1 = "Items";
+          string itemsCaption = "Items";
           if (App.Lang == 0)
-            str1 = "العناصر";
+            itemsCaption = "العناصر";
           for (int index = 0; index < tr.Nodes.Count; ++index)
           {
             // The index here starts at 0, so the progress runs from 0/n to (n-1)/n.
-            monitor.label1.Text = str1 + (object) index + "/" + (object) tr.Nodes.Count;
+            monitor.label1.Text = itemsCaption + index + "/" + tr.Nodes.Count;
             monitor.Refresh();
             DataItem tag = (DataItem) tr.Nodes[index].Tag;
             if (index == tr.Nodes.Count - 1)
@@ -398,35 +398,35 @@ namespace DorsaLia
         case 2:
         case 3:
         case 4:
-          string str2 = "Invoices";
+          string invoicesCaption = "Invoices";
           if (App.Lang == 0)
-            str2 = "الفواتير";
+            invoicesCaption = "الفواتير";
           for (int index = 0; index < tr.Nodes.Count; ++index)
           {
-            monitor.label1.Text = str2 + (object) index + "/" + (object) tr.Nodes.Count;
+            monitor.label1.Text = invoicesCaption + index + "/" + tr.Nodes.Count;
             monitor.Refresh();
             ((Invoice) tr.Nodes[index].Tag).Save("", "");
           }
           break;
         case 11:
         case 12:
-          string str3 = "Payments";
+          string paymentsCaption = "Payments";
           if (App.Lang == 0)
-            str3 = "السدادات";
+            paymentsCaption = "السدادات";
           for (int index = 0; index < tr.Nodes.Count; ++index)
           {
-            monitor.label1.Text = str3 + (object) index + "/" + (object) tr.Nodes.Count;
+            monitor.label1.Text = paymentsCaption + index + "/" + tr.Nodes.Count;
             monitor.Refresh();
             ((Pay) tr.Nodes[index].Tag).Save();
           }
           break;
         case 13:
-          string str4 = "Mony Transfere";
+          string transferCaption = "Mony Transfere";
           if (App.Lang == 0)
-            str4 = "تحويلات مالية";
+            transferCaption = "تحويلات مالية";
           for (int index = 0; index < tr.Nodes.Count; ++index)
           {
-            monitor.label1.Text = str4 + (object) index + "/" + (object) tr.Nodes.Count;
+            monitor.label1.Text = transferCaption + index + "/" + tr.Nodes.Count;
             monitor.Refresh();
             ((MonyTrans) tr.Nodes[index].Tag).Save();
           }
@@ -478,9 +478,9 @@ namespace DorsaLia
       this.SuspendLayout();
       this.Cap.BackColor = Color.Transparent;
       this.Cap.BackgroundImageLayout = ImageLayout.Stretch;
-      this.Cap.Controls.Add((Control) this.Cls);
-      this.Cap.Controls.Add((Control) this.panel6);
-      this.Cap.Controls.Add((Control) this.Head);
+      this.Cap.Controls.Add(this.Cls);
+      this.Cap.Controls.Add(this.panel6);
+      this.Cap.Controls.Add(this.Head);
       this.Cap.Location = new Point(0, 0);
       this.Cap.Name = "Cap";
       this.Cap.Size = new Size(778, 666);
@@ -506,7 +506,7 @@ namespace DorsaLia
       this.Head.Name = "Head";
       this.Head.Size = new Size(168, 16);
       this.Head.TabIndex = 12;
-      this.Head.Tag = (object) "مركز ترحيل البيانات";
+      this.Head.Tag = "مركز ترحيل البيانات";
       this.Head.Text = "Data Transfere Center";
       this.Head.TextAlign = ContentAlignment.MiddleCenter;
       this.label3.Font = new Font("Tahoma", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -515,7 +515,7 @@ namespace DorsaLia
       this.label3.Name = "label3";
       this.label3.Size = new Size(55, 16);
       this.label3.TabIndex = 361;
-      this.label3.Tag = (object) "إختصار";
+      this.label3.Tag = "إختصار";
       this.label3.Text = "Apprev";
       this.sApprev.Location = new Point(98, 100);
       this.sApprev.Name = "sApprev";
@@ -531,7 +531,7 @@ namespace DorsaLia
       this.Sbrowse.Name = "Sbrowse";
       this.Sbrowse.Size = new Size(86, 46);
       this.Sbrowse.TabIndex = 359;
-      this.Sbrowse.Tag = (object) "إستعراض";
+      this.Sbrowse.Tag = "إستعراض";
       this.Sbrowse.Text = "Browse";
       this.Sbrowse.UseVisualStyleBackColor = false;
       this.Sbrowse.Click += new EventHandler(this.Sbrowse_Click);
@@ -541,7 +541,7 @@ namespace DorsaLia
       this.label2.Name = "label2";
       this.label2.Size = new Size(55, 16);
       this.label2.TabIndex = 358;
-      this.label2.Tag = (object) "المكان";
+      this.label2.Tag = "المكان";
       this.label2.Text = "Url";
       this.sDbPath.Location = new Point(98, 77);
       this.sDbPath.Name = "sDbPath";
@@ -553,7 +553,7 @@ namespace DorsaLia
       this.label1.Name = "label1";
       this.label1.Size = new Size(238, 16);
       this.label1.TabIndex = 356;
-      this.label1.Tag = (object) "إحتار المصدر";
+      this.label1.Tag = "إحتار المصدر";
       this.label1.Text = "Choose Source Data Place";
       this.label1.TextAlign = ContentAlignment.MiddleCenter;
       this.label4.Font = new Font("Tahoma", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -562,7 +562,7 @@ namespace DorsaLia
       this.label4.Name = "label4";
       this.label4.Size = new Size(55, 16);
       this.label4.TabIndex = 367;
-      this.label4.Tag = (object) "إختصار";
+      this.label4.Tag = "إختصار";
       this.label4.Text = "Apprev";
       this.dApprev.Enabled = false;
       this.dApprev.Location = new Point(464, 100);
@@ -575,7 +575,7 @@ namespace DorsaLia
       this.label5.Name = "label5";
       this.label5.Size = new Size(55, 16);
       this.label5.TabIndex = 364;
-      this.label5.Tag = (object) "المكان";
+      this.label5.Tag = "المكان";
       this.label5.Text = "Url";
       this.dDbPath.Enabled = false;
       this.dDbPath.Location = new Point(464, 77);
@@ -588,16 +588,16 @@ namespace DorsaLia
       this.label6.Name = "label6";
       this.label6.Size = new Size(238, 16);
       this.label6.TabIndex = 362;
-      this.label6.Tag = (object) "الوجهة";
+      this.label6.Tag = "الوجهة";
       this.label6.Text = "Destination Data Place";
       this.label6.TextAlign = ContentAlignment.MiddleCenter;
       this.panel3.BackgroundImageLayout = ImageLayout.Stretch;
-      this.panel3.Controls.Add((Control) this.Save);
-      this.panel3.Controls.Add((Control) this.Lod);
-      this.panel3.Controls.Add((Control) this.label7);
-      this.panel3.Controls.Add((Control) this.label8);
-      this.panel3.Controls.Add((Control) this.Edate);
-      this.panel3.Controls.Add((Control) this.Sdate);
+      this.panel3.Controls.Add(this.Save);
+      this.panel3.Controls.Add(this.Lod);
+      this.panel3.Controls.Add(this.label7);
+      this.panel3.Controls.Add(this.label8);
+      this.panel3.Controls.Add(this.Edate);
+      this.panel3.Controls.Add(this.Sdate);
       this.panel3.Location = new Point(1, 166);
       this.panel3.Name = "panel3";
       this.panel3.Size = new Size(770, 48);
@@ -612,7 +612,7 @@ namespace DorsaLia
       this.Save.Name = "Save";
       this.Save.Size = new Size(86, 41);
       this.Save.TabIndex = 361;
-      this.Save.Tag = (object) "ترحيل";
+      this.Save.Tag = "ترحيل";
       this.Save.Text = "Transfere";
       this.Save.UseVisualStyleBackColor = false;
       this.Save.Click += new EventHandler(this.Save_Click);
@@ -626,7 +626,7 @@ namespace DorsaLia
       this.Lod.Name = "Lod";
       this.Lod.Size = new Size(86, 41);
       this.Lod.TabIndex = 360;
-      this.Lod.Tag = (object) "تحميل";
+      this.Lod.Tag = "تحميل";
       this.Lod.Text = "Load";
       this.Lod.UseVisualStyleBackColor = false;
       this.Lod.Click += new EventHandler(this.Lod_Click);
@@ -637,7 +637,7 @@ namespace DorsaLia
       this.label7.Name = "label7";
       this.label7.Size = new Size(56, 18);
       this.label7.TabIndex = 12;
-      this.label7.Tag = (object) "إلي";
+      this.label7.Tag = "إلي";
       this.label7.Text = "To";
       this.label8.BackColor = Color.Transparent;
       this.label8.Font = new Font("Courier New", 9.75f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
@@ -646,7 +646,7 @@ namespace DorsaLia
       this.label8.Name = "label8";
       this.label8.Size = new Size(56, 17);
       this.label8.TabIndex = 11;
-      this.label8.Tag = (object) "من";
+      this.label8.Tag = "من";
       this.label8.Text = "From";
       this.Edate.Format = DateTimePickerFormat.Short;
       this.Edate.Location = new Point(300, 15);
@@ -678,7 +678,7 @@ namespace DorsaLia
       this.label9.Name = "label9";
       this.label9.Size = new Size(115, 16);
       this.label9.TabIndex = 375;
-      this.label9.Tag = (object) "غير متصل";
+      this.label9.Tag = "غير متصل";
       this.label9.Text = "Disconnected";
       this.label9.TextAlign = ContentAlignment.MiddleCenter;
       this.label10.Font = new Font("Tahoma", 8.25f, FontStyle.Bold, GraphicsUnit.Point, (byte) 0);
@@ -687,7 +687,7 @@ namespace DorsaLia
       this.label10.Name = "label10";
       this.label10.Size = new Size(115, 16);
       this.label10.TabIndex = 376;
-      this.label10.Tag = (object) "متصل";
+      this.label10.Tag = "متصل";
       this.label10.Text = "Connected";
       this.label10.TextAlign = ContentAlignment.MiddleCenter;
       this.Ccurrent.FormattingEnabled = true;
@@ -702,32 +702,32 @@ namespace DorsaLia
       this.label11.Name = "label11";
       this.label11.Size = new Size(55, 16);
       this.label11.TabIndex = 378;
-      this.label11.Tag = (object) "الحالي";
+      this.label11.Tag = "الحالي";
       this.label11.Text = "Current";
       this.AutoScaleDimensions = new SizeF(6f, 13f);
       this.AutoScaleMode = AutoScaleMode.Font;
       this.BackColor = Color.FromArgb(28, 45, 60);
       this.ClientSize = new Size(778, 666);
-      this.Controls.Add((Control) this.label11);
-      this.Controls.Add((Control) this.Ccurrent);
-      this.Controls.Add((Control) this.label10);
-      this.Controls.Add((Control) this.label9);
-      this.Controls.Add((Control) this.dTree);
-      this.Controls.Add((Control) this.sTree);
-      this.Controls.Add((Control) this.label4);
-      this.Controls.Add((Control) this.dApprev);
-      this.Controls.Add((Control) this.label5);
-      this.Controls.Add((Control) this.dDbPath);
-      this.Controls.Add((Control) this.label6);
-      this.Controls.Add((Control) this.label3);
-      this.Controls.Add((Control) this.sApprev);
-      this.Controls.Add((Control) this.Sbrowse);
-      this.Controls.Add((Control) this.label2);
-      this.Controls.Add((Control) this.sDbPath);
-      this.Controls.Add((Control) this.label1);
-      this.Controls.Add((Control) this.panel3);
-      this.Controls.Add((Control) this.panel7);
-      this.Controls.Add((Control) this.Cap);
+      this.Controls.Add(this.label11);
+      this.Controls.Add(this.Ccurrent);
+      this.Controls.Add(this.label10);
+      this.Controls.Add(this.label9);
+      this.Controls.Add(this.dTree);
+      this.Controls.Add(this.sTree);
+      this.Controls.Add(this.label4);
+      this.Controls.Add(this.dApprev);
+      this.Controls.Add(this.label5);
+      this.Controls.Add(this.dDbPath);
+      this.Controls.Add(this.label6);
+      this.Controls.Add(this.label3);
+      this.Controls.Add(this.sApprev);
+      this.Controls.Add(this.Sbrowse);
+      this.Controls.Add(this.label2);
+      this.Controls.Add(this.sDbPath);
+      this.Controls.Add(this.label1);
+      this.Controls.Add(this.panel3);
+      this.Controls.Add(this.panel7);
+      this.Controls.Add(this.Cap);
       this.ForeColor = Color.LightBlue;
       this.FormBorderStyle = FormBorderStyle.None;
       this.Name = nameof (datatransfer);
