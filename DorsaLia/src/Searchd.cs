@@ -102,8 +102,8 @@ namespace DorsaLia
         {
             this.InitializeComponent();
             if (App.Lang == 0)
-                App.Rtl((Control)this);
-            App.LoadTheme((Control)this);
+                App.Rtl(this);
+            App.LoadTheme(this);
             if (this.Id != "")
             {
                 this.AndId = " and id=" + this.Id + this.Where;
@@ -162,17 +162,17 @@ namespace DorsaLia
             this.Rf10.Text = "";
             this.Rf11.Text = "";
             this.Rf12.Text = "";
-            int index1 = 0;
+            int slot = 0;
             List<List<string>> lists = DataAccess.ExecQuary("select ref," + this.Amount + "," + this.Payee + " from " + this.Table + " where ref>=" + this.CurRef.ToString() + this.AndId + this.Where + this.Wherex + " order by ref", this.DbName);
-            for (int index2 = 1; index2 < lists.Count; ++index2)
+            for (int i = 1; i < lists.Count; ++i)
             {
-                if (lists[index2][0] != "")
+                if (lists[i][0] != "")
                 {
-                    if (index1 > 11)
+                    if (slot > 11)
                         break;
-                    this.panel7.Controls[index1].Tag = (object)lists[index2][0];
-                    this.panel7.Controls[index1].Text = lists[index2][0] + "  (" + lists[index2][1] + ")\n\r" + DataAccess.ExecVal("select descx from enterprise where serial=" + lists[index2][2], App.DataName);
-                    ++index1;
+                    this.panel7.Controls[slot].Tag = lists[i][0];
+                    this.panel7.Controls[slot].Text = lists[i][0] + "  (" + lists[i][1] + ")\n\r" + DataAccess.ExecVal("select descx from enterprise where serial=" + lists[i][2], App.DataName);
+                    ++slot;
                 }
             }
         }
@@ -222,7 +222,7 @@ namespace DorsaLia
             {
                 Item byRef = Item.GetByRef(this.Code.Text, 0);
                 this.Desc.Text = byRef.Descx;
-                this.Code.Tag = (object)byRef.Serial;
+                this.Code.Tag = byRef.Serial;
             }
             else
             {
@@ -252,7 +252,7 @@ namespace DorsaLia
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && this.components != (IContainer)null)
+            if (disposing && this.components != null)
                 this.components.Dispose();
             base.Dispose(disposing);
         }
@@ -293,25 +293,25 @@ namespace DorsaLia
             this.SuspendLayout();
             this.Cap.BackColor = System.Drawing.Color.DimGray;
             this.Cap.BackgroundImageLayout = ImageLayout.Stretch;
-            this.Cap.Controls.Add((Control)this.panel1);
-            this.Cap.Controls.Add((Control)this.Cls);
-            this.Cap.Controls.Add((Control)this.Head);
+            this.Cap.Controls.Add(this.panel1);
+            this.Cap.Controls.Add(this.Cls);
+            this.Cap.Controls.Add(this.Head);
             this.Cap.Location = new System.Drawing.Point(0, 0);
             this.Cap.Name = "Cap";
             this.Cap.Size = new System.Drawing.Size(665, 460);
             this.Cap.TabIndex = 6;
-            this.panel1.Controls.Add((Control)this.button2);
-            this.panel1.Controls.Add((Control)this.Desc);
-            this.panel1.Controls.Add((Control)this.Code);
-            this.panel1.Controls.Add((Control)this.label1);
-            this.panel1.Controls.Add((Control)this.panel7);
-            this.panel1.Controls.Add((Control)this.textBox1);
-            this.panel1.Controls.Add((Control)this.button1);
-            this.panel1.Controls.Add((Control)this.Prevx);
-            this.panel1.Controls.Add((Control)this.Nextx);
-            this.panel1.Controls.Add((Control)this.Headx);
-            this.panel1.Controls.Add((Control)this.Nxxt);
-            this.panel1.Controls.Add((Control)this.Prev);
+            this.panel1.Controls.Add(this.button2);
+            this.panel1.Controls.Add(this.Desc);
+            this.panel1.Controls.Add(this.Code);
+            this.panel1.Controls.Add(this.label1);
+            this.panel1.Controls.Add(this.panel7);
+            this.panel1.Controls.Add(this.textBox1);
+            this.panel1.Controls.Add(this.button1);
+            this.panel1.Controls.Add(this.Prevx);
+            this.panel1.Controls.Add(this.Nextx);
+            this.panel1.Controls.Add(this.Headx);
+            this.panel1.Controls.Add(this.Nxxt);
+            this.panel1.Controls.Add(this.Prev);
             this.panel1.Location = new System.Drawing.Point(28, 27);
             this.panel1.Name = "panel1";
             this.panel1.Size = new System.Drawing.Size(606, 402);
@@ -325,7 +325,7 @@ namespace DorsaLia
             this.button2.Name = "button2";
             this.button2.Size = new System.Drawing.Size(107, 28);
             this.button2.TabIndex = 472;
-            this.button2.Tag = (object)"إستعراض";
+            this.button2.Tag = "إستعراض";
             this.button2.Text = "Search";
             this.button2.Click += new EventHandler(this.button2_Click);
             this.Desc.Location = new System.Drawing.Point(242, 57);
@@ -344,22 +344,22 @@ namespace DorsaLia
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(129, 17);
             this.label1.TabIndex = 469;
-            this.label1.Tag = (object)"أدخل الكود";
+            this.label1.Tag = "أدخل الكود";
             this.label1.Text = "Enter Code";
             this.label1.TextAlign = ContentAlignment.MiddleLeft;
             this.panel7.BackColor = System.Drawing.Color.Black;
-            this.panel7.Controls.Add((Control)this.Rf1);
-            this.panel7.Controls.Add((Control)this.Rf2);
-            this.panel7.Controls.Add((Control)this.Rf3);
-            this.panel7.Controls.Add((Control)this.Rf4);
-            this.panel7.Controls.Add((Control)this.Rf5);
-            this.panel7.Controls.Add((Control)this.Rf6);
-            this.panel7.Controls.Add((Control)this.Rf7);
-            this.panel7.Controls.Add((Control)this.Rf8);
-            this.panel7.Controls.Add((Control)this.Rf9);
-            this.panel7.Controls.Add((Control)this.Rf10);
-            this.panel7.Controls.Add((Control)this.Rf11);
-            this.panel7.Controls.Add((Control)this.Rf12);
+            this.panel7.Controls.Add(this.Rf1);
+            this.panel7.Controls.Add(this.Rf2);
+            this.panel7.Controls.Add(this.Rf3);
+            this.panel7.Controls.Add(this.Rf4);
+            this.panel7.Controls.Add(this.Rf5);
+            this.panel7.Controls.Add(this.Rf6);
+            this.panel7.Controls.Add(this.Rf7);
+            this.panel7.Controls.Add(this.Rf8);
+            this.panel7.Controls.Add(this.Rf9);
+            this.panel7.Controls.Add(this.Rf10);
+            this.panel7.Controls.Add(this.Rf11);
+            this.panel7.Controls.Add(this.Rf12);
             this.panel7.Location = new System.Drawing.Point(9, 80);
             this.panel7.Name = "panel7";
             this.panel7.Size = new System.Drawing.Size(588, 256);
@@ -375,7 +375,7 @@ namespace DorsaLia
             this.Rf1.Name = "Rf1";
             this.Rf1.Size = new System.Drawing.Size(140, 80);
             this.Rf1.TabIndex = 455;
-            this.Rf1.Tag = (object)"";
+            this.Rf1.Tag = "";
             this.Rf1.UseVisualStyleBackColor = false;
             this.Rf2.BackColor = System.Drawing.Color.Black;
             this.Rf2.BackgroundImageLayout = ImageLayout.Stretch;
@@ -388,7 +388,7 @@ namespace DorsaLia
             this.Rf2.Name = "Rf2";
             this.Rf2.Size = new System.Drawing.Size(140, 80);
             this.Rf2.TabIndex = 456;
-            this.Rf2.Tag = (object)"";
+            this.Rf2.Tag = "";
             this.Rf2.UseVisualStyleBackColor = false;
             this.Rf3.BackColor = System.Drawing.Color.Black;
             this.Rf3.BackgroundImageLayout = ImageLayout.Stretch;
@@ -401,7 +401,7 @@ namespace DorsaLia
             this.Rf3.Name = "Rf3";
             this.Rf3.Size = new System.Drawing.Size(140, 80);
             this.Rf3.TabIndex = 457;
-            this.Rf3.Tag = (object)"";
+            this.Rf3.Tag = "";
             this.Rf3.UseVisualStyleBackColor = false;
             this.Rf4.BackColor = System.Drawing.Color.Black;
             this.Rf4.BackgroundImageLayout = ImageLayout.Stretch;
@@ -414,7 +414,7 @@ namespace DorsaLia
             this.Rf4.Name = "Rf4";
             this.Rf4.Size = new System.Drawing.Size(140, 80);
             this.Rf4.TabIndex = 458;
-            this.Rf4.Tag = (object)"";
+            this.Rf4.Tag = "";
             this.Rf4.UseVisualStyleBackColor = false;
             this.Rf5.BackColor = System.Drawing.Color.Black;
             this.Rf5.BackgroundImageLayout = ImageLayout.Stretch;
@@ -427,7 +427,7 @@ namespace DorsaLia
             this.Rf5.Name = "Rf5";
             this.Rf5.Size = new System.Drawing.Size(140, 80);
             this.Rf5.TabIndex = 459;
-            this.Rf5.Tag = (object)"";
+            this.Rf5.Tag = "";
             this.Rf5.UseVisualStyleBackColor = false;
             this.Rf6.BackColor = System.Drawing.Color.Black;
             this.Rf6.BackgroundImageLayout = ImageLayout.Stretch;
@@ -440,7 +440,7 @@ namespace DorsaLia
             this.Rf6.Name = "Rf6";
             this.Rf6.Size = new System.Drawing.Size(140, 80);
             this.Rf6.TabIndex = 460;
-            this.Rf6.Tag = (object)"";
+            this.Rf6.Tag = "";
             this.Rf6.UseVisualStyleBackColor = false;
             this.Rf7.BackColor = System.Drawing.Color.Black;
             this.Rf7.BackgroundImageLayout = ImageLayout.Stretch;
@@ -453,7 +453,7 @@ namespace DorsaLia
             this.Rf7.Name = "Rf7";
             this.Rf7.Size = new System.Drawing.Size(140, 80);
             this.Rf7.TabIndex = 461;
-            this.Rf7.Tag = (object)"";
+            this.Rf7.Tag = "";
             this.Rf7.UseVisualStyleBackColor = false;
             this.Rf8.BackColor = System.Drawing.Color.Black;
             this.Rf8.BackgroundImageLayout = ImageLayout.Stretch;
@@ -466,7 +466,7 @@ namespace DorsaLia
             this.Rf8.Name = "Rf8";
             this.Rf8.Size = new System.Drawing.Size(140, 80);
             this.Rf8.TabIndex = 469;
-            this.Rf8.Tag = (object)"";
+            this.Rf8.Tag = "";
             this.Rf8.UseVisualStyleBackColor = false;
             this.Rf9.BackColor = System.Drawing.Color.Black;
             this.Rf9.BackgroundImageLayout = ImageLayout.Stretch;
@@ -479,7 +479,7 @@ namespace DorsaLia
             this.Rf9.Name = "Rf9";
             this.Rf9.Size = new System.Drawing.Size(140, 80);
             this.Rf9.TabIndex = 463;
-            this.Rf9.Tag = (object)"";
+            this.Rf9.Tag = "";
             this.Rf9.UseVisualStyleBackColor = false;
             this.Rf10.BackColor = System.Drawing.Color.Black;
             this.Rf10.BackgroundImageLayout = ImageLayout.Stretch;
@@ -492,7 +492,7 @@ namespace DorsaLia
             this.Rf10.Name = "Rf10";
             this.Rf10.Size = new System.Drawing.Size(140, 80);
             this.Rf10.TabIndex = 464;
-            this.Rf10.Tag = (object)"";
+            this.Rf10.Tag = "";
             this.Rf10.UseVisualStyleBackColor = false;
             this.Rf11.BackColor = System.Drawing.Color.Black;
             this.Rf11.BackgroundImageLayout = ImageLayout.Stretch;
@@ -505,7 +505,7 @@ namespace DorsaLia
             this.Rf11.Name = "Rf11";
             this.Rf11.Size = new System.Drawing.Size(140, 80);
             this.Rf11.TabIndex = 470;
-            this.Rf11.Tag = (object)"";
+            this.Rf11.Tag = "";
             this.Rf11.UseVisualStyleBackColor = false;
             this.Rf12.BackColor = System.Drawing.Color.Black;
             this.Rf12.BackgroundImageLayout = ImageLayout.Stretch;
@@ -518,7 +518,7 @@ namespace DorsaLia
             this.Rf12.Name = "Rf12";
             this.Rf12.Size = new System.Drawing.Size(140, 80);
             this.Rf12.TabIndex = 471;
-            this.Rf12.Tag = (object)"";
+            this.Rf12.Tag = "";
             this.Rf12.UseVisualStyleBackColor = false;
             this.textBox1.Location = new System.Drawing.Point(146, 15);
             this.textBox1.Name = "textBox1";
@@ -533,7 +533,7 @@ namespace DorsaLia
             this.button1.Name = "button1";
             this.button1.Size = new System.Drawing.Size(107, 46);
             this.button1.TabIndex = 444;
-            this.button1.Tag = (object)"موافق";
+            this.button1.Tag = "موافق";
             this.button1.Text = "Go";
             this.button1.Click += new EventHandler(this.button1_Click);
             this.Prevx.BackColor = System.Drawing.Color.SlateGray;
@@ -546,7 +546,7 @@ namespace DorsaLia
             this.Prevx.Name = "Prevx";
             this.Prevx.Size = new System.Drawing.Size(140, 50);
             this.Prevx.TabIndex = 468;
-            this.Prevx.Tag = (object)"<<";
+            this.Prevx.Tag = "<<";
             this.Prevx.Text = "<<";
             this.Prevx.UseVisualStyleBackColor = false;
             this.Prevx.Click += new EventHandler(this.Prevx_Click);
@@ -560,7 +560,7 @@ namespace DorsaLia
             this.Nextx.Name = "Nextx";
             this.Nextx.Size = new System.Drawing.Size(140, 50);
             this.Nextx.TabIndex = 467;
-            this.Nextx.Tag = (object)">>";
+            this.Nextx.Tag = ">>";
             this.Nextx.Text = ">>";
             this.Nextx.UseVisualStyleBackColor = false;
             this.Nextx.Click += new EventHandler(this.Nextx_Click);
@@ -571,7 +571,7 @@ namespace DorsaLia
             this.Headx.Name = "Headx";
             this.Headx.Size = new System.Drawing.Size(129, 17);
             this.Headx.TabIndex = 443;
-            this.Headx.Tag = (object)"أدخل الرقم المطلوب";
+            this.Headx.Tag = "أدخل الرقم المطلوب";
             this.Headx.Text = "Enter Value";
             this.Headx.TextAlign = ContentAlignment.MiddleLeft;
             this.Nxxt.BackColor = System.Drawing.Color.SlateGray;
@@ -584,7 +584,7 @@ namespace DorsaLia
             this.Nxxt.Name = "Nxxt";
             this.Nxxt.Size = new System.Drawing.Size(140, 50);
             this.Nxxt.TabIndex = 466;
-            this.Nxxt.Tag = (object)">";
+            this.Nxxt.Tag = ">";
             this.Nxxt.Text = ">";
             this.Nxxt.UseVisualStyleBackColor = false;
             this.Nxxt.Click += new EventHandler(this.Nxxt_Click);
@@ -598,7 +598,7 @@ namespace DorsaLia
             this.Prev.Name = "Prev";
             this.Prev.Size = new System.Drawing.Size(140, 50);
             this.Prev.TabIndex = 465;
-            this.Prev.Tag = (object)"<";
+            this.Prev.Tag = "<";
             this.Prev.Text = "<";
             this.Prev.UseVisualStyleBackColor = false;
             this.Prev.Click += new EventHandler(this.Prev_Click);
@@ -618,13 +618,13 @@ namespace DorsaLia
             this.Head.Name = "Head";
             this.Head.Size = new System.Drawing.Size(173, 25);
             this.Head.TabIndex = 3;
-            this.Head.Tag = (object)"بحث بالرقم";
+            this.Head.Tag = "بحث بالرقم";
             this.Head.Text = "Search By Reference";
             this.Head.TextAlign = ContentAlignment.MiddleCenter;
             this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(665, 460);
-            this.Controls.Add((Control)this.Cap);
+            this.Controls.Add(this.Cap);
             this.FormBorderStyle = FormBorderStyle.None;
             this.Name = "Searchd";
             this.StartPosition = FormStartPosition.CenterScreen;
