@@ -153,17 +153,17 @@ namespace BrineNor.Beauty
             App.LoadTheme(this);
             if (App.Lang == 0)
             {
-                int index = this.grid1.Columns.Add("", "الإسم");
-                this.grid1.Columns[index].Width = 220;
-                index = this.grid1.Columns.Add("", "الحضور");
-                this.grid1.Columns[index].Width = 90;
+                int col = this.grid1.Columns.Add("", "الإسم");
+                this.grid1.Columns[col].Width = 220;
+                col = this.grid1.Columns.Add("", "الحضور");
+                this.grid1.Columns[col].Width = 90;
             }
             else
             {
-                int num2 = this.grid1.Columns.Add("", "Name");
-                this.grid1.Columns[num2].Width = 220;
-                num2 = this.grid1.Columns.Add("", "Status");
-                this.grid1.Columns[num2].Width = 90;
+                int col = this.grid1.Columns.Add("", "Name");
+                this.grid1.Columns[col].Width = 220;
+                col = this.grid1.Columns.Add("", "Status");
+                this.grid1.Columns[col].Width = 90;
             }
             DateTime time = DateTime.Parse(this.Date);
             List<List<string>> list = DataAccess.ExecQuary("select ref,descx,flag from subscribed where mac=" + this.Mac + " and date=" + App.PrepDate(time) + " and sessid=" + this.SessId, App.TransName);
@@ -171,19 +171,19 @@ namespace BrineNor.Beauty
             // the attendance update.
             for (int i = 1; i < list.Count; i++)
             {
-                int num4 = this.grid1.Rows.Add();
-                this.grid1.Rows[num4].Tag = list[i][0];
-                this.grid1.Rows[num4].Cells[0].Value = list[i][1];
+                int row = this.grid1.Rows.Add();
+                this.grid1.Rows[row].Tag = list[i][0];
+                this.grid1.Rows[row].Cells[0].Value = list[i][1];
                 // Only flag "0" counts as not attended; any other value shows the Done colour.
                 // Normal is never set here, so it is Color.Empty and leaves the default cell
                 // colour.
                 if (list[i][2] == "0")
                 {
-                    this.grid1.Rows[num4].Cells[1].Style.BackColor = this.Normal;
+                    this.grid1.Rows[row].Cells[1].Style.BackColor = this.Normal;
                 }
                 else
                 {
-                    this.grid1.Rows[num4].Cells[1].Style.BackColor = this.Done;
+                    this.grid1.Rows[row].Cells[1].Style.BackColor = this.Done;
                 }
             }
             this.grid1.DoubleClick += new EventHandler(this.gridclick);

@@ -202,24 +202,24 @@ namespace BrineNor.Hospital
         /// </summary>
         private void ShapGrid()
         {
-            int num;
+            int col;
             if (App.Lang == 0)
             {
-                num = this.Grid1.Columns.Add("", "الوصف");
-                this.Grid1.Columns[num].Width = 200;
-                num = this.Grid1.Columns.Add("", "السعر");
-                this.Grid1.Columns[num].Width = 70;
-                num = this.Grid1.Columns.Add("", "المدة");
-                this.Grid1.Columns[num].Width = 70;
+                col = this.Grid1.Columns.Add("", "الوصف");
+                this.Grid1.Columns[col].Width = 200;
+                col = this.Grid1.Columns.Add("", "السعر");
+                this.Grid1.Columns[col].Width = 70;
+                col = this.Grid1.Columns.Add("", "المدة");
+                this.Grid1.Columns[col].Width = 70;
             }
             else
             {
-                num = this.Grid1.Columns.Add("", "Name");
-                this.Grid1.Columns[num].Width = 200;
-                num = this.Grid1.Columns.Add("", "Price");
-                this.Grid1.Columns[num].Width = 70;
-                num = this.Grid1.Columns.Add("", "Duration");
-                this.Grid1.Columns[num].Width = 70;
+                col = this.Grid1.Columns.Add("", "Name");
+                this.Grid1.Columns[col].Width = 200;
+                col = this.Grid1.Columns.Add("", "Price");
+                this.Grid1.Columns[col].Width = 70;
+                col = this.Grid1.Columns.Add("", "Duration");
+                this.Grid1.Columns[col].Width = 70;
             }
         }
 
@@ -258,26 +258,26 @@ namespace BrineNor.Hospital
                     {
                         this.Grid1.Rows[i].Cells[2].Value = "0";
                     }
-                    string str2 = "";
+                    string refNo = "";
                     // Loaded rows keep their ref from the Tag. A new row takes max(ref)+1 over the
                     // whole table: with max 41, two new rows get 42 and 43, and an empty table
                     // starts at 1.
                     if (this.Grid1.Rows[i].Tag != null)
                     {
-                        str2 = this.Grid1.Rows[i].Tag.ToString();
+                        refNo = this.Grid1.Rows[i].Tag.ToString();
                     }
                     else
                     {
-                        str2 = "1";
-                        string str3 = DataAccess.ExecVal("select max(ref) from macchk", App.AlDataName);
-                        if ((str3 != "") && (str3 != "0"))
+                        refNo = "1";
+                        string maxRef = DataAccess.ExecVal("select max(ref) from macchk", App.AlDataName);
+                        if ((maxRef != "") && (maxRef != "0"))
                         {
-                            str2 = (int.Parse(str3) + 1).ToString();
+                            refNo = (int.Parse(maxRef) + 1).ToString();
                         }
                     }
                     // Single quotes in the description are doubled so they stay inside the SQL
                     // literal.
-                    DataAccess.Exec(string.Concat(new object[] { "insert into macchk(serial,ref,descx,price,period) values(", selectedItem.Serial, ",", str2, ",'", this.Grid1.Rows[i].Cells[0].Value.ToString().Replace("'", "''"), "',", SqlNumber(this.Grid1.Rows[i].Cells[1].Value), ",", SqlNumber(this.Grid1.Rows[i].Cells[2].Value), ")" }), App.AlDataName);
+                    DataAccess.Exec(string.Concat(new object[] { "insert into macchk(serial,ref,descx,price,period) values(", selectedItem.Serial, ",", refNo, ",'", this.Grid1.Rows[i].Cells[0].Value.ToString().Replace("'", "''"), "',", SqlNumber(this.Grid1.Rows[i].Cells[1].Value), ",", SqlNumber(this.Grid1.Rows[i].Cells[2].Value), ")" }), App.AlDataName);
                 }
             }
             this.Cursor = Cursors.Default;
@@ -291,11 +291,11 @@ namespace BrineNor.Hospital
             // The loop starts at 1, so list[0] never becomes a grid row.
             for (int i = 1; i < list.Count; i++)
             {
-                int index = this.Grid1.Rows.Add();
-                this.Grid1.Rows[index].Tag = list[i][0];
-                this.Grid1.Rows[index].Cells[0].Value = list[i][1];
-                this.Grid1.Rows[index].Cells[1].Value = list[i][2];
-                this.Grid1.Rows[index].Cells[2].Value = list[i][3];
+                int row = this.Grid1.Rows.Add();
+                this.Grid1.Rows[row].Tag = list[i][0];
+                this.Grid1.Rows[row].Cells[0].Value = list[i][1];
+                this.Grid1.Rows[row].Cells[1].Value = list[i][2];
+                this.Grid1.Rows[row].Cells[2].Value = list[i][3];
             }
         }
 

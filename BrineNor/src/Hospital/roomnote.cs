@@ -532,23 +532,23 @@ namespace BrineNor.hospital
 		}
 		private void Calc()
 		{
-			double num = 0d;
+			double total = 0d;
 			for (int i = 0; i < this.Grid1.Rows.Count; i++)
 			{
 				try
 				{
 					// Line total is price times quantity, e.g. 12.5 * 3 gives 37.5 in the Total
 					// column and adds 37.5 to the running sum.
-					double num2 = double.Parse(this.Grid1.Rows[i].Cells[2].Value.ToString()) * double.Parse(this.Grid1.Rows[i].Cells[3].Value.ToString());
-					this.Grid1.Rows[i].Cells[4].Value = num2;
-					num += num2;
+					double lineTotal = double.Parse(this.Grid1.Rows[i].Cells[2].Value.ToString()) * double.Parse(this.Grid1.Rows[i].Cells[3].Value.ToString());
+					this.Grid1.Rows[i].Cells[4].Value = lineTotal;
+					total += lineTotal;
 				}
 				catch (Exception)
 				{
 				}
 				// Written on each pass, so with no rows the Amount box is left unchanged rather
 				// than set to zero.
-				this.Amount.Text = num.ToString(App.Format);
+				this.Amount.Text = total.ToString(App.Format);
 			}
 		}
 		/// <summary>
@@ -590,28 +590,28 @@ namespace BrineNor.hospital
 		{
 			if (App.Lang == 0)
 			{
-				int index = this.Grid1.Columns.Add("", "كود");
-				this.Grid1.Columns[index].Width = 70;
-				index = this.Grid1.Columns.Add("", "وصف");
-				this.Grid1.Columns[index].Width = 220;
-				index = this.Grid1.Columns.Add("", "سعر");
-				this.Grid1.Columns[index].Width = 70;
-				index = this.Grid1.Columns.Add("", "كمية");
-				this.Grid1.Columns[index].Width = 70;
-				index = this.Grid1.Columns.Add("", "إجمالي");
-				this.Grid1.Columns[index].Width = 90;
+				int col = this.Grid1.Columns.Add("", "كود");
+				this.Grid1.Columns[col].Width = 70;
+				col = this.Grid1.Columns.Add("", "وصف");
+				this.Grid1.Columns[col].Width = 220;
+				col = this.Grid1.Columns.Add("", "سعر");
+				this.Grid1.Columns[col].Width = 70;
+				col = this.Grid1.Columns.Add("", "كمية");
+				this.Grid1.Columns[col].Width = 70;
+				col = this.Grid1.Columns.Add("", "إجمالي");
+				this.Grid1.Columns[col].Width = 90;
 				return;
 			}
-			int num = this.Grid1.Columns.Add("", "Code");
-			this.Grid1.Columns[num].Width = 70;
-			num = this.Grid1.Columns.Add("", "Description");
-			this.Grid1.Columns[num].Width = 220;
-			num = this.Grid1.Columns.Add("", "Price");
-			this.Grid1.Columns[num].Width = 70;
-			num = this.Grid1.Columns.Add("", "Qty");
-			this.Grid1.Columns[num].Width = 70;
-			num = this.Grid1.Columns.Add("", "Total");
-			this.Grid1.Columns[num].Width = 90;
+			int column = this.Grid1.Columns.Add("", "Code");
+			this.Grid1.Columns[column].Width = 70;
+			column = this.Grid1.Columns.Add("", "Description");
+			this.Grid1.Columns[column].Width = 220;
+			column = this.Grid1.Columns.Add("", "Price");
+			this.Grid1.Columns[column].Width = 70;
+			column = this.Grid1.Columns.Add("", "Qty");
+			this.Grid1.Columns[column].Width = 70;
+			column = this.Grid1.Columns.Add("", "Total");
+			this.Grid1.Columns[column].Width = 90;
 		}
 		private void Room_TextChanged(object sender, EventArgs e)
 		{
