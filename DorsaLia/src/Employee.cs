@@ -887,18 +887,18 @@ namespace DorsaLia
                 // insure statement is sent.
                 DataAccess.Exec("update enterprise set acc=" + Number(this.Acc.Text) + " where serial=" + this.Serial.Text, App.DataName);
             }
-            string str = "0";
+            string gender = "0";
             if (this.radioButton2.Checked)
             {
-                str = "1";
+                gender = "1";
             }
-            string str2 = "0";
+            string guest = "0";
             if (this.checkBox1.Checked)
             {
-                str2 = "1";
+                guest = "1";
             }
-            string str3 = DataBase.GetComboSelection(this.Cjob);
-            string str4 = DataBase.GetComboSelection(this.Cdep);
+            string job = DataBase.GetComboSelection(this.Cjob);
+            string dep = DataBase.GetComboSelection(this.Cdep);
             // These deletes clear the salary, addition and movement detail rows as well as person
             // and insure, on every save. They run in the same batch as the inserts below and
             // before them.
@@ -919,14 +919,14 @@ namespace DorsaLia
             App.CheckNull(this.Sal);
             // Gender is stored as 1 for the second radio button and 0 otherwise. The guest flag is
             // stored as 1 or 0. Both dates are written with App.DateFormat.
-            string str5 = "insert into person(serial,code,descx,type,guest,job,dep,sdate,bdate,address,phone,email) values(" + this.Serial.Text + ",'" + Quote(this.Reference.Text) + "','" + Quote(this.Description.Text) + "'," + str + "," + str2 + "," + str3 + "," + str4 + ",'" + this.Hdate.Value.ToString(App.DateFormat) + "','" + this.Bdate.Value.ToString(App.DateFormat) + "','" + Quote(this.Address.Text) + "','" + Quote(this.Phones.Text) + "','" + Quote(this.Mail.Text) + "')";
-            query.Add(str5);
+            string sql = "insert into person(serial,code,descx,type,guest,job,dep,sdate,bdate,address,phone,email) values(" + this.Serial.Text + ",'" + Quote(this.Reference.Text) + "','" + Quote(this.Description.Text) + "'," + gender + "," + guest + "," + job + "," + dep + ",'" + this.Hdate.Value.ToString(App.DateFormat) + "','" + this.Bdate.Value.ToString(App.DateFormat) + "','" + Quote(this.Address.Text) + "','" + Quote(this.Phones.Text) + "','" + Quote(this.Mail.Text) + "')";
+            query.Add(sql);
             App.CheckNull(this.Sal);
             // The marital choice is stored as its list index in the social column. For example,
             // Married is stored as 1, and GetRec selects the item at that index again. The salary
             // text fills both salary and tsalary.
-            str5 = "insert into insure(serial,[fixed],[dynamic],sdate,[no],salary,tsalary,taxf,[social],vac,vacx) values(" + this.Serial.Text + "," + Number(this.Fixed.Text) + "," + Number(this.Dynamic.Text) + ",'" + this.Hdate.Value.ToString(App.DateFormat) + "','" + Quote(this.No.Text) + "'," + Number(this.Sal.Text) + "," + Number(this.Sal.Text) + "," + Number(this.Taxf.Text) + "," + this.Marital.SelectedIndex.ToString() + "," + Number(this.Vac.Text) + "," + Number(this.Vacx.Text) + ")";
-            query.Add(str5);
+            sql = "insert into insure(serial,[fixed],[dynamic],sdate,[no],salary,tsalary,taxf,[social],vac,vacx) values(" + this.Serial.Text + "," + Number(this.Fixed.Text) + "," + Number(this.Dynamic.Text) + ",'" + this.Hdate.Value.ToString(App.DateFormat) + "','" + Quote(this.No.Text) + "'," + Number(this.Sal.Text) + "," + Number(this.Sal.Text) + "," + Number(this.Taxf.Text) + "," + this.Marital.SelectedIndex.ToString() + "," + Number(this.Vac.Text) + "," + Number(this.Vacx.Text) + ")";
+            query.Add(sql);
             DataAccess.Exec(query, App.UserName);
         }
 
