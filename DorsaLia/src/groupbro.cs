@@ -20,9 +20,9 @@ namespace DorsaLia
             InitializeComponent();
 
             // Lang 0 is laid out right to left, and Lang 1 switches the prompt texts to English.
-            if (App.Lang == 0) App.Rtl((Control)this);
+            if (App.Lang == 0) App.Rtl(this);
 
-            App.LoadTheme((Control)this);
+            App.LoadTheme(this);
 
             Type = type;
             // Cleared here so the caller reads only what this dialog adds. It holds at most one
@@ -61,12 +61,12 @@ namespace DorsaLia
             {
                 Button c = (Button)sender; Item a = (Item)c.Tag;
                 TextBox g = new TextBox();               
-                input obj = new input((Control)g);
+                input dialog = new input(g);
                 string head = "أدخل الوصف"; string lbl = "تحت ";
                 if (App.Lang == 1){head = "Enter Description"; lbl = "Under ";}
-                obj.label1.Text = lbl + a.Descx;
-                obj.Headx.Text = head;
-                obj.ShowDialog();
+                dialog.label1.Text = lbl + a.Descx;
+                dialog.Headx.Text = head;
+                dialog.ShowDialog();
                 if (g.Text != "")
                 {
                     Item.SaveNew(a.Ref, g.Text, "00", "", "enterprise", App.DataName);
@@ -310,12 +310,12 @@ namespace DorsaLia
         private void New_Click(object sender, EventArgs e)
         {
             TextBox gg = new TextBox();
-            input obj = new input((Control)gg);
+            input dialog = new input(gg);
             string head = "أدخل الوصف"; string lbl = "تحت ";
             if (App.Lang == 1) { head = "Enter Description"; lbl = "Under "; }
-            obj.label1.Text = lbl + CurItem.Description;
-            obj.Headx.Text = head;
-            obj.ShowDialog();
+            dialog.label1.Text = lbl + CurItem.Description;
+            dialog.Headx.Text = head;
+            dialog.ShowDialog();
             if (gg.Text != "")
             {
                 Item.SaveNew(CurItem.Code, gg.Text, "00", "", "enterprise", App.DataName);

@@ -780,8 +780,8 @@ namespace DorsaLia
 
         private void button5_Click(object sender, EventArgs e)
         {
-            var num = new numbers(Pcode);
-            num.ShowDialog();
+            var keypad = new numbers(Pcode);
+            keypad.ShowDialog();
         }
 
         private void button7_Click(object sender, EventArgs e)
@@ -804,8 +804,8 @@ namespace DorsaLia
         {
             Cursor = Cursors.WaitCursor;
             var Reference = new TextBox();
-            var num = new numbers(Reference);
-            num.ShowDialog();
+            var keypad = new numbers(Reference);
+            keypad.ShowDialog();
             if (Reference.Text != "") GetRec(Reference.Text);
             Cursor = Cursors.Default;
         }

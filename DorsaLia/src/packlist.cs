@@ -40,48 +40,48 @@ namespace DorsaLia
         }
         private void ShapGrid()
         {
-            int num = 0;
+            int col = 0;
             if (App.Lang == 0)
             {
-                num = grid1.Columns.Add("", "رقم الكرتونة");
-                grid1.Columns[num].Width = 80;
-                num = grid1.Columns.Add("", "نوع الكرتونة");
-                grid1.Columns[num].Width = 80;
-                num = grid1.Columns.Add("", "الصنف");
-                grid1.Columns[num].Width = 180;
-                num = grid1.Columns.Add("", "المطلوب");
-                grid1.Columns[num].Width = 70;
-                num = grid1.Columns.Add("", "الرصيد");
-                grid1.Columns[num].Width = 70;
-                num = grid1.Columns.Add("", "شراء");
-                grid1.Columns[num].Width = 70;
-                num = grid1.Columns.Add("", "الكمية");
-                grid1.Columns[num].Width = 70;
-                num = grid1.Columns.Add("", "عدد الكراتين");
-                grid1.Columns[num].Width = 80;
-                num = grid1.Columns.Add("", "الإجمالي");
-                grid1.Columns[num].Width = 80;
+                col = grid1.Columns.Add("", "رقم الكرتونة");
+                grid1.Columns[col].Width = 80;
+                col = grid1.Columns.Add("", "نوع الكرتونة");
+                grid1.Columns[col].Width = 80;
+                col = grid1.Columns.Add("", "الصنف");
+                grid1.Columns[col].Width = 180;
+                col = grid1.Columns.Add("", "المطلوب");
+                grid1.Columns[col].Width = 70;
+                col = grid1.Columns.Add("", "الرصيد");
+                grid1.Columns[col].Width = 70;
+                col = grid1.Columns.Add("", "شراء");
+                grid1.Columns[col].Width = 70;
+                col = grid1.Columns.Add("", "الكمية");
+                grid1.Columns[col].Width = 70;
+                col = grid1.Columns.Add("", "عدد الكراتين");
+                grid1.Columns[col].Width = 80;
+                col = grid1.Columns.Add("", "الإجمالي");
+                grid1.Columns[col].Width = 80;
             }
             else
             {
-                num = grid1.Columns.Add("", "Box No.");
-                grid1.Columns[num].Width = 80;
-                num = grid1.Columns.Add("", "Box Type");
-                grid1.Columns[num].Width = 80;
-                num = grid1.Columns.Add("", "Prodcut");
-                grid1.Columns[num].Width = 180;
-                num = grid1.Columns.Add("", "S.Order");
-                grid1.Columns[num].Width = 70;
-                num = grid1.Columns.Add("", "Balance");
-                grid1.Columns[num].Width = 70;
-                num = grid1.Columns.Add("", "P.Order");
-                grid1.Columns[num].Width = 70;
-                num = grid1.Columns.Add("", "Qty");
-                grid1.Columns[num].Width = 70;
-                num = grid1.Columns.Add("", "No.Of Boxs");
-                grid1.Columns[num].Width = 80;
-                num = grid1.Columns.Add("", "Total");
-                grid1.Columns[num].Width = 80;
+                col = grid1.Columns.Add("", "Box No.");
+                grid1.Columns[col].Width = 80;
+                col = grid1.Columns.Add("", "Box Type");
+                grid1.Columns[col].Width = 80;
+                col = grid1.Columns.Add("", "Prodcut");
+                grid1.Columns[col].Width = 180;
+                col = grid1.Columns.Add("", "S.Order");
+                grid1.Columns[col].Width = 70;
+                col = grid1.Columns.Add("", "Balance");
+                grid1.Columns[col].Width = 70;
+                col = grid1.Columns.Add("", "P.Order");
+                grid1.Columns[col].Width = 70;
+                col = grid1.Columns.Add("", "Qty");
+                grid1.Columns[col].Width = 70;
+                col = grid1.Columns.Add("", "No.Of Boxs");
+                grid1.Columns[col].Width = 80;
+                col = grid1.Columns.Add("", "Total");
+                grid1.Columns[col].Width = 80;
 
             }
         }
