@@ -158,19 +158,19 @@ namespace System.Data.OleDb
         [SqliteFunction(Name = "month", Arguments = 1, FuncType = FunctionType.Scalar)]
         private class Month : SqliteFunction
         {
-            public override object Invoke(object[] args) { DateTime d; return ToDate(args[0], out d) ? (object)d.Month : null; }
+            public override object Invoke(object[] args) { DateTime d; return ToDate(args[0], out d) ? d.Month : null; }
         }
 
         [SqliteFunction(Name = "day", Arguments = 1, FuncType = FunctionType.Scalar)]
         private class Day : SqliteFunction
         {
-            public override object Invoke(object[] args) { DateTime d; return ToDate(args[0], out d) ? (object)d.Day : null; }
+            public override object Invoke(object[] args) { DateTime d; return ToDate(args[0], out d) ? d.Day : null; }
         }
 
         [SqliteFunction(Name = "year", Arguments = 1, FuncType = FunctionType.Scalar)]
         private class Year : SqliteFunction
         {
-            public override object Invoke(object[] args) { DateTime d; return ToDate(args[0], out d) ? (object)d.Year : null; }
+            public override object Invoke(object[] args) { DateTime d; return ToDate(args[0], out d) ? d.Year : null; }
         }
     }
 }
