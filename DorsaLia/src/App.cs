@@ -11,14 +11,6 @@ using System.Net.Mail;
 
 namespace DorsaLia
 {
-    internal static class SqlText
-    {
-        public static string Escape(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-    }
-
     public class ProdNote
     {
         public string Ref;
