@@ -64,12 +64,12 @@ namespace DorsaLia
             Monitor m = new Monitor();
             m.Show();
             m.TopMost = true;
-            string yyear =(int.Parse( TransName)-1).ToString();
+            string lastYear =(int.Parse( TransName)-1).ToString();
             List<List<string>> lst = DataAccess.ExecQuary("select distinct serial,prop from bal where typed=2", TransName);
             for (int e = 1; e <lst.Count; e++)
             {
-                string val = DataAccess.ExecVal("select price from pinvd where item=" + lst[e][0] + " and prop=" + lst[e][1], yyear);
-                if (val == "" || val == "0") val = DataAccess.ExecVal("select sprice from bal where serial=" + lst[e][0],yyear);
+                string val = DataAccess.ExecVal("select price from pinvd where item=" + lst[e][0] + " and prop=" + lst[e][1], lastYear);
+                if (val == "" || val == "0") val = DataAccess.ExecVal("select sprice from bal where serial=" + lst[e][0],lastYear);
                 if (val != "" & val != "0") DataAccess.Exec("update bal set sprice=" + val + " where serial=" + lst[e][0] + " and prop=" + lst[e][1], TransName);
                 m.label1.Text = e.ToString() + "/" + lst.Count.ToString();
                 Application.DoEvents();
@@ -78,7 +78,7 @@ namespace DorsaLia
         }
         public static bool CheckPass(string Pass)
         {
-            bool z = true;
+            bool passed = true;
             if (Pass != "")
             {
                 string s = "أدخل كلمة السر";
@@ -88,13 +88,13 @@ namespace DorsaLia
                 p.ShowDialog();
                 if (t.Text != Pass)
                 {
-                    z = false;
+                    passed = false;
                     s = "خطأ";
                     if (Lang == 1) s = "Invalid";
                     MessageBox.Show(s);
                 }
             }
-            return z;
+            return passed;
         }
         public static void LoadPasswords()
         {
@@ -194,8 +194,7 @@ namespace DorsaLia
             List<List<string>> rs = DataAccess.ExecQuary("select ref,descx from " + table, dbname);
             for (int i = 1; i < rs.Count; i++)
             {
-                Item ifo = new Item(rs[i][0], rs[i][0], rs[i][1]);
-                lst.Add(ifo);
+                lst.Add(new Item(rs[i][0], rs[i][0], rs[i][1]));
             }
             return lst;
         }
@@ -304,8 +303,8 @@ namespace DorsaLia
                     if (val != "") DataAccess.Exec("update rsinvd set cost=qty*" + val + " where item=" + lst[i][0] + " and ref=" + lst[i][2] + " and id=" + lst[i][3], TransName);
                 }
             }
-            string s1 = "pinv";
-            lst = DataAccess.ExecQuary("select ref,id,payee,pay from " + s1, TransName);
+            string table = "pinv";
+            lst = DataAccess.ExecQuary("select ref,id,payee,pay from " + table, TransName);
             for (int i = 1; i < lst.Count; i++)
             {
                 if (lst[i][3] == "")
@@ -313,11 +312,11 @@ namespace DorsaLia
                     m.label1.Text = "Processing Invoices " + i.ToString() + "/" + lst.Count.ToString();
                     m.Refresh();
                     string val = DataAccess.ExecVal("select type from enterprise where serial=" + lst[i][2], DataName);
-                    if (val != "") DataAccess.Exec("update " + s1 + " set pay=" + val + " where ref=" + lst[i][0] + " and id=" + lst[i][1], TransName);
+                    if (val != "") DataAccess.Exec("update " + table + " set pay=" + val + " where ref=" + lst[i][0] + " and id=" + lst[i][1], TransName);
                 }
             }
-            s1 = "rpinv";
-            lst = DataAccess.ExecQuary("select ref,id,payee,pay from " + s1, TransName);
+            table = "rpinv";
+            lst = DataAccess.ExecQuary("select ref,id,payee,pay from " + table, TransName);
             for (int i = 1; i < lst.Count; i++)
             {
                 if (lst[i][3] == "")
@@ -325,11 +324,11 @@ namespace DorsaLia
                     m.label1.Text = "Processing Invoices " + i.ToString() + "/" + lst.Count.ToString();
                     m.Refresh();
                     string val = DataAccess.ExecVal("select type from enterprise where serial=" + lst[i][2], DataName);
-                    if (val != "") DataAccess.Exec("update " + s1 + " set pay=" + val + " where ref=" + lst[i][0] + " and id=" + lst[i][1], TransName);
+                    if (val != "") DataAccess.Exec("update " + table + " set pay=" + val + " where ref=" + lst[i][0] + " and id=" + lst[i][1], TransName);
                 }
             }
-            s1 = "sinv";
-            lst = DataAccess.ExecQuary("select ref,id,payee,pay from " + s1, TransName);
+            table = "sinv";
+            lst = DataAccess.ExecQuary("select ref,id,payee,pay from " + table, TransName);
             for (int i = 1; i < lst.Count; i++)
             {
                 if (lst[i][3] == "")
@@ -337,11 +336,11 @@ namespace DorsaLia
                     m.label1.Text = "Processing Invoices " + i.ToString() + "/" + lst.Count.ToString();
                     m.Refresh();
                     string val = DataAccess.ExecVal("select type from enterprise where serial=" + lst[i][2], DataName);
-                    if (val != "") DataAccess.Exec("update " + s1 + " set pay=" + val + " where ref=" + lst[i][0] + " and id=" + lst[i][1], TransName);
+                    if (val != "") DataAccess.Exec("update " + table + " set pay=" + val + " where ref=" + lst[i][0] + " and id=" + lst[i][1], TransName);
                 }
             }
-            s1 = "rsinv";
-            lst = DataAccess.ExecQuary("select ref,id,payee,pay from " + s1, TransName);
+            table = "rsinv";
+            lst = DataAccess.ExecQuary("select ref,id,payee,pay from " + table, TransName);
             for (int i = 1; i < lst.Count; i++)
             {
                 if (lst[i][3] == "")
@@ -349,11 +348,11 @@ namespace DorsaLia
                     m.label1.Text = "Processing Invoices " + i.ToString() + "/" + lst.Count.ToString();
                     m.Refresh();
                     string val = DataAccess.ExecVal("select type from enterprise where serial=" + lst[i][2], DataName);
-                    if (val != "") DataAccess.Exec("update " + s1 + " set pay=" + val + " where ref=" + lst[i][0] + " and id=" + lst[i][1], TransName);
+                    if (val != "") DataAccess.Exec("update " + table + " set pay=" + val + " where ref=" + lst[i][0] + " and id=" + lst[i][1], TransName);
                 }
             }
-            s1 = "cashin";
-            lst = DataAccess.ExecQuary("select ref,id,payee,type from " + s1, TransName);
+            table = "cashin";
+            lst = DataAccess.ExecQuary("select ref,id,payee,type from " + table, TransName);
             for (int i = 1; i < lst.Count; i++)
             {
                 if (lst[i][3] == "")
@@ -361,11 +360,11 @@ namespace DorsaLia
                     m.label1.Text = "Processing Cashin " + i.ToString() + "/" + lst.Count.ToString();
                     m.Refresh();
                     string val = DataAccess.ExecVal("select type from enterprise where serial=" + lst[i][2], DataName);
-                    if (val != "") DataAccess.Exec("update " + s1 + " set [type]=" + val + " where ref=" + lst[i][0] + " and id=" + lst[i][1], TransName);
+                    if (val != "") DataAccess.Exec("update " + table + " set [type]=" + val + " where ref=" + lst[i][0] + " and id=" + lst[i][1], TransName);
                 }
             }
-            s1 = "cashout";
-            lst = DataAccess.ExecQuary("select ref,id,payee,type from " + s1, TransName);
+            table = "cashout";
+            lst = DataAccess.ExecQuary("select ref,id,payee,type from " + table, TransName);
             for (int i = 1; i < lst.Count; i++)
             {
                 if (lst[i][3] == "")
@@ -373,7 +372,7 @@ namespace DorsaLia
                     m.label1.Text = "Processing Cashout " + i.ToString() + "/" + lst.Count.ToString();
                     m.Refresh();
                     string val = DataAccess.ExecVal("select type from enterprise where serial=" + lst[i][2], DataName);
-                    if (val != "") DataAccess.Exec("update " + s1 + " set [type]=" + val + " where ref=" + lst[i][0] + " and id=" + lst[i][1], TransName);
+                    if (val != "") DataAccess.Exec("update " + table + " set [type]=" + val + " where ref=" + lst[i][0] + " and id=" + lst[i][1], TransName);
                 }
             }
 
@@ -420,12 +419,12 @@ namespace DorsaLia
                     lst.Add(Num.Substring(Num.Length - 3, 3));
                 }
             }
-            string s2 = " ألف ";
-            string s3 = " مليون ";
+            string thousand = " ألف ";
+            string million = " مليون ";
             if (Lang == 1)
             {
-                s2 = " Thousand ";
-                s3 = " Million ";
+                thousand = " Thousand ";
+                million = " Million ";
             }
             switch (lst.Count)
             {
@@ -433,10 +432,10 @@ namespace DorsaLia
                     s = Fakat(lst[0]);
                     break;
                 case 2:
-                    s = Fakat(lst[1]) + s2 + Fakat(lst[0]);
+                    s = Fakat(lst[1]) + thousand + Fakat(lst[0]);
                     break;
                 case 3:
-                    s = Fakat(lst[0]) + s3 + Fakat(lst[1]) + s2 + Fakat(lst[2]);
+                    s = Fakat(lst[0]) + million + Fakat(lst[1]) + thousand + Fakat(lst[2]);
                     break;
             }
             if (Lang == 0) s = "فقط " + s ;
@@ -449,28 +448,28 @@ namespace DorsaLia
             int l = Num.Length;
             string sand = " و ";
             if (Lang == 1) sand = " ";
-            int i1 = 1;
+            int place = 1;
             for (int i = l; i >0; i--)
             {
-                switch (i1)
+                switch (place)
                 {
                     case 1:
                     case 2:
                         if (s != "")
                         {
-                            string tx = Fakat(Num.Substring(i-1, 1), i1);
+                            string tx = Fakat(Num.Substring(i-1, 1), place);
                             if (tx != "")
                                 s = Lang == 0 ? s + sand + tx : tx + sand + s;
                         }
                         else
-                            s = Fakat(Num.Substring(i-1, 1), i1);
+                            s = Fakat(Num.Substring(i-1, 1), place);
                         break;
                     case 3:
-                        if (s != "") s = Fakat(Num.Substring(i-1, 1) , i1) + sand + s;
-                        else s = Fakat(Num.Substring(i-1, 1), i1);
+                        if (s != "") s = Fakat(Num.Substring(i-1, 1) , place) + sand + s;
+                        else s = Fakat(Num.Substring(i-1, 1), place);
                         break;
                 }
-                i1++;
+                place++;
             }
             s = s.Replace("إثنين و عشرة", "إثنا عشر");
             s = s.Replace("إثنين عشرة", "إثنا عشر");
@@ -616,11 +615,11 @@ namespace DorsaLia
             Mitem m = new Mitem();
             for (int i = 0; i < Applications[CurApplication].Modules.Count; i++)
             {
-                for (int i1 = 0; i1 < Applications[CurApplication].Modules[i].Options.Count; i1++)
+                for (int j = 0; j < Applications[CurApplication].Modules[i].Options.Count; j++)
                 {
-                    if (Applications[CurApplication].Modules[i].Options[i1].Type == type)
+                    if (Applications[CurApplication].Modules[i].Options[j].Type == type)
                     {
-                        m = Applications[CurApplication].Modules[i].Options[i1];
+                        m = Applications[CurApplication].Modules[i].Options[j];
                     }
                 }
             }
@@ -629,19 +628,19 @@ namespace DorsaLia
         public static Mitem GetOption(string type,string stype)
         {
             Mitem m = new Mitem();
-            int k = 0;
+            int found = 0;
             for (int i = 0; i < Applications[CurApplication].Modules.Count; i++)
             {
-                for (int i1 = 0; i1 < Applications[CurApplication].Modules[i].Options.Count; i1++)
+                for (int j = 0; j < Applications[CurApplication].Modules[i].Options.Count; j++)
                 {
-                    if (Applications[CurApplication].Modules[i].Options[i1].Type == type & Applications[CurApplication].Modules[i].Options[i1].Stype == stype)
+                    if (Applications[CurApplication].Modules[i].Options[j].Type == type & Applications[CurApplication].Modules[i].Options[j].Stype == stype)
                     {
-                        m = Applications[CurApplication].Modules[i].Options[i1];
-                        k = 1;
+                        m = Applications[CurApplication].Modules[i].Options[j];
+                        found = 1;
                         break;
                     }
                 }
-                if (k == 1) break;
+                if (found == 1) break;
             }
             return m;
         }
@@ -731,8 +730,7 @@ namespace DorsaLia
             List<List<string>> rs = DataAccess.ExecQuary("select serial,description from " + Table, DbName);
             for (int i = 1; i < rs.Count; i++)
             {
-                Item ifo = new Item(rs[i][0], rs[i][0], rs[i][1]);
-                comb.Items.Add(ifo);
+                comb.Items.Add(new Item(rs[i][0], rs[i][0], rs[i][1]));
             }
         }
         public static void FillCombo(ComboBox comb, string Table, string DbName)
@@ -742,8 +740,7 @@ namespace DorsaLia
             List<List<string>> rs = DataAccess.ExecQuary("select reference,description from " + Table, DbName);
             for (int i = 1; i < rs.Count; i++)
             {
-                Item ifo = new Item(rs[i][0], rs[i][0], rs[i][1]);
-                comb.Items.Add(ifo);
+                comb.Items.Add(new Item(rs[i][0], rs[i][0], rs[i][1]));
             }
         }
         public static void FillCombo(ComboBox comb, string Table, string DbName,string where)
@@ -753,8 +750,7 @@ namespace DorsaLia
             List<List<string>> rs = DataAccess.ExecQuary("select reference,description from " + Table +where, DbName);
             for (int i = 1; i < rs.Count; i++)
             {
-                Item ifo = new Item(rs[i][0], rs[i][0], rs[i][1]);
-                comb.Items.Add(ifo);
+                comb.Items.Add(new Item(rs[i][0], rs[i][0], rs[i][1]));
             }
         }
         public static void FillCombox(ComboBox comb, string Table, string DbName)
@@ -764,8 +760,7 @@ namespace DorsaLia
             List<List<string>> rs = DataAccess.ExecQuary("select ref,descx from " + Table, DbName);
             for (int i = 1; i < rs.Count; i++)
             {
-                Item ifo = new Item(rs[i][0], rs[i][0], rs[i][1]);
-                comb.Items.Add(ifo);
+                comb.Items.Add(new Item(rs[i][0], rs[i][0], rs[i][1]));
             }
         }
         
@@ -776,8 +771,7 @@ namespace DorsaLia
             List<List<string>> rs = DataAccess.ExecQuary("select ref,descx from " + Table + where, DbName);
             for (int i = 1; i < rs.Count; i++)
             {
-                Item ifo = new Item(rs[i][0], rs[i][0], rs[i][1]);
-                comb.Items.Add(ifo);
+                comb.Items.Add(new Item(rs[i][0], rs[i][0], rs[i][1]));
             }
         }
 
