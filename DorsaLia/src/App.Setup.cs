@@ -63,7 +63,6 @@ namespace DorsaLia
             // releases it.
             Microsoft.Office.Interop.Word.Application m_aplWord = new Microsoft.Office.Interop.Word.Application();
             object missingValue = System.Reflection.Missing.Value;
-            object password = "badpassword";
             Microsoft.Office.Interop.Word.Document docum;
             // Interop Open takes its arguments by ref as objects, so each value is boxed into an
             // object variable first.
@@ -72,8 +71,6 @@ namespace DorsaLia
             // list.
             object readOnly = false;
             object addToRecentFiles = true;
-            object revert = 0;
-            object writePasswordDocument = 0;            
             // Only the file name, read-only flag and add-to-recent flag are passed. Every other
             // Open parameter gets Missing.Value, so Word uses its own default.
             docum = m_aplWord.Documents.Open(ref objFile, ref missingValue, ref readOnly,
@@ -395,8 +392,6 @@ namespace DorsaLia
         //=====================
         public static void AddDataTree()
         {
-            string id;
-
             string str = "البيانات";
             if (App.Lang == 1) str = "Data";
             // The three roots use parent "0" and are saved first. The children below use parent
@@ -493,8 +488,6 @@ namespace DorsaLia
         //=================================
         public static void AddTree()
         {
-            string id;
-
             string str = "البيانات";
             if (App.Lang == 1) str = "Data";
             Item.SaveNew("0", str, "0", "", "enterprise", App.DataName);
