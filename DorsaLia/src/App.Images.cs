@@ -169,7 +169,7 @@ namespace DorsaLia
                     {
                         sql.Parameters.AddWithValue("@reference", Value);
                         cnn.Open();
-                        return query ? sql.ExecuteScalar() : (object)sql.ExecuteNonQuery();
+                        return query ? sql.ExecuteScalar() : sql.ExecuteNonQuery();
                     }
 
                 case "SqlServer":
@@ -178,7 +178,7 @@ namespace DorsaLia
                     {
                         sqls.Parameters.AddWithValue("@reference", Value);
                         cnns.Open();
-                        return query ? sqls.ExecuteScalar() : (object)sqls.ExecuteNonQuery();
+                        return query ? sqls.ExecuteScalar() : sqls.ExecuteNonQuery();
                     }
             }
             return null;
