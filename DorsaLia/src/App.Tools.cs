@@ -456,8 +456,7 @@ namespace DorsaLia
             List<List<string>> l = DataAccess.ExecQuary("select ref,descx from itemtypes", UserName);
             for (int k = 1; k < l.Count; k++)
             {
-                Item item = new Item(l[k][0],l[k][0],l[k][1]);
-                comb.Items.Add(item);
+                comb.Items.Add(new Item(l[k][0],l[k][0],l[k][1]));
             }
         }
 
@@ -468,41 +467,40 @@ namespace DorsaLia
         /// </summary>
         public static List<Item> GetItemGroups(string type)
         {
-            string str = "0001";
-            List<Item> v6 = new List<Item>();
+            string prefix = "0001";
+            List<Item> groups = new List<Item>();
 
-            string s = type;
-            switch (s)
+            switch (type)
             {
                 case "1":
-                    str = "00010001";
+                    prefix = "00010001";
                     break;
                 case "2":
-                    str = "00010002";
+                    prefix = "00010002";
                     break;
                 case "4":
-                    str = "00010003";
+                    prefix = "00010003";
                     break;
                 case "5":
-                    str = "00010004";
+                    prefix = "00010004";
                     break;
             }
-            // str comes only from the fixed switch values, so the LIKE pattern is always one of
-            // the literals above.
-            List<List<string>> l = DataAccess.ExecQuary("select code,descx from enterprise where type=0 and code like '" + str + "%' order by code", DataName);
+            // prefix comes only from the fixed switch values, so the LIKE pattern is always one
+            // of the literals above.
+            List<List<string>> l = DataAccess.ExecQuary("select code,descx from enterprise where type=0 and code like '" + prefix + "%' order by code", DataName);
             for (int k = 1; k < l.Count; k++)
             {
-                if(l[k][0]!=str)
+                if(l[k][0]!=prefix)
                 {
                     Item item = new Item(l[k][0], l[k][0], l[k][1]);
                     item.Total = "0";
                     item.Qty = "0";
                     item.Price = "0";
                     item.Type = type;
-                    v6.Add(item);
+                    groups.Add(item);
                 }
             }
-            return v6;
+            return groups;
         }
         
         /// <summary>
@@ -511,48 +509,35 @@ namespace DorsaLia
         /// </summary>
         public static  void FillBroItems(ComboBox comb)
         {
-            Item item;
             if (Lang == 0)
             {
 
-                item = new Item ("02", "00010002", "أصناف");
-                comb.Items.Add(item);
+                comb.Items.Add(new Item ("02", "00010002", "أصناف"));
 
-                item = new Item("04", "00010003", "موردين");
-                comb.Items.Add(item);
+                comb.Items.Add(new Item("04", "00010003", "موردين"));
 
-                item = new Item("05", "00010004", "عملاء");
-                comb.Items.Add(item);
+                comb.Items.Add(new Item("05", "00010004", "عملاء"));
 
-                item = new Item("06", "00010005", "بنوك");
-                comb.Items.Add(item);
+                comb.Items.Add(new Item("06", "00010005", "بنوك"));
 
-                item = new Item("07", "00010006", "بنود صرف");
-                comb.Items.Add(item);
+                comb.Items.Add(new Item("07", "00010006", "بنود صرف"));
 
-                item = new Item("15", "00010009", "الحسابات");
-                comb.Items.Add(item);
+                comb.Items.Add(new Item("15", "00010009", "الحسابات"));
             }
 
             else
             {
-                item = new Item("02", "00010002", "Products");
-                comb.Items.Add(item);
+                comb.Items.Add(new Item("02", "00010002", "Products"));
 
-                item = new Item("04", "00010003", "Suppliers");
-                comb.Items.Add(item);
+                comb.Items.Add(new Item("04", "00010003", "Suppliers"));
 
-                item = new Item("05", "00010004", "Customers");
-                comb.Items.Add(item);
+                comb.Items.Add(new Item("05", "00010004", "Customers"));
 
-                item = new Item("06", "00010005", "Banks");
-                comb.Items.Add(item);
+                comb.Items.Add(new Item("06", "00010005", "Banks"));
 
-                item = new Item("07", "00010006", "Expenses");
-                comb.Items.Add(item);
+                comb.Items.Add(new Item("07", "00010006", "Expenses"));
 
-                item = new Item("15", "00010009", "Ledger Accounts");
-                comb.Items.Add(item);
+                comb.Items.Add(new Item("15", "00010009", "Ledger Accounts"));
 
             }
         }
@@ -1055,14 +1040,14 @@ namespace DorsaLia
                    //+------------------------+
                    //|Calculates Leap Year Date|
                    //+-------------------------+  
-                   double Test1 = Convert.ToDouble(DateTime.Now.Year);
+                   double year = Convert.ToDouble(DateTime.Now.Year);
                    // The year counts as a leap year when it divides by 4. For example, 2024/4 =
                    // 506.0 equals 506, giving 29.
-                   double Test2 = Test1/ 4;
-                   int Test3 = Convert.ToInt16(Test1 / 4);
+                   double yearByFour = year/ 4;
+                   int roundedByFour = Convert.ToInt16(year / 4);
                    days = "28";
 
-                   if ((Test2 == Test3) == true)
+                   if ((yearByFour == roundedByFour) == true)
                    {
                        days = "29";
                    }
