@@ -492,8 +492,8 @@ namespace DorsaLia
 					frm.BackColor = tempc.BackColor;
 					frm.ForeColor = tempc.ForColor;
 					if (tempc.Type != 0) frm.BackColor = tempc.Lbrush.cl1;
-					Panel PP11 = (Panel)frm;
-					PP11.BorderStyle = BorderStyle.FixedSingle;
+					Panel PP = (Panel)frm;
+					PP.BorderStyle = BorderStyle.FixedSingle;
 
 				}
 				if (frm.Name == "Cap")
@@ -561,7 +561,6 @@ namespace DorsaLia
 					cbut.FlatAppearance.BorderColor = tempc.BackColor;
 					cbut.BackColor = tempc.BackColor;
 					cbut.ForeColor = tempc.ForColor;
-					float bas = tempc.Lbrush.Angle + 90;
 					cbut.BackColor = tempc.Lbrush.cl2;
 				}
 				if (frm.GetType() == typeof(CheckBox) || frm.GetType() == typeof(RadioButton))
@@ -639,13 +638,6 @@ namespace DorsaLia
 			Thread.CurrentThread.CurrentCulture = ci;
 			ExcelApp.Application ex;
 			ExcelApp.Workbook wr = null;
-			Object Nothing = null;
-			Object mPassword = "badpassword";
-			Object readOnly = true;
-			Object oFalse = false;
-			Object macro = 0;
-			Object mFalse = 0;
-			Object o2 = null;
 
 			ex = new ExcelApp.Application();
 			wr = ex.Workbooks.Add(ExcelApp.XlWBATemplate.xlWBATWorksheet);
@@ -654,11 +646,6 @@ namespace DorsaLia
 			// Lang 0 means Arabic, so the sheet is shown right to left.
 			if (Lang == 0) wk.DisplayRightToLeft = true;
 
-			object[] row3 = new object[grd.Columns.Count];
-			for (int i = 0; i < grd.Columns.Count; i++)
-			{
-				row3[i] = (object)grd.Columns[i].Width;
-			}
 			try
 			{
 				for (int i = 0; i < grd.Columns.Count; i++)
@@ -726,7 +713,6 @@ namespace DorsaLia
 			{
 				MouseIsDown = 0;
 				Control cnt = (Control)sender;
-				Type type = sender.GetType();
 				if (cnt.Name == "Cap" || cnt.Name == "Head")
 				{
 					Form Frm = cnt.FindForm();
