@@ -76,32 +76,32 @@ namespace DorsaLia
             _data = DataAccess.ExecQuary("select item,descx,formula,qty,price,total,row,run,store from proddx where ref=" + rf + " and id=" + Id, App.TransName);
             for (int i = 1; i < _data.Count; i++)
             {
-                ProdNotePdet _pp = new ProdNotePdet();
-                _pp.Item = _data[i][0];
-                _pp.Descx = _data[i][1];
-                _pp.Formula = _data[i][2];
-                _pp.Qty = _data[i][3];
-                _pp.Price = _data[i][4];
-                _pp.Total = _data[i][5];
-                _pp.Row = _data[i][6];
-                _pp.Run = _data[i][7];
-                _pp.Store = _data[i][8];
+                ProdNotePdet _product = new ProdNotePdet();
+                _product.Item = _data[i][0];
+                _product.Descx = _data[i][1];
+                _product.Formula = _data[i][2];
+                _product.Qty = _data[i][3];
+                _product.Price = _data[i][4];
+                _product.Total = _data[i][5];
+                _product.Row = _data[i][6];
+                _product.Run = _data[i][7];
+                _product.Store = _data[i][8];
                 Pstore = _data[i][8];
-                Products.Add(_pp);
+                Products.Add(_product);
             }
             _data = DataAccess.ExecQuary("select item,descx,qty,price,total,brk,store from proddy where ref=" + rf + " and id=" + Id, App.TransName);
             for (int i = 1; i < _data.Count; i++)
             {
-                ProdNoteRdet _pp = new ProdNoteRdet();
-                _pp.Item = _data[i][0];
-                _pp.Descx = _data[i][1];
-                _pp.Qty = _data[i][2];
-                _pp.Price = _data[i][3];
-                _pp.Total = _data[i][4];
-                _pp.Brk = _data[i][5];
-                _pp.Store = _data[i][6];
+                ProdNoteRdet _material = new ProdNoteRdet();
+                _material.Item = _data[i][0];
+                _material.Descx = _data[i][1];
+                _material.Qty = _data[i][2];
+                _material.Price = _data[i][3];
+                _material.Total = _data[i][4];
+                _material.Brk = _data[i][5];
+                _material.Store = _data[i][6];
                 Rstore = _data[i][6];
-                Materials.Add(_pp);
+                Materials.Add(_material);
             }
         }
 
@@ -226,24 +226,24 @@ namespace DorsaLia
                                             App.TransName);
             for (int i = 1; i < _data.Count; i++)
             {
-                Exprocd _aa = new Exprocd();
-                _aa.Phase = _data[i][0];
-                _aa.Item = _data[i][1];
-                _aa.Store = _data[i][2];
-                _aa.Qty = _data[i][3];
-                _aa.Deliver = _data[i][4];
-                _aa.Request = _data[i][5];
-                _aa.Tin = _data[i][6];
-                _aa.Tout = _data[i][7];
-                _aa.Shift = _data[i][8];
-                _aa.Price = _data[i][9];
-                _aa.Total = _data[i][10];
-                _aa.Amount = _data[i][11];
-                _aa.Date = App.AdjustDate(_data[i][12]);
-                _aa.Comment = _data[i][13];
-                _aa.Prop = _data[i][14];
-                _aa.Unit = _data[i][15];
-                Details.Add(_aa);
+                Exprocd _line = new Exprocd();
+                _line.Phase = _data[i][0];
+                _line.Item = _data[i][1];
+                _line.Store = _data[i][2];
+                _line.Qty = _data[i][3];
+                _line.Deliver = _data[i][4];
+                _line.Request = _data[i][5];
+                _line.Tin = _data[i][6];
+                _line.Tout = _data[i][7];
+                _line.Shift = _data[i][8];
+                _line.Price = _data[i][9];
+                _line.Total = _data[i][10];
+                _line.Amount = _data[i][11];
+                _line.Date = App.AdjustDate(_data[i][12]);
+                _line.Comment = _data[i][13];
+                _line.Prop = _data[i][14];
+                _line.Unit = _data[i][15];
+                Details.Add(_line);
             }
             _data = DataAccess.ExecQuary("select phase,item,store,qty,deliver,request,tin,tout,shift,price,total,amount,date,"
                                          + "comment,prop,unit from exprocq where "
@@ -251,24 +251,24 @@ namespace DorsaLia
                                             App.TransName);
             for (int i = 1; i < _data.Count; i++)
             {
-                Exprocd _aa = new Exprocd();
-                _aa.Phase = _data[i][0];
-                _aa.Item = _data[i][1];
-                _aa.Store = _data[i][2];
-                _aa.Qty = _data[i][3];
-                _aa.Deliver = _data[i][4];
-                _aa.Request = _data[i][5];
-                _aa.Tin = _data[i][6];
-                _aa.Tout = _data[i][7];
-                _aa.Shift = _data[i][8];
-                _aa.Price = _data[i][9];
-                _aa.Total = _data[i][10];
-                _aa.Amount = _data[i][11];
-                _aa.Date = App.AdjustDate(_data[i][12]);
-                _aa.Comment = _data[i][13];
-                _aa.Prop = _data[i][14];
-                _aa.Unit = _data[i][15];
-                DetailsQ.Add(_aa);
+                Exprocd _line = new Exprocd();
+                _line.Phase = _data[i][0];
+                _line.Item = _data[i][1];
+                _line.Store = _data[i][2];
+                _line.Qty = _data[i][3];
+                _line.Deliver = _data[i][4];
+                _line.Request = _data[i][5];
+                _line.Tin = _data[i][6];
+                _line.Tout = _data[i][7];
+                _line.Shift = _data[i][8];
+                _line.Price = _data[i][9];
+                _line.Total = _data[i][10];
+                _line.Amount = _data[i][11];
+                _line.Date = App.AdjustDate(_data[i][12]);
+                _line.Comment = _data[i][13];
+                _line.Prop = _data[i][14];
+                _line.Unit = _data[i][15];
+                DetailsQ.Add(_line);
             }
         }
         public void Save()
