@@ -50,7 +50,7 @@ namespace DorsaLia
             this.LoadStart();
             Monitor mon = new Monitor();
             mon.Show(); mon.TopMost = true;
-            int kk = 0;
+            int found = 0;
             // Months must run in ascending order because month q+1 reads the Start list that month
             // q wrote.
             for (int q = 1; q < 13; q++)
@@ -68,7 +68,7 @@ namespace DorsaLia
                 {
                     for (int z = 0; z < Months[q].Days[x].Purchases.Count; z++)
                     {
-                        kk = 0;
+                        found = 0;
                         for (int z1 = 0; z1 < Months[q].Current.Count; z1++)
                         {
                             // Matching is by Ref only, so the first Current entry with that Ref
@@ -76,56 +76,56 @@ namespace DorsaLia
                             if (Months[q].Current[z1].Ref == Months[q].Days[x].Purchases[z].Ref)
                             {
                                 Months[q].Current[z1].Qty = Months[q].Current[z1].Qty + Months[q].Days[x].Purchases[z].Qty;
-                                kk = 1; break;
+                                found = 1; break;
                             }
                         }
-                        if (kk == 0) Months[q].Current.Add(Months[q].Days[x].Purchases[z]);
+                        if (found == 0) Months[q].Current.Add(Months[q].Days[x].Purchases[z]);
                     }
                     for (int z = 0; z < Months[q].Days[x].PurchasesRet.Count; z++)
                     {
-                        kk = 0;
+                        found = 0;
                         for (int z1 = 0; z1 < Months[q].Current.Count; z1++)
                         {
                             if (Months[q].Current[z1].Ref == Months[q].Days[x].PurchasesRet[z].Ref)
                             {
                                 Months[q].Current[z1].Qty = Months[q].Current[z1].Qty - Months[q].Days[x].PurchasesRet[z].Qty;
-                                kk = 1; break;
+                                found = 1; break;
                             }
                         }
                         // A return with no stock line yet is added with its quantity negated, so
                         // stock goes below zero. The negated object is the same one held in the
                         // Day's PurchasesRet list.
-                        if (kk == 0) { Months[q].Current.Add(Months[q].Days[x].PurchasesRet[z]); Months[q].Current[Months[q].Current.Count - 1].Qty = -Months[q].Current[Months[q].Current.Count - 1].Qty; }
+                        if (found == 0) { Months[q].Current.Add(Months[q].Days[x].PurchasesRet[z]); Months[q].Current[Months[q].Current.Count - 1].Qty = -Months[q].Current[Months[q].Current.Count - 1].Qty; }
                     }
                     for (int z = 0; z < Months[q].Days[x].Sales.Count; z++)
                     {
-                        kk = 0;
+                        found = 0;
                         for (int z1 = 0; z1 < Months[q].Current.Count; z1++)
                         {
                             if (Months[q].Current[z1].Ref == Months[q].Days[x].Sales[z].Ref)
                             {
                                 Months[q].Current[z1].Qty = Months[q].Current[z1].Qty - Months[q].Days[x].Sales[z].Qty;
-                                kk = 1; break;
+                                found = 1; break;
                             }
                         }
                         // A sale of an item not yet held is added as a negative quantity, in the
                         // same way as an unmatched purchase return.
-                        if (kk == 0) { Months[q].Current.Add(Months[q].Days[x].Sales[z]); Months[q].Current[Months[q].Current.Count - 1].Qty = -Months[q].Current[Months[q].Current.Count - 1].Qty; }
+                        if (found == 0) { Months[q].Current.Add(Months[q].Days[x].Sales[z]); Months[q].Current[Months[q].Current.Count - 1].Qty = -Months[q].Current[Months[q].Current.Count - 1].Qty; }
                     }
                     for (int z = 0; z < Months[q].Days[x].SalesRet.Count; z++)
                     {
-                        kk = 0;
+                        found = 0;
                         for (int z1 = 0; z1 < Months[q].Current.Count; z1++)
                         {
                             if (Months[q].Current[z1].Ref == Months[q].Days[x].SalesRet[z].Ref)
                             {
                                 Months[q].Current[z1].Qty = Months[q].Current[z1].Qty + Months[q].Days[x].SalesRet[z].Qty;
-                                kk = 1; break;
+                                found = 1; break;
                             }
                         }
                         // An unmatched sales return is added as positive stock, in the same way as
                         // an unmatched purchase.
-                        if (kk == 0) Months[q].Current.Add(Months[q].Days[x].SalesRet[z]);
+                        if (found == 0) Months[q].Current.Add(Months[q].Days[x].SalesRet[z]);
                     }
                     // This runs after every day, so the last day decides what month q+1 starts
                     // with. December has no following month to carry into. A month whose Days list
@@ -162,12 +162,12 @@ namespace DorsaLia
                     {
                         OleDbCommand command = new OleDbCommand(sql, (OleDbConnection)db.Conn);
                         OleDbDataReader dr = command.ExecuteReader();
-                        int kk = 0;
+                        int rows = 0;
                         // DoEvents keeps the Monitor label repainting during long reads.
                         while (dr.Read())
                         {
-                            kk++;
-                            mon.label1.Text = "Processing " + kk.ToString();
+                            rows++;
+                            mon.label1.Text = "Processing " + rows.ToString();
                             System.Windows.Forms.Application.DoEvents();
 
                             // A row that fails to parse is skipped without notice, so bad rows
@@ -204,11 +204,11 @@ namespace DorsaLia
                     {
                         SqlCommand command = new SqlCommand(sql, (SqlConnection)db.Conn);
                         SqlDataReader dr = command.ExecuteReader();
-                        int kk = 0;
+                        int rows = 0;
                         while (dr.Read())
                         {
-                            kk++;
-                            mon.label1.Text = "Processing " + kk.ToString();
+                            rows++;
+                            mon.label1.Text = "Processing " + rows.ToString();
                             System.Windows.Forms.Application.DoEvents();
 
                             try
@@ -256,12 +256,12 @@ namespace DorsaLia
                     {
                         OleDbCommand command = new OleDbCommand(sql, (OleDbConnection)db.Conn);
                         OleDbDataReader dr = command.ExecuteReader();
-                        int kk = 0;
+                        int rows = 0;
                         int day,month ;
                         while (dr.Read())
                         {
-                            kk++;
-                            mon.label1.Text = "Processing "+kk.ToString();
+                            rows++;
+                            mon.label1.Text = "Processing "+rows.ToString();
                             System.Windows.Forms.Application.DoEvents();
                             
                             try
@@ -306,12 +306,12 @@ namespace DorsaLia
                     {
                         SqlCommand command = new SqlCommand(sql, (SqlConnection)db.Conn);
                         SqlDataReader dr = command.ExecuteReader();
-                        int kk = 0;
+                        int rows = 0;
                         int day, month;
                         while (dr.Read())
                         {
-                            kk++;
-                            mon.label1.Text = "Processing " + kk.ToString();
+                            rows++;
+                            mon.label1.Text = "Processing " + rows.ToString();
                             System.Windows.Forms.Application.DoEvents();
 
                             try
@@ -364,12 +364,12 @@ namespace DorsaLia
                     {
                         OleDbCommand command = new OleDbCommand(sql, (OleDbConnection)db.Conn);
                         OleDbDataReader dr = command.ExecuteReader();
-                        int kk = 0;
+                        int rows = 0;
                         int day, month;
                         while (dr.Read())
                         {
-                            kk++;
-                            mon.label1.Text = "Processing " + kk.ToString();
+                            rows++;
+                            mon.label1.Text = "Processing " + rows.ToString();
                             System.Windows.Forms.Application.DoEvents();
 
                             try
@@ -404,12 +404,12 @@ namespace DorsaLia
                     {
                         SqlCommand command = new SqlCommand(sql, (SqlConnection)db.Conn);
                         SqlDataReader dr = command.ExecuteReader();
-                        int kk = 0;
+                        int rows = 0;
                         int day, month;
                         while (dr.Read())
                         {
-                            kk++;
-                            mon.label1.Text = "Processing " + kk.ToString();
+                            rows++;
+                            mon.label1.Text = "Processing " + rows.ToString();
                             System.Windows.Forms.Application.DoEvents();
 
                             try
