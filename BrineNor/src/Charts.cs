@@ -23,7 +23,7 @@ namespace BrineNor
                 // An empty or "0" total is not parsed, and the point keeps the value 0. The label
                 // still comes from the month column.
                 if (lst[i][1] != "" & lst[i][1] != "0")
-                    b = (float)float.Parse(lst[i][1]);
+                    b = float.Parse(lst[i][1]);
                 GraphPoint p = new GraphPoint(b, lst[i][0]);
                 l.Add(p);
             }
@@ -45,7 +45,7 @@ namespace BrineNor
             {
                 float b = 0;
                 if (lst[i][1] != "" & lst[i][1] != "0")
-                    b = (float)float.Parse(lst[i][1]);
+                    b = float.Parse(lst[i][1]);
                 GraphPoint p = new GraphPoint(b, lst[i][0]);
                 l.Add(p);
             }
@@ -65,7 +65,7 @@ namespace BrineNor
             {
                 float b = 0;
                 if (lst[i][1] != "" & lst[i][1] != "0")
-                    b = (float)float.Parse(lst[i][1]);
+                    b = float.Parse(lst[i][1]);
                 GraphPoint p = new GraphPoint(b, lst[i][0]);
                 l.Add(p);
             }
@@ -89,7 +89,7 @@ namespace BrineNor
             {
                 float b = 0;
                 if (lst[i][1] != "" & lst[i][1] != "0")
-                    b = (float)float.Parse(lst[i][1]);
+                    b = float.Parse(lst[i][1]);
                 l.Add(b);
             }
             // Pads with zeros until there are at least 12 values. A month with more than 12 active
@@ -112,7 +112,7 @@ namespace BrineNor
             {
                 float b = 0;
                 if (lst[i][1] != "" & lst[i][1] != "0")
-                    b = (float)float.Parse(lst[i][1]);
+                    b = float.Parse(lst[i][1]);
                 l.Add(b);
             }
             while (l.Count < 12)
@@ -130,7 +130,7 @@ namespace BrineNor
             {
                 float b = 0;
                 if (lst[i][1] != "" & lst[i][1] != "0")
-                    b = (float)float.Parse(lst[i][1]);
+                    b = float.Parse(lst[i][1]);
                 GraphPoint p = new GraphPoint(b, lst[i][0]);
                 l.Add(p);
             }
@@ -150,7 +150,7 @@ namespace BrineNor
             {
                 float b = 0;
                 if (lst[i][1] != "" & lst[i][1] != "0")
-                    b = (float)float.Parse(lst[i][1]);
+                    b = float.Parse(lst[i][1]);
                 l.Add(b);
             }
             while (l.Count < 12)
@@ -168,7 +168,7 @@ namespace BrineNor
             {
                 float b = 0;
                 if (lst[i][1] != "" & lst[i][1] != "0")
-                    b = (float)float.Parse(lst[i][1]);
+                    b = float.Parse(lst[i][1]);
                 l.Add(b);
             }
             while (l.Count < 12)
@@ -187,7 +187,7 @@ namespace BrineNor
             {
                 float b = 0;
                 if (lst[i][1] != "" & lst[i][1] != "0")
-                    b = (float)float.Parse(lst[i][1]);
+                    b = float.Parse(lst[i][1]);
                 l.Add(b);
             }
             while (l.Count < 12)
@@ -208,12 +208,12 @@ namespace BrineNor
             float b = 0;
             // An empty or "0" result leaves 0 in place of parsing.
             if (s != "" & s != "0")
-                b = (float)float.Parse(s);
+                b = float.Parse(s);
             l.Add(b);
             s = DataAccess.ExecVal("select count(*) from bfees", App.SchoolName);
             b = 0;
             if (s != "" & s != "0")
-                b = (float)float.Parse(s);
+                b = float.Parse(s);
             l.Add(b);
             return l;
         }
@@ -234,7 +234,7 @@ namespace BrineNor
                     // Day numbers come from the query, so index j is always the day minus one, and
                     // only rows with a non-empty, non-zero day and total reach this line.
                     int j = int.Parse(lst[i][0]) - 1;
-                    l[j] = (float)float.Parse(lst[i][1]);
+                    l[j] = float.Parse(lst[i][1]);
                 }
             }
             // Trailing zero days are trimmed so the chart ends at the last day with sales. Zero
@@ -264,7 +264,7 @@ namespace BrineNor
                 if (lst[i][1] != "" & lst[i][1] != "0" & lst[i][0] != "" & lst[i][0] != "0")
                 {
                     int j = int.Parse(lst[i][0]) - 1;
-                    l[j] = (float)float.Parse(lst[i][1]);
+                    l[j] = float.Parse(lst[i][1]);
                 }
             }
             // Cost per day is subtracted from that day's sales total. A day with cost but no sales
@@ -276,7 +276,7 @@ namespace BrineNor
                 if (lst[i][1] != "" & lst[i][1] != "0" & lst[i][0] != "" & lst[i][0] != "0")
                 {
                     int j = int.Parse(lst[i][0]) - 1;
-                    l[j] = l[j] - (float)float.Parse(lst[i][1]);
+                    l[j] = l[j] - float.Parse(lst[i][1]);
                 }
             }
             // Trimming runs after the subtraction, so a trailing day whose sales exactly equal its
