@@ -399,9 +399,9 @@ namespace BrineNor
         /// </summary>
         public static void SaveTrans(Form Frm,int Type)
         {
-            ComboBox cOrder = (ComboBox)FormDb.FindCombo(Frm, "Corder");
+            ComboBox cOrder = FormDb.FindCombo(Frm, "Corder");
             ComboBox cCurr = FormDb.FindCombo(Frm, "Curr");
-            ComboBox cStore = (ComboBox)FormDb.FindCombo(Frm, "Cstore");
+            ComboBox cStore = FormDb.FindCombo(Frm, "Cstore");
             Label lbl = FormDb.FindLabel(Frm, "Reference");
             TextBox tdate = FormDb.FindText(Frm, "Edate");
             TextBox tpcode = FormDb.FindText(Frm, "Pcode");
@@ -494,9 +494,9 @@ namespace BrineNor
         /// </summary>
         public static void ClearTrans(Form Frm)
         {
-            ComboBox cOrder = (ComboBox)FormDb.FindCombo(Frm, "Corder");
+            ComboBox cOrder = FormDb.FindCombo(Frm, "Corder");
             ComboBox cCurr = FormDb.FindCombo(Frm, "Curr");
-            ComboBox cStore = (ComboBox)FormDb.FindCombo(Frm, "Cstore");
+            ComboBox cStore = FormDb.FindCombo(Frm, "Cstore");
             Label lbl = FormDb.FindLabel(Frm, "Reference");
             TextBox tdate = FormDb.FindText(Frm, "Edate");
             TextBox tpcode = FormDb.FindText(Frm, "Pcode");
@@ -528,9 +528,9 @@ namespace BrineNor
         public static void GetTrans(Form Frm, string rf, int Type)
         {
             FormDb.ClearTrans(Frm);
-            ComboBox cOrder = (ComboBox)FormDb.FindCombo(Frm, "Corder");
+            ComboBox cOrder = FormDb.FindCombo(Frm, "Corder");
             ComboBox cCurr = FormDb.FindCombo(Frm, "Curr");
-            ComboBox cStore = (ComboBox)FormDb.FindCombo(Frm, "Cstore");
+            ComboBox cStore = FormDb.FindCombo(Frm, "Cstore");
             Label lbl = FormDb.FindLabel(Frm, "Reference");
             TextBox tdate = FormDb.FindText(Frm, "Edate");
             TextBox tpcode = FormDb.FindText(Frm, "Pcode");

@@ -566,7 +566,7 @@ namespace DorsaLia
                 {
                     if (DbList[i].Name == DbName)
                     {
-                        dBase = (DataBase)DbList[i]; break;
+                        dBase = DbList[i]; break;
                     }
                 }
                 if (dBase != null)
@@ -611,7 +611,7 @@ namespace DorsaLia
                 {
                     if (DataAccess.sDbList[i].Name == DbName)
                     {
-                        dBase = (DataBase)DataAccess.sDbList[i]; break;
+                        dBase = DataAccess.sDbList[i]; break;
                     }
                 }
                 if (dBase == null)

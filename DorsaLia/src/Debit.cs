@@ -300,7 +300,7 @@ namespace DorsaLia
 				for(int i=0;i<dc.Details.Count;i++)
 				{
 					int t=Grid1.Rows.Add();
-					DCdets D=(DCdets)dc.Details[i];
+					DCdets D=dc.Details[i];
 					Grid1.Rows[t].Tag=D.Phase;
 					Grid1.Rows[t].Cells[0].Value=D.Descx;
 					Grid1.Rows[t].Cells[1].Value=D.Tqty;

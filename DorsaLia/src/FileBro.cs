@@ -196,7 +196,7 @@ namespace DorsaLia
                     String s = DataAccess.ExecVal("select descx from enterprise where serial=" + L[i][0], App.DataName);
                     // The description joins the enterprise name and the service name with a space.
                     s = s + " " + DataAccess.ExecVal("select descx from serviesd where serial=" + L[i][0] + " and id=" + L[i][1], App.DataName);
-                    Item x = new Item((string)L[i][0], (string)L[i][1], s);
+                    Item x = new Item(L[i][0], L[i][1], s);
                     x.Code = Grid1.CurrentRow.Cells[1].Value.ToString();
                     x.Type = Grid1.CurrentRow.Tag.ToString();
                     x.Price = L[i][2];

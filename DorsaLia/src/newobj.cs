@@ -489,7 +489,7 @@ namespace DorsaLia
                     if (pb.Image != null)
                         App.SaveImage("pictures", "pictures", "reference", Serial.Text, pb, "");
                   
-                    pb.BackgroundImage = (Image)pb.Image;
+                    pb.BackgroundImage = pb.Image;
                     pb.BackgroundImageLayout = ImageLayout.Stretch;
                     pb.Image = null;
 
