@@ -75,8 +75,8 @@ namespace BrineNor
 			// Right-to-left layout is applied only when App.Lang is 0, and before the theme is
 			// loaded.
 			if (App.Lang == 0)
-				App.Rtl((Control) this);
-			App.LoadTheme((Control) this);
+				App.Rtl(this);
+			App.LoadTheme(this);
 			// Figures are loaded once at construction; they change again only through the Refresh
 			// button.
 			LoadCal();

@@ -53,12 +53,12 @@ namespace DorsaLia {
         public mcment() {
             InitializeComponent();
             // The right-to-left layout applies only when App.Lang is 0.
-            if (App.Lang == 0) App.Rtl((Control)this);
-            App.LoadTheme((Control)this);
-            DataBase.FillType((ComboBox)Cmac, "10");
+            if (App.Lang == 0) App.Rtl(this);
+            App.LoadTheme(this);
+            DataBase.FillType(Cmac, "10");
         }
         public void SetMac(string ser) {
-            DataBase.SetComboSelection((ComboBox)Cmac, ser);
+            DataBase.SetComboSelection(Cmac, ser);
         }
         /// <summary>
         /// Sets both dates to the first day of month m. DateTime.Parse uses the current culture to
@@ -108,15 +108,15 @@ namespace DorsaLia {
                 Edate.Value = DateTime.Parse(dt[1][0]);
                 // The machine must be set before the type, because changing Cmac rebuilds the
                 // Ctype list.
-                DataBase.SetComboSelection((ComboBox)Cmac, dt[1][1]);
-                DataBase.SetComboSelection((ComboBox)Ctype, dt[1][2]);
+                DataBase.SetComboSelection(Cmac, dt[1][1]);
+                DataBase.SetComboSelection(Ctype, dt[1][2]);
                 // Only "1" means Done. Otherwise the Plan choice from Clear stays.
                 if (dt[1][3] == "1") Radio2.Checked = true;
                 if (dt[1][4] != "0") {
                     Pcode.Text = DataAccess.ExecVal("select descx from enterprise where serial=" + dt[1][4], App.DataName);
                 }
                 Amount.Text = dt[1][5];
-                DataBase.SetComboSelection((ComboBox)this.Curr, dt[1][6]);
+                DataBase.SetComboSelection(this.Curr, dt[1][6]);
                 Rate.Text = dt[1][7];
                 Fdate.Value = DateTime.Parse(dt[1][8]);
                 Tdate.Value = DateTime.Parse(dt[1][9]);
@@ -151,13 +151,13 @@ namespace DorsaLia {
             string ins = "insert into macment(ref,edate,mac,mtype,status,payee,amount,curr,rate,fdate,tdate,fhour,thour) values(";
             ins += Ref.Text + ",'";
             ins += Edate.Value.ToString(App.DateFormat) + "',";
-            ins += DataBase.GetComboSelection((ComboBox)Cmac) + ",";
-            ins += DataBase.GetComboSelection((ComboBox)Ctype) + ",";
+            ins += DataBase.GetComboSelection(Cmac) + ",";
+            ins += DataBase.GetComboSelection(Ctype) + ",";
             // Done is stored as 1 and Plan as 0.
             ins += stat + ",";
             ins += pay + ",";
             ins += Num(Amount.Text, "0") + ",";
-            ins += DataBase.GetComboSelection((ComboBox)this.Curr) + ",";
+            ins += DataBase.GetComboSelection(this.Curr) + ",";
             ins += Num(Rate.Text, "1");
             ins += ",'" + Fdate.Value.ToString(App.DateFormat);
             ins += "','" + Tdate.Value.ToString(App.DateFormat);
@@ -188,13 +188,13 @@ namespace DorsaLia {
         private void Search_Click(object sender, System.EventArgs e) {
             // The input dialog writes the entered ref into this throwaway text box.
             TextBox conref = new TextBox();
-            input snd = new input((Control)conref);
+            input snd = new input(conref);
             snd.ShowDialog();
             if (conref.Text != "") GetRec(conref.Text);
         }
         private void button3_Click(object sender, EventArgs e) {
             mplan mpn = new mplan(0);
-            formgen.Show((Form)mpn);
+            formgen.Show(mpn);
         }
 
 

@@ -57,8 +57,8 @@ namespace DorsaLia {
 
         public roomment() {
             InitializeComponent();
-            if (App.Lang == 0) App.Rtl((Control)this);
-            App.LoadTheme((Control)this);
+            if (App.Lang == 0) App.Rtl(this);
+            App.LoadTheme(this);
             DataBase.FillCombo(Cmac, "rooms", App.AlDataName);
             DataBase.FillCombo(Ctype, "rment", App.AlDataName);
             DataBase.FillCurr(Curr);
@@ -165,13 +165,13 @@ namespace DorsaLia {
         }
         private void Search_Click(object sender, System.EventArgs e) {
             TextBox conref = new TextBox();
-            input snd = new input((Control)conref);
+            input snd = new input(conref);
             snd.ShowDialog();
             if (conref.Text != "") GetRec(conref.Text);
         }
         private void button3_Click(object sender, EventArgs e) {
             mplan mpn = new mplan(1);
-            formgen.Show((Form)mpn);
+            formgen.Show(mpn);
         }
 
         protected override void Dispose(bool disposing) {

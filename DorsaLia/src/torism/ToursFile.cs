@@ -605,7 +605,7 @@ namespace DorsaLia.torism
             InitializeComponent();
             // Language 0 lays the form out right to left.
             if (App.Lang==0) App.Rtl(this);
-            App.LoadTheme((Control)this);
+            App.LoadTheme(this);
             ShapGrid();
             DataBase.FillType(csales, "13");
             Grid1.DoubleClick += new EventHandler(gridclick);
