@@ -33,7 +33,7 @@ namespace DorsaLia
                     accname = "Assets";
                 // The name is saved in the language active at seed time only, so changing App.Lang
                 // later does not rename these accounts.
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);
                 
                 //حساب الأصول الثابتة
                 
@@ -41,35 +41,35 @@ namespace DorsaLia
                 accname = "الأصول الثابتة";
                 if (App.Lang == (int)lang.English)
                     accname = "Fixed Assets";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);               
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);               
                 
                 //حساب الأراضي والعقارات
                 code = "0001000900010001";
                 accname = "أراضي وعقارات";
                 if (App.Lang == (int)lang.English)
                     accname = "Lands & Building";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);
                 
                 //حساب السيارات
                 code = "0001000900010001";
                 accname = "سيارات";
                 if(App.Lang == (int)lang.English)
                     accname = "Cars";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);
                 
                 //حساب الآلات والمعدات
                 code = "0001000900010001";
                 accname = "آلات ومعدات";
                 if(App.Lang == (int)lang.English)
                     accname = "Equipments & Machines";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);
                 
                 //حساب الأثاث والمفروشات
                 code = "0001000900010001";
                 accname = "أثاث ومفروشات";
                 if(App.Lang == (int)lang.English)
                     accname = "Furnature";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);
                 
                 
                 //حساب الأصول المتداولة
@@ -77,154 +77,154 @@ namespace DorsaLia
                 accname = "الأصول المتداولة";
                 if (App.Lang == (int)lang.English)
                     accname = "Current Assets";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);                   
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);                   
                 
                 //حساب الخزينة
                 code = "0001000900010002";
                 accname = "الخزينة";
                 if(App.Lang == (int)lang.English)
                     accname = "Treasury";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);                    
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);                    
                 
                 //حساب البنوك
                 code = "0001000900010002";
                 accname = "البنوك";
                 if (App.Lang == (int)lang.English)
                     accname = "Bank Accounts";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);               
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);               
                 
                 //حساب المدينون
                 code = "0001000900010002";
                 accname = "المدينون";
                 if(App.Lang == (int)lang.English)
                     accname ="Debitors";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);                 
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);                 
                 
                 //حساب العملاء
                 code = "00010009000100020003";
                 accname = "العملاء";
                 if(App.Lang == (int)lang.English)
                     accname ="Customers";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);                    
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);                    
                 
                 //حساب أرصدة مدينة أخري
                 code = "00010009000100020003";
                 accname = "أرصدة مدينة أخري";
                 if(App.Lang == (int)lang.English)
                     accname = "Other Debitors";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);
                 
                 //مجموعة الخصوم
                 code = "00010009";
                 accname = "الخصوم";
                 if (App.Lang == (int)lang.English)
                     accname ="Liabilites";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);
                 
                 //حساب رأس المال
                 code = "000100090002";
                 accname = "رأس المال";
                 if (App.Lang == (int)lang.English)
                     accname = "Fund";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);               
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);               
                 
                 //حساب الدائنون
                 code = "000100090002";
                 accname = "دائنون";
                 if (App.Lang == (int)lang.English)
                     accname ="Creditors";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);                    
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);                    
                 
                 //حساب الموردين
                 code = "0001000900020002";
                 accname = "الموردين";
                 if (App.Lang == (int)lang.English)
                     accname ="Suppliers";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);                    
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);                    
                 
                 //حساب أرصدة دائنة أخري
                 code = "0001000900020002";
                 accname = "أرصدة دائنة أخري";
                 if(App.Lang == (int)lang.English)
                     accname = "Other Creditors";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);
                 
                 //مجموعة الإيرادات
                 code = "00010009";
                 accname = "الإيرادات";                
                 if(App.Lang == (int)lang.English)
                     accname = "Income";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);
                 
                 //حساب المبيعات
                 code = "000100090003";
                 accname = "المبيعات";
                 if (App.Lang == (int)lang.English)
                     accname ="Sales";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);                   
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);                   
                 
                 //حساب مردودات المشتريات
                 code = "000100090003";
                 accname = "مردودات المشتريات";
                 if(App.Lang == (int)lang.English)
                     accname = "Purchase Returns";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);                
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);                
                 
                 //حساب إيرادات أخري
                 code = "000100090003";
                 accname = "إيرادات أخري";
                 if (App.Lang == (int)lang.English)
                     accname = "Other Income";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);                
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);                
                 
                 //مجموعة المصروفات
                 code = "00010009";
                 accname = "المصروفات";
                 if (App.Lang == (int)lang.English)
                     accname = "Expenses";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);
                 
                 //حساب المشتريات
                 code = "000100090004";
                 accname = "المشتريات";
                 if (App.Lang == (int)lang.English)
                     accname ="Purchases";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);                    
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);                    
                 
                 //حساب مردودات المبيعات
                 code = "000100090004";
                 accname = "مردودات المبيعات";
                 if (App.Lang == (int)lang.English)
                     accname ="Sales Returns";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);                    
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);                    
                 
                 //حساب المصروفات العمومية
                 code = "000100090004";
                 accname = "مصروفات عمومية";
                 if(App.Lang == (int)lang.English)
                     accname = "General Expenses";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);                                
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);                                
                 
                 //حساب المصروفات الإدارية
                 code = "0001000900040003";
                 accname = "مصروفات إدارية";
                 if(App.Lang == (int)lang.English)
                     accname = "Office Expenses";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);                    
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);                    
                 
                 //حساب المصروفات البيعية
                 code = "0001000900040003";
                 accname = "مصروفات بيعية";
                 if(App.Lang == (int)lang.English)
                     accname = "Sales Expenses";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);                    
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);                    
                 
                 //حساب مصروفات أخري
                 code = "0001000900040003";
                 accname = "مصروفات أخري";
                 if(App.Lang == (int)lang.English)
                     accname = "Other Expenses";
-                Item.SaveNew(code, accname, ((int)enterprise.Group).ToString(), "", "enterprise", App.DataName);                   
+                Item.SaveNew(code, accname, enterprise.Group.ToString(), "", "enterprise", App.DataName);                   
               
             }            
         }
@@ -564,7 +564,7 @@ namespace DorsaLia
             List<List<string>> Accs = new List<List<string>>();
             // The first row returned by ExecQuary is skipped by the loop that follows, because the
             // other loops in this file read the data from index 1.
-            List<List<string>> AccsTemp = DataAccess.ExecQuary("select serial,code,ref,descx from enterprise where type=15 and code like '" + DataItem.GetTypeCode(((int)enterprise.Group).ToString()) + "%'", App.DataName);            
+            List<List<string>> AccsTemp = DataAccess.ExecQuary("select serial,code,ref,descx from enterprise where type=15 and code like '" + DataItem.GetTypeCode(enterprise.Group.ToString()) + "%'", App.DataName);            
             for(int i=1;i<AccsTemp.Count;i++)
             {
                 if(AccsTemp[i][1].Length == levellen)
@@ -589,11 +589,11 @@ namespace DorsaLia
             {
                 #region
                 case (int)reports.balAll: //All accounts
-                    Accs = DataAccess.ExecQuary("select serial,code,ref,descx from enterprise where type=15 and code like '" + DataItem.GetTypeCode(((int)enterprise.Group).ToString()) + "%' order by code", App.DataName);
+                    Accs = DataAccess.ExecQuary("select serial,code,ref,descx from enterprise where type=15 and code like '" + DataItem.GetTypeCode(enterprise.Group.ToString()) + "%' order by code", App.DataName);
                     break;
                 case (int)reports.balParent: //Parents Accounts Only               
                     #region
-                    Parents = DataAccess.ExecQuary("select serial,code,ref,descx from enterprise where type=15 and code like '" + DataItem.GetTypeCode(((int)enterprise.Group).ToString()) + "%' order by code", App.DataName);
+                    Parents = DataAccess.ExecQuary("select serial,code,ref,descx from enterprise where type=15 and code like '" + DataItem.GetTypeCode(enterprise.Group.ToString()) + "%' order by code", App.DataName);
                     for (int i = 1; i < Parents.Count; i++)
                     {
                         // An account counts as a parent when another account's code begins with
@@ -608,7 +608,7 @@ namespace DorsaLia
                 #endregion
                 case (int)reports.balDetail: //Detail Accounts Only
                     #region
-                    Parents = DataAccess.ExecQuary("select serial,code,ref,descx from enterprise where type=15 and code like '" + DataItem.GetTypeCode(((int)enterprise.Group).ToString()) + "%' order by code", App.DataName);
+                    Parents = DataAccess.ExecQuary("select serial,code,ref,descx from enterprise where type=15 and code like '" + DataItem.GetTypeCode(enterprise.Group.ToString()) + "%' order by code", App.DataName);
                     for (int i = 1; i < Parents.Count; i++)
                     {
                         string count = DataAccess.ExecVal("select count(*) from enterprise where type=15 and code<>'" + SqlText(Parents[i][1]) + "' and code like '" + SqlText(Parents[i][1]) + "%'", App.DataName);
