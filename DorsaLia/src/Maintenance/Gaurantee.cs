@@ -59,8 +59,7 @@ namespace DorsaLia.Maintenance
             // distinct payee serial shown in the client combo.
             for (int i = 1; i < allRows.Count; ++i)
             {
-                Item obj = Item.GetBySerial(allRows[i][0]);
-                this.comboBox1.Items.Add(obj);
+                this.comboBox1.Items.Add(Item.GetBySerial(allRows[i][0]));
             }
         }
         private void Pcode_TextChanged(object sender, EventArgs e)
@@ -144,10 +143,10 @@ namespace DorsaLia.Maintenance
                 this.Edate.Value = DateTime.Parse(list[1][4]);
                 return;
             }
-            string str = "Record not found.";
+            string msg = "Record not found.";
             if (App.Lang == 0)
-                str = "لا يوجد سجل بهذا الرقم";
-            MessageBox.Show(str);
+                msg = "لا يوجد سجل بهذا الرقم";
+            MessageBox.Show(msg);
         }
         private void SaveRec()
         {
@@ -156,9 +155,9 @@ namespace DorsaLia.Maintenance
                 // With no reference entered, the next one is the largest ref for this Id plus one.
                 // For example, a max of 7 gives 8, and an empty or zero result starts the
                 // numbering at 1.
-                string str = DataAccess.ExecVal("select max(ref) from gaurantee where id=" + Id, App.DataName);
-                if (str != "" && str != "0")
-                    this.Reference.Text = (int.Parse(str) + 1).ToString();
+                string maxRef = DataAccess.ExecVal("select max(ref) from gaurantee where id=" + Id, App.DataName);
+                if (maxRef != "" && maxRef != "0")
+                    this.Reference.Text = (int.Parse(maxRef) + 1).ToString();
                 else
                     this.Reference.Text = "1";
             }
@@ -189,24 +188,24 @@ namespace DorsaLia.Maintenance
         private bool CheckData()
         {
             // All failures are reported, so both messages can appear before false is returned.
-            bool flag = true;
+            bool valid = true;
             if (this.Pcode.Tag == null)
             {
-                flag = false;
-                string str = "Client Not Defined";
+                valid = false;
+                string msg = "Client Not Defined";
                 if (App.Lang == 0)
-                    str = "بجب تحديد العميل";
-                MessageBox.Show(str);
+                    msg = "بجب تحديد العميل";
+                MessageBox.Show(msg);
             }
             if (this.Icode.Tag == null)
             {
-                flag = false;
-                string str = "Product Not Defined";
+                valid = false;
+                string msg = "Product Not Defined";
                 if (App.Lang == 0)
-                    str = "بجب تحديد المنتج";
-                MessageBox.Show(str);
+                    msg = "بجب تحديد المنتج";
+                MessageBox.Show(msg);
             }
-            return flag;
+            return valid;
         }
         private void Search_Click(object sender, EventArgs e)
         {
@@ -215,10 +214,10 @@ namespace DorsaLia.Maintenance
             TextBox tb = new TextBox();
             input inputInstance = new input(tb);
             inputInstance.ShowDialog();
-            string text = tb.Text;
-            if (!(text != ""))
+            string rf = tb.Text;
+            if (!(rf != ""))
                 return;
-            this.GetRec(text);
+            this.GetRec(rf);
         }
         private void Delete_Click(object sender, EventArgs e)
         {
