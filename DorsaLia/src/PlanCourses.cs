@@ -117,8 +117,7 @@ namespace DorsaLia
 			// Loops start at 1 to skip the header row returned by ExecQuary.
 			for (int i = 1; i < list.Count; i++)
 			{
-				Item value = new Item(list[i][0], list[i][1], list[i][1]);
-				this.Ccourses.Items.Add(value);
+				this.Ccourses.Items.Add(new Item(list[i][0], list[i][1], list[i][1]));
 			}
 			DataBase.FillType(this.Cteacher, "11");
 			list = DataAccess.ExecQuary("select ref,descx from halld", App.DataName);
@@ -126,8 +125,7 @@ namespace DorsaLia
 			{
 				// Rooms show descx but key on ref, so SetComboSelection with a stored room ref can
 				// find the entry.
-				Item value2 = new Item(list[j][0], list[j][0], list[j][1]);
-				this.Croom.Items.Add(value2);
+				this.Croom.Items.Add(new Item(list[j][0], list[j][0], list[j][1]));
 			}
 		}
 
@@ -178,12 +176,12 @@ namespace DorsaLia
 			}
 			else
 			{
-				string text = "Course Should Be Selected";
+				string msg = "Course Should Be Selected";
 				if (App.Lang == 0)
 				{
-					text = "يجب تحديد الدورة";
+					msg = "يجب تحديد الدورة";
 				}
-				MessageBox.Show(text);
+				MessageBox.Show(msg);
 			}
 		}
 
@@ -261,9 +259,9 @@ namespace DorsaLia
 			// Delete then insert under the same ref makes Save an upsert: an edited plan replaces
 			// its old row instead of adding a second one.
 			DataAccess.Exec("delete from pcourses where ref=" + this.Reference.Text, App.TransName);
-			string text = "insert into pcourses(ref,descx,course,sdate,edate,price,days,hourse,fees,teacher,room,client,curr,rate,flag) values(";
+			string sql = "insert into pcourses(ref,descx,course,sdate,edate,price,days,hourse,fees,teacher,room,client,curr,rate,flag) values(";
 			string[] parts = new string[21];
-			parts[0] = text;
+			parts[0] = sql;
 			parts[1] = this.Reference.Text;
 			parts[2] = ",'";
 			// Single quotes are doubled so a course name containing an apostrophe stays inside the
@@ -289,9 +287,9 @@ namespace DorsaLia
 			parts[18] = ",";
 			parts[19] = SqlNumber(this.Fees.Text);
 			parts[20] = ",";
-			text = string.Concat(parts);
+			sql = string.Concat(parts);
 			parts = new string[11];
-			parts[0] = text;
+			parts[0] = sql;
 			parts[1] = DataBase.GetComboSelection(this.Cteacher);
 			parts[2] = ",";
 			parts[3] = DataBase.GetComboSelection(this.Croom);
@@ -303,8 +301,8 @@ namespace DorsaLia
 			parts[9] = DataBase.GetCurrRate(this.Curr);
 			// The trailing 0 fills the flag column; GetRec reads flag back but never uses it.
 			parts[10] = ",0)";
-			text = string.Concat(parts);
-			DataAccess.Exec(text, App.TransName);
+			sql = string.Concat(parts);
+			DataAccess.Exec(sql, App.TransName);
 			this.LoadAll();
 		}
 
@@ -314,8 +312,7 @@ namespace DorsaLia
 			List<List<string>> list = DataAccess.ExecQuary("select ref,descx from pcourses", App.TransName);
 			for (int i = 1; i < list.Count; i++)
 			{
-				Item value = new Item(list[i][0], list[i][0], list[i][1]);
-				this.listBox1.Items.Add(value);
+				this.listBox1.Items.Add(new Item(list[i][0], list[i][0], list[i][1]));
 			}
 		}
 
