@@ -261,7 +261,7 @@ namespace BrineNor
 				this.Groups.Controls[i].Visible = false;
 				this.Groups.Controls[i].Tag = null;
 			}
-			int num = 1;
+			int slot = 1;
 			this.Page.Text = (this.CurPage + 1).ToString();
 			// Page count is rounded up and never below 1. For example, 25 entries at 12 per page
 			// give 3 pages, and 0 entries give 1.
@@ -272,7 +272,7 @@ namespace BrineNor
 			{
 				if (i < this.CurGroups.Count)
 				{
-					string name = this.Aprev + num.ToString();
+					string name = this.Aprev + slot.ToString();
 					Button button = (Button)this.Groups.Controls[name];
 					button.Text = this.CurGroups[i].Descx;
 					button.Tag = this.CurGroups[i];
@@ -286,7 +286,7 @@ namespace BrineNor
 						button.FlatAppearance.BorderColor = System.Drawing.Color.LightPink;
 					}
 					App.ReadImage("pictures", "pictures", "reference", this.CurGroups[i].Serial, this.Groups.Controls[name], "");
-					num++;
+					slot++;
 				}
 			}
 		}
@@ -305,12 +305,10 @@ namespace BrineNor
 				// is then still opened as a group below.
 				if (item.Price == "15" & this.ProcessItem != null)
 				{
-					Button button2 = (Button)sender;
-					Item item2 = (Item)button2.Tag;
-					string a = DataAccess.ExecVal("select count(*) from enterprise where pid='" + Quote(item2.Ref) + "'", App.DataName);
+					string a = DataAccess.ExecVal("select count(*) from enterprise where pid='" + Quote(item.Ref) + "'", App.DataName);
 					if (a == "" || a == "0")
 					{
-						this.ProcessItem(item2, new EventArgs());
+						this.ProcessItem(item, new EventArgs());
 					}
 				}
 				if (item.Price == "0" || item.Price == "15")
@@ -329,28 +327,26 @@ namespace BrineNor
 					this.LoadGroups();
 					return;
 				}
-				Button button3 = (Button)sender;
-				Item item3 = (Item)button3.Tag;
 				// There are selection slots 1 to 9. If the item is already shown, nothing is
 				// added; otherwise it goes into the first hidden slot. When all nine slots are
 				// full, nothing happens.
 				for (int i = 1; i < 10; i++)
 				{
 					string name = this.Caprev + i.ToString();
-					Button button4 = (Button)this.Choices.Controls[name];
-					if (button4.Visible)
+					Button choice = (Button)this.Choices.Controls[name];
+					if (choice.Visible)
 					{
-						Item item4 = (Item)button4.Tag;
-						if (item3.Serial == item4.Serial)
+						Item chosen = (Item)choice.Tag;
+						if (item.Serial == chosen.Serial)
 						{
 							break;
 						}
 					}
-					if (!button4.Visible)
+					if (!choice.Visible)
 					{
-						button4.Tag = button3.Tag;
-						button4.Text = button3.Text;
-						button4.Visible = true;
+						choice.Tag = button.Tag;
+						choice.Text = button.Text;
+						choice.Visible = true;
 						this.Choices.BringToFront();
 						break;
 					}
