@@ -1,6 +1,6 @@
 -- Guest.mdb: the hotel tables that Folio, fdets and serrep read.
 -- The tables the program reads and writes that nothing on a fresh start creates, with the columns
--- that App.AlterAccess (App.5.cs) leaves out of the tables it creates. Jet types; text compares
+-- that App.AlterAccess leaves out of the tables it creates. Jet types; text compares
 -- ignoring case, as in Jet. makedata.sh runs this file with sqlite3 (see README).
 create table chkin (adults long, arr datetime, breakfast double, curr long, dep datetime, dinner double,
   family text(50) collate nocase, fname text(150) collate nocase, gcode text(50) collate nocase, leave long,

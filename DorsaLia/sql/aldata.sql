@@ -1,6 +1,6 @@
 -- aldata.mdb (App.AlDataName): hotel, clinic and lab master data.
 -- The tables the program reads and writes that nothing on a fresh start creates, with the columns
--- that App.AlterAccess (App.5.cs) leaves out of the tables it creates. Jet types; text compares
+-- that App.AlterAccess leaves out of the tables it creates. Jet types; text compares
 -- ignoring case, as in Jet. makedata.sh runs this file with sqlite3 (see README).
 create table authority (ref long, descx text(150) collate nocase, disc double,
   phone text(150) collate nocase);

@@ -1,6 +1,6 @@
 -- data.mdb (App.DataName): master data.
 -- The tables the program reads and writes that nothing on a fresh start creates, with the columns
--- that App.AlterAccess (App.5.cs) leaves out of the tables it creates. Jet types; text compares
+-- that App.AlterAccess leaves out of the tables it creates. Jet types; text compares
 -- ignoring case, as in Jet. makedata.sh runs this file with sqlite3 (see README).
 -- accounts: the older name of the enterprise tree, which the export packing lists and the folio still
 -- read (id the type, ref the serial, reference the code the user types); nothing writes it.

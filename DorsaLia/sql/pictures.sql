@@ -1,6 +1,6 @@
 -- pictures.mdb: images and documents.
 -- The tables the program reads and writes that nothing on a fresh start creates, with the columns
--- that App.AlterAccess (App.5.cs) leaves out of the tables it creates. Jet types; text compares
+-- that App.AlterAccess leaves out of the tables it creates. Jet types; text compares
 -- ignoring case, as in Jet. makedata.sh runs this file with sqlite3 (see README).
 create table patpictures (name text(255) collate nocase, picture image, reference long, serial long);
 create table pictures (name text(255) collate nocase, picture image, reference long);

@@ -1,6 +1,6 @@
 -- prndb.mdb (App.PrnName): print and scratch tables.
 -- The tables the program reads and writes that nothing on a fresh start creates, with the columns
--- that App.AlterAccess (App.5.cs) leaves out of the tables it creates. Jet types; text compares
+-- that App.AlterAccess leaves out of the tables it creates. Jet types; text compares
 -- ignoring case, as in Jet. makedata.sh runs this file with sqlite3 (see README).
 create table card ("add" double, comment text(255) collate nocase, date datetime, id long, idx long,
   ref long, sub double);

@@ -1,6 +1,6 @@
 -- users.mdb (App.UserName): users, rights, payroll.
 -- The tables the program reads and writes that nothing on a fresh start creates, with the columns
--- that App.AlterAccess (App.5.cs) leaves out of the tables it creates. Jet types; text compares
+-- that App.AlterAccess leaves out of the tables it creates. Jet types; text compares
 -- ignoring case, as in Jet. makedata.sh runs this file with sqlite3 (see README).
 create table addd (month long, serx long, amount double, edate datetime, sdate datetime, serial long);
 create table admin (pin text(255) collate nocase, serial long);

@@ -1,6 +1,6 @@
 -- <year>.mdb (App.TransName): one file per year; makedata.sh makes this year's and the next.
 -- The tables the program reads and writes that nothing on a fresh start creates, with the columns
--- that App.AlterAccess (App.5.cs) leaves out of the tables it creates. Jet types; text compares
+-- that App.AlterAccess leaves out of the tables it creates. Jet types; text compares
 -- ignoring case, as in Jet. makedata.sh runs this file with sqlite3 (see README).
 create table applicant (reference long, description text(100) collate nocase, bdate datetime, cyear long,
   certificate long, semister long, mtype long, class long, status long, flag long);

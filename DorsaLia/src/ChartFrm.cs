@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace DorsaLia
 {
     /// <summary>
-    /// Chart of the grid the user is in (Ctrl+G in any grid, App.8.cs). The user picks the
+    /// Chart of the grid the user is in (Ctrl+G in any grid, App.GridKey). The user picks the
     /// column that names the rows, the column of values and the chart type; the rows are drawn
     /// with the Chart renderer, and Big opens the same points in ChartBig (zoom and print).
     /// </summary>
