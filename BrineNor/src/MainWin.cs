@@ -2536,7 +2536,7 @@ namespace BrineNor
                         }
                         else
                         {
-                            if (App.CurApplication == 4)
+                            if (App.CurApplication == App.ApplicationType.Resturant)
                             {
                                 posxr = new posxrep();
                                 frm = posxr;
@@ -4346,7 +4346,7 @@ namespace BrineNor
                         }
                         else
                         {
-                            if (App.CurApplication == 4)
+                            if (App.CurApplication == App.ApplicationType.Resturant)
                             {
                                 posxr = new posxrep();
                                 frm = posxr;

@@ -83,7 +83,7 @@ namespace BrineNor
             Description.Text = "";
             if (Room.Text == "") return;
             List<List<string>> db;
-            if (App.CurApplication == 5)
+            if (App.CurApplication == App.ApplicationType.Hospital)
                 db = DataAccess.ExecQuary("select descx,ref,patient from roomchkin where leave=0 and [unit]=?", App.AlDataName, new object[] { Room.Text });
             else
                 db = DataAccess.ExecQuary("select name,ref,guest from chkin where leave=0 and [unit]=?", App.AlDataName, new object[] { Room.Text });

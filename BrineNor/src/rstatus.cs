@@ -72,7 +72,7 @@ namespace BrineNor
                 string st = hotel.ParseStatusCode(rm[i][3]);
                 if (st != "") r.Cells[3].Value = st;
                 List<List<string>> stay;
-                if (App.CurApplication == 5)
+                if (App.CurApplication == App.ApplicationType.Hospital)
                     stay = DataAccess.ExecQuary("select descx,arr from roomchkin where leave=0 and [unit]=?", App.AlDataName, new object[] { rm[i][0] });
                 else
                     stay = DataAccess.ExecQuary("select name,arr from chkin where leave=0 and [unit]=?", App.AlDataName, new object[] { rm[i][0] });

@@ -29,7 +29,7 @@ namespace DorsaLia
                 Cdoctor.Items.Add(I);
             }
             ShapGrid();
-            if (App.CurApplication == 9)
+            if (App.CurApplication == App.ApplicationType.MedicalClinic)
             {
                 // In application 9 the type is fixed to visits and cannot be changed.
                 Ctype.SelectedIndex = 0;

@@ -111,7 +111,7 @@ namespace DorsaLia
             // that when nothing matches, the previous guest's value is not kept.
             List<List<string>> db = DataAccess.ExecQuary("select descx,ref,patient from roomchkin where leave=0 and unit='" + Sql(Room.Text) + "'", App.AlDataName);
             // Outside the hospital the open stay is the hotel arrival (chkin) of the room.
-            if (App.CurApplication != 5) db = DataAccess.ExecQuary("select name,ref,guest from chkin where leave=0 and [unit]=?", App.AlDataName, new object[] { Room.Text });
+            if (App.CurApplication != App.ApplicationType.Hospital) db = DataAccess.ExecQuary("select name,ref,guest from chkin where leave=0 and [unit]=?", App.AlDataName, new object[] { Room.Text });
             if (db.Count > 1)
             {
                 Description.Text = db[1][0];

@@ -106,7 +106,7 @@ namespace DorsaLia
         /// <summary>Balance owed on the open stay of a room (hospital or hotel), "0" when empty.</summary>
         public static string GetBal(string room)
         {
-            if (App.CurApplication == 5) return RoomDets.GetBal(room);
+            if (App.CurApplication == App.ApplicationType.Hospital) return RoomDets.GetBal(room);
             string ck;
             double bal = 0;
             foreach (string[] l in HotelLines(room, out ck)) bal += Dbl(l[3]) - Dbl(l[4]);
@@ -124,7 +124,7 @@ namespace DorsaLia
                 DataBase.SetComboSelection(Cstatus, rm[1][2]);
             }
             double bal = 0;
-            if (App.CurApplication == 5)
+            if (App.CurApplication == App.ApplicationType.Hospital)
             {
                 List<List<string>> st = DataAccess.ExecQuary("select descx,arr from roomchkin where leave=0 and [unit]=?", App.AlDataName, new object[] { Room });
                 if (st.Count > 1)
