@@ -84,6 +84,8 @@ namespace DorsaLia
 
         private void treeclick(object sender, TreeNodeMouseClickEventArgs e)
         {
+            if (e.Node.Parent == null)
+                return;
             string x = e.Node.Tag.ToString();
             Descx.Tag = x;
             List<List<string>> R = DataAccess.ExecQuary(
@@ -99,7 +101,7 @@ namespace DorsaLia
         {
             Tree1.Nodes.Clear();
             List<List<string>> R = DataAccess.ExecQuary("select distinct ref from groupact where id=" + Id
-               , App.DataName);
+               , App.TransName);
             for (int i = 1; i < R.Count; i++)
             {
                 string n = DataAccess.ExecVal("select descx from wgroup where ref=" + R[i][0], App.DataName);
