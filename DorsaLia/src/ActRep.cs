@@ -160,9 +160,9 @@ namespace DorsaLia
 					int Period = Cmonth.SelectedIndex + 1;
 					//year
 					int Year = Sdate.Value.Year;
-					Sdate.Value = DateTime.Parse("1/" + Period.ToString() + "/" + Year.ToString());
+					Sdate.Value = new DateTime(Year, Period, 1);
 					//period of end
-					Edate.Value = DateTime.Parse(DateTime.DaysInMonth(Year, Period).ToString() + "/" + Period.ToString() + "/" + Year.ToString());
+					Edate.Value = new DateTime(Year, Period, DateTime.DaysInMonth(Year, Period));
 				}
 				catch (Exception)
 				{
