@@ -15,13 +15,13 @@ namespace DorsaLia
         public string Event;
         public string PropValue;
         /// <summary>
-        /// Expects at least four comma-separated fields; fewer throws IndexOutOfRange. A value
-        /// containing a comma is cut at that comma, since only the first four parts are read.
+        /// Expects at least four comma-separated fields; fewer throws IndexOutOfRange. Any commas
+        /// after the third separator stay part of the value.
         /// </summary>
         public static Action Create(string txt)
         {
             Action act = new Action();
-            string[] ch = txt.Split(char.Parse(","));
+            string[] ch = txt.Split(new char[] { char.Parse(",") }, 4);
             act.CrtlName = ch[0];
             act.CrtlType = ch[1];
             act.Event = ch[2];
@@ -30,7 +30,7 @@ namespace DorsaLia
         }
         public override string ToString()
         {
-            // Inverse of Create; a comma inside PropValue breaks the round trip.
+            // Inverse of Create; a comma inside PropValue survives the round trip.
             string txt = this.CrtlName + "," + this.CrtlType + "," + this.Event + "," + this.PropValue;
             return txt;
         }
