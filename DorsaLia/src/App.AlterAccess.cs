@@ -769,7 +769,7 @@ namespace DorsaLia
             // table in TransName. These are two separate tables in two files.
             DataAccess.Exec("create table daily(ref long,descx text(100))", App.DataName);
                                     
-            DataAccess.Exec("create table warn(edate datetime,memo memo,serial long,bal double,flag long)", App.TransName);
+            DataAccess.Exec("create table warn(edate datetime,[memo] memo,serial long,bal double,flag long)", App.TransName);
                                     
             DataAccess.Exec("create table carsd(serial long,descx text(100),period long,frequency long)", App.DataName);
             DataAccess.Exec("create table jobassign(ref long,code text(100),owner long,incharge long,sdate datetime,edate datetime,activity long,descx memo,flag long)", App.TransName);
