@@ -427,7 +427,7 @@ namespace DorsaLia
                 // with a 28-day February, 30 days are counted and the result is -31.
                 while (true)
                 {
-                    if (ed.Year <= sd.Year & ed.Month <= sd.Month)
+                    if (ed.Year < sd.Year | (ed.Year == sd.Year & ed.Month <= sd.Month))
                     {
                         if (sd.Year == ed.Year & ed.Month > sd.Month)
                             break;
