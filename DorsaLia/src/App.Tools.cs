@@ -677,7 +677,8 @@ namespace DorsaLia
                 switch (Lang)
                 {
                     case 0:
-                        frm.Text = frm.Tag.ToString();
+                        if (frm.Tag.ToString() != "111")
+                            frm.Text = frm.Tag.ToString();
                         break;
                 }
             }
@@ -1401,7 +1402,7 @@ namespace DorsaLia
             if (e.KeyChar == 4)
             {
                 DataGridView grd = ((DataGridView)sender);
-                if (grd.CurrentCell.Value != null && App.AllUse == 1 && CurUser != null)
+                if (grd.CurrentCell != null && grd.CurrentCell.Value != null && App.AllUse == 1 && CurUser != null)
                 {
                     if(App.CurUser.Serial=="99999")
                     {
