@@ -594,10 +594,11 @@ namespace DorsaLia
 		/// <summary>
 		/// Builds tab-separated text, a header row and then one line per row with no trailing
 		/// newline, and puts it on the clipboard. Null cells become empty strings. The thread
-		/// culture is switched to en-US and not restored.
+		/// culture is switched to en-US during the export and restored at the end.
 		/// </summary>
 		public static void oShowExcel(DataGridView grd)
 		{
+			CultureInfo MyCultureInfo = Thread.CurrentThread.CurrentCulture;
 			CultureInfo ci = CultureInfo.CreateSpecificCulture("en-US");
 			Thread.CurrentThread.CurrentCulture = ci;
 			string strTemp = "";
@@ -624,6 +625,7 @@ namespace DorsaLia
 			}
 			Clipboard.SetText(strTemp);
 			MessageBox.Show("Run Excel & Press Crtl+V To Get Report Data");
+			Thread.CurrentThread.CurrentCulture = MyCultureInfo;
 
 		}
 		/// <summary>
