@@ -73,7 +73,7 @@ namespace DorsaLia
                 Exval = _data[1][15];
                 Status = _data[1][16];
             }
-            _data = DataAccess.ExecQuary("select item,descx,formula,qty,price,total,row,run,store from proddx where ref=" + rf + " and id=" + Id, App.TransName);
+            _data = DataAccess.ExecQuary("select item,descx,formula,qty,price,total,row,run,store,prop,[unit] from proddx where ref=" + rf + " and id=" + Id, App.TransName);
             for (int i = 1; i < _data.Count; i++)
             {
                 ProdNotePdet _product = new ProdNotePdet();
@@ -87,9 +87,11 @@ namespace DorsaLia
                 _product.Run = _data[i][7];
                 _product.Store = _data[i][8];
                 Pstore = _data[i][8];
+                _product.Prop = _data[i][9];
+                _product.Unit = _data[i][10];
                 Products.Add(_product);
             }
-            _data = DataAccess.ExecQuary("select item,descx,qty,price,total,brk,store from proddy where ref=" + rf + " and id=" + Id, App.TransName);
+            _data = DataAccess.ExecQuary("select item,descx,qty,price,total,brk,store,prop,[unit] from proddy where ref=" + rf + " and id=" + Id, App.TransName);
             for (int i = 1; i < _data.Count; i++)
             {
                 ProdNoteRdet _material = new ProdNoteRdet();
@@ -101,6 +103,8 @@ namespace DorsaLia
                 _material.Brk = _data[i][5];
                 _material.Store = _data[i][6];
                 Rstore = _data[i][6];
+                _material.Prop = _data[i][7];
+                _material.Unit = _data[i][8];
                 Materials.Add(_material);
             }
         }
@@ -192,7 +196,7 @@ namespace DorsaLia
             this.Details = new List<Exprocd>();
             List<List<string>> _data;
             _data = DataAccess.ExecQuary("select date,payee,store,item,qty,qtyx,shift,price,total,amount,curr,rate,"
-                                + "stax,atax,dtax,disc,pack,packv,tops,iqty,rqty from exproc where id=" + Id + " and ref=" + rf
+                                + "stax,atax,dtax,disc,pack,packv,tops,iqty,rqty,stotal from exproc where id=" + Id + " and ref=" + rf
                                 + " and typed=" + Type,
                                 App.TransName);
             if (_data.Count > 1)
@@ -219,9 +223,10 @@ namespace DorsaLia
                 Tops = _data[1][18];
                 Iqty = _data[1][19];
                 Rqty = _data[1][20];
+                Stotal = _data[1][21];
             }
             _data = DataAccess.ExecQuary("select phase,item,store,qty,deliver,request,tin,tout,shift,price,total,amount,date,"
-                                         + "comment,prop,unit from exprocd where "
+                                         + "comment,prop,unit,itemx from exprocd where "
                                                     + "id=" + Id + " and ref=" + rf + " and typed=" + Type + " order by serial",
                                             App.TransName);
             for (int i = 1; i < _data.Count; i++)
@@ -243,10 +248,11 @@ namespace DorsaLia
                 _line.Comment = _data[i][13];
                 _line.Prop = _data[i][14];
                 _line.Unit = _data[i][15];
+                _line.Itemx = _data[i][16];
                 Details.Add(_line);
             }
             _data = DataAccess.ExecQuary("select phase,item,store,qty,deliver,request,tin,tout,shift,price,total,amount,date,"
-                                         + "comment,prop,unit from exprocq where "
+                                         + "comment,prop,unit,itemx from exprocq where "
                                          + "id=" + Id + " and ref=" + rf + " and typed=" + Type+ " order by serial", 
                                             App.TransName);
             for (int i = 1; i < _data.Count; i++)
@@ -268,6 +274,7 @@ namespace DorsaLia
                 _line.Comment = _data[i][13];
                 _line.Prop = _data[i][14];
                 _line.Unit = _data[i][15];
+                _line.Itemx = _data[i][16];
                 DetailsQ.Add(_line);
             }
         }
