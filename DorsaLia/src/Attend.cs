@@ -517,8 +517,8 @@ namespace DorsaLia
         }
 
         /// <summary>
-        /// Only the day layout loads here. With no unit selected, GetEmp only clears the grid,
-        /// because it has no selected item.
+        /// The day layout loads here, and the month layout loads through GetEmp. With no unit
+        /// selected, GetEmp only clears the grid, because it has no selected item.
         /// </summary>
         void GetRec()
         {
@@ -549,16 +549,16 @@ namespace DorsaLia
                 }
                 else GetEmp();
             }
+            else GetEmp();
         }
 
         private void Cmonth_SelectedIndexChanged(object sender, EventArgs e)
         {
-            GetEmp();
+            if (radioButton2.Checked) GetEmp();
         }
 
         /// <summary>
-        /// Runs on every month change, even in day mode, and then fills the grid with month rows
-        /// under the day headers.
+        /// Runs on a month or employee change in month mode, and fills the grid with month rows.
         /// </summary>
         void GetEmp()
         {
@@ -568,7 +568,7 @@ namespace DorsaLia
                 string sel = DataBase.GetComboSelection(Choices);
                 // Month numbers come from the combo index plus one, so index 0 means month 1.
                 string month = (Cmonth.SelectedIndex + 1).ToString();
-                DateTime date = DateTime.Parse("01/" + month + "/" + App.TransName);
+                DateTime date = new DateTime(Convert.ToInt32(App.TransName, CultureInfo.InvariantCulture), Cmonth.SelectedIndex + 1, 1);
                 int r;
                 List<List<string>> rows;
                 // Starts on day 1 of the chosen month, using App.TransName as the year, and adds
@@ -665,10 +665,9 @@ namespace DorsaLia
             OpenFileDialog fd = new OpenFileDialog();
             fd.DefaultExt = "*.mdb";
             fd.FileName = "*.mdb";
-            fd.ShowDialog();
-            // The file name starts as "*.mdb", so it is not empty after a cancelled dialog. The
-            // open then fails and the empty catch ends the import silently.
-            if (fd.FileName != "")
+            DialogResult res = fd.ShowDialog();
+            // A cancelled dialog ends the import, and any error during the import is shown.
+            if (res == DialogResult.OK && fd.FileName != "")
             {
                 try
                 {
@@ -698,10 +697,9 @@ namespace DorsaLia
                             Grid1.Rows[r].Tag = rows[1][0];
                             Grid1.Rows[r].Cells[0].Value = rows[1][1];
                             Grid1.Rows[r].Cells[1].Value = App.AdjustDate(odr[1].ToString());
-                            // Takes the four characters starting at position 12 of the check time
-                            // text and turns ':' into '.'. If those characters are "8:15", the
-                            // cell holds "8.15".
-                            string dur = odr[1].ToString().Substring(12, 4);
+                            // Writes the check time as hours and minutes with '.' between them.
+                            // If the time is 8:15, the cell holds "8.15".
+                            string dur = Convert.ToDateTime(odr[1]).ToString("H.mm", CultureInfo.InvariantCulture);
                             dur = dur.Replace(":", ".");
                             Grid1.Rows[r].Cells[2].Value = dur;
                             DateTime dt = DateTime.Parse(odr[1].ToString());
@@ -718,11 +716,11 @@ namespace DorsaLia
                             object obj = comd2.ExecuteScalar();
                             if (obj != null)
                             {
-                                string dur2 = obj.ToString().Substring(12, 4);
+                                string dur2 = Convert.ToDateTime(obj).ToString("H.mm", CultureInfo.InvariantCulture);
                                 dur2 = dur2.Replace(":", ".");
-                                // Adds 12 to the leave time, so "5:30" becomes 17.3. double.Parse
-                                // and ToString use the current culture here.
-                                dur2 = (double.Parse(dur2) + 12).ToString();
+                                // The leave time is in 24-hour form, so 17:30 becomes 17.3. double.Parse
+                                // and ToString use the invariant culture here.
+                                dur2 = double.Parse(dur2, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
                                 Grid1.Rows[r].Cells[3].Value = dur2;
                             }
                             else
@@ -732,7 +730,7 @@ namespace DorsaLia
                     odr.Close();
                     conn2.Close();
                 }
-                catch (Exception) { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
             }
         }
 
