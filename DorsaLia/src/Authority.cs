@@ -34,15 +34,15 @@ namespace DorsaLia
         /// </summary>
         public string Save()
         {
-            if (Ref == "")
+            if (string.IsNullOrEmpty(Ref))
             {
                 Ref = Item.SaveNew(DataItem.GetTypeCode("5"), this.Descx, "5", "", "enterprise", App.DataName);
             }
             DataAccess.Exec("update enterprise set descx='" + (Descx ?? "").Replace("'", "''") + "' where serial=" + Num(Ref), App.DataName);
-            DataAccess.Exec("delete from Authority where ref=" + Num(Ref), App.AlDataName);
             // The discount is parsed and written with the invariant culture, so a comma decimal
             // separator never reaches the SQL; text that does not parse throws.
             string s = "insert into Authority(ref,descx,disc,phone) values(" + long.Parse(Ref).ToString() + ",'" + (this.Descx ?? "").Replace("'", "''") + "'," + double.Parse(this.Discount, NumberStyles.Float, CultureInfo.InvariantCulture).ToString("R", CultureInfo.InvariantCulture) + ",'" + (this.phone ?? "").Replace("'", "''") + "')";
+            DataAccess.Exec("delete from Authority where ref=" + Num(Ref), App.AlDataName);
             DataAccess.Exec(s, App.AlDataName);
             return Ref;
         }
