@@ -151,6 +151,7 @@ namespace DorsaLia
                     // Newest invoices absorb the balance first. With a balance of 500 and invoices
                     // of 300 then 400, the first invoice places 300 and leaves 200. The second
                     // places only the remaining 200 and sets the balance to 0.
+                    if (am <= 0) break;
                     if (bal > am)
                     {
                         bal -= Convert.ToDouble(Z[q][0]);
@@ -246,6 +247,7 @@ namespace DorsaLia
                         {
                             day++;
                         }
+                        if (am <= 0) break;
                         if (bal > am)
                         {
                             bal -= Convert.ToDouble(Z[q][0]);
