@@ -885,6 +885,12 @@ namespace DorsaLia
             while (CurItems.Count > CurIndex)
             {
                 int qty = int.Parse(CurItems[CurIndex].Qty);
+                if (!(qty > CurQty))
+                {
+                    CurIndex++;
+                    CurQty = 0;
+                    continue;
+                }
                 if (qty > CurQty)
                 {
                     string pr = "Price :";
@@ -1074,9 +1080,9 @@ namespace DorsaLia
             System.Drawing.Font f1 = (System.Drawing.Font)CurTfont.Tag;
             string pp = "";
             pp = f.Name + ":" + f.Size.ToString() + ";" + f1.Name + ":" + f1.Size.ToString() + ";";
-            pp = pp + Grid2.Rows[0].Cells[1].Value.ToString() + ":" + Grid2.Rows[0].Cells[2].Value.ToString() + ";";
-            pp = pp + Grid2.Rows[1].Cells[1].Value.ToString() + ":" + Grid2.Rows[1].Cells[2].Value.ToString() + ";";
-            pp = pp + Grid2.Rows[2].Cells[1].Value.ToString() + ":" + Grid2.Rows[2].Cells[2].Value.ToString() + ";";
+            pp = pp + Convert.ToString(Grid2.Rows[0].Cells[1].Value) + ":" + Convert.ToString(Grid2.Rows[0].Cells[2].Value) + ";";
+            pp = pp + Convert.ToString(Grid2.Rows[1].Cells[1].Value) + ":" + Convert.ToString(Grid2.Rows[1].Cells[2].Value) + ";";
+            pp = pp + Convert.ToString(Grid2.Rows[2].Cells[1].Value) + ":" + Convert.ToString(Grid2.Rows[2].Cells[2].Value) + ";";
             pp = pp + Wd.Text + ":" + Ln.Text + ";";
             pp = pp + Rows.Text + ":" + Cols.Text + ";";
             pp = pp + Grid2.Rows[3].Cells[1].Value.ToString() + ":" + Grid2.Rows[3].Cells[2].Value.ToString() + ";";
@@ -1147,6 +1153,7 @@ namespace DorsaLia
 
         private void PrintPaper()
         {
+            CurQty = 0;
             System.Drawing.Printing.PrintDocument pd = new System.Drawing.Printing.PrintDocument();
             pd.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(PrintSheet);
             pd.Print();
@@ -1160,8 +1167,8 @@ namespace DorsaLia
         public void PrintSheet(object sender, System.Drawing.Printing.PrintPageEventArgs ev)
         {
             int xw = int.Parse(this.Wd.Text) * 5;
-            // This is the full sheet width (label width × columns). It is passed to PrintStick and
-            // used there as the right edge for the mirrored company and property lines.
+            // This is the full sheet width (label width × columns). PrintStick is given the label
+            // width instead, and mirrors within each label.
             float wd = xw * float.Parse(this.Cols.Text);
             int lt = int.Parse(this.Ln.Text) * 5;
 
@@ -1170,10 +1177,15 @@ namespace DorsaLia
             int rw = int.Parse(this.Rows.Text);
             int cl = int.Parse(this.Cols.Text);
 
-            CurQty = 0;
             while (CurItems.Count > CurIndex)
             {
                 int qty = int.Parse(this.CurItems[CurIndex].Qty);
+                if (!(qty > CurQty))
+                {
+                    CurIndex++;
+                    CurQty = 0;
+                    continue;
+                }
                 if (qty > CurQty)
                 {
                     for (int i = 0; i < rw; i++)
@@ -1182,7 +1194,7 @@ namespace DorsaLia
                         {
                             int ox = j * xw;
                             int oy = i * lt;
-                            PrintStick(ev.Graphics, ox, oy, wd);
+                            PrintStick(ev.Graphics, ox, oy, xw);
 
                             // Copies of one item fill consecutive cells, and the next item
                             // continues in the next cell on the same page.
@@ -1247,6 +1259,10 @@ namespace DorsaLia
                     {
                         float xx = ox + int.Parse(this.Grid2.Rows[1].Cells[1].Value.ToString());
                         float yy = oy + int.Parse(this.Grid2.Rows[1].Cells[2].Value.ToString());
+                        if (App.Lang == 0)
+                        {
+                            xx = ox + w - (xx - ox) - gr.MeasureString(this.CurItems[CurIndex].Descx, ft2).Width;
+                        }
                         gr.DrawString(this.CurItems[CurIndex].Descx, ft2, Brushes.Black, new PointF(xx, yy));
                     }
                     catch (Exception ex) { }
@@ -1263,6 +1279,10 @@ namespace DorsaLia
                         float yy = oy + int.Parse(this.Grid2.Rows[2].Cells[2].Value.ToString());
                         // The price line is drawn as the price label, the price, then a space and
                         // the currency text.
+                        if (App.Lang == 0)
+                        {
+                            xx = ox + w - (xx - ox) - gr.MeasureString(pr + CurItems[CurIndex].Price + " " + Curr.Text, ft2).Width;
+                        }
                         gr.DrawString(pr + CurItems[CurIndex].Price + " " + Curr.Text, ft2, Brushes.Black, new PointF(xx, yy));
                     }
                     catch (Exception ex) { }
@@ -1280,7 +1300,7 @@ namespace DorsaLia
                         string mm = this.Grid2.Rows[3].Cells[0].Value.ToString();
                         if (App.Lang == 0)
                         {
-                            xx = w - xx - gr.MeasureString(mm, ft2).Width - 10;
+                            xx = ox + w - (xx - ox) - gr.MeasureString(mm, ft2).Width - 10;
                         }
                         gr.DrawString(mm, ft2, Brushes.Black, new PointF(xx, yy));
                     }
@@ -1298,7 +1318,7 @@ namespace DorsaLia
                         string mm = CurItems[CurIndex].Disc1;
                         if (App.Lang == 0)
                         {
-                            xx = w - xx - gr.MeasureString(mm, ft2).Width - 10;
+                            xx = ox + w - (xx - ox) - gr.MeasureString(mm, ft2).Width - 10;
                         }
                         gr.DrawString(mm, ft2, Brushes.Black, new PointF(xx, yy));
                     }
