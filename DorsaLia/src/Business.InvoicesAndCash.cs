@@ -164,7 +164,7 @@ namespace DorsaLia
                 {
                     // bln holds the payee id and is used below as the serial key into invprice.
                     // When the payee is "0" or no header exists, bln stays "" and the invprice
-                    // statements are built with an empty value.
+                    // statements are skipped.
                     bln = Outlet[1][0];
                     Qurry.Add(Item.GetUpdateBal(Outlet[1][0], Outlet[1][1], SignCash));
                 }
@@ -184,15 +184,18 @@ namespace DorsaLia
                 {
                     // The invprice and item updates run immediately on the data database, outside
                     // the batched transaction statements. They stay even if the batch below fails.
-                    res = DataAccess.ExecVal("select serial from invprice where item=" + Outlet[i][0] + " and serial=" + bln, App.DataName);
-                    if (res == "")
-                        DataAccess.Exec("insert into invprice(serial,item,pprice,sprice) values(" + bln + "," + Outlet[i][0] + "," + Outlet[i][7] + "," + Outlet[i][7] + ")", App.DataName);
-                    else
+                    if (bln != "")
                     {
-                        res = "pprice";
-                        if (TableD == "sinvd")
-                            res = "sprice";
-                        DataAccess.Exec("update invprice set " + res + "=" + Outlet[i][7] + " where serial=" + bln + " and item=" + Outlet[i][0], App.DataName);
+                        res = DataAccess.ExecVal("select serial from invprice where item=" + Outlet[i][0] + " and serial=" + bln, App.DataName);
+                        if (res == "")
+                            DataAccess.Exec("insert into invprice(serial,item,pprice,sprice) values(" + bln + "," + Outlet[i][0] + "," + Outlet[i][7] + "," + Outlet[i][7] + ")", App.DataName);
+                        else
+                        {
+                            res = "pprice";
+                            if (TableD == "sinvd")
+                                res = "sprice";
+                            DataAccess.Exec("update invprice set " + res + "=" + Outlet[i][7] + " where serial=" + bln + " and item=" + Outlet[i][0], App.DataName);
+                        }
                     }
                     // Only purchases (pinvd) overwrite the item's default purchase price.
                     if (TableD == "pinvd")
@@ -602,9 +605,9 @@ namespace DorsaLia
                     Grid1.Rows[p].Cells[6].Value = Outlet[i][5];
 
                 }
-                // Unlike the opening balance, these cheque queries add both the id and the payee
-                // filter when Id is given.
-                PayIn = DataAccess.ExecQuary("select chkno,date,amount*rate,payee from ppayin where  date=" + dt + sid + pid + curc, App.TransName);
+                // Like the opening balance, these cheque queries add only the payee filter when
+                // Id is given.
+                PayIn = DataAccess.ExecQuary("select chkno,date,amount*rate,payee from ppayin where  date=" + dt + pid + curc, App.TransName);
 
                 for (i = 1; i < PayIn.Count; i++)
                 {
@@ -623,7 +626,7 @@ namespace DorsaLia
                     }
                 }
 
-                PayIn = DataAccess.ExecQuary("select chkno,date,amount*rate,payee from ppayout where date=" + dt + sid + pid + curc, App.TransName);
+                PayIn = DataAccess.ExecQuary("select chkno,date,amount*rate,payee from ppayout where date=" + dt + pid + curc, App.TransName);
 
                 for (i = 1; i < PayIn.Count; i++)
                 {
