@@ -347,6 +347,8 @@ namespace DorsaLia
                     try
                     {
                         dt[i][4] = (double.Parse(dt[i][4]) * double.Parse(dt[i][8])).ToString(App.Format);
+                        dt[i][5] = (double.Parse(dt[i][5]) * double.Parse(dt[i][8])).ToString(App.Format);
+                        dt[i][10] = (double.Parse(dt[i][10]) * double.Parse(dt[i][8])).ToString(App.Format);
 
                     }
                     catch (Exception ex) { }
