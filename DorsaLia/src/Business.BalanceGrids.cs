@@ -144,7 +144,7 @@ namespace DorsaLia
             if (zero == 2) ss = " and bal=0";
             if (zero == 3) ss = " and bal<0";
 
-            string strOutLet = "";
+            string strOutLet = ";";
             List<List<string>> OutLet = DataAccess.ExecQuary("select serial from enterprise where spriec=1", App.DataName);
             for (int i = 1; i < OutLet.Count; i++)
                 strOutLet += OutLet[i][0] + ";";
@@ -175,7 +175,7 @@ namespace DorsaLia
                     for (int i = 1; i < Data.Count; i++)
                     {
                         if
-                            (App.CurUser.Serial != "99999" & App.Adminf == 0 && strOutLet.Contains(Data[i][0]))
+                            (App.CurUser.Serial != "99999" & App.Adminf == 0 && strOutLet.Contains(";" + Data[i][0] + ";"))
                         {
                             Application.DoEvents();
                             continue;
@@ -261,7 +261,7 @@ namespace DorsaLia
                     for (int i = 1; i < Data.Count; i++)
                     {
                         if
-                            (App.CurUser.Serial != "99999" & App.Adminf == 0 && strOutLet.Contains(Data[i][0]))
+                            (App.CurUser.Serial != "99999" & App.Adminf == 0 && strOutLet.Contains(";" + Data[i][0] + ";"))
                         {
                             Application.DoEvents();
                             continue;
@@ -305,7 +305,7 @@ namespace DorsaLia
                     for (int i = 1; i < Data.Count; i++)
                     {
                         if
-                            (App.CurUser.Serial != "99999" & App.Adminf == 0 && strOutLet.Contains(Data[i][0]))
+                            (App.CurUser.Serial != "99999" & App.Adminf == 0 && strOutLet.Contains(";" + Data[i][0] + ";"))
                         {
                             Application.DoEvents();
                             continue;
@@ -349,7 +349,7 @@ namespace DorsaLia
                     for (int i = 1; i < Data.Count; i++)
                     {
                         if
-                            (App.CurUser.Serial != "99999" & App.Adminf == 0 && strOutLet.Contains(Data[i][0]))
+                            (App.CurUser.Serial != "99999" & App.Adminf == 0 && strOutLet.Contains(";" + Data[i][0] + ";"))
                         {
                             Application.DoEvents();
                             continue;
@@ -382,7 +382,7 @@ namespace DorsaLia
                     for (int i = 1; i < Data.Count; i++)
                     {
                         if
-                            (App.CurUser.Serial != "99999" & App.Adminf == 0 && strOutLet.Contains(Data[i][0]))
+                            (App.CurUser.Serial != "99999" & App.Adminf == 0 && strOutLet.Contains(";" + Data[i][0] + ";"))
                         {
                             Application.DoEvents();
                             continue;
