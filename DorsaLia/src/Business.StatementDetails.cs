@@ -236,7 +236,7 @@ namespace DorsaLia
                         state.Date = DateTime.Parse(rows[i][2]);
                         state.Ref = rows[i][0];
                         state.Id = rows[i][1];
-                        if (File.Exists("concord.txt") & d == 0) rows[i][6] = "";
+                        if (File.Exists("concord.txt") & d == 0) rows[i][rows[i].Count - 1] = "";
                         if (lc != "")
                         {
                             if (rows[i][5] == "1") state.Desc = Desc + " " + rows[i][6];
