@@ -441,6 +441,8 @@ namespace DorsaLia
                    }
                    for (int i = 1; i < Data.Count; i++)
                    {
+                       if (!usetypes.Contains(";" + Data[i][1] + ";"))
+                           continue;
                        mon.label1.Text = "Processing " + i + "/" + Data.Count;
                        mon.Refresh();
                        Stat s = new Stat();
