@@ -133,7 +133,7 @@ public static List<Statement> GetCards(DateTime Sdate, DateTime Edate, string Db
         {
             List<Statement> Cs = new List<Statement>();
             GetCardss(Sdate, Edate, DbName,Payee,Store,1,Cs,Payee);
-            List<List<string>> T = DataAccess.ExecQuary("select serial,qty from bundel where item=" + Payee, App.DataName);
+            List<List<string>> T = DataAccess.ExecQuary("select serial,qty from bundel where item=" + (Payee == "" ? "0" : Payee), App.DataName);
             for (int i = 1; i < T.Count; i++)
             {
                 GetCardssb(Sdate, Edate, DbName, T[i][0], Store, double.Parse(T[i][1]), Cs, Payee);
