@@ -209,7 +209,7 @@ namespace DorsaLia
                     sign = "-";
                 if (qw[s][3] == "2")
                     sign = "+";
-                if (App.UseProp == 0)
+                if (App.UseProp == 0 & App.UseUnit == 0)
                     q.Add("update bal set bal=bal" + sign + qw[s][2] + " where store=" + qw[s][0] + " and serial=" + qw[s][1]);
                 else
                     q.Add("update bal set bal=bal" + sign + qw[s][2] + " where store=" + qw[s][0] + " and serial=" + qw[s][1] + " and prop=" + qw[s][4] + " and unit=" + qw[s][5]);
@@ -387,7 +387,7 @@ namespace DorsaLia
             }
             if (BankId != "" & ExpenseId != "")
             {
-                qList = DataAccess.ExecQuary("select id,curr,sum(amount) from sinv where type=2 and day(date)=" + Dd + " and month(date)=" + Mm + " group by id,curr", App.TransName);
+                qList = DataAccess.ExecQuary("select id,curr,sum(amount) from sinv where type=2 and day(date)=" + Dd + " and month(date)=" + Mm + " and id=" + PosId + " group by id,curr", App.TransName);
                 for (int s = 1; s < qList.Count; s++)
                 {
                     string cmn = "Pos Visa Value For";
