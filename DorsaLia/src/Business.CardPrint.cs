@@ -398,14 +398,14 @@ namespace DorsaLia
                 string Count = DataAccess.ExecVal("select count(*) from bal where serial=" + Temp[1][0], App.TransName);
                 if (Count != "" & Count != "0")
                 {
-                    if (Type == 1) qrys = "update bal set bal=bal-" + Temp[1][1] + " where serial=" + Temp[1][0];
+                    if (Type == 1 || Type == 4) qrys = "update bal set bal=bal-" + Temp[1][1] + " where serial=" + Temp[1][0];
                     else qrys = "update bal set bal=bal+" + Temp[1][1] + " where serial=" + Temp[1][0];
                     Comm.Add(qrys);
                 }
                 else
                 {
                     string pId = DataAccess.ExecVal("select type from enterprise where serial=" + Temp[1][0], App.DataName);
-                    if (Type == 1)
+                    if (Type == 1 || Type == 4)
                         qrys = "insert into bal(serial,typed,bal,start) values(" + Temp[1][0] + "," + pId + ",-" + Temp[1][1] + ",0)";
                     else
                         qrys = "insert into bal(serial,typed,bal,start) values(" + Temp[1][0] + "," + pId + "," + Temp[1][1] + ",0)";
