@@ -182,7 +182,7 @@ namespace DorsaLia
             string table = "porderd";
             if (Type > 2) table = "sorderd";
             List<List<string>> data = DataAccess.ExecQuary("select distinct ref,id from " + table + " where payee=" + Payee + " and qty-done-cqty>0", App.TransName);
-            if (data.Count > 1) data.RemoveAt(0);
+            if (data.Count > 0) data.RemoveAt(0);
             return data;
         }
 
@@ -191,7 +191,7 @@ namespace DorsaLia
             string table = "pnote";
             if (Type > 2) table = "snote";
             List<List<string>> data = DataAccess.ExecQuary("select distinct ref,id from " + table + " where payee=" + Payee, App.TransName);
-            if (data.Count > 1) data.RemoveAt(0);
+            if (data.Count > 0) data.RemoveAt(0);
             return data;
         }
 
@@ -200,7 +200,7 @@ namespace DorsaLia
             string table = "pofferd";
             if (Type > 2) table = "sofferd";
             List<List<string>> data = DataAccess.ExecQuary("select distinct ref,id from " + table + " where payee=" + Payee + " and qty-done-cqty>0", App.TransName);
-            if (data.Count > 1) data.RemoveAt(0);
+            if (data.Count > 0) data.RemoveAt(0);
             return data;
         }
 
@@ -470,13 +470,16 @@ namespace DorsaLia
 
 
             List<string> sqlsAll = new List<string>();
-            List<List<string>> list = DataAccess.ExecQuary("select item,qty,store,payee from " + tableb + " where ref=" + Ref + " and id=" + Id,App.TransName);
+            List<List<string>> list = DataAccess.ExecQuary("select item,qty,store,payee,prop,unit from " + tableb + " where ref=" + Ref + " and id=" + Id,App.TransName);
             for (int f = 1; f < list.Count; f++)
             {
-                string c = DataAccess.ExecVal("select count(*) from bal where serial=" + list[f][0] + " and store=" + list[f][2],App.TransName);
-                if (c != "" & c != "0")
+                if (App.UseProp == 1 || App.UseUnit == 1)
                 {
-                    sqlsAll.Add("update bal set bal=bal" + sign + list[f][1] + " where serial=" + list[f][0] + " and store=" + list[f][2]);
+                    sqlsAll.Add(Item.GetUpdateBal(list[f][0], list[f][4], list[f][5], list[f][2], list[f][1], sign));
+                }
+                else
+                {
+                    sqlsAll.Add(Item.GetUpdateBal(list[f][0], list[f][2], list[f][1], sign));
                 }
             }
 
