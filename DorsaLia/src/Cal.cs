@@ -203,10 +203,10 @@ namespace DorsaLia
             if (value != "") value = double.Parse(value).ToString("######");
             DChkIn.Add(value);
             // Annually
-            value = DataAccess.ExecVal("select sum(amount*rate) from papin where Month(date)+Day(date)<=" + Month + Day, App.TransName);
-            // On the C# side Month + Day joins two strings rather than adding numbers, so March 7
-            // gives "37" and December 25 gives "1225". That joined number is what the SQL sum is
-            // compared against.
+            value = DataAccess.ExecVal("select sum(amount*rate) from papin where Month(date)*100+Day(date)<=" + (Date.Month * 100 + Date.Day), App.TransName);
+            // Both sides use the month times 100 plus the day, so March 7 gives 307 and
+            // December 25 gives 1225. The number built from each row's date is compared against
+            // the one built from the given date.
             if (value != "") value = double.Parse(value).ToString("######");
             DChkIn.Add(value);
 
@@ -222,7 +222,7 @@ namespace DorsaLia
             if (value != "") value = double.Parse(value).ToString("######");
             DChkOut.Add(value);
             // Annually
-            value = DataAccess.ExecVal("select sum(amount*rate) from papout where Month(date)+Day(date)<=" + Month + Day, App.TransName);
+            value = DataAccess.ExecVal("select sum(amount*rate) from papout where Month(date)*100+Day(date)<=" + (Date.Month * 100 + Date.Day), App.TransName);
             if (value != "") value = double.Parse(value).ToString("######");
             DChkOut.Add(value);
         }
