@@ -238,6 +238,8 @@ namespace DorsaLia
         private void Save_Click(object sender, EventArgs e)
         {
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+            try
+            {
             if (Ccourses.SelectedIndex == -1)
             {
                 string str = "يجب تحديد الدورة";
@@ -251,7 +253,6 @@ namespace DorsaLia
                 string teacher = Num(item.Limit);
                 // Saving replaces the course's bookings, so rows that are skipped below are
                 // dropped, and an empty grid leaves the course with none.
-                DorsaLia.DataAccess.Exec("delete from hallres where course=" + course, App.TransName);
                 int serial = 1;
                 string maxser = DorsaLia.DataBase.GetMax("hallres");
                 List<string> cmds = new List<string>();
@@ -259,8 +260,8 @@ namespace DorsaLia
                 // empty or "0" maximum starts at 1.
                 if (maxser != "" & maxser != "0")
                     serial = int.Parse(maxser) + 1;
-                // Stops one short of Rows.Count, so the grid's last row is never saved.
-                for (int i = 0; i < grid1.Rows.Count - 1; i++)
+                // Every grid row is visited; rows without a date or room ref are skipped below.
+                for (int i = 0; i < grid1.Rows.Count; i++)
                 {
                     // A row needs both a date and a room ref in its Tag to be saved.
                     if (grid1.Rows[i].Cells[0].Value != null & grid1.Rows[i].Tag != null)
@@ -295,9 +296,14 @@ namespace DorsaLia
                         cmds.Add(cmd);
                     }
                 }
+                DorsaLia.DataAccess.Exec("delete from hallres where course=" + course, App.TransName);
                 DorsaLia.DataAccess.Exec(cmds, App.TransName);
             }
+            }
+            finally
+            {
             this.Cursor = System.Windows.Forms.Cursors.Default;
+            }
         }
 
         /// <summary>
