@@ -9,7 +9,7 @@ namespace DorsaLia
 {
     public class Chklist : Form
     {
-        public List<List<string>> Selection;
+        public List<List<string>> Selection = new List<List<string>>();
         public int Flag = 0;
         //============================
         public Chklist()
@@ -28,14 +28,13 @@ namespace DorsaLia
         //-----------------------------
         {
             // Each selected row is copied as strings in column order, nine values from unit to
-            // group, and appended to Selection. The caller must create Selection before showing
-            // the form, since it is never created here.
+            // group, and appended to Selection.
             for (int j = 0; j < grid1.SelectedRows.Count; j++)
             {
                 List<string> l = new List<string>();
                 for (int i = 0; i < grid1.Columns.Count; i++)
                 {
-                    l.Add(grid1.SelectedRows[j].Cells[i].Value.ToString());
+                    l.Add(Convert.ToString(grid1.SelectedRows[j].Cells[i].Value));
                 }
                 Selection.Add(l);
             }
