@@ -93,9 +93,8 @@ public class CircleCounter
   Width=px.Width;
   Height=px.Height;
    Vals=val;
-   // Width/100 is integer division, so a width of 250 gives 2*2 = 4pt, not 5pt, and a width under
-   // 50 gives a zero size.
-   float FFont=Width/100*2;
+   // The size is 2pt per 100 pixels of width, so a width of 250 gives 5pt.
+   float FFont=Width/100f*2;
    MyFont = new Font("Tahoma",FFont, FontStyle.Bold);
   if(val==null)
     {
@@ -104,7 +103,7 @@ public class CircleCounter
  if(Vals.Count>0)
   { float sum=0;
      // MaxVal starts at the first value, not zero, so an all-negative series still gets its own
-     // maximum; if MaxVal ends at zero, later divisions by it give infinity or NaN.
+     // maximum.
      MaxVal=Vals[0];
     for(int i=0;i<Vals.Count;i++)
       {  sum=sum+Vals[i];
@@ -262,14 +261,15 @@ public class CircleCounter
 
       // Maps the value to 0..280 degrees of the sweep, matching the 130-degree start used when
       // drawing.
-      CurValue=280*Vals[Index]/MaxVal;
+      CurValue=MaxVal==0 ? 0 : 280*Vals[Index]/MaxVal;
       ShowVal=Vals[Index].ToString("######");
 
        int stp=1;
        float cur=CurValue;
        float prv=0;
-       if(Index>0) prv=280*Vals[Index-1]/MaxVal;
+       if(Index>0) prv=MaxVal==0 ? 0 : Convert.ToInt32(280*Vals[Index-1]/MaxVal);
         if(prv>cur) stp=-1; 
+        if(Convert.ToInt32(prv)==Convert.ToInt32(cur)) prv=prv-stp;
 
        // The timer is stopped while the sweep runs so that a tick cannot re-enter during the
        // DoEvents calls.
