@@ -527,8 +527,8 @@ namespace DorsaLia
                                         Ppen + "," + Ppentotal + "," +
                                         Epqty + "," + Epprice + "," + Eptotal + "," +
                                         Pqty + "," + Pprice + "," + Ptotal + "," +
-                                        Percent + "," +
-                                        Memo;
+                                        Percent + ",'" +
+                                        (Memo ?? "").Replace("'", "''") + "'";
             return o;
         }
 
@@ -541,7 +541,7 @@ namespace DorsaLia
     public class Transfere
     {
         public string Id = "0";
-        public string Ref;
+        public string Ref = "";
         public string Date;
         public string Fromx;
         public string Tox;
