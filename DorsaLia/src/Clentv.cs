@@ -177,16 +177,21 @@ void Save_Click(object sender, EventArgs e)
            }
          string req="0"; 
          if(Request.Checked) req="1";
+         string ad=DateTime.Parse(Adate.Text).ToString(App.DateFormat);
+         string ed="";
+         if(Edate.Text!="")ed=DateTime.Parse(Edate.Text).ToString(App.DateFormat);
+         string cd=DataAccess.ExecVal("select code from clientact where id="+Id+" and ref="+Reference.Text,App.TransName);
+         if(cd=="")cd=GetCode();
          DataAccess.Exec("delete from clientact where id="+Id+" and ref="+Reference.Text,App.TransName);
          string qr="insert into clientact(code,id,ref,payee,descx,person,adate,flag)"+
-         " values('"+GetCode().Replace("'","''")+"',"+Id+","+Reference.Text;
+         " values('"+cd.Replace("'","''")+"',"+Id+","+Reference.Text;
          qr=qr+","+Pcode.Tag.ToString()+",'"+Descx.Text.Replace("'","''")+"',"+
-         DataBase.GetComboSelection(Csales)+",'"+DateTime.Parse(Adate.Text).ToString(App.DateFormat)+"',"+req+")";
+         DataBase.GetComboSelection(Csales)+",'"+ad+"',"+req+")";
          DataAccess.Exec(qr,App.TransName);
          if(Edate.Text!="")
             {
            DataAccess.Exec("update clientact set edate='"+
-           DateTime.Parse(Edate.Text).ToString(App.DateFormat)+"' where id="+
+           ed+"' where id="+
            Id+" and ref="+Reference.Text,App.TransName);
             }
         }
