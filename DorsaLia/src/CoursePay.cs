@@ -257,6 +257,24 @@ namespace DorsaLia
                 this.Edate.Value = DateTime.Parse(ls[1][0]);
                 this.Student.Text = DataAccess.ExecVal("select descx from enterprise where serial=" + ls[1][1], App.DataName);
                 DataBase.SetComboSelection(this.Ccourses, ls[1][2]);
+                // A fully paid student is listed as paid, so it is moved back to be selectable.
+                for (int i = 0; i < listBox2.Items.Count; i++)
+                {
+                    if (((Item)listBox2.Items[i]).Ref.ToString() == ls[1][1])
+                    {
+                        listBox1.Items.Add(listBox2.Items[i]);
+                        listBox2.Items.RemoveAt(i);
+                        break;
+                    }
+                }
+                for (int i = 0; i < listBox1.Items.Count; i++)
+                {
+                    if (((Item)listBox1.Items[i]).Ref.ToString() == ls[1][1])
+                    {
+                        listBox1.SelectedIndex = i;
+                        break;
+                    }
+                }
                 this.Amount.Text = ls[1][3];
                 DataBase.SetComboSelection(this.Curr, ls[1][4]);
             }
