@@ -6,6 +6,8 @@ namespace DorsaLia
 {
     public partial class CourseRep : Form
     {
+        private bool reportRunning;
+
         public CourseRep()
         {
             InitializeComponent();
@@ -51,7 +53,12 @@ namespace DorsaLia
 
         private void Go_Click(object sender, EventArgs e)
         {
+            // The report pumps messages while it fills, so a second press is ignored until it ends.
+            if (reportRunning) return;
+            reportRunning = true;
             Cursor = Cursors.WaitCursor;
+            try
+            {
             // The selected index matches the order the items were added: 0 for courses and 1 for
             // halls.
             switch (Ctype.SelectedIndex)
@@ -71,6 +78,11 @@ namespace DorsaLia
                         ShowHalls();
                         break;
                     }
+            }
+            }
+            finally
+            {
+                reportRunning = false;
             }
             Cursor = Cursors.Default;
         }
