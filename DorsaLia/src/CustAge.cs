@@ -69,15 +69,14 @@ namespace DorsaLia
         }
 
         /// <summary>
-        /// Orders by date, but pairs sharing month and day are never compared, so same-day invoices
-        /// keep query order and equal days in different years stay unsorted.
+        /// Orders by date; pairs sharing the same date are never swapped with each other.
         /// </summary>
         public static void Sort(List<CustInv> invs){
             for (int i = 0; i < invs.Count; i++)
                 {
                     for (int j = i; j < invs.Count; j++)
                     {
-                        if (invs[i].Date.Month != invs[j].Date.Month || invs[i].Date.Day != invs[j].Date.Day)
+                        if (invs[i].Date != invs[j].Date)
                         {
                             if (invs[i].Date > invs[j].Date) Replace(invs[i], invs[j]);
                         }
