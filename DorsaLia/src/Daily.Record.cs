@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using Microsoft.Office;
@@ -18,16 +19,24 @@ namespace DorsaLia
 
         public string Values()
         {
-            Code = DataAccess.ExecVal("select code from enterprise where serial=" + Serial, App.DataName);
-            string Vals = Id + "," + Ref + ",'" + Esc(Date) + "'," + Month + "," + Day + ",'" + Esc(Std) + "'," + Debit + "," + Credit + ",'" + Esc(Descx)
-                + "','" + Esc(Chkno) + "','" + Esc(ChkDate) + "','" + Esc(ChkBank) + "'," + Curr + "," + Rate + ",'" + Esc(Code) + "'," + Type + ",'" +
-                Esc(Commenet) + "'," + Center + "," + Serial + "," + Status + ",'" + Esc(Centerd) + "'";
+            Code = DataAccess.ExecVal("select code from enterprise where serial=" + Num(Serial), App.DataName);
+            string Vals = Num(Id) + "," + Num(Ref) + ",'" + Esc(Date) + "'," + Num(Month) + "," + Num(Day) + ",'" + Esc(Std) + "'," + Num(Debit) + "," + Num(Credit) + ",'" + Esc(Descx)
+                + "','" + Esc(Chkno) + "','" + Esc(ChkDate) + "','" + Esc(ChkBank) + "'," + Num(Curr) + "," + Num(Rate) + ",'" + Esc(Code) + "'," + Num(Type) + ",'" +
+                Esc(Commenet) + "'," + Num(Center) + "," + Num(Serial) + "," + Num(Status) + ",'" + Esc(Centerd) + "'";
             return Vals;
         }
 
         private static string Esc(string s)
         {
             return (s ?? "").Replace("'", "''");
+        }
+
+        /// <summary>
+        /// A number written back invariantly: "05" gives "5"; text that is not a number throws.
+        /// </summary>
+        private static string Num(string s)
+        {
+            return decimal.Parse(s, NumberStyles.Float, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
         }
 
         public string Id, Ref, Date,  Month, Day, Std;
