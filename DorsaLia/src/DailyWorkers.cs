@@ -34,7 +34,7 @@ namespace DorsaLia
       {
          List<string> sqlComm = new List<string>();
 
-         sqlComm.Add ("delete from dwork where ref='" + Ref + "' and id=" + Id);
+         sqlComm.Add ("delete from dwork where ref='" + (Ref ?? "").Replace("'", "''") + "' and id=" + Num(Id));
          //Add The new Daily Workers ......
 
          for (int i = 0 ; i < Workers.Count ; i++)
@@ -52,7 +52,7 @@ namespace DorsaLia
       {
          List<string> sqlComm = new List<string>();
 
-         sqlComm.Add ("delete from dwork where date=" + App.PrepDate(DateTime.Parse(Date)) + " and id=" + Id);
+         sqlComm.Add ("delete from dwork where date=" + App.PrepDate(DateTime.Parse(Date)) + " and id=" + Num(Id));
          //Add The new Daily Workers ......
 
          for (int i = 0 ; i < Workers.Count ; i++)
@@ -77,7 +77,7 @@ namespace DorsaLia
          Id  = id;
          Workers = new List<Worker>();
 
-         List<List<string>> Recs = DataAccess.ExecQuary("select serial,descx,day,days,total,proj,phase,date from dwork where ref="+Ref+" and id=" + id , App.TransName);
+         List<List<string>> Recs = DataAccess.ExecQuary("select serial,descx,day,days,total,proj,phase,date from dwork where ref="+Num(Ref)+" and id=" + Num(id) , App.TransName);
 
          if (Recs.Count > 1)
          {
@@ -105,7 +105,7 @@ namespace DorsaLia
          Id   = id;
          Workers = new List<Worker>();
 
-         List<List<string>> Recs = DataAccess.ExecQuary("select serial,descx,day,days,total,proj,phase,ref from dwork where date=" + App.PrepDate(DateTime.Parse(date)) + " and id=" + id, App.TransName);
+         List<List<string>> Recs = DataAccess.ExecQuary("select serial,descx,day,days,total,proj,phase,ref from dwork where date=" + App.PrepDate(DateTime.Parse(date)) + " and id=" + Num(id), App.TransName);
 
          if (Recs.Count > 1)
          {
