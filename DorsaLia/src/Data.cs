@@ -75,7 +75,9 @@ namespace DorsaLia
         private static String Num(String v)
         {
             double d;
-            if (String.IsNullOrEmpty(v) || double.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out d))
+            if (String.IsNullOrEmpty(v))
+                return "null";
+            if (double.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                 return v;
             return "'" + v.Replace("'", "''") + "'";
         }
@@ -141,6 +143,9 @@ namespace DorsaLia
                                 break;
                             case "taxp":
                                 itd.Taxp = grd.Rows[r].Cells[i].Value.ToString();
+                                break;
+                            case "disc":
+                                itd.Discp = grd.Rows[r].Cells[i].Value.ToString();
                                 break;
                             case "disc1":
                                 itd.Disc1 = grd.Rows[r].Cells[i].Value.ToString();
