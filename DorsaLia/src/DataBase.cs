@@ -300,7 +300,7 @@ namespace DorsaLia
                 tbudg = tbudg + "+m" + i.ToString();
             List<double> list1 = new List<double>();
 
-            string cond=""; if (Payee != "") cond = " and payee=" + Payee; if (Branch != "") cond = " and branch=" + Branch;
+            string cond=""; if (Payee != "") cond = " and payee=" + Payee; if (Branch != "") cond += " and branch=" + Branch;
             string val = DataAccess.ExecVal("select " + budg + " from forecost where serial=" + serial + " and stype=" + Type.ToString() + " and vtype=" + vType.ToString() + cond, App.TransName);
             int year;
             if (val == "" || val == "0")
