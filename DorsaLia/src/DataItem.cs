@@ -104,7 +104,7 @@ namespace DorsaLia
                     DataAccess.Exec("delete from item where serial=" + Num(Serial), App.DataName);
                     DataAccess.Exec("delete from supp where serial=" + Num(Serial), App.DataName);
                     DataAccess.Exec("delete from suppb where serial=" + Num(Serial), App.DataName);
-                    DataAccess.Exec("delete from cust where serial=" + Num(Serial), App.TransName);
+                    DataAccess.Exec("delete from cust where serial=" + Num(Serial), App.DataName);
                     DataAccess.Exec("delete from custbb where serial=" + Num(Serial), App.DataName);
                     
                     
