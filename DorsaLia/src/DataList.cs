@@ -340,6 +340,7 @@ namespace DorsaLia {
 
             // Double-clicking the description column opens the keytype editor. Every other column
             // opens the numbers pad.
+            if (Grid1.CurrentCell == null) return;
             if (Grid1.CurrentCell.ColumnIndex == 1) {
                 keytype key = new keytype(Grid1);
                 key.ShowDialog();
@@ -355,7 +356,7 @@ namespace DorsaLia {
             // purchase price is still empty it is filled with 85% of the consumer price, formatted
             // with App.Format: 200 gives 170. A value that does not parse as a double leaves "0".
             // A purchase price already present is never overwritten.
-            if (e.ColumnIndex == 6) {
+            if (Type == 2 && e.ColumnIndex == 6) {
                 if (Grid1.CurrentCell.Value != null) {
                     if (Grid1.CurrentRow.Cells[2].Value == null) {
                         string val = "0";
@@ -554,7 +555,7 @@ namespace DorsaLia {
                 name = "Namr Already Exsits";
             }
 
-            for (int c = 0; c < Grid1.Rows.Count - 1; c++) {
+            for (int c = 0; c < Grid1.Rows.Count; c++) {
                 if (Grid1.Rows[c].Cells[1].Value != null) {
                     if (Grid1.Rows[c].Tag != null & Grid1.Rows[c].Cells[0].Value != null) {
                         val = DataAccess.ExecVal("Select serial from enterprise where ref='" + SqlText(Grid1.Rows[c].Cells[0].Value.ToString()) + "'", App.DataName);
@@ -612,8 +613,8 @@ namespace DorsaLia {
                             
                         }
                         if (Grid1.Rows[c].Cells[1].Value != null) {
-                            if (Grid1.Rows[c].Tag != null & Grid1.Rows[c].Cells[0].Value != null) {
-                                DataAccess.Exec("update enterprise set ref='" + SqlText(Grid1.Rows[c].Cells[0].Value.ToString()) + "',descx='" + SqlText(Grid1.Rows[c].Cells[1].Value.ToString()) + "' where serial=" + Grid1.Rows[c].Tag.ToString(), App.DataName);
+                            if (Grid1.Rows[c].Tag != null) {
+                                DataAccess.Exec("update enterprise set " + (Grid1.Rows[c].Cells[0].Value != null ? "ref='" + SqlText(Grid1.Rows[c].Cells[0].Value.ToString()) + "'," : "") + "descx='" + SqlText(Grid1.Rows[c].Cells[1].Value.ToString()) + "' where serial=" + Grid1.Rows[c].Tag.ToString(), App.DataName);
                                 if (Type==2) {
                                     string pprice = "0";
                                     if (Grid1.Rows[c].Cells[2].Value != null) pprice = Grid1.Rows[c].Cells[2].Value.ToString();
@@ -646,6 +647,10 @@ namespace DorsaLia {
                                 if (Type == 13) {
                                     if (Grid1.Rows[c].Cells[7].Value==null) Grid1.Rows[c].Cells[7].Value="0";
                                     if (Grid1.Rows[c].Cells[7].Value.ToString() == "") Grid1.Rows[c].Cells[7].Value = "0";
+                                    string acc = Grid1.Rows[c].Cells[7].Value.ToString();
+                                    long accNum;
+                                    if (!long.TryParse(acc, out accNum)) acc = "0";
+                                    DataAccess.Exec("update enterprise set acc=" + acc + " where serial=" + Grid1.Rows[c].Tag.ToString(), App.DataName);
                                    
                                     string sdate = "";
                                     string birth="";
@@ -710,10 +715,19 @@ namespace DorsaLia {
                                     if (Grid1.Rows[c].Cells[2].Value != null) pprice = Grid1.Rows[c].Cells[2].Value.ToString();
                                     string sprice="0";
                                     if (Grid1.Rows[c].Cells[3].Value != null) sprice = Grid1.Rows[c].Cells[3].Value.ToString();
+                                    string lim = "0";
+                                    if (Grid1.Rows[c].Cells[4].Value != null) lim = Grid1.Rows[c].Cells[4].Value.ToString();
+                                    string reor = "0";
+                                    if (Grid1.Rows[c].Cells[5].Value != null) reor = Grid1.Rows[c].Cells[5].Value.ToString();
+                                    string uprice = "0";
+                                    if (Grid1.Rows[c].Cells[6].Value != null) uprice = Grid1.Rows[c].Cells[6].Value.ToString();
                                     ItemData item = new ItemData();
                                     item.Serial = Grid1.Rows[c].Tag.ToString();
                                     item.Pprice = pprice;
                                     item.Sprice = sprice;
+                                    item.Limit = lim;
+                                    item.Rorder = reor;
+                                    item.Uprice = uprice;
                                     item.Save();
                                 }
                                 if (Type == 4 || Type==5) {
@@ -824,7 +838,7 @@ namespace DorsaLia {
             string query="";
            
             pr.SetVal("RepHeader", "Group", Cgroup.Text);
-            for (int c = 0; c < Grid1.Rows.Count-1; c++) {
+            for (int c = 0; c < Grid1.Rows.Count; c++) {
                 List<string> vals = new List<string>();
                 for (int i = 0; i < Grid1.Columns.Count; i++) {
                     if (Grid1.Rows[c].Cells[i].Value != null) vals.Add(Grid1.Rows[c].Cells[i].Value.ToString());
