@@ -114,7 +114,7 @@ namespace DorsaLia{
                 // Falls back to the purchase price when there is no average price.
                 if (q == "" || q == "0")
                     q = Item.GetPPrice(source[i][0], "");
-                if (q != "" && IsNumber(q))
+                if (q != "" && q != "0" && IsNumber(q))
                 {
                     DataAccess.Exec("update sinvd set cost=qty*" + q + " where item=" + Quote(source[i][0]), App.TransName);
                     DataAccess.Exec("update rsinvd set cost=qty*" + q + " where item=" + Quote(source[i][0]), App.TransName);
@@ -131,7 +131,7 @@ namespace DorsaLia{
                 string q = Item.GetAvPrice(source[i][0]);
                 if (q == "" || q == "0")
                     q = Item.GetPPrice(source[i][0], "");
-                if (q != "" && IsNumber(q))
+                if (q != "" && q != "0" && IsNumber(q))
                 {  
                     DataAccess.Exec("update rsinvd set cost=qty*" + q + " where item=" + Quote(source[i][0]), App.TransName);
                 }
