@@ -111,8 +111,8 @@ namespace DorsaLia
 
             for (i = 1; i < rd.Count; i++)
             {
-                // Itemp holds 12 buttons, and this stops after Bt11.
-                if (i > Itemp.Controls.Count - 1) return;
+                // Itemp holds 12 buttons, and this stops after Bt12.
+                if (i > Itemp.Controls.Count) return;
                 Item m = Item.GetByRef(rd[i][0], 3);
                 // The stock balance goes in brackets on a second line under the description.
                 string p = "\r\n[" + Item.GetBalA(m.Serial) + "]";
