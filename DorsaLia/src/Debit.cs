@@ -80,6 +80,8 @@ namespace DorsaLia
 			Stax.TextChanged+=new EventHandler(calcchg);
 			Atax.TextChanged+=new EventHandler(calcchg);
 			Dtax.TextChanged+=new EventHandler(calcchg);
+			Stamp.TextChanged+=new EventHandler(calcchg);
+			Insure.TextChanged+=new EventHandler(calcchg);
 			// The Type1 button's image marks the selected type; it is stored so typeclick can move
 			// it between the two buttons, and Type2 starts cleared because Type defaults to "1".
 			bimg=Type1.BackgroundImage;
@@ -88,6 +90,12 @@ namespace DorsaLia
 		private void calcchg(object sender,EventArgs e)
 		{
 			Calc();
+		}
+		private static double Num(string s)
+		{
+			double v;
+			if(!double.TryParse(s,out v))v=0;
+			return v;
 		}
 		private void calctx(object sender,KeyPressEventArgs e)
 		{
@@ -254,11 +262,11 @@ namespace DorsaLia
 			Total.Text=sum.ToString(App.Format);
 			// Each empty tax box is set to "0" before parsing, so a blank entry counts as nothing
 			// rather than failing.
-			if(Stax.Text=="")Stax.Text="0";sum+=double.Parse(Stax.Text);
-			if(Atax.Text=="")Atax.Text="0";sum+=double.Parse(Atax.Text);
-			if(Dtax.Text=="")Dtax.Text="0";sum-=double.Parse(Dtax.Text);
-			if(Stamp.Text=="")Stamp.Text="0";sum-=double.Parse(Stamp.Text);
-			if(Insure.Text=="")Insure.Text="0";sum-=double.Parse(Insure.Text);
+			if(Stax.Text=="")Stax.Text="0";sum+=Num(Stax.Text);
+			if(Atax.Text=="")Atax.Text="0";sum+=Num(Atax.Text);
+			if(Dtax.Text=="")Dtax.Text="0";sum-=Num(Dtax.Text);
+			if(Stamp.Text=="")Stamp.Text="0";sum-=Num(Stamp.Text);
+			if(Insure.Text=="")Insure.Text="0";sum-=Num(Insure.Text);
 			Amount.Text=sum.ToString(App.Format);
 		}
 		private void Clear()
@@ -274,6 +282,8 @@ namespace DorsaLia
 			Stax.Text="";
 			Atax.Text="";
 			Dtax.Text="";
+			Stamp.Text="";
+			Insure.Text="";
 			Amount.Text="";
 		}
 		public void GetRec(string rf)
@@ -288,12 +298,12 @@ namespace DorsaLia
 				Edate.Value=DateTime.Parse(dc.Date);
 				Pcode.Text=Item.GetBySerial(dc.Payee).Ref;
 				DataBase.SetComboSelection(Cproj,dc.Proj);
-				Total.Text=dc.Total;
 				Stax.Text=dc.Stax;
 				Dtax.Text=dc.Dtax;
 				Atax.Text=dc.Atax;
 				Stamp.Text=dc.Stamp;
 				Insure.Text=dc.Insure;
+				Total.Text=dc.Total;
 				Amount.Text=dc.Amount;
 				DataBase.SetComboSelection(Curr,dc.Curr);
 				Rate.Text=dc.Rate;
