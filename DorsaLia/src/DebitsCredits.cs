@@ -192,7 +192,7 @@ namespace DorsaLia
          List<string> sqlComm = new List<string>();
 
          string sqc = "";
-         List<List<string>> Recs = DataAccess.ExecQuary("select payee,amount*rate from "+ Table +" where ref=" + Ref + " and id=" + Id, App.TransName);
+         List<List<string>> Recs = DataAccess.ExecQuary("select payee,amount*rate from "+ Table +" where ref=" + Ref + " and id=" + Id + " and typed=" + Typed , App.TransName);
          if (Recs.Count > 1)
          {
             string Count = DataAccess.ExecVal ("select count(*) from bal where serial=" + Recs[1][0], App.TransName);
