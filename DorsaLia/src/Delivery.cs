@@ -195,6 +195,7 @@ namespace DorsaLia
                 }
                 catch (Exception ex)
                 { }
+                Calc();
             }
             if (e.KeyChar == '-')
             {
@@ -205,6 +206,7 @@ namespace DorsaLia
                 catch (Exception ex)
                 { }
                 if (Convert.ToString(Grid1.CurrentRow.Cells[3].Value) == "0") Grid1.CurrentRow.Cells[3].Value = 1;
+                Calc();
             }
         }
         private void gridclick(Object sender, EventArgs e)
@@ -249,7 +251,8 @@ namespace DorsaLia
         }
         private void CalcDisc()
         {
-            double disct = double.Parse(Disc.Text);
+            double disct;
+            if (!double.TryParse(Disc.Text, out disct)) return;
             if (disct < 1)
             {
                 double tot = double.Parse(Net.Text);
@@ -259,7 +262,8 @@ namespace DorsaLia
         }
         private void CalcAtax()
         {
-            double taxt = double.Parse(Atax.Text);
+            double taxt;
+            if (!double.TryParse(Atax.Text, out taxt)) return;
             if (taxt < 1)
             {
                 double tot = double.Parse(Net.Text);
@@ -367,7 +371,7 @@ namespace DorsaLia
             c.ShowDialog();
             if (Invunit.Tag == null)
             {
-                Invunit.Tag = Invs[0].Ref;
+                Invunit.Tag = Invs[0].Serial;
                 Invunit.Text = Invs[0].Descx;
             }
         }
@@ -563,7 +567,7 @@ namespace DorsaLia
             for (int c = 1; c < lst.Count; c++)
             {
                 string va =
-               DataAccess.ExecVal("select count(*) from sorderd where id=" + Ordunit.Tag.ToString()
+               DataAccess.ExecVal("select count(*) from sorderd where ref=" + lst[c][0] + " and id=" + Ordunit.Tag.ToString()
                 + " and date=" + App.PrepDate(DateTime.Parse(Edate.Text)) + " and qty<>done", App.TransName);
                 if (va == "0")
                 {
@@ -851,7 +855,7 @@ namespace DorsaLia
         {
             string f = "";
             string tb = "";
-            if (OrdRef.Text != "")
+            if (OrdRef.Text != "" && !(PrintType == "Invoice" && InvRef.Text != ""))
             {
                 f = OrdRef.Text;
                 tb = "sorder";
@@ -951,6 +955,7 @@ namespace DorsaLia
 
         private void DelRow_Click(Object sender, EventArgs e)
         {
+            if (Grid1.CurrentRow == null || Grid1.CurrentRow.IsNewRow) return;
             Grid1.Rows.Remove(Grid1.CurrentRow);
             Calc();
         }
