@@ -147,7 +147,7 @@ namespace DorsaLia
                     System.Data.OleDb.OleDbConnection objConnection = new System.Data.OleDb.OleDbConnection();
                     objConnection.ConnectionString = DataAccess.GetConnectionString("pictures", DataAccess.DbType);
                     objConnection.Open();
-                    string strQuery = "select fileobj from docs where descx=?";
+                    string strQuery = "select fileobj from docs where descx=? and id=" + Id + " and ref=" + Ref;
                     System.Data.OleDb.OleDbCommand cmd1 = new System.Data.OleDb.OleDbCommand(strQuery, objConnection);
                     cmd1.Parameters.AddWithValue("@descx", fname);
                     System.Data.OleDb.OleDbDataReader dr;
@@ -178,7 +178,7 @@ namespace DorsaLia
                     System.Data.SqlClient.SqlConnection objConnectionsql = new System.Data.SqlClient.SqlConnection();
                     objConnectionsql.ConnectionString = DataAccess.GetConnectionString("pictures", DataAccess.DbType);
                     objConnectionsql.Open();
-                    string strQuerysql = "select fileobj from docs where descx=@descx";
+                    string strQuerysql = "select fileobj from docs where descx=@descx and id=" + Id + " and ref=" + Ref;
                     System.Data.SqlClient.SqlCommand cmd1sql = new System.Data.SqlClient.SqlCommand(strQuerysql, objConnectionsql);
                     cmd1sql.Parameters.AddWithValue("@descx", fname);
                     System.Data.SqlClient.SqlDataReader drsql;
@@ -237,8 +237,9 @@ namespace DorsaLia
             string tp = (Ctype.SelectedIndex + 1).ToString();
             if (fname.Contains("xls"))
                 tp = "1";
-            string safeName = FileName.Text.Replace("'", "''");
-            string sr = DataAccess.ExecVal("select serial from docs where descx='" + safeName + "'", "pictures");
+            // A browsed file is stored under its name alone, which LoadFile writes back under App.Path.
+            string safeName = (Path.IsPathRooted(FileName.Text) ? Path.GetFileName(FileName.Text) : FileName.Text).Replace("'", "''");
+            string sr = DataAccess.ExecVal("select serial from docs where descx='" + safeName + "' and id=" + Id + " and ref=" + Ref, "pictures");
             string strQuery = "";
             if (sr == "")
                 strQuery = "insert into docs(id,ref,descx,edate,[type],fileobj) values(" + Id + "," + Ref + ",'" + safeName + "'," + DateTime.Now.ToString(App.DateFormat) + "," + tp + ",?)";
@@ -284,8 +285,9 @@ namespace DorsaLia
         private void Save_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            if (FileName.Text != "")
-                SaveFile(App.Path + @"\"+FileName.Text);
+            string fpath = Path.IsPathRooted(FileName.Text) ? FileName.Text : App.Path + @"\" + FileName.Text;
+            if (FileName.Text != "" && File.Exists(fpath))
+                SaveFile(fpath);
             LoadAll();
             this.Cursor = Cursors.Default;
         }
