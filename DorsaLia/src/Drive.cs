@@ -12,8 +12,8 @@ namespace DorsaLia
     public static class Drive
     {
         /// <summary>
-        /// One entry per expense payee serial. GetExpenses reads each item's Months at indices 1 to
-        /// 12.
+        /// One entry per expense payee serial. GetExpenses reads each item's Months at indices 0 to
+        /// 11.
         /// </summary>
         public static List<ExpenseItem> MonthlyExpenseItems = new List<ExpenseItem>();
         /// <summary>
@@ -45,8 +45,7 @@ namespace DorsaLia
         public static List<float> MonthlyRecievables = new List<float>();
         public static List<float> MonthlyPayables = new List<float>();
         /// <summary>
-        /// LoadData fills this list twice in a row, so it ends up with 26 slots. Month m is stored
-        /// at index m-1.
+        /// LoadData fills this list with 13 slots. Month m is stored at index m-1.
         /// </summary>
         public static List<float> MonthlyExpenses = new List<float>();
         public static List<float> MonthlyBanks = new List<float>();
@@ -139,16 +138,16 @@ namespace DorsaLia
         public static List<GraphPoint> GetMonthlyInventory()
         {
             List<GraphPoint> Points = new List<GraphPoint>();
-            // Slot i is labelled with month i+1. Index 0 of MonthlyInventory holds the opening
-            // balance, so the first point carries the opening value.
-            for (int i = 0; i < Drive.MonthlyInventory.Count; i++) Points.Add(new GraphPoint(Drive.MonthlyInventory[i], App.GetlMonthDesc(i + 1)));
+            // Slot i is labelled with month i. Index 0 of MonthlyInventory holds the opening
+            // balance, so it is not plotted.
+            for (int i = 1; i < Drive.MonthlyInventory.Count; i++) Points.Add(new GraphPoint(Drive.MonthlyInventory[i], App.GetlMonthDesc(i)));
             return Points;
         }
         public static List<GraphPoint> GetMonthlyCustomers()
         {
             List<GraphPoint> Points = new List<GraphPoint>();
-            // Same labelling as GetMonthlyInventory: the opening balance appears under month 1.
-            for (int i = 0; i < Drive.MonthlyRecievables.Count; i++) Points.Add(new GraphPoint(Drive.MonthlyRecievables[i], App.GetlMonthDesc(i + 1)));
+            // Same labelling as GetMonthlyInventory: the opening balance is not plotted.
+            for (int i = 1; i < Drive.MonthlyRecievables.Count; i++) Points.Add(new GraphPoint(Drive.MonthlyRecievables[i], App.GetlMonthDesc(i)));
             return Points;
         }
         public static List<GraphPoint> GetMonthlySuppliers()
@@ -156,26 +155,26 @@ namespace DorsaLia
             List<GraphPoint> Points = new List<GraphPoint>();
             // Values are stored negated by LoadData, so a point's sign is the reverse of the
             // running supplier balance.
-            for (int i = 0; i < Drive.MonthlyPayables.Count; i++) Points.Add(new GraphPoint(Drive.MonthlyPayables[i], App.GetlMonthDesc(i + 1)));
+            for (int i = 1; i < Drive.MonthlyPayables.Count; i++) Points.Add(new GraphPoint(Drive.MonthlyPayables[i], App.GetlMonthDesc(i)));
             return Points;
         }
         public static List<Graph2Point> GetMonthlyMony()
         {
             List<Graph2Point> Points = new List<Graph2Point>();
-            for (int i = 0; i < Drive.MonthlyCash.Count; i++)
+            for (int i = 1; i < Drive.MonthlyCash.Count; i++)
             {
                 // Reads MonthlyBanks at every index of MonthlyCash. LoadData gives both lists 13
-                // slots, so the indices line up.
-                Points.Add(new Graph2Point(Drive.MonthlyCash[i], Drive.MonthlyBanks[i], App.GetlMonthDesc(i + 1)));
+                // slots, so the indices line up; index 0, the opening balance, is not plotted.
+                Points.Add(new Graph2Point(Drive.MonthlyCash[i], Drive.MonthlyBanks[i], App.GetlMonthDesc(i)));
             }
             return Points;
         }
         public static List<GraphPoint> GetMonthlyExpenses()
         {
             List<GraphPoint> Points = new List<GraphPoint>();
-            // MonthlyExpenses holds 26 slots after LoadData, so this produces 26 points, labelled
-            // by GetlMonthDesc(1) to GetlMonthDesc(26).
-            for (int i = 0; i < Drive.MonthlyExpenses.Count; i++) Points.Add(new GraphPoint(Drive.MonthlyExpenses[i], App.GetlMonthDesc(i + 1)));
+            // MonthlyExpenses holds 13 slots after LoadData; the last is no month and is not
+            // plotted, so the points are labelled by GetlMonthDesc(1) to GetlMonthDesc(12).
+            for (int i = 0; i < Drive.MonthlyExpenses.Count - 1; i++) Points.Add(new GraphPoint(Drive.MonthlyExpenses[i], App.GetlMonthDesc(i + 1)));
             return Points;
         }
         public static List<GraphPoint> GetMonthlySalesPoint()
@@ -198,7 +197,7 @@ namespace DorsaLia
         public static List<GraphPoint> GetMonthlyProfitPoint()
         {
             List<GraphPoint> Points = new List<GraphPoint>();
-            for (int i = 0; i < Drive.MonthlyProfits.Count; i++) Points.Add(new GraphPoint(Drive.MonthlyProfits[i], App.GetlMonthDesc(i + 1)));
+            for (int i = 0; i < Drive.MonthlyProfits.Count - 1; i++) Points.Add(new GraphPoint(Drive.MonthlyProfits[i], App.GetlMonthDesc(i + 1)));
             return Points;
         }
         /// <summary>
@@ -481,9 +480,9 @@ namespace DorsaLia
             {
                 Row = new List<string>();
                 Row.Add(" " + MonthlyExpenseItems[i].Name);
-                // Reads Months indices 1 to 12. LoadData writes each month m to index m-1.
+                // Reads Months indices 0 to 11. LoadData writes each month m to index m-1.
                 for (int j = 1; j < 13; j++)
-                    Row.Add(MonthlyExpenseItems[i].Months[j].ToString(App.Format));
+                    Row.Add(MonthlyExpenseItems[i].Months[j - 1].ToString(App.Format));
                 Union.Add(Row);
             }
             return Union;
@@ -527,7 +526,7 @@ namespace DorsaLia
         }
         /// <summary>
         /// Uses the same roll-forward as GetCustomers on the Suppliers entries. Suppliers[1].Start
-        /// is stored negated by LoadData.
+        /// uses the same sign as startP in LoadData.
         /// </summary>
         public static List<List<string>> GetSuppliers()
         {
@@ -592,8 +591,8 @@ namespace DorsaLia
             return Union;
         }
         /// <summary>
-        /// Row i is labelled with month i+1, but it reads the cumulative lists at index i. So row 1
-        /// shows their opening balance, while sales, cost and profit are read at index i.
+        /// Row i is labelled with month i+1 and reads the cumulative lists at index i+1, the balance
+        /// after that month, while sales, cost and profit are read at index i.
         /// </summary>
         public static List<List<string>> GetData()
         {
@@ -604,10 +603,10 @@ namespace DorsaLia
             {
                 Row = new List<string>();
                 Row.Add(" " + App.GetlMonthDesc(i + 1));
-                Row.Add(MonthlyInventory[i].ToString("##,###,###."));
-                Row.Add(MonthlyCash[i].ToString("##,###,###."));
-                Row.Add(MonthlyBanks[i].ToString("##,###,###."));
-                Row.Add(MonthlyRecievables[i].ToString("##,###,###."));
+                Row.Add(MonthlyInventory[i + 1].ToString("##,###,###."));
+                Row.Add(MonthlyCash[i + 1].ToString("##,###,###."));
+                Row.Add(MonthlyBanks[i + 1].ToString("##,###,###."));
+                Row.Add(MonthlyRecievables[i + 1].ToString("##,###,###."));
                 Row.Add(MonthlySales[i].ToString("##,###,###."));
                 Row.Add(MonthlyCosts[i].ToString("##,###,###."));
                 Row.Add(MonthlyProfits[i].ToString("##,###,###."));
@@ -615,7 +614,7 @@ namespace DorsaLia
                 // Net is computed here as profit minus expenses for the same index. It is not
                 // stored anywhere.
                 Row.Add((MonthlyProfits[i] - MonthlyExpenses[i]).ToString("##,###,###."));
-                Row.Add(MonthlyPayables[i].ToString("##,###,###."));
+                Row.Add(MonthlyPayables[i + 1].ToString("##,###,###."));
                 Union.Add(Row);
             }
             return Union;
@@ -694,13 +693,10 @@ namespace DorsaLia
 
 
             // Expense payees come from the user list of type 1. The enterprise list of type 7 is
-            // used only when the first query returns no rows at all.
+            // used only when the first query returns no data rows.
             Rows = DataAccess.ExecQuary("select serial from balexpense where type=1", App.UserName);
-            if (Rows.Count == 0)
+            if (Rows.Count < 2)
                 Rows = DataAccess.ExecQuary("select serial from enterprise where type=7", App.DataName);
-            // This adds a second set of 13 zeros, so the list ends with 26 slots. Only the first
-            // 12 are written by month.
-            for (int i = 0; i < 13; i++) MonthlyExpenses.Add(0);
             for (int i = 1; i < Rows.Count; i++)
             {
                 // Money paid to an expense payee adds to that month's expenses. Money received
@@ -872,7 +868,7 @@ namespace DorsaLia
                 startP = float.Parse(tmp);
             MonthlyPayables[0] = -startP;
             // Only month 1 receives the opening balance, which GetSuppliers then carries forward.
-            Suppliers[1].Start = -startP;
+            Suppliers[1].Start = startP;
             for (int i = 1; i < 13; i++)
             {
                 if (i > System.DateTime.Now.Month)
@@ -1066,8 +1062,8 @@ namespace DorsaLia
             }
 
             #region Ratios
-            // Builds 12 rows. The row for loop value i reads index i of every list, so Ratios[0]
-            // uses index 1.
+            // Builds 12 rows. The row for loop value i reads balances at index i and monthly
+            // figures at index i-1, so Ratios[0] covers month 1.
             Ratios = new List<List<Ratio>>();
             for (int i = 1; i < 13; i++)
             {
@@ -1085,18 +1081,18 @@ namespace DorsaLia
                 CurRat = new Ratio(Ratio.RatioType.RecievableTurnover);
                 Ratio INVCurRat = new Ratio(Ratio.RatioType.InventoryTurnover);
                 Ratio PYBCurRat = new Ratio(Ratio.RatioType.PayableTurnover);
-                // Turnover needs the next month's balance for the average, so it is computed only
+                // Turnover averages the month's opening and closing balances. It is computed only
                 // for i up to 10. Later rows keep their constructed values. Example: sales of 600
                 // with receivables of 200 and 400 give an average of 300 and a turnover of 2.
                 if (i < 11)
                 {
                     // Only receivables are checked against zero. The inventory and payables
                     // averages in the same block are divided without a check of their own.
-                    if (MonthlyRecievables[i] != 0 || MonthlyRecievables[i + 1] != 0)
+                    if (MonthlyRecievables[i - 1] != 0 || MonthlyRecievables[i] != 0)
                     {
-                        CurRat.Value = MonthlySales[i] / ((MonthlyRecievables[i] + MonthlyRecievables[i + 1]) / 2);
-                        INVCurRat.Value = MonthlyCosts[i] / ((MonthlyInventory[i] + MonthlyInventory[i + 1]) / 2);
-                        PYBCurRat.Value = MonthlyCosts[i] / ((MonthlyPayables[i] + MonthlyPayables[i + 1]) / 2);
+                        CurRat.Value = MonthlySales[i - 1] / ((MonthlyRecievables[i - 1] + MonthlyRecievables[i]) / 2);
+                        INVCurRat.Value = MonthlyCosts[i - 1] / ((MonthlyInventory[i - 1] + MonthlyInventory[i]) / 2);
+                        PYBCurRat.Value = MonthlyCosts[i - 1] / ((MonthlyPayables[i - 1] + MonthlyPayables[i]) / 2);
                     }
                 }
                 Row.Add(CurRat);
@@ -1105,13 +1101,13 @@ namespace DorsaLia
                 CurRat = new Ratio(Ratio.RatioType.CostOfSales);
                 // The three margin ratios below are left at their constructed value when the month
                 // has no net sales.
-                if (MonthlySales[i] != 0) CurRat.Value = MonthlyCosts[i] / MonthlySales[i];
+                if (MonthlySales[i - 1] != 0) CurRat.Value = MonthlyCosts[i - 1] / MonthlySales[i - 1];
                 Row.Add(CurRat);
                 CurRat = new Ratio(Ratio.RatioType.GrossMargin);
-                if (MonthlySales[i] != 0) CurRat.Value = MonthlyProfits[i] / MonthlySales[i];
+                if (MonthlySales[i - 1] != 0) CurRat.Value = MonthlyProfits[i - 1] / MonthlySales[i - 1];
                 Row.Add(CurRat);
                 CurRat = new Ratio(Ratio.RatioType.OperatingExpenses);
-                if (MonthlySales[i] != 0) CurRat.Value = MonthlyExpenses[i] / MonthlySales[i];
+                if (MonthlySales[i - 1] != 0) CurRat.Value = MonthlyExpenses[i - 1] / MonthlySales[i - 1];
                 Row.Add(CurRat);
                 Ratios.Add(Row);
             }
