@@ -45,7 +45,7 @@ namespace DorsaLia
             DataBase.LoadProj(Cproj);
             DataBase.FillType(Cperson, "13");
             // Any user whose serial is not 99999 is locked to their own employee entry. Clear
-            // later resets Cperson to no selection, and GetAll then drops the employee filter.
+            // keeps that Cperson selection, so GetAll keeps the employee filter.
             if (App.CurUser.Serial != "99999")
             {
                 DataBase.SetComboSelection(Cperson, App.CurUser.Serial);
@@ -56,8 +56,9 @@ namespace DorsaLia
         }
         private void gridclick(object sender, EventArgs e)
         {
+            string tag = (Grid1.CurrentRow != null && Grid1.CurrentRow.Tag != null) ? Grid1.CurrentRow.Tag.ToString() : null;
             Clear();
-            if (Grid1.CurrentRow != null && Grid1.CurrentRow.Tag != null) GetRec(Grid1.CurrentRow.Tag.ToString());
+            if (tag != null) GetRec(tag);
         }
         private void Browse_Click(object sender, EventArgs e)
         {
@@ -190,8 +191,11 @@ namespace DorsaLia
             Qty.Text = "";
             Cqty.Text = "";
             Pqty.Text = "";
-            Cperson.SelectedIndex = -1;
-            Cperson.Text = "";
+            if (App.CurUser.Serial == "99999")
+            {
+                Cperson.SelectedIndex = -1;
+                Cperson.Text = "";
+            }
             Cphase.SelectedIndex = -1;
             Cphase.Text="";
         }
