@@ -170,6 +170,7 @@ namespace DorsaLia
             this.No.Text = "";
             this.Vacx.Text = "";
             this.Taxf.Text = "";
+            this.Dynamic.Text = "";
             this.Marital.SelectedIndex = 0;
         }
 
@@ -242,6 +243,7 @@ namespace DorsaLia
             List<List<string>> enterprise = DataAccess.ExecQuary("select serial,descx,acc from enterprise where ref='" + Quote(rf) + "'", App.DataName);
             if (enterprise.Count > 1)
             {
+                this.Clear();
                 this.Serial.Text = enterprise[1][0];
                 this.Description.Text = enterprise[1][1];
                 this.Reference.Text = rf;
@@ -861,18 +863,18 @@ namespace DorsaLia
         }
 
         /// <summary>
-        /// An empty Reference means a new record: a row is first created in enterprise and its
+        /// An empty Reference or Serial means a new record: a row is first created in enterprise and its
         /// serial and ref are read back. Otherwise the existing enterprise row is renamed. The
         /// person and insure rows are always rebuilt afterwards by deleting and re-inserting them
         /// under the same serial.
         /// </summary>
         private void SaveRec()
         {
-            if (this.Reference.Text == "")
+            if (this.Reference.Text == "" || this.Serial.Text == "")
             {
                 // SaveNew returns the new serial. That serial becomes the key for every later
                 // statement in this method.
-                this.Serial.Text = Item.SaveNew(this.Pid, this.Description.Text, "13", "", "enterprise", App.DataName);
+                this.Serial.Text = Item.SaveNew(this.Pid, this.Description.Text, "13", this.Reference.Text, "enterprise", App.DataName);
                 this.Reference.Text = DataAccess.ExecVal("select ref from enterprise where serial=" + this.Serial.Text, App.DataName);
             }
             else if (this.Serial.Text != "")
