@@ -53,9 +53,8 @@ namespace DorsaLia
           
             // Typing a maximum in column 1 fills in its minimum as half and its final as the full
             // value. For example, 40 gives a minimum of 20 and a final of 40.
-            if (grid1.CurrentCell.ColumnIndex==1)
+            if (grid1.CurrentCell.ColumnIndex==1 && Double.TryParse(Convert.ToString(grid1.CurrentCell.Value), out value))
             {
-                value=Double.Parse(grid1.CurrentCell.Value.ToString());
                grid1.CurrentRow.Cells[2].Value=(value/2).ToString();
                grid1.CurrentRow.Cells[3].Value = (value).ToString();
             }
@@ -283,7 +282,7 @@ namespace DorsaLia
 
                 for (int i = 0; i < grid1.Rows.Count - 1; i++)
                 {
-                    if (grid1.Rows[i].Cells[0].ToString() != "")
+                    if (Convert.ToString(grid1.Rows[i].Cells[0].Value) == "") continue;
                     {
                  
                         // Missing cells get defaults before insert. Min and max become 0, final
@@ -425,7 +424,7 @@ namespace DorsaLia
 
             for (int i = 0; i < grid1.Rows.Count - 1; i++)
             {
-                if (grid1.Rows[i].Cells[0].ToString() != "")
+                if (Convert.ToString(grid1.Rows[i].Cells[0].Value) == "") continue;
                 {
 
                     if (grid1.Rows[i].Cells[1].Value == null) grid1.Rows[i].Cells[1].Value = "0";
