@@ -73,7 +73,7 @@ namespace DorsaLia
             {
                 string z = DataAccess.ExecVal("select chkin from voucherd where chkin=" + Reference + " and unit='" + Room + "' and edate=" +
                                  App.PrepDate(da) + " and typed=1", App.TransName);
-                if (z == "" & da.Day != DateTime.Now.Day)
+                if (z == "" & da.Date != DateTime.Now.Date)
                 {
                     det = new FolioDet();
                     det.Unit = Room;
@@ -290,7 +290,7 @@ namespace DorsaLia
                     {
                         string z = DataAccess.ExecVal("select chkin from voucherd where chkin=" + Reference + " and unit='" + Y[R][6] + "' and edate=" +
                                     App.PrepDate(da) + " and typed=1", App.TransName);
-                        if (z == "" & da.Day != DateTime.Now.Day)
+                        if (z == "" & da.Date != DateTime.Now.Date)
                         {
                             det = new FolioDet();
                             det.Unit = Y[R][6];
