@@ -500,7 +500,7 @@ namespace DorsaLia
                 {
                     string gg = DataAccess.ExecVal("select sum(amount) from cashout where payee=" + b[mk][0] + " and month(date)=" + z.ToString(), App.TransName);
                     if (gg != "") expn += double.Parse(gg);
-                    gg = DataAccess.ExecVal("select sum(amount) from cashint where payee=" + b[mk][0] + " and month(date)=" + z.ToString(), App.TransName);
+                    gg = DataAccess.ExecVal("select sum(amount) from cashin where payee=" + b[mk][0] + " and month(date)=" + z.ToString(), App.TransName);
                     if (gg != "") expn -= double.Parse(gg);
                 }
                 string sal = DataAccess.ExecVal("select sum(discv) from sinv where month(date)=" + z.ToString(), App.TransName);
