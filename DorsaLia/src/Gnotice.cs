@@ -79,6 +79,8 @@ namespace DorsaLia
                                                 +DataBase.GetComboSelection(Certificate)+" and semister="+DataBase.GetComboSelection(this.Semister), App.TransName);
             if (Results.Count > 1)
             {
+                this.Term = Results[1][0];
+                Typed = Results[1][1];
                 label6.Text = DataAccess.ExecVal("select description from terms where reference="+Results[1][0]+" and typed="+Results[1][1], App.TransName);
                 List<System.Collections.Generic.List<String>> RS = DataAccess.ExecQuary(
                                     "select subject from termsd where reference=" + Results[1][0] + " and typed=" + Results[1][1], App.TransName);
@@ -121,6 +123,7 @@ namespace DorsaLia
             List<System.Collections.Generic.List<String>> Results = DataAccess.ExecQuary("select certificate,semister,subject,ddate,description from gnotice where reference="+rf, App.TransName);
             if (Results.Count > 1)
             {
+                Ref.Text = rf;
                 DataBase.SetComboSelection(Certificate, Results[1][0]);
                 DataBase.SetComboSelection(this.Semister, Results[1][1]);
                 DataBase.SetComboSelection(this.Subject, Results[1][2]);
