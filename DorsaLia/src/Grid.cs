@@ -40,6 +40,14 @@ namespace DorsaLia
 				med+=MaxTextSize[l];
 				l++;
 			}
+			if (med==0){
+				l=0;
+				while (l<MaxTextSize.Count){
+					MaxTextSize[l]=1;
+					l++;
+				}
+				med=MaxTextSize.Count;
+			}
 			
 			
 			// Spreads the width, less 2 pixels per column, across the weights. For example, width
