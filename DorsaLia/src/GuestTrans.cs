@@ -83,8 +83,8 @@ namespace DorsaLia
         public void Save()
         {
             string table = "reservations";
-            // With no ref given, the current maximum ref for this id is reused, or "1" when the id
-            // has no rows yet.
+            // With no ref given, the next ref after the current maximum for this id is used, or "1"
+            // when the id has no rows yet.
             if (Ref == "")
             {
                 Ref = "1";
@@ -93,7 +93,7 @@ namespace DorsaLia
                 string st = DataAccess.ExecVal("select max(ref) from " + table + " where id=" + Num(Id), App.AlDataName);
                 // A non-integer max (for example "3.0") makes int.Parse throw.
                 if (st != "")
-                    Ref = int.Parse(st).ToString();
+                    Ref = (int.Parse(st) + 1).ToString();
             }
             List<string> sc = new List<string>();
             // Type other than 0 or 1 queues no statements, so nothing is deleted or inserted.
@@ -193,6 +193,7 @@ namespace DorsaLia
                         // Block is not loaded for check-ins because chkin has no block column.
                         gs.Package = li[i][22]; gs.Room = li[i][24]; gs.Breakfast = li[i][30]; gs.Lunch = li[i][31]; gs.Dinner = li[i][32]; gs.Stay = li[i][33]; gs.Use = li[i][34];
                         gs.Rtype = li[i][35]; gs.Segment = li[i][37]; gs.Reference = li[i][38];
+                        gs.ResSer = li[i][25];
                         Guests.Add(gs);
                     }
                 }
