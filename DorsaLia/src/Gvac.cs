@@ -333,10 +333,6 @@ namespace DorsaLia
         }
         void Save_Click(object sender, EventArgs e)
         {
-            this.Cursor = Cursors.WaitCursor;
-            // The table is emptied before the new rows are built, so the saved contents always
-            // replace everything stored before.
-            DataAccess.Exec("delete from gvac", App.TransName);
             List<string> Query = new List<string>();
             string Str = "";
             // The flag string is built in the same Check1..Check7 order the constructor reads it
@@ -358,8 +354,12 @@ namespace DorsaLia
                 // Single quotes in the description are doubled so the text stays inside its SQL
                 // string literal; month and day are stored beside the formatted date.
                 Query.Add("insert into gvac(serial,[date],descx,[month],[day]) values(" + (i + 1) + ",'" + setup.ToString(App.DateFormat)
-                + "','" + this.Grid1.Rows[i].Cells[1].Value.ToString().Replace("'", "''") + "'," + setup.Month + "," + setup.Day + ")");
+                + "','" + Convert.ToString(this.Grid1.Rows[i].Cells[1].Value).Replace("'", "''") + "'," + setup.Month + "," + setup.Day + ")");
             }
+            this.Cursor = Cursors.WaitCursor;
+            // The table is emptied once the new rows are built, so the saved contents always
+            // replace everything stored before.
+            DataAccess.Exec("delete from gvac", App.TransName);
             DataAccess.Exec(Query, App.TransName);
             this.Cursor = Cursors.Default;
         }
