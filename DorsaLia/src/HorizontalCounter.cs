@@ -74,8 +74,8 @@ public HorizontalCounter(PictureBox px,List<float> val,string name,List<string> 
   Width=px.Width;
   Height=px.Height;
    Vals=val;
-   // Width/100 is integer division, so a width of 550 gives 5*1.2 = 6pt.
-   float Ffont=float.Parse((Width/100*1.2).ToString());
+   // Width/100 is fractional division, so a width of 550 gives 5.5*1.2 = 6.6pt.
+   float Ffont=float.Parse((Width/100.0*1.2).ToString());
    MyFont = new Font("Tahoma",Ffont, FontStyle.Bold);
   if(val==null)
     {
@@ -171,13 +171,13 @@ public HorizontalCounter(PictureBox px,List<float> val,string name,List<string> 
     {
       Index++;
       // Bar length in pixels for this figure; the largest figure fills Width-4*Shift.
-      CurValue=(Width-4*Shift)*Vals[Index]/MaxVal;
+      CurValue=MaxVal==0 ? 0 : (Width-4*Shift)*Vals[Index]/MaxVal;
       Val=Vals[Index].ToString("######");
       int stp=1;
       float cur=CurValue;
       float prv=0;
       if(Index>0) 
-        prv=(Width-4*Shift)*Vals[Index-1]/MaxVal;
+        prv=MaxVal==0 ? 0 : (Width-4*Shift)*Vals[Index-1]/MaxVal;
         if(prv>cur) stp=-1; 
 
        // The timer is held off while the bar grows one pixel per pass with DoEvents between
