@@ -46,6 +46,7 @@ namespace DorsaLia
 
         private void gridclick(object sender, EventArgs e)
         {
+            string inv = null, invId = null;
             try
             {
                 string str = "Are You Sure To Pay This Invoice Value : ";
@@ -54,8 +55,8 @@ namespace DorsaLia
                 DialogResult result = MessageBox.Show(str, "", MessageBoxButtons.YesNo);
                 if (result.ToString() == "Yes")
                 {
-                    string inv = Grid1.CurrentRow.Cells[0].Value.ToString();
-                    string invId = Grid1.CurrentRow.Tag.ToString();
+                    inv = Grid1.CurrentRow.Cells[0].Value.ToString();
+                    invId = Grid1.CurrentRow.Tag.ToString();
                     DataAccess.Exec("update sinv set [type]=1 where ref=" + inv + " and id=" + invId,
                         App.TransName);
                     Pay P = new Pay(2, App.TransName);
@@ -113,7 +114,22 @@ namespace DorsaLia
                 // Runs on both branches, so after a Yes the grid is loaded twice.
                 GetAll();
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+                // The invoice is shown as unpaid again only when no payment was recorded for it.
+                if (inv != null && DataAccess.ExecVal("select ref from cashin where inv=? and invid=?",
+                        App.TransName, new object[] { inv, invId }) == "")
+                {
+                    try
+                    {
+                        DataAccess.Exec("update sinv set [type]=0 where ref=" + inv + " and id=" + invId,
+                            App.TransName);
+                        GetAll();
+                    }
+                    catch (Exception) { }
+                }
+            }
         }
 
         /// <summary>
