@@ -113,7 +113,7 @@ namespace DorsaLia
         }
         public override string ToString()
         {
-            return Pdesc + "  " + Date.Substring(0, 10) + " " + Amount;
+            return Pdesc + "  " + (Date.Length > 10 ? Date.Substring(0, 10) : Date) + " " + Amount;
         }
         public void Save(String PayRef, String PayId)
         {
@@ -278,9 +278,9 @@ namespace DorsaLia
                 sd.Iref = res[i][4];
                 sd.Qty = res[i][5];
 
-                sd.Price=double.Parse(res[i][6]).ToString(App.Format);
+                sd.Price = res[i][6] == "" ? "" : double.Parse(res[i][6]).ToString(App.Format);
 
-                sd.Total=double.Parse(res[i][7]).ToString(App.Format);
+                sd.Total = res[i][7] == "" ? "" : double.Parse(res[i][7]).ToString(App.Format);
 
                 if (sd.Price == "")
                     sd.Price = "0";
