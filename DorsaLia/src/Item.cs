@@ -363,7 +363,7 @@ namespace DorsaLia
             if (qquary != "" & qquary != "0") bl -= double.Parse(qquary);
             qquary = DataAccess.ExecVal("select sum(qty) from rsinvd where item=" + Serial + st + " and date<" + App.PrepDate(Sdate) + " and prop=" + prop + " and unit=" + unit, App.TransName);
             if (qquary != "" & qquary != "0") bl += double.Parse(qquary);
-            qquary = DataAccess.ExecVal("select sum(qty) from iteme where type=0 and item=" + Serial + st + " and date<" + App.PrepDate(Sdate) + " and prop=" + prop + " and unit=" + unit, App.TransName);
+            qquary = DataAccess.ExecVal("select sum(qty) from iteme where type=2 and item=" + Serial + st + " and date<" + App.PrepDate(Sdate) + " and prop=" + prop + " and unit=" + unit, App.TransName);
             if (qquary != "" & qquary != "0") bl += double.Parse(qquary);
             qquary = DataAccess.ExecVal("select sum(qty) from iteme where type=1 and item=" + Serial + st + " and date<" + App.PrepDate(Sdate) + " and prop=" + prop + " and unit=" + unit, App.TransName);
             if (qquary != "" & qquary != "0") bl -= double.Parse(qquary);
@@ -435,11 +435,11 @@ namespace DorsaLia
         }
         public static List<double> GetCsBalAt(string Serial, DateTime Sdate,int curuser)
         {
-            string t = "";
+            List<string> t = new List<string>();
             List<List<string>> Lstu = DataAccess.ExecQuary("select id from usetypes where serial="+curuser.ToString(), App.UserName);
             for (int x = 1; x < Lstu.Count; x++)
             {
-                t +=Lstu[x][0]+";";
+                t.Add(Lstu[x][0]);
             }
             double dbl1 = 0;
             double dbl2 = 0;
@@ -597,11 +597,11 @@ namespace DorsaLia
         }
          public static List<double> GetCsBalAt(string Serial, DateTime Sdate,string Curr,int curuser)
         {
-            string t = "";
+            List<string> t = new List<string>();
             List<List<string>> Lstu = DataAccess.ExecQuary("select id from usetypes where serial=" + curuser.ToString(), App.UserName);
             for (int x = 1; x < Lstu.Count; x++)
             {
-                t +=Lstu[x][0]+";";
+                t.Add(Lstu[x][0]);
             }
             double dbl1 = 0;
             double dbl2 = 0;
@@ -662,12 +662,12 @@ namespace DorsaLia
             Lst = DataAccess.ExecQuary("select id,sum(amount) from ppayout where payee=" + Serial + " and date<" + App.PrepDate(Sdate) + cu + " group by id", App.TransName);
             for (int i = 1; i < Lst.Count; i++)
             {
-                if (t.Contains(Lst[i][0]) & Lst[i][1] != "") dbl2 += double.Parse(Lst[i][1]);
+                if (t.Contains(Lst[i][0]) & Lst[i][1] != "") dbl3 += double.Parse(Lst[i][1]);
             }
-            Lst = DataAccess.ExecQuary("select id,sum(amount) from ppayin where payee=" + Serial + " and date<" + App.PrepDate(Sdate) + cu+" group by id", App.TransName);
+            Lst = DataAccess.ExecQuary("select id,sum(amount)-sum(expense) from ppayin where payee=" + Serial + " and date<" + App.PrepDate(Sdate) + cu+" group by id", App.TransName);
             for (int i = 1; i < Lst.Count; i++)
             {
-                if (t.Contains(Lst[i][0]) & Lst[i][1] != "") dbl3 += double.Parse(Lst[i][1]);
+                if (t.Contains(Lst[i][0]) & Lst[i][1] != "") dbl2 += double.Parse(Lst[i][1]);
             }
             Lst = DataAccess.ExecQuary("select id,sum(amount) from monyt where payeex=" + Serial + " and date<" + App.PrepDate(Sdate) + cu + " group by id", App.TransName);
             for (int i = 1; i < Lst.Count; i++)
@@ -706,15 +706,15 @@ namespace DorsaLia
             switch (type)
             {
                 case "2":
-                    Lst = DataAccess.ExecQuary("select serial,store,start,bal,sprice,code,pid from bal where typed=2", App.TransName);
+                    Lst = DataAccess.ExecQuary("select serial,store,start,bal,sprice,code,pid,prop,unit from bal where typed=2", App.TransName);
                     for (int i = 1; i < Lst.Count; i++)
                     {
 
-                        string cnt = DataAccess.ExecVal("select count(*) from bal where serial=" + Lst[i][0] + " and store=" + Lst[i][1], App.TransName);
+                        string cnt = DataAccess.ExecVal("select count(*) from bal where serial=" + Lst[i][0] + " and store=" + Lst[i][1] + PropUnitCond(Lst[i][7], Lst[i][8]), App.TransName);
                         if (int.Parse(cnt) > 1)
                         {
-                            DataAccess.Exec("delete from bal where serial=" + Lst[i][0] + " and store=" + Lst[i][1], App.TransName);
-                            string com = "insert into bal(serial,store,start,bal,sprice,code,pid,typed) values(" + Lst[i][0] + "," + Lst[i][1] + "," + Lst[i][2] + "," + Lst[i][3] + "," + Lst[i][4] + ",'" + Lst[i][5] + "','" + Lst[i][6] + "'," + type + ")";
+                            DataAccess.Exec("delete from bal where serial=" + Lst[i][0] + " and store=" + Lst[i][1] + PropUnitCond(Lst[i][7], Lst[i][8]), App.TransName);
+                            string com = "insert into bal(serial,store,start,bal,sprice,code,pid,typed,prop,unit) values(" + Lst[i][0] + "," + Lst[i][1] + "," + Lst[i][2] + "," + Lst[i][3] + "," + Lst[i][4] + ",'" + Lst[i][5] + "','" + Lst[i][6] + "'," + type + "," + (Lst[i][7] == "" ? "null" : Lst[i][7]) + "," + (Lst[i][8] == "" ? "null" : Lst[i][8]) + ")";
                             DataAccess.Exec(com, App.TransName);
                         }
                     }
@@ -1129,7 +1129,7 @@ namespace DorsaLia
                 int k = 1;
                 if (v != "")
                 {
-                    if (Type.StartsWith("0") & !v.StartsWith("0")) v = "0" + v;
+                    if (int.Parse(Type) < 10 & !v.StartsWith("0")) v = "0" + v;
                     k = int.Parse(v.Substring(2)) + 1;
                 }
                 
@@ -1218,7 +1218,7 @@ namespace DorsaLia
             DataAccess.Exec("insert into " + Table + "(id,edate,pid,code,ref,descx,type) values("
                 +Id+",'" + System.DateTime.Now.ToString(App.DateFormat) +
                 "','" + pid + "','" + vl + "'," + Ref+ ",'" + SqlText(Name) + "'," + type + ")", DbName);
-            string vll = DataAccess.ExecVal("select serial from " + Table + " where code='" + vl + "'", DbName);
+            string vll = DataAccess.ExecVal("select serial from " + Table + " where id=" + Id + " and code='" + vl + "'", DbName);
             LogAction.Add(type, "0", "0", Ref, Name, "1");
             return vll;
         }
@@ -1384,7 +1384,10 @@ namespace DorsaLia
                     else it.Stax = Lst[1][2];
                     if (Lst[1][4] !="") it.Uprice =Lst[1][4];
                     if (Lst[1][5] != "" & Lst[1][5] != "0")
-                        it.Sprice = (double.Parse(it.Sprice) + double.Parse(Lst[1][5])).ToString(App.Format);
+                    {
+                        it.Price = (double.Parse(it.Price) + double.Parse(Lst[1][5])).ToString(App.Format);
+                        it.Total = it.Price;
+                    }
                 }
             }
             else
@@ -1669,7 +1672,7 @@ namespace DorsaLia
             if (pprice1 == "") pprice1 = "0";
             string typ = DataAccess.ExecVal("select way from item where serial=" + serial,App.DataName);
             cc = DataAccess.ExecVal("select pprice from item where serial=" + serial, App.DataName);
-            if (typ == "0")
+            if (typ == "0" & cc != "")
             {
                 cc = (double.Parse(cc) - double.Parse(cc) * double.Parse(pprice1)).ToString(App.Format);
             }
@@ -1788,6 +1791,11 @@ namespace DorsaLia
         {
             if (value == null) return value;
             return value.Replace("'", "''");
+        }
+        private static string PropUnitCond(string prop, string unit)
+        {
+            string c = prop == "" ? " and prop is null" : " and prop=" + prop;
+            return c + (unit == "" ? " and unit is null" : " and unit=" + unit);
         }
 
     }
