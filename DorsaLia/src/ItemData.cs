@@ -64,7 +64,6 @@ namespace DorsaLia
  
             }
 
-            DataAccess.Exec("delete from item where serial=" + Num(this.Serial), App.DataName);
             string sq = "insert into item(serial,code,ref,descx,store,logistic,pprice,sprice,discp,discv,addp,addv,taxp,taxv,supp,type,itype,weight,nweight,points,limit,rorder,maxbal,length,width,height,way,uprice,basic,prod) values(";
             sq = sq + Num(this.Serial) + ",'" + SqlText.Escape(this.Ref) + "','" + SqlText.Escape(this.Code) + "','" + SqlText.Escape(this.Descx) + "'," + Num(this.Store) + ",'" +
                 SqlText.Escape(this.Logistic) + "'," + Num(this.Pprice) + "," +
@@ -73,6 +72,7 @@ namespace DorsaLia
                 "," + Num(this.Length) + "," + Num(this.Width) + "," + Num(this.Height) + "," + Num(this.Way) + "," + Num(this.Uprice) + "," + Num(this.Basic) + ",0)";
             // Overwrites the user's clipboard with the SQL; throws outside an STA thread.
             Clipboard.SetText(sq);
+            DataAccess.Exec("delete from item where serial=" + Num(this.Serial), App.DataName);
             DataAccess.Exec(sq, App.DataName);
         }
 
