@@ -509,7 +509,7 @@ namespace DorsaLia {
 
         private static bool IsNumber(string text) {
             decimal value;
-            return decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out value);
+            return decimal.TryParse(text, NumberStyles.AllowLeadingWhite | NumberStyles.AllowTrailingWhite | NumberStyles.AllowLeadingSign | NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out value);
         }
 
         private bool CheckData() {
@@ -546,6 +546,7 @@ namespace DorsaLia {
         /// </summary>
         private void SaveRec() {
             if (CheckData()) {
+                string date = DateTime.Parse(Edate.Text).ToString(App.DateFormat);
                 if (Reference.Text == "") {
                     // The next number is one above the largest ref in itemc, across every Id; an
                     // empty table gives "1". Example: max 41 gives 42.
@@ -555,7 +556,7 @@ namespace DorsaLia {
                 }
                 else DelRec();
                 string q;
-                q = "insert into itemc(ref,id,[date],store,item,qtyf,itemx,qtyt) values(" + Reference.Text + "," + Id + ",'" + DateTime.Parse(Edate.Text).ToString(App.DateFormat) + "'," + DataBase.GetComboSelection(Store) + "," + fcode.Tag + "," + fqty.Text + "," + tcode.Tag + "," + tqty.Text + ")";
+                q = "insert into itemc(ref,id,[date],store,item,qtyf,itemx,qtyt) values(" + Reference.Text + "," + Id + ",'" + date + "'," + DataBase.GetComboSelection(Store) + "," + fcode.Tag + "," + fqty.Text + "," + tcode.Tag + "," + tqty.Text + ")";
                 DataAccess.Exec(q,App.TransName);
                 // The source item's balance drops by fqty and the target item's balance rises by
                 // tqty, both in the selected store.
