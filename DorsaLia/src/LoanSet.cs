@@ -146,7 +146,9 @@ namespace DorsaLia {
         Grid3.Rows[x].Cells[3].Value = mnr.Recs[i].Date;
         Grid3.Rows[x].Cells[4].Value = mnr.Recs[i].Comment;
 
-        Grid3.Rows[x].Cells[5].Value = DataAccess.ExecVal("select descx from projects where ref=" + SqlNum(mnr.Recs[i].Proj), App.DataName);
+        Grid3.Rows[x].Cells[5].Tag = mnr.Recs[i].Proj;
+        Grid3.Rows[x].Cells[5].Value = DataAccess.ExecVal("select descx from projectd where ref=" + SqlNum(mnr.Recs[i].Proj), App.DataName);
+        Grid3.Rows[x].Cells[6].Tag = mnr.Recs[i].Phase;
         Grid3.Rows[x].Cells[6].Value = DataAccess.ExecVal("select descx from phased where serial=" + SqlNum(mnr.Recs[i].Phase), App.DataName);
       }
       CalcSett();
