@@ -235,8 +235,8 @@ namespace DorsaLia.Maintenance
             if (!(this.comboBox1.SelectedItem != null))
                 return;
             Item selectedItem = (Item)this.comboBox1.SelectedItem;
-            // This query filters by payee alone, not by Id.
-            List<List<string>> allRows = DataAccess.ExecQuary("select ref,item from gaurantee where payee=" + selectedItem.Serial, App.DataName);
+            // This query filters by payee and by Id.
+            List<List<string>> allRows = DataAccess.ExecQuary("select ref,item from gaurantee where payee=" + selectedItem.Serial + " and id=" + Id, App.DataName);
             for (int i = 1; i < allRows.Count; ++i)
             {
                 Item bySerial = Item.GetBySerial(allRows[i][1]);
