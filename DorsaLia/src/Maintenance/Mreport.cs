@@ -635,6 +635,8 @@ namespace DorsaLia.Maintenance
                     type = type + " id=" + li[i][0];
                 else type = type + " or id=" + li[i][0];
             }
+            if (li.Count <= 1)
+                type = type + " 1=0";
             type = type + ")";
             
             string co = "";
