@@ -78,9 +78,8 @@ namespace DorsaLia.Maintenance {
             // change.
             for ( int i = 1; i < L.Count; i++ ) {
                 DateTime SDate = DateTime.Parse( L[i][8] );
-                // The date string is built as day/month/year, with App.TransName as the year.
-                // Parsing therefore depends on the current culture reading that order.
-                DateTime NewDate = DateTime.Parse( "01/" + Month.ToString() + "/" + App.TransName );
+                // The first of the chosen month, with App.TransName as the year.
+                DateTime NewDate = new DateTime( int.Parse( App.TransName ), Month, 1 );
                 // Contracts that start after the first of the chosen month are left out of the
                 // grid.
                 if ( NewDate >= SDate ) {
@@ -154,10 +153,11 @@ namespace DorsaLia.Maintenance {
         }
         private void Transfere_Click( object sender, EventArgs e ) {
             if ( Wind.Assert() ) {
+                if ( Cmonth.SelectedIndex == -1 ) return;
                 Cursor = Cursors.WaitCursor;
                 string Month = ( Cmonth.SelectedIndex + 1 ).ToString();
 
-                DateTime Cur = DateTime.Parse( "01/" + Month + "/" + App.TransName );
+                DateTime Cur = new DateTime( int.Parse( App.TransName ), int.Parse( Month ), 1 );
                 string sDate = Cur.ToString( App.DateFormat );
 
                 // Every debit for this month is deleted before the grid rows are posted, so each
