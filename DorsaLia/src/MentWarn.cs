@@ -107,7 +107,7 @@ namespace DorsaLia
                 x = Grid1.Columns.Add("", "Serial");
                 Grid1.Columns[x].Width = 100;
             }
-            Ctype.SelectedIndex = -1;
+            Ctype.SelectedIndex = 1;
             Grid1.DoubleClick += ShowOne;
         }
         private void ShowOne(Object sender, EventArgs e)
@@ -132,7 +132,7 @@ namespace DorsaLia
                 Edate.Value = DateTime.Parse(dt[1][3]);
                 Period.Text = dt[1][4];
                 Ctype.SelectedIndex = int.Parse(dt[1][5]);
-                if (dt[1][6] == "1") checkBox1.Checked = true;
+                checkBox1.Checked = dt[1][6] == "1";
                 Serx.Text = dt[1][7];
                 Ref = dt[1][8];
                 Id = dt[1][9];
