@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace DorsaLia
@@ -28,12 +29,12 @@ namespace DorsaLia
         public string Nox = "0";
         public override string ToString()
         {
-            return Ref + " " + Date.Substring(0, 10) + " " + Amount;
+            return Ref + " " + (Date.Length > 10 ? Date.Substring(0, 10) : Date) + " " + Amount;
         }
         public void GetTrans(string rf,string id)
         {
             string fls = "ref,payee,payeex,amount,comment,[desc],pdesc,date,curr,rate,sales";
-            List<List<string>> lst = DataAccess.ExecQuary("select " + fls + " from " + Table + " where ref='" + rf + "' and id=" + id, DbName);
+            List<List<string>> lst = DataAccess.ExecQuary("select " + fls + " from " + Table + " where ref='" + rf.Replace("'", "''") + "' and id=" + long.Parse(id, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture), DbName);
             if (lst.Count > 1)
             {
                 Id = id;
@@ -67,7 +68,7 @@ namespace DorsaLia
             else
             {
                 Ref = "1";
-                string Refx = DataAccess.ExecVal("select max(ref*1) from " + Table + " where id="+Id, App.TransName);
+                string Refx = DataAccess.ExecVal("select max(ref*1) from " + Table + " where id="+Id, DbName);
                 if (Refx != "") Ref = (int.Parse(Refx) + 1).ToString();
             }
             string[] dt = Date.Split('/');
@@ -87,11 +88,11 @@ namespace DorsaLia
             if (mm.Length == 1) mm = "0" + mm;
             Std = mm + dd;
             if (Comment == null) Comment = "";
-            Refout = DataAccess.ExecVal("select type from enterprise where serial=" + Payee, App.DataName);
-            Refin = DataAccess.ExecVal("select type from enterprise where serial=" + Payeex, App.DataName);
+            Refout = DataAccess.ExecVal("select type from enterprise where serial=" + long.Parse(Payee, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture), App.DataName);
+            Refin = DataAccess.ExecVal("select type from enterprise where serial=" + long.Parse(Payeex, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture), App.DataName);
             string sql = "insert into "+Table+"(";
                 sql += "id,ref,payee,payeex,amount,comment,[desc],pdesc,[date],[month],[day],std,curr,rate,sales,refout,refin) values(";
-            sql += Id + ",'" + Ref + "'," + Payee + "," + Payeex + "," + Amount + ",'" + Comment.Replace("'", "''") + "','" + (Desc ?? "").Replace("'", "''") + "','" + (Pdesc ?? "").Replace("'", "''") + "','" + Date + "'," + Month + "," + Day + ",'"+Std+"'," + this.Curr + "," + Rate + "," + Sales+","+Refout+","+Refin + ")";
+            sql += Id + ",'" + Ref + "'," + long.Parse(Payee, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture) + "," + long.Parse(Payeex, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture) + "," + decimal.Parse(Amount, NumberStyles.Float, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture) + ",'" + Comment.Replace("'", "''") + "','" + (Desc ?? "").Replace("'", "''") + "','" + (Pdesc ?? "").Replace("'", "''") + "','" + Date.Replace("'", "''") + "'," + int.Parse(Month, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture) + "," + int.Parse(Day, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture) + ",'"+Std.Replace("'", "''")+"'," + this.Curr + "," + Rate + "," + Sales+","+Refout+","+Refin + ")";
             lst.Add(sql);
             DataAccess.Exec(lst, DbName);
             Business.UpdateMony(Ref, Id,Type);
