@@ -102,7 +102,7 @@ namespace DorsaLia
                 }
                 // Posts the leftover advance only when it is non-zero and the advance was loaded;
                 // Payee must be set here or this block throws.
-                if (Stand != "" & Stand != "0" & LoanID != "" & LoanRef != "")
+                if (Stand != "" & Stand != "0" & !string.IsNullOrEmpty(LoanID) & !string.IsNullOrEmpty(LoanRef))
                 {
                     Pay p = new Pay(2, App.TransName);
                     p.Amount = Stand;
