@@ -17,6 +17,7 @@ namespace DorsaLia
 		public List<RectangleF> Rects;
 		public EventHandler ClickHandler;
 		private GridStyle Style;
+		private static Dictionary<Control, MyGrid> Attached = new Dictionary<Control, MyGrid>();
 
 		public int StartIndex=0;
 		public int CurIndex=0;
@@ -31,6 +32,13 @@ namespace DorsaLia
 		public MyGrid (List<string> heads, List<List<string>> vals, List<int> cols, List<StringAlignment> Align, Control crtl, GridStyle style)
 		{
 			crtl.Controls.Clear();
+			MyGrid old;
+			if (Attached.TryGetValue(crtl, out old)) {
+				crtl.MouseMove -= new MouseEventHandler(old.Mouse);
+				crtl.Click -= new EventHandler(old.Click);
+			}
+			else crtl.Disposed += delegate { Attached.Remove(crtl); };
+			Attached[crtl] = this;
 			Style=style;
 			Heads=heads;
 			Vals=vals;
@@ -85,12 +93,12 @@ namespace DorsaLia
 			Cury=e.Y;
 		}
 		private void Click(object sender,EventArgs e){
-			// Rects[0] is the header row, hence the -1. A header click gives StartIndex-1, which
-			// is -1 at the top and is then ignored. A click outside every row keeps the previous
+			// Rects[0] is the header row, hence the -1. A header click gives -1, which is then
+			// ignored. A click outside every row keeps the previous
 			// CurIndex.
 			for (int i=0; i<Rects.Count; i++){
 				if (Rects[i].Contains(new PointF( Curx, Cury))){
-					CurIndex=StartIndex+i-1;
+					CurIndex=(i==0) ? -1 : StartIndex+i-1;
 					break;
 				}
 			}
