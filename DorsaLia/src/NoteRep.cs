@@ -761,6 +761,7 @@ namespace DorsaLia
         /// </summary>
         void shownote(object sender, EventArgs e)
         {
+            if (RepGrid.CurrentRow == null) return;
             this.Cursor = Cursors.WaitCursor;
 
             // The row tag carries the note kind for the notes form, and the first cell holds the
