@@ -53,6 +53,19 @@ namespace DorsaLia
                 i = Grid1.Columns.Add("", "أخر حركة");
                 Grid1.Columns[i].Width = 90;
             }
+            else
+            {
+                int i = Grid1.Columns.Add("", "Name");
+                Grid1.Columns[i].Width = 250;
+                i = Grid1.Columns.Add("", "Qty");
+                Grid1.Columns[i].Width = 70;
+                i = Grid1.Columns.Add("", "Value");
+                Grid1.Columns[i].Width = 90;
+                i = Grid1.Columns.Add("", "Balance");
+                Grid1.Columns[i].Width = 80;
+                i = Grid1.Columns.Add("", "Last Move");
+                Grid1.Columns[i].Width = 90;
+            }
         }
 
         //***************
@@ -137,9 +150,9 @@ namespace DorsaLia
                         x = DataAccess.ExecQuary("select item,sum(qty+bonus),sum(total) from pinvd where payee=" + sr + " group by item order by sum(total) desc", App.TransName);
                         for (int i = 1; i < x.Count; i++)
                         {
-                            int rw = Grid1.Rows.Add(); Item itm = Item.GetBySerial(sr); Grid1.Rows[rw].Cells[0].Value = itm.Ref; Grid1.Rows[rw].Cells[1].Value = itm.Descx; Grid1.Rows[rw].Cells[2].Value = x[1][1]; Grid1.Rows[rw].Cells[3].Value = x[1][2];
-                            Grid1.Rows[rw].Cells[4].Value = DataAccess.ExecVal("select bal from bal where serial=" + itm.Serial, App.TransName);
-                            sl = DataAccess.ExecVal("select max(date) from pinvd where item=" + itm.Serial, App.TransName); if (sl != "") Grid1.Rows[rw].Cells[5].Value = App.AdjustDate(sl);
+                            int rw = Grid1.Rows.Add(); Item itm = Item.GetBySerial(x[i][0]); Grid1.Rows[rw].Cells[0].Value = itm.Descx; Grid1.Rows[rw].Cells[1].Value = x[i][1]; Grid1.Rows[rw].Cells[2].Value = x[i][2];
+                            Grid1.Rows[rw].Cells[3].Value = DataAccess.ExecVal("select bal from bal where serial=" + itm.Serial, App.TransName);
+                            sl = DataAccess.ExecVal("select max(date) from pinvd where item=" + itm.Serial, App.TransName); if (sl != "") Grid1.Rows[rw].Cells[4].Value = App.AdjustDate(sl);
                         }
                         break;
                 }
