@@ -13,7 +13,7 @@ public struct PARTITION_INFORMATION {
     public int HiddenSectors;
     public int PartitionNumber;
     public byte PartitionType;
-    public bool BootIndicator;
-    public bool RecognizedPartition;
-    public bool RewritePartition;
+    [MarshalAs(UnmanagedType.U1)] public bool BootIndicator;
+    [MarshalAs(UnmanagedType.U1)] public bool RecognizedPartition;
+    [MarshalAs(UnmanagedType.U1)] public bool RewritePartition;
 }
