@@ -451,10 +451,9 @@ namespace DorsaLia
 		private void Print_Click(object sender, System.EventArgs e)
 		{
 			Flag = 0;
-			if (Sref.Text != "" & Eref.Text != "")
+			int s, end;
+			if (int.TryParse(Sref.Text, out s) && int.TryParse(Eref.Text, out end))
 			{
-				int s = int.Parse(Sref.Text);
-				int end = int.Parse(Eref.Text);
 				for (int i = s;i<= end; i++)
 				{
 					CurInv.GetTrans(i.ToString(),Id);
