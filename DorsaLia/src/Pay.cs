@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace DorsaLia
@@ -36,7 +38,7 @@ namespace DorsaLia
         public List<ChkDets> Cheques;
         public override string ToString()
         {
-            return Ref + " " + Date.Substring(0, 10) + " " + Pdescx;
+            return Ref + " " + (Date.Length > 10 ? Date.Substring(0, 10) : Date) + " " + Pdescx;
         }
         public void GetTrans(string rf,string id)
         {
@@ -140,8 +142,8 @@ namespace DorsaLia
             string scr = "insert into "+Table+"(";
             scr+="id,ref,ptype,payee,payeex,amount,comment,pdescx,[date],[day],[month],std,curr,rate,loan,loanref,inv,invid,proj,phase,sales,area,[type],lc,nox";
             scr+=") values(";
-            scr+=Id+","+Ref+","+Ptype+","+Payee+","+Payeex+","+Amount+",'"+(Comment ?? "").Replace("'", "''")+"','"+(Pdescx ?? "").Replace("'", "''")+"','"+Date+"',";
-            scr+=Day+","+Month+",'"+Std+"',"+Curr+","+Rate+","+Loan+","+LoanRef+","+Inv+","+InvId+","+Proj+","+Phase+","+Sales+","+Area+","+pty+",'"+Lc+"',"+Nox;
+            scr+=Id+","+Ref+","+Ptype+","+Num(Payee)+","+Payeex+","+Num(Amount)+",'"+(Comment ?? "").Replace("'", "''")+"','"+(Pdescx ?? "").Replace("'", "''")+"','"+Date.Replace("'", "''")+"',";
+            scr+=Num(Day)+","+Num(Month)+",'"+Std.Replace("'", "''")+"',"+Curr+","+Rate+","+Loan+","+LoanRef+","+Inv+","+InvId+","+Proj+","+Phase+","+Sales+","+Area+","+pty+",'"+Lc+"',"+Nox;
             scr+=")";
             lst.Add(scr);
             for (int i = 0; i < Cheques.Count; i++)
@@ -165,6 +167,14 @@ namespace DorsaLia
             DataAccess.Exec(lst, DbName);
             Business.UpdatePayment(Ref,Id,Type);
             LogAction.Add("54", Type.ToString(), Id, Ref, Pdescx, lc);
+        }
+
+        private static string Num(string v)
+        {
+            decimal x;
+            if (v == null || !decimal.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out x))
+                throw new FormatException("Invalid numeric value: " + v);
+            return v;
         }
     }
 
