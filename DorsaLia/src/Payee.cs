@@ -107,8 +107,8 @@ namespace DorsaLia
                 br.Ctc1 = str[i][6];
                 br.Ctc2 = str[i][7];
                 br.branch = str[i][8];
-                br.Area = str[i][9];
-                br.Typed = str[i][10];
+                if (str[i][9] != "") br.Area = str[i][9];
+                if (str[i][10] != "") br.Typed = str[i][10];
 
                 this.Branches.Add(br);
             }
