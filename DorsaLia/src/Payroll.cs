@@ -146,7 +146,7 @@ namespace DorsaLia
             Allows = new List<double>();
             Deducts = new List<double>();
 
-            DateTime CurrDate = DateTime.Parse("01/" + Month + "/" + Year);
+            DateTime CurrDate = new DateTime(int.Parse(Year), int.Parse(Month), 1);
             List<List<string>> MyRow;
 
             MyRow = DataAccess.ExecQuary("select salary,taxf,fixed,dynamic from insure where serial=" + ser,App.UserName);
@@ -161,11 +161,11 @@ namespace DorsaLia
             MyRow = DataAccess.ExecQuary("select amount,sdate,edate from addd where serial=" + ser, App.UserName);
             for (int i = 1; i < MyRow.Count; i++)
             {
-                if (CurrDate <= DateTime.Parse(MyRow[i][1]))
+                if (CurrDate >= DateTime.Parse(MyRow[i][1]))
                 {
                     if (MyRow[i][2] != "")
                     {
-                        if (CurrDate >= DateTime.Parse(MyRow[i][2]))
+                        if (CurrDate <= DateTime.Parse(MyRow[i][2]))
                             if (MyRow[i][0] != "" & MyRow[i][0] != "0") Adds += double.Parse(MyRow[i][0]);
                     }
                     else
@@ -308,7 +308,7 @@ namespace DorsaLia
 
                 string late_val = DataAccess.ExecVal("select late from payroll", App.UserName);
                 double absn = 0, late1 = 0, late2 = 0, late = 0, vaccount = 0;
-                DateTime date = DateTime.Parse("01/" + Month + "/" + App.TransName);
+                DateTime date = new DateTime(int.Parse(App.TransName), int.Parse(Month), 1);
                 int mon = int.Parse(Month);
                 for (; date.Month == mon; date = date.AddDays(1))
                 {
@@ -319,7 +319,7 @@ namespace DorsaLia
                         glv = DataAccess.ExecVal("select descx from gvac where date=" + App.PrepDate(date), App.TransName);
                         if (glv == "")
                         {
-                            Val = DataAccess.ExecVal("select ref from vac where person=" + ser + " and sdate>=" + App.PrepDate(date) + " and edate<=" + App.PrepDate(date), App.TransName);
+                            Val = DataAccess.ExecVal("select ref from vac where person=" + ser + " and sdate<=" + App.PrepDate(date) + " and edate>=" + App.PrepDate(date), App.TransName);
                             if (Val != "")
                             {
                                 vaccount += 1;
@@ -379,6 +379,8 @@ namespace DorsaLia
                     currsal = Payroll.Taxs[i].Value;
                     TaxAble = TaxAble - currsal;
                 }
+                else
+                    TaxAble = 0;
 
                 Tax += currsal * Payroll.Taxs[i].Tax;
             }
