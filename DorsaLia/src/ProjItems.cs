@@ -367,7 +367,7 @@ namespace DorsaLia
 						Grid1.Rows[i].Cells[5].Value = "";
 					svcomm = "insert into projitems(ref,id,serx,item,descx,qty,price,total,comment) values("
 						+ Ref +","+ Id + "," + Serx + "," 
-						+ SqlNum(Grid1.Rows[i].Cells[0].Value) + ",'" + SqlText(Grid1.Rows[i].Cells[1].Value) + "'," 
+						+ SqlNum(Grid1.Rows[i].Tag ?? Grid1.Rows[i].Cells[0].Value) + ",'" + SqlText(Grid1.Rows[i].Cells[1].Value) + "'," 
 						+ SqlNum(Grid1.Rows[i].Cells[2].Value) + "," + SqlNum(Grid1.Rows[i].Cells[3].Value) + "," + SqlNum(Grid1.Rows[i].Cells[4].Value) + ",'"
 						+ SqlText(Grid1.Rows[i].Cells[5].Value) + "')";
 					comms.Add(svcomm);
