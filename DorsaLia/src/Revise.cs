@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
+using System.Globalization;
 
 namespace DorsaLia
 {
@@ -74,10 +75,11 @@ namespace DorsaLia
         {
             Months w = new Months(Sdate, Edate, Month);
             w.ShowDialog();
-            // Blanks the old figures before redrawing; ShapMonth is not rerun because the month
-            // grid does not depend on the chosen month.
+            // Blanks the old figures before redrawing; Clear also blanks the month grid, so
+            // ShapMonth is rerun as well.
             Clear();
             ShapCal();
+            ShapMonth();
         }
         private void Type_Click(object sender, EventArgs e)
         {
@@ -166,9 +168,9 @@ namespace DorsaLia
             for (int i = 1; i < 13; i++)
             {
                 string n = App.GetMonthDays(i);
-                // The string is built as day/month/year and read by the current culture; a culture
-                // that expects month first would misread it or throw.
-                DateTime dt = DateTime.Parse(n + "/" + i.ToString() + "/" + DateTime.Now.Year.ToString());
+                // The string is built as day/month/year and read with that exact pattern, whatever
+                // the current culture.
+                DateTime dt = DateTime.ParseExact(n + "/" + i.ToString() + "/" + DateTime.Now.Year.ToString(), "d/M/yyyy", CultureInfo.InvariantCulture);
 
                 string m = "M" + i.ToString();
                 string k = "Day" + i.ToString();
