@@ -120,6 +120,7 @@ namespace DorsaLia
                 Id = id;
                 Type = type;
                 Date = MyRow[1][6];
+                Supp = MyRow[1][4];
             }
 
             for (int i = 1; i < MyRow.Count; i++)
