@@ -534,9 +534,6 @@ namespace DorsaLia
 					InitializeComponent();
 					if (App.Lang == 0)App.Rtl(this); 
 					App.LoadTheme(this);
-					// LoadData runs before Cuser.Tag is set from the current user, so the first
-					// load uses whatever Tag the designer gave it.
-					LoadData();
 					Users = App.GetIds("13");
 					if (App.CurUser != null)
 					{
@@ -550,6 +547,8 @@ namespace DorsaLia
 						}
 
 					}
+					// LoadData runs after Cuser.Tag is set from the current user.
+					LoadData();
 				   }
 
 
@@ -651,7 +650,7 @@ namespace DorsaLia
 			y = y + x;
 			x = 0;
 
-			res = DataAccess.ExecVal("select sum(amount*rate) from rpinv" + invid, App.TransName);
+			res = DataAccess.ExecVal("select sum(amount*rate) from rpinv where 1=1" + invid, App.TransName);
 			if (res != "") x = Double.Parse(res);
 			PurchaseRets.Text = x.ToString(frm);
 			y = y - x;
@@ -673,11 +672,11 @@ namespace DorsaLia
 			U.Refresh();
 			double Tsales = 0;
 			x = 0;
-			res = DataAccess.ExecVal("select sum(amount) from sinv" + posid, App.TransName);
+			res = DataAccess.ExecVal("select sum(amount) from sinv where 1=1" + posid, App.TransName);
 			if (res != "") x = Double.Parse(res);
 			Tsales = x;
 			x = 0;
-			res = DataAccess.ExecVal("select sum(amount) from rsinv" + invid, App.TransName);
+			res = DataAccess.ExecVal("select sum(amount) from rsinv where 1=1" + invid, App.TransName);
 			if (res != "") x = Double.Parse(res);
 			// Net sales = sinv total (posid filter) - rsinv total (invid filter).
 			Tsales = Tsales - x;
