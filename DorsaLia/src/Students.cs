@@ -45,7 +45,7 @@ namespace DorsaLia
             Name = name; Max = double.Parse(max); Min = double.Parse(min);
             Serial = serial;
             if (per != "") Per = double.Parse(per) / Max;
-            else Per = Max;
+            else Per = 1;
         }
         public List<double> Degrees = new List<double>();
     }
@@ -60,7 +60,7 @@ namespace DorsaLia
         public Subject(string Ref, string term, string type)
         {
             Reference = Ref; Term = term;
-            string sn = DataAccess.ExecVal("select count(*) from subjectsd where reference=" + Reference, App.DataName);
+            string sn = DataAccess.ExecVal("select count(*) from subjectsd where reference=" + Reference, App.SchoolName);
             if (sn != "") Sections = int.Parse(sn);
             if (Sections > 0)
             {
@@ -101,6 +101,7 @@ namespace DorsaLia
                             else Exams[i].Degrees.Add(0);
                         }
                         Exams[i].Degree = degree;
+                        Degrees.Add(degree);
                     }
                 }
                 else { Degrees.Add(0); Exams[i].Degree = 0; }
