@@ -832,7 +832,7 @@ namespace DorsaLia
 
             String p = "0";
             if (Pcode.Tag != null) p = Pcode.Tag.ToString();
-            DataAccess.Exec("delete from subscribe where ref=" + Reference.Text, App.TransName);
+            DataAccess.Exec("delete from subscribe where ref=" + Reference.Text + " and id=" + Id, App.TransName);
             string sql = "insert into subscribe(id,ref,course,sref,sdesc,payee,pdesc,[date],amount,curr,rate) values("
                          + Id + "," + Reference.Text + "," +
                          DataBase.GetComboSelection(Ccourses) + "," + Scode.Tag.ToString() + ",'" + Sdescription.Text.Replace("'", "''") +
