@@ -259,7 +259,7 @@ namespace DorsaLia
           // The stored serial is turned back into the enterprise ref for display. This is the
           // reverse of the lookup done in Save.
           Payee.Text =DataAccess.ExecVal(
-            "select ref from enterprise where ref='"+Esc(Rs[1][0])+"'",App.DataName);
+            "select ref from enterprise where serial=?",App.DataName,new object[] { Rs[1][0] });
           Pdesc.Text = Rs[1][1] ;
           Subject.Text = Rs[1][2] ;
           Sdate.Value = DateTime.Parse(Rs[1][3]) ;
