@@ -575,14 +575,14 @@ namespace DorsaLia
                 c = Grid1.Columns.Add("", "Discount"); Grid1.Columns[c].Width = 70;
                 c = Grid1.Columns.Add("", "S 0%"); Grid1.Columns[c].Width = 70;
                 c = Grid1.Columns.Add("", "T 1%"); Grid1.Columns[c].Width = 70;
-                c = Grid1.Columns.Add("", "S 5%"); Grid1.Columns[c].Width = 70;
-                c = Grid1.Columns.Add("", "T 5%"); Grid1.Columns[c].Width = 70;
                 c = Grid1.Columns.Add("", "S 10%"); Grid1.Columns[c].Width = 70;
                 c = Grid1.Columns.Add("", "T 10%"); Grid1.Columns[c].Width = 70;
+                c = Grid1.Columns.Add("", "S 13%"); Grid1.Columns[c].Width = 70;
+                c = Grid1.Columns.Add("", "T 13%"); Grid1.Columns[c].Width = 70;
+                c = Grid1.Columns.Add("", "S 14%"); Grid1.Columns[c].Width = 70;
+                c = Grid1.Columns.Add("", "T 14%"); Grid1.Columns[c].Width = 70;
                 c = Grid1.Columns.Add("", "S 25%"); Grid1.Columns[c].Width = 70;
                 c = Grid1.Columns.Add("", "T 25%"); Grid1.Columns[c].Width = 70;
-                c = Grid1.Columns.Add("", "Bonus V"); Grid1.Columns[c].Width = 70;
-                c = Grid1.Columns.Add("", "Bonus T"); Grid1.Columns[c].Width = 70;
                 c = Grid1.Columns.Add("", "Tax Total"); Grid1.Columns[c].Width = 70;
                 c = Grid1.Columns.Add("", "Date"); Grid1.Columns[c].Width = 90;
                 c = Grid1.Columns.Add("", "Client"); Grid1.Columns[c].Width = 190;
@@ -961,13 +961,12 @@ namespace DorsaLia
                     // from the current start date.
                     int i = Cmonth.SelectedIndex + 1;
                     int j = Sdate.Value.Year;
-                    // The date text is built as day/month/year and parsed with the current
-                    // culture. Sdate is set before Edate, and both are rebuilt from the same
-                    // month.
-                    Sdate.Value = DateTime.Parse("1/" + i.ToString() + "/" + j.ToString());
+                    // The dates are built from year, month and day directly. Sdate is set before
+                    // Edate, and both are rebuilt from the same month.
+                    Sdate.Value = new DateTime(j, i, 1);
                     // The end date is the last day of the month. Example: month 2 of 2024 gives
                     // 29/2/2024.
-                    Edate.Value = DateTime.Parse(DateTime.DaysInMonth(j, i).ToString() + "/" + i.ToString() + "/" + j.ToString());
+                    Edate.Value = new DateTime(j, i, DateTime.DaysInMonth(j, i));
                 }
                 catch (Exception) { }
             }
