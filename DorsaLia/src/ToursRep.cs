@@ -621,7 +621,8 @@ switch(Choice)
   case "3" :
   string Tbl="tinv"; if(Choice=="3") Tbl="serexec"; 
   Grid1.Rows.Clear();
-  if(Agent.Tag!=null) Wh=" and payee="+Agent.Tag.ToString();
+  if(Choice=="2" && this.Payee.Tag!=null) Wh=" and payee="+this.Payee.Tag.ToString();
+  if(Choice=="3" && Agent.Tag!=null) Wh=" and payee="+Agent.Tag.ToString();
   Li=DataAccess.ExecQuary("select ref,date,amount,discv,staxv,payee,comment from "+Tbl+" where date>="+App.PrepDate(Cd1)+" and date<="+App.PrepDate(Cd2)+Wh,App.TransName);
   for(i=1;i<Li.Count;i++)
    {
