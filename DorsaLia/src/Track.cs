@@ -248,6 +248,7 @@ namespace DorsaLia
         {
             this.Cursor = Cursors.WaitCursor;
             Item item = (Item)Ctype.SelectedItem;
+            if (item == null) { this.Cursor = Cursors.Default; return; }
             List<string> lst = new List<string>();
             string prejob = "0";
 
@@ -293,8 +294,8 @@ namespace DorsaLia
                 {
                     int n = Grid1.Rows.Add();
                     Grid1.Rows[n].Tag = Lines[i][1];
-                    // The ref and the person name come from enterprise in the App.DataName
-                    // database, while track comes from the App.UserName one.
+                    // The ref comes from enterprise in the App.DataName database, while track
+                    // and the person name come from the App.UserName one.
                     Grid1.Rows[n].Cells[0].Value = DataAccess.ExecVal("select ref from enterprise where serial=" + Lines[i][1], App.DataName);
                     Grid1.Rows[n].Cells[1].Value = Lines[i][2];
 
@@ -303,7 +304,7 @@ namespace DorsaLia
                     if (Lines[i][3] != "0" & Lines[i][3] != "")
                     {
                         Grid1.Rows[n].Cells[2].Tag = Lines[i][3];
-                        Grid1.Rows[n].Cells[2].Value = DataAccess.ExecVal("select descx from enterprise where serial=" + Lines[i][3], App.DataName);
+                        Grid1.Rows[n].Cells[2].Value = DataAccess.ExecVal("select descx from person where serial=" + Lines[i][3], App.UserName);
                     }
                 }
             }
