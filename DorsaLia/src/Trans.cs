@@ -2039,7 +2039,7 @@ namespace DorsaLia
 
                 string ret = Item.GetBal(Items[i].Serial, DataBase.GetComboSelection(Cstore));
                 if (ret != "" & ret != "0" & !ret.StartsWith("-"))
-                    Grid1.Rows[r].Cells[3].Value = "1";
+                    Grid1.Rows[r].Cells["qty"].Value = "1";
 
                 Grid1.Rows[r].Cells["place"].Value = Item.GetPlace(Items[i].Serial);
             }
@@ -2394,12 +2394,13 @@ namespace DorsaLia
 
         /// <summary>
         /// Turns a discount rate below 1 into an amount of the subtotal. For example, 0.05 of 1000
-        /// becomes 50. Values of 1 or more are kept as they are. An empty or non-numeric Disc
-        /// throws here, because there is no guard.
+        /// becomes 50. Values of 1 or more are kept as they are, and a non-numeric Disc is left
+        /// as it is.
         /// </summary>
         void CalcDisc()
         {
-            double st = Double.Parse(Disc.Text);
+            double st;
+            if (!Double.TryParse(Disc.Text, out st)) return;
             if (st < 1)
             {
                 double tot = Double.Parse(Stotal.Text);
@@ -2473,7 +2474,7 @@ namespace DorsaLia
                             Grid1.CurrentRow.Cells["qty"].Value = t.Qty;
                         }
                     }
-                    if (value != "" & value != "0" & t.Limit != "0" & App.Demo == 0)
+                    if (value != "" & value != "0" & t.Limit != "" & t.Limit != "0" & App.Demo == 0)
                     {
                         // A warning is shown when overall stock is at or below the item's reorder
                         // limit. It is skipped in demo mode and when the limit is zero.
@@ -3046,6 +3047,7 @@ namespace DorsaLia
                 if (tx.Limit != "" & tx.Limit != "0")
                 {
                     Amount.Tag = tx.Limit;
+                    if (Cbal.Text == "") Cbal.Text = "0";
                     // Warns as soon as the account's current balance reaches its credit limit.
                     // Amount.Tag keeps the limit so that CheckData can test balance plus the new
                     // invoice against it.
@@ -3204,7 +3206,7 @@ namespace DorsaLia
                                 if (Grid1.Rows[i].Cells["store"].Tag != null)
                                     rx.Store = Grid1.Rows[i].Cells["store"].Tag.ToString();
 
-                                if (ordr != "0")
+                                if (ordr != "0" & Grid1.Rows[i].Cells["qty"].Tag != null)
                                 {
                                     rx.Ordref = ordr;
                                     // The qty cell's Tag holds the quantity that was ordered. Any
@@ -3247,8 +3249,8 @@ namespace DorsaLia
                 wx.Date = DateTime.Parse(Edate.Text).ToString(App.DateFormat);
                 wx.Ref = Reference.Text;
                 wx.Id = Id;
-                // Pcode.Tag is null when no valid account was chosen. CheckData tests only the
-                // text, so that case throws here.
+                // Pcode.Tag is null when no valid account was chosen. CheckData rejects that case
+                // before this point.
                 wx.Payee = Pcode.Tag.ToString();
                 wx.Pdesc = Pdescription.Text;
                 wx.Store = DataBase.GetComboSelection(Cstore);
@@ -3310,7 +3312,7 @@ namespace DorsaLia
         bool CheckData()
         {
             Boolean rr = true;
-            if (Pcode.Text == "")
+            if (Pcode.Text == "" || Pcode.Tag == null)
             {
                 string txt = "Choose Customer Or Supplier";
                 if (App.Lang == 0) txt = "يجب تحديد المورد أو العميل";
@@ -3326,7 +3328,7 @@ namespace DorsaLia
             }
             else
             {
-                if (Grid1.Rows[0].Cells[0] == null)
+                if (Grid1.Rows[0].Cells[0].Value == null)
                 {
                     string txt = "No Items Entered";
                     if (App.Lang == 0) txt = "لا توجد أصناف بالفاتورة";
