@@ -1288,7 +1288,7 @@ namespace DorsaLia
                 Grid1.Rows[z].Cells["price"].Value = Item.GetPrice(Items[x], type);
                 string bal = Item.GetBal(Items[x].Serial, DataBase.GetComboSelection(Cstore));
                 if (bal != "" & bal != "0" & !bal.StartsWith("-"))
-                    Grid1.Rows[z].Cells[3].Value = "1";
+                    Grid1.Rows[z].Cells["qty"].Value = "1";
                 Grid1.Rows[z].Cells["place"].Value = Item.GetPlace(Items[x].Serial);
             }
             this.Calc();
@@ -1587,6 +1587,7 @@ namespace DorsaLia
                     // newer purchase line. For example, with 30 on hand and newest lines of 20 and
                     // then 25, it stops on the second line with rem 10.
                     double rem = double.Parse(bal);
+                    bool found = false;
                     List<List<string>> items = DataAccess.ExecQuary("select qty,batch,date from pinvd where item="
                         + rf + " order by date desc", App.TransName);
                     for (int x = 1; x < items.Count; x++)
@@ -1595,6 +1596,7 @@ namespace DorsaLia
                         bql = Double.Parse(items[x][0]);
                         if (rem <= bql)
                         {
+                            found = true;
                             break;
                         }
                         rem -= bql;
@@ -1605,7 +1607,7 @@ namespace DorsaLia
                     // Stock left after every purchase line in this database is looked for in the
                     // database whose name is one less than App.TransName. That means TransName
                     // must be numeric, or int.Parse throws.
-                    if (rem > 0)
+                    if (rem > 0 && !found)
                     {
                         // bqp is reset, and then rebuilt from sales of the chosen batch in both
                         // the earlier and the current database.
@@ -1695,9 +1697,9 @@ namespace DorsaLia
                             if (Grid1.Rows[x].Cells["qty"].Value.ToString() == "") Grid1.Rows[x].Cells["qty"].Value = "1";
                             double idis = 0;
                             // Each row with a code reads the item table once on every
-                            // recalculation. This needs the row Tag to hold an item serial, or
-                            // ToString throws and the outer catch stops the totals part-way.
-                            string tax = DataAccess.ExecVal("select taxp from item where serial=" + Grid1.Rows[x].Tag.ToString(), App.DataName);
+                            // recalculation. A row with no item serial in its Tag gets no tax
+                            // from the item table.
+                            string tax = Grid1.Rows[x].Tag == null ? "" : DataAccess.ExecVal("select taxp from item where serial=" + Grid1.Rows[x].Tag.ToString(), App.DataName);
                             // A taxp value in the row wins over the item table. Rows loaded from a
                             // saved invoice carry a taxp worked out from their stored tax and
                             // basic.
@@ -1820,6 +1822,7 @@ namespace DorsaLia
             if (i1.Limit != "" & i1.Limit != "0")
             {
                 Amount.Tag = i1.Limit;
+                if (Cbal.Text == "") Cbal.Text = "0";
                 // This is a warning only. The limit is kept in Amount.Tag, and CheckData blocks
                 // the save if balance plus amount goes over it.
                 if (double.Parse(Cbal.Text) >= double.Parse(i1.Limit)) {
