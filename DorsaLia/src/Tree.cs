@@ -91,6 +91,11 @@ namespace DorsaLia
                 pn.Tag = pp;
                 treeView1.SelectedNode.Nodes.Add(pn);
                 treeView1.SelectedNode.ExpandAll();
+                // Expanding a parent not yet loaded reloads its children, new row included, so the
+                // new node is found again by its code, which Item(r, des, c) keeps in Descx.
+                foreach (TreeNode n in treeView1.SelectedNode.Nodes)
+                    if (n.Tag is Item && ((Item)n.Tag).Descx == c)
+                        pn = n;
                 treeView1.SelectedNode = pn;
                 pn.BeginEdit();
             }
