@@ -100,7 +100,7 @@ namespace DorsaLia
             if (spec == 0)
             {
                 List<List<string>> MyRow;
-                MyRow = DataAccess.ExecQuary(Qry, App.TransName);
+                MyRow = DataAccess.ExecQuary(Qry, DbName);
                 for (int i = 1; i < MyRow.Count; i++)
                 {
                     mn.label1.Text = "Processing " + i.ToString() + "/" + MyRow.Count.ToString();
