@@ -165,13 +165,13 @@ public VerticalCounter(PictureBox px,List<float> val,string name,List<string> na
     {
       Index++;
       // Bar height in pixels for this figure; the tallest figure fills Height-4*Shift.
-      CurValue=float.Parse((Height-4*Shift).ToString())*Vals[Index]/MaxVal;
+      CurValue=MaxVal==0 ? 0 : float.Parse((Height-4*Shift).ToString())*Vals[Index]/MaxVal;
       Val=Vals[Index].ToString("######");
       int stp=1;
       float cur=CurValue;
       float prv=0;
       if(Index>0) 
-        prv=float.Parse((Height-4*Shift).ToString())*Vals[Index-1]/MaxVal;
+        prv=MaxVal==0 ? 0 : float.Parse((Height-4*Shift).ToString())*Vals[Index-1]/MaxVal;
         if(prv>cur) stp=-1; 
 
        // The timer is stopped during the pixel-by-pixel growth so a tick cannot re-enter through
