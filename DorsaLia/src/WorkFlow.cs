@@ -145,7 +145,7 @@ namespace DorsaLia
 					ut.Activites.Add(GetActList("Requirment Evaluation", "جمع الإحتياجات"));
 					// Each GetActList call creates a new ActList. Two units that use the same
 					// template therefore never share a list instance.
-					ut.Activites.Add(GetActList("Price Offers", "عروض الأسعار"));
+					ut.Activites.Add(GetActList("Price Offer Request", "عروض الأسعار"));
 					ut.Activites.Add(GetActList("Local Purchasing", "تنفيذ شراء محلي"));
 					ut.Activites.Add(GetActList("Payment Processing", "أعمال السداد"));
 					ut.Activites.Add(GetActList("Reporting", "إعداد تقارير المشتريات"));
@@ -158,7 +158,7 @@ namespace DorsaLia
 
 					ut.Activites.Add(GetActList("Suppliers List", "قوائم الموردين"));
 					ut.Activites.Add(GetActList("Requirment Evaluation", "جمع الإحتياجات"));
-					ut.Activites.Add(GetActList("Price Offers Request", "عروض الأسعار"));
+					ut.Activites.Add(GetActList("Price Offer Request", "عروض الأسعار"));
 					ut.Activites.Add(GetActList("Forign Purchasing", "تنفيذ شراء خارجي"));
 					ut.Activites.Add(GetActList("Reporting", "إعداد تقارير المشتريات"));
 					org.Units.Add(ut);
