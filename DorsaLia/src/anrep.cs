@@ -455,7 +455,7 @@ namespace DorsaLia
 
                 // Cost and profit are computed only for user 99999 without concord.txt. Profit is
                 // value minus cost, for example 150 - 100 = 50.
-                if (App.CurUser.Serial == "99999" & !System.IO.File.Exists("concord.txt"))
+                if (App.CurUser.Serial == "99999" & !System.IO.File.Exists("concord.txt") & grid1.Columns.Count > 5)
                 {
                     //التكلفة والأرباح
                     if (Val[i][3] != "")
@@ -718,17 +718,17 @@ namespace DorsaLia
                     grid1.Rows[ri].Cells[2].Value = Groups[i].Qty;
                     grid1.Rows[ri].Cells[3].Value = Groups[i].Total;
 
-                    if (!System.IO.File.Exists("concord.txt"))
+                    if (!System.IO.File.Exists("concord.txt") & grid1.Columns.Count > 5)
                     {
                         grid1.Rows[ri].Cells[4].Value = Groups[i].Price;
                         grid1.Rows[ri].Cells[5].Value = Groups[i].Serial;
                     }
 
                     Q += double.Parse(Groups[i].Qty);
-                    V += double.Parse(Groups[i].Total);
-                    // Cost is summed from Sprice, not from Price where cost was accumulated, and P
+                    if (Groups[i].Total != "") V += double.Parse(Groups[i].Total);
+                    // Cost is summed from Price, where cost was accumulated, and P
                     // is never added to.
-                    C += double.Parse(Groups[i].Sprice);
+                    if (Groups[i].Price != "") C += double.Parse(Groups[i].Price);
                 }
             }
 
@@ -874,10 +874,13 @@ namespace DorsaLia
                 {
                     if (Val2[1][0] != "" & Val2[1][0] != "0") c=1;
                 }
-                // Return rows start a new row only when the key changed and has sales in that
-                // month. Otherwise they write into the current row ri, which may belong to another
-                // key.
-                if (OldSerial != Val[i][0] & c==1)
+                // Returns in a month with sales were already netted in the first pass. Other
+                // return rows go into the key's existing row, or start a new row for the key.
+                if (c == 1) continue;
+                ri = -1;
+                for (int r = 0; r < grid1.Rows.Count; r++)
+                    if (Val[i][0].Equals(grid1.Rows[r].Tag)) ri = r;
+                if (ri == -1)
                 {
                     OldSerial = Val[i][0];
 
@@ -960,7 +963,7 @@ namespace DorsaLia
                 Q += double.Parse(Val[i][1]);
                 V += double.Parse(Val[i][2]);
 
-                if (App.CurUser.Serial == "99999")
+                if (App.CurUser.Serial == "99999" & grid1.Columns.Count > 5)
                 {
                     //التكلفة والأرباح
                     if (Val[i][3] != "" & Val[i][3] != "0")
@@ -1012,7 +1015,7 @@ namespace DorsaLia
                     Q -= double.Parse(Val2[i][1]);
                     V -= double.Parse(Val2[i][2]);
 
-                    if (App.CurUser.Serial == "99999")
+                    if (App.CurUser.Serial == "99999" & grid1.Columns.Count > 5)
                     {
                         //التكلفة والأرباح
                         if (Val2[i][3] != "" & Val2[i][3] != "0")
@@ -1144,8 +1147,8 @@ namespace DorsaLia
                         int I = 0;
                         if (Val[i][1] != "") I = 2 * int.Parse(Val[i][1]);
                         
-                        // Quantity is looked up by payee for each month even when type is item.
-                        string X = DataAccess.ExecVal("select sum(qty) from pinvd where payee=" + Item.Serial + " and month(date)=" + Val[i][1], App.TransName);
+                        // Quantity is looked up by the report's key for each month.
+                        string X = DataAccess.ExecVal("select sum(qty) from pinvd where " + type + "=" + Item.Serial + " and month(date)=" + Val[i][1], App.TransName);
                         if (X != "") grid1.Rows[ri].Cells[I].Value = double.Parse(X).ToString("######.##");
                         I++;
                         grid1.Rows[ri].Cells[I].Value = double.Parse(Val[i][2]).ToString("######.##");
@@ -1269,9 +1272,9 @@ namespace DorsaLia
                 for (int i = 1; i < Val1.Count; i++)
                 {
                     string Code = DataAccess.ExecVal("select code from enterprise where serial=" + Val1[i][0], App.DataName);
-                    // Substring throws when an item code is shorter than the group prefix; there
-                    // is no length guard here, unlike the other filters.
-                    if (Code.Substring(0, pr.Ref.Length) == pr.Ref)
+                    // Codes shorter than the group prefix are skipped; a code equal to the prefix
+                    // still matches, unlike the other filters.
+                    if (Code.Length >= pr.Ref.Length && Code.Substring(0, pr.Ref.Length) == pr.Ref)
                     {
                         if (Val1[i][1] != "") Q1 += double.Parse(Val1[i][1]);
                         if (Val1[i][2] != "") V1 += double.Parse(Val1[i][2]);
@@ -1283,7 +1286,7 @@ namespace DorsaLia
                 for (int i = 1; i < Val1.Count; i++)
                 {
                     string Code = DataAccess.ExecVal("select code from enterprise where serial=" + Val1[i][0], App.DataName);
-                    if (Code.Substring(0, pr.Ref.Length) == pr.Ref)
+                    if (Code.Length >= pr.Ref.Length && Code.Substring(0, pr.Ref.Length) == pr.Ref)
                     {
                         if (Val1[i][1] != "") Q1 -= double.Parse(Val1[i][1]);
                         if (Val1[i][2] != "") V1 -= double.Parse(Val1[i][2]);
@@ -1327,7 +1330,7 @@ namespace DorsaLia
                     for (int i = 1; i < Val1.Count; i++)
                     {
                         string Code = DataAccess.ExecVal("select code from enterprise where serial=" + Val1[i][0], App.DataName);
-                        if (Code.Substring(0, pr.Ref.Length) == pr.Ref)
+                        if (Code.Length >= pr.Ref.Length && Code.Substring(0, pr.Ref.Length) == pr.Ref)
                         {
                             if (Val1[i][1] != "") Q1 -= double.Parse(Val1[i][1]);
                             if (Val1[i][2] != "") V1 -= double.Parse(Val1[i][2]);
@@ -1393,10 +1396,10 @@ namespace DorsaLia
                     // catch leaves the dates unchanged.
                     int Year = int.Parse(App.TransName);
 
-                    // Dates are built as day/month/year text, so the result depends on the current
-                    // culture's date order.
-                    Sdate.Value = DateTime.Parse("1/" + Month.ToString() + "/" + Year.ToString());
-                    Edate.Value = DateTime.Parse(DateTime.DaysInMonth(Year, Month) + "/" + Month + "/" + Year);
+                    // Dates are built from year, month and day numbers, so the culture's date
+                    // order does not matter.
+                    Sdate.Value = new DateTime(Year, Month, 1);
+                    Edate.Value = new DateTime(Year, Month, DateTime.DaysInMonth(Year, Month));
                 }
                 catch (Exception)
                 {
