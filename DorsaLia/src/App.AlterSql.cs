@@ -513,7 +513,7 @@ public partial class App {
         App.AlterTable("exprocq", fs, TransName);
         App.AlterTable("exprocd", fs, TransName);
         fs = new List<Field>();
-        fs.Add(new Field("nvarchar", "250"));
+        fs.Add(new Field("comment", "nvarchar(250)"));
         App.AlterTable("exproc", fs, TransName);
         DataAccess.Exec("create table cont(ref int,edate datetime,pack int,descx nvarchar(250),flag int)", TransName);
         DataAccess.Exec("create table contd(ref int,pack int,descx nvarchar(250),ordref int,sized float,weight float,payee int)", TransName);
