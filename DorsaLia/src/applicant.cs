@@ -1314,11 +1314,6 @@ namespace DorsaLia {
             App.FillCombo(Mjob, "jobs", App.SchoolName);
             App.FillCombo(Rjob, "jobs", App.SchoolName);
 
-            button2.Click += button1_Click;
-            button3.Click += button1_Click;
-            button4.Click += button6_Click;
-            button5.Click += button6_Click;
-
             Year.Text = DateTime.Now.Year.ToString();
             pic.Click += pic_Click;
 
@@ -1609,7 +1604,7 @@ namespace DorsaLia {
                     GetRec(t.Text);
                     break;
 
-                case "List":
+                case "Print":
                     listfrm lst = new listfrm(0, 0);
                     lst.Table = Table;
                     lst.DbName = DbName;
@@ -1693,8 +1688,12 @@ namespace DorsaLia {
                 dialog.ShowDialog();
                 if (dialog.FileName != "") {
                     if (dialog.FileName != "*.jpg") {
-                        pic.Image = Image.FromFile(dialog.FileName);
-                        pic.Tag = dialog.FileName;
+                        try {
+                            pic.Image = Image.FromFile(dialog.FileName);
+                            pic.Tag = dialog.FileName;
+                        } catch (OutOfMemoryException) {
+                            MessageBox.Show("Invalid Image");
+                        }
                     }
                 }
                  // The stored image is rewritten whenever a picture is present, even if the dialog
@@ -1727,8 +1726,8 @@ namespace DorsaLia {
         }
 
         private void Browse_Click(object sender, EventArgs e) {
-            dbro db = new dbro("student", App.SchoolName);
-            db.DbName = App.SchoolName;
+            dbro db = new dbro(Table, DbName);
+            db.DbName = DbName;
             db.ShowDialog();
             // Only the first entry in App.Choices is loaded.
             if (App.Choices.Count > 0)
