@@ -228,10 +228,11 @@ namespace DorsaLia
             pr.SetVal("RepHeader", "Date", Edate.Text);
             pr.SetVal("RepHeader", "Company", App.Company);
             pr.SetVal("RepHeader", "Title", App.Title);
-            // The last grid row is left out of the printed rows. Every column is copied, with
+            // A new-row placeholder, if shown, is left out of the printed rows. Every column is copied, with
             // empty cells sent as "", so each printed row keeps the grid's column order.
-            for (int i = 0; i < Grid1.Rows.Count - 1; i++)
+            for (int i = 0; i < Grid1.Rows.Count; i++)
             {
+                if (Grid1.Rows[i].IsNewRow) continue;
                 var li = new List<string>();
                 for (int x = 0; x < Grid1.Columns.Count; x++)
                 {
