@@ -144,6 +144,7 @@ namespace DorsaLia
                 // Tag, which is set only by GridEdit, GridDblClick or GetRec.
                 for (int i = 0; i < Grid1.Rows.Count-1; i++)
                 {
+                    if (Grid1.Rows[i].Tag == null) continue;
                     string st = "insert into balanced(ref,acc,descx) values(" + r + ",'" + Sql(Grid1.Rows[i].Tag.ToString()) +
                         "','" + Sql(Grid1.Rows[i].Cells[1].Value.ToString()) + "')";
                     lst.Add(st);
@@ -170,9 +171,9 @@ namespace DorsaLia
             {
                 int ri = Grid1.Rows.Add();
                 Grid1.Rows[ri].Tag = dt[i][0];
-                // The stored acc value is used as an enterprise serial to find the ref shown in
+                // The stored acc value is used as an enterprise code to find the ref shown in
                 // column 0.
-                Grid1.Rows[ri].Cells[0].Value = DataAccess.ExecVal("select ref from enterprise where serial=" + dt[i][0],
+                Grid1.Rows[ri].Cells[0].Value = DataAccess.ExecVal("select ref from enterprise where code='" + Sql(dt[i][0]) + "'",
                     App.DataName);
                 Grid1.Rows[ri].Cells[1].Value = dt[i][1];
             }
