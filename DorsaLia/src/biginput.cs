@@ -139,6 +139,7 @@ namespace DorsaLia
         {
             inputstring = instr;
             InitializeComponent();
+            textBox1.Text = instr.Text;
             // Focus is handed to the text box whenever the form itself gains focus.
             GotFocus += focus;
             textBox1.KeyPress += key;
