@@ -522,6 +522,7 @@ namespace DorsaLia
         private void Itemd_TextChanged(object sender, System.EventArgs e)
         {
             Description.Text = "";
+            Itemd.Tag = null;
             if (Itemd.Text != "")
             {
                 Item I = Item.GetByRef(Itemd.Text, 0);
@@ -569,7 +570,7 @@ namespace DorsaLia
                 Grid1.Rows[rr].Cells[0].Value = DataAccess.ExecVal("select ref from enterprise where serial=" + r[i][0], App.DataName);
                 Grid1.Rows[rr].Cells[1].Value = r[i][1];
                 if (F == 1)
-                    Grid1.Rows[rr].Cells["Formula"].Value = DataAccess.ExecVal("select descx from irown where serial=" + r[i][2] + " and item=" + Itemd.Tag.ToString(), App.DataName);
+                    Grid1.Rows[rr].Cells["Formula"].Value = DataAccess.ExecVal("select descx from irown where serial=" + r[i][2] + " and item=" + r[i][0], App.DataName);
                 Grid1.Rows[rr].Cells["Qty"].Value = r[i][3];
             }
             this.Calc();
@@ -586,10 +587,14 @@ namespace DorsaLia
                     if (pp != "")
                     {
                         double p = double.Parse(pp);
-                        if (Grid1.Rows[i].Cells["Price"].Value != null)
-                            p = double.Parse(Grid1.Rows[i].Cells["Price"].Value.ToString());
+                        double v;
+                        if (Grid1.Rows[i].Cells["Price"].Value != null && double.TryParse(Grid1.Rows[i].Cells["Price"].Value.ToString(), out v))
+                            p = v;
                         Grid1.Rows[i].Cells["Price"].Value = p.ToString(App.Format);
-                        p = p * double.Parse(Grid1.Rows[i].Cells["Qty"].Value.ToString());
+                        double q = 1;
+                        if (Grid1.Rows[i].Cells["Qty"].Value != null && Grid1.Rows[i].Cells["Qty"].Value.ToString() != "")
+                            double.TryParse(Grid1.Rows[i].Cells["Qty"].Value.ToString(), out q);
+                        p = p * q;
                         Grid1.Rows[i].Cells["Total"].Value = p.ToString(App.Format);
                         t = t + p;
                     }
@@ -643,11 +648,11 @@ namespace DorsaLia
                 Item i = (Item)Formula.SelectedItem;
                 ref1 = i.Serial;
             }
-            A.Add("delete from irow where serial=" + s + " and formula=" + ref1);
+            A.Add("delete from irow where serial=" + s + " and ref=" + ref1);
             for (int i = 0; i < Grid1.Rows.Count; i++)
             {
-                if (Grid1.Rows[i].Cells[0].Value == null) { break; }
-                if (Grid1.Rows[i].Cells[0].Value.ToString() == "") { break; }
+                if (Grid1.Rows[i].Cells[0].Value == null) { continue; }
+                if (Grid1.Rows[i].Cells[0].Value.ToString() == "") { continue; }
                 if (Grid1.Rows[i].Cells["Qty"].Value == null) Grid1.Rows[i].Cells["Qty"].Value = "1";
                 if (Grid1.Rows[i].Cells["Qty"].Value.ToString() == "") Grid1.Rows[i].Cells["Qty"].Value = "1";
                 string f1 = "0";
@@ -657,7 +662,11 @@ namespace DorsaLia
                     {
                         if (Grid1.Rows[i].Cells["Formula"].Value.ToString() != "")
                         {
-                            f1 = DataAccess.ExecVal("select serial from irown where descx='" + Grid1.Rows[i].Cells["Formula"].Value.ToString().Replace("'", "''") + "' and item=" + s, App.DataName);
+                            if (Grid1.Rows[i].Cells["Formula"].Tag != null)
+                                f1 = Grid1.Rows[i].Cells["Formula"].Tag.ToString();
+                            else
+                                f1 = DataAccess.ExecVal("select serial from irown where descx='" + Grid1.Rows[i].Cells["Formula"].Value.ToString().Replace("'", "''") + "' and item=" + Grid1.Rows[i].Tag.ToString(), App.DataName);
+                            if (f1 == "") f1 = "0";
                         }
                     }
                 }
