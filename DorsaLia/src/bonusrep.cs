@@ -492,7 +492,7 @@ namespace DorsaLia
                     Item it = Item.GetBySerial(dt[r][0]);
                     Grid1.Rows[nrow].Cells[0].Value = it.Ref;
                     Grid1.Rows[nrow].Cells[1].Value = it.Descx;
-                    Grid1.Rows[nrow].Cells[2].Value = DataAccess.ExecVal("select sum(bonus) from sinvd where payee=" + dt[r][0] + " and item=" + dt[r][0] + " and "+App.PrepGdate (this.Sdate.Value,this.Edate.Value), App.TransName);
+                    Grid1.Rows[nrow].Cells[2].Value = DataAccess.ExecVal("select sum(bonus) from pinvd where payee=" + dt[r][0] + q + " and "+App.PrepGdate (this.Sdate.Value,this.Edate.Value), App.TransName);
                     Grid1.Rows[nrow].Cells[3].Value = dt[r][1];
                 }
             }
