@@ -427,10 +427,10 @@ namespace DorsaLia
 
 		  private void GetRec()
 		  {
-				// Without a formula or line selected, phases from all formulas or lines are loaded
-				// together, even though Save writes them all under one formula.
+				// Without a formula selected, formula 0's phases are loaded, matching what Save
+				// writes; without a line selected, phases from all lines are loaded together.
 				Grid1.Rows.Clear();
-				string formure = "";
+				string formure = " and ref=0";
 				if (Formula.SelectedItem != null) {
 					 Item F = (Item)Formula.SelectedItem;
 					 formure = " and ref=" + F.Serial;
@@ -440,6 +440,7 @@ namespace DorsaLia
 					 Item F = (Item)Cprod.SelectedItem;
 					 line = " and line=" + F.Serial;
 				}
+				Grid1.Tag = line;
 
 				List<List<string>> Fetch = DataAccess.ExecQuary("select serx,descx,time,cost,line from iphase where serial=" + Itemd.Tag.ToString() + formure + line + " order by row", App.DataName);
 				for (int i = 1; i < Fetch.Count; i++) {
@@ -464,9 +465,9 @@ namespace DorsaLia
 				}
 				string line = "0";
 				// Only the selected formula's phases (or formula 0 when none is picked) are
-				// deleted, across every line; the inserts below then store the grid rows in their
-				// place.
-				Comd.Add("delete from iphase where serial=" + itm + " and ref=" + form);
+				// deleted, on the line GetRec loaded (Grid1.Tag), or across every line when it
+				// loaded them all; the inserts below then store the grid rows in their place.
+				Comd.Add("delete from iphase where serial=" + itm + " and ref=" + form + Grid1.Tag);
 				for (int i = 0; i < Grid1.Rows.Count; i++) {
 					 // Saving stops at the first row with no line tag or no code, so rows after an
 					 // unfilled one are never written. The new-row placeholder at the bottom has
