@@ -166,8 +166,8 @@ namespace DorsaLia
         }
 
         /// <summary>
-        /// This constructor does not call Init or reset App.Choices. The on-screen keys have no Key
-        /// handler and Cap keeps its designer value of disabled.
+        /// This constructor also resets App.Choices and calls Init, so the on-screen keys are wired
+        /// and Cap is enabled.
         /// </summary>
         public bro(string type, string table, string store)
         {
@@ -176,10 +176,13 @@ namespace DorsaLia
             Table = table;
             comboBox1.KeyPress += new KeyPressEventHandler(list);
             comboBox1.SelectedIndexChanged += new EventHandler(ItemChg);
+            App.Choices = new List<Item>();
+            Init(); Cap.Enabled = true;
         }
         private void ItemChg(object sender, EventArgs e)
         {
             Item a = (Item )comboBox1.SelectedItem;
+            if (a == null) return;
             Price.Text = Item.GetPrice(a, 3);
             Stock.Text = Item.GetBalA(a.Serial);
             // With no store chosen, Balance shows the same figure as Stock.
