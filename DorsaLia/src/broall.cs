@@ -62,10 +62,10 @@ namespace DorsaLia
                 {
                     if (lst[i][1].Length == l)
                     {
-                        // The check uses the row index, not the button count, so rows of other
-                        // lengths still use up capacity; stopping at Count - 2 leaves room for
+                        // The check uses the next button number, so rows of other lengths use up
+                        // no capacity; stopping at Count - 2 leaves room for
                         // Return.
-                        if (i > Groups.Controls.Count - 2) break;
+                        if (b > Groups.Controls.Count - 2) break;
                         Item it = new Item(lst[i][0], lst[i][1], lst[i][2]);
                         it.Code = lst[i][1];
                         // Qty here holds a count of group rows, which GroupClick later reads to
