@@ -278,6 +278,8 @@ namespace DorsaLia
 
         private void GridClick(object sender, EventArgs e)
         {
+            if (grid1.CurrentRow == null)
+                return;
             if (But == null)
             {
                 Combo.SelectedIndex = grid1.CurrentRow.Index;
