@@ -533,9 +533,8 @@ namespace DorsaLia
                     panel5.Height = i;
                     Application.DoEvents();
                 }
-                // Assumes the tree already has a root node. This throws if no type has been chosen
-                // yet.
-                Tree1.Nodes[0].Expand();
+                // Expands the root node when the tree has one. It is empty until a type is chosen.
+                if (Tree1.Nodes.Count > 0) Tree1.Nodes[0].Expand();
             }
             else
             {
@@ -730,10 +729,9 @@ namespace DorsaLia
             {
                 string setstring = "";
                 string serial = Grid1.Rows[r].Tag.ToString();
-                // Existence is checked by serial, payee and branch only, but the update below also
-                // matches stype and vtype. If a row exists under another statement type, no insert
-                // is queued and the update matches nothing.
-                string id = DataAccess.ExecVal("select serial from forecost where serial=" + serial + " and payee=" + ByPayee + " and branch=" + ByBranch, App.TransName);
+                // Existence is checked by serial, payee, branch, stype and vtype, the same keys
+                // that the update below matches.
+                string id = DataAccess.ExecVal("select serial from forecost where serial=" + serial + " and payee=" + ByPayee + " and branch=" + ByBranch + " and stype=" + StatementType + " and vtype=" + ValueType, App.TransName);
                 if (id == "")
                 {
                     for (int c = 2; c < Grid1.Columns.Count; c++)
@@ -918,7 +916,7 @@ namespace DorsaLia
         private void Save_Click(object sender, EventArgs e)
         {
             this.Cursor = Cursors.WaitCursor;
-            SaveValues();
+            if (Function == 0) SaveValues();
             this.Cursor = Cursors.Default;
         }
 
