@@ -324,6 +324,7 @@ public class bundel : Form
     private void Itemd_TextChanged(object sender, EventArgs e)
     {
         Description.Text = "";
+        Itemd.Tag = null;
         // Every edit of the code clears the grid, so a partly typed code also wipes unsaved rows.
         Grid1.Rows.Clear();
         if (Itemd.Text != "")
