@@ -819,7 +819,7 @@ namespace DorsaLia
 					+DataBase.GetComboSelection(Cperson)+",'"
 					+Q(Hotel.Text)+"','"+Q(Guid.Text)+"','"+Q(Assistant.Text)+"','"
 					+Q(Flight.Text)+"','"+Q(Time.Text)+"','"+Q(Comment.Text)+"',"
-					+Amount.Text+")");
+					+N(Amount.Text)+")");
 				for (int row=0;row<grid1.Rows.Count-1;row++)
 				{
 					// Missing client tag or file number get defaults so the ToString calls below
@@ -834,7 +834,7 @@ namespace DorsaLia
 					+N(grid1.Rows[row].Cells[2].Value)+","
 					+N(grid1.Rows[row].Cells[3].Value)+","
 					+N(grid1.Rows[row].Cells[4].Value)+",'"
-					+Q(grid1.Rows[row].Cells[1].Value.ToString())+"')");
+					+Q(Convert.ToString(grid1.Rows[row].Cells[1].Value))+"')");
 				}
 				DataAccess.Exec(sq,App.TransName);
 				Cursor = Cursors.Default;
