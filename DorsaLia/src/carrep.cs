@@ -513,7 +513,7 @@ namespace DorsaLia
         void DoMent()
         {
             double f = 0; string s = "";
-            if (Ccar.SelectedIndex != -1) s = " and payee=" + DataBase.GetComboSelection(Ccar);
+            if (Ccar.SelectedIndex != -1) s = " and other=" + DataBase.GetComboSelection(Ccar);
             Grid1.Rows.Clear();
             List<List<string>> temp = DataAccess.ExecQuary("select id,ref,date,amount,payee,comment,other from pinv where other<>0 and date>="
                 + App.PrepDate(Sdate.Value) + " and date<=" + App.PrepDate(Edate.Value) + s, App.TransName);
