@@ -65,7 +65,6 @@ namespace DorsaLia
          Function=1;
          tb2.BackColor = Color.FromArgb(41,64,73);
          tb1.BackColor = Color.SlateGray; 
-         Save.Text = "Go";
          Save.Visible =false;
       }
       // Rebuilding the grid clears all typed or loaded figures, so switching mode always starts
