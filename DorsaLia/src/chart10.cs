@@ -152,6 +152,7 @@ namespace DorsaLia
                 l = "l" + x.ToString();
                 t = "t" + x.ToString();
                 this.Capx.Controls[l].Text = "";
+                this.Capx.Controls[t].Text = "";
                 this.Capx.Controls[b].Visible = false;
                 x++;
             }
@@ -220,13 +221,15 @@ namespace DorsaLia
         {
             if (way == 1)
             {
-                // An empty Skip box counts as zero before it is parsed.
-                if (Skip.Text == "") Skip.Text = "0";
+                // An empty or non-numeric Skip box counts as zero before it is parsed.
+                int n;
+                if (!int.TryParse(Skip.Text, out n)) Skip.Text = "0";
                 Skip.Text = (int.Parse(Skip.Text) + 10).ToString();
             }
             else
             {
-                if (Skip.Text == "") Skip.Text = "0";
+                int n;
+                if (!int.TryParse(Skip.Text, out n)) Skip.Text = "0";
                 if (int.Parse(Skip.Text) > 10)
                 {
                     Skip.Text = (int.Parse(Skip.Text) - 10).ToString();
