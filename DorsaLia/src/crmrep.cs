@@ -82,8 +82,9 @@ namespace DorsaLia
         {
             Types = new List<Item>();
             // Stats is rebuilt per mode because clients read statuses from clientstatus and groups
-            // from groupstatus; a Status filter picked before the switch stays in Status.Tag.
+            // from groupstatus; a Status filter picked before the switch is cleared.
             Stats = new List<Item>();
+            Status.Tag = null; Status.Text = "";
             switch (Type)
             {
                 case 0:
