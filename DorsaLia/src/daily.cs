@@ -167,8 +167,11 @@ namespace DorsaLia
 				if (int.TryParse(Reference.Text, out refNo)) v = DataAccess.ExecVal("select ref from daily where ref=" + refNo.ToString(), App.TransName);
 				string msg = "Number Already Exists";
 				if (App.Lang == 0) msg = "رقم موجود من قبل";
-				if (v != "") MessageBox.Show(msg);
-				Reference.Focus();
+				if (v != "")
+				{
+					MessageBox.Show(msg);
+					Reference.Focus();
+				}
 			}
 		}
 
@@ -194,7 +197,7 @@ namespace DorsaLia
 			int j = 0;
 			// Reads distinct references for the unit from CurRef upward in ascending order. The
 			// reference buttons are blanked first so that unused slots stay empty.
-			List<List<string>> q = DataAccess.ExecQuary("select distinct ref from daily where type=0 and id=" + App.CurDailyId + " and ref>=" + CurRef.ToString() + " order by ref", App.TransName);
+			List<List<string>> q = DataAccess.ExecQuary("select distinct ref from daily where type=0 and id=" + DataBase.GetComboSelection(Cunit) + " and ref>=" + CurRef.ToString() + " order by ref", App.TransName);
 			// Index 0 is skipped because the first data row of ExecQuary results is at index 1.
 			// Save_Click reads tt[1] on the same basis.
 			for (int i = 1; i < q.Count; i++)
@@ -556,7 +559,7 @@ namespace DorsaLia
 		private bool CheckData()
 		{
 			bool xx = true;
-			// The entry is rejected when unbalanced. Both checks run, so the user may see two
+			// The entry is rejected when unbalanced. All checks run, so the user may see several
 			// messages.
 			if (Net.Text != "" & Net.Text != "0")
 			{
@@ -569,6 +572,16 @@ namespace DorsaLia
 			{
 				MessageBox.Show("No Record Entered");
 				xx = false;
+			}
+
+			for (int i = 0; i < Grid1.Rows.Count - 1; i++)
+			{
+				if (Grid1.Rows[i].Tag == null)
+				{
+					MessageBox.Show("No Account Selected");
+					xx = false;
+					break;
+				}
 			}
 
 			return xx;
