@@ -44,8 +44,8 @@ namespace DorsaLia
         private void New_Click(object sender, EventArgs e)
         {
             var fd = new FolderBrowserDialog();
-            fd.ShowDialog();
-            // A cancelled dialog leaves SelectedPath empty, so the field becomes just a backslash.
+            if (fd.ShowDialog() != DialogResult.OK) return;
+            // A cancelled dialog leaves the field as it was.
             DbPath.Text = fd.SelectedPath + @"\";
         }
 
