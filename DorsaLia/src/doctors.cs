@@ -146,6 +146,8 @@ namespace DorsaLia
             DataBase.SetComboSelection(this.Cspec, b.speciality);
             DataBase.SetComboSelection(this.Csec, b.Section);
             this.Phone.Text = b.phone;
+            long serial;
+            this.checkBox1.Checked = long.TryParse(this.Serial.Text, out serial) && DataAccess.ExecVal("select status from enterprise where serial=?", App.DataName, new object[] { serial }) == "1";
             this.Cursor = Cursors.Default;
         }
 
