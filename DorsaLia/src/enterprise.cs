@@ -230,9 +230,9 @@ namespace DorsaLia
 
         public void NodeExpand(object sender, TreeViewEventArgs e)
         {
-            // This reloads the selected node rather than the node that was expanded.
-            if (Tree1.SelectedNode != null)
-                LoadNodes(Tree1.SelectedNode);
+            // This reloads the node that was expanded.
+            if (e.Node != null)
+                LoadNodes(e.Node);
         }
         public void NodeClick(object sender, TreeNodeMouseClickEventArgs e)
         {
@@ -313,13 +313,14 @@ namespace DorsaLia
                     }
                     else
                     {
+                        // Expanding raises AfterExpand, which reloads the selected node from the
+                        // database. This happens before the row is saved, and the new node is
+                        // appended only after that.
+                        Tree1.SelectedNode.ExpandAll();
                         string serial = Item.SaveNew(dt.Code, txt.Text, Type, "", "enterprise", App.DataName);
                         DataItem r1 = DataItem.GetBySerial(serial);
                         TreeNode child = new TreeNode(r1.Description);
                         child.Tag = r1;
-                        // Expanding raises AfterExpand, which reloads the selected node from the
-                        // database. The new node is appended only after that.
-                        Tree1.SelectedNode.ExpandAll();
                         Tree1.SelectedNode.Nodes.Add(child);
                         Tree1.SelectedNode = child;
                     }
