@@ -324,7 +324,11 @@ namespace DorsaLia {
         // An exam column's Tag is the Item built in ShapGrid, whose Price holds that exam's maxd.
         Item it = (Item)grid1.Columns[e.ColumnIndex].Tag;
         Double grd = Double.Parse(it.Price);
-        Double grd1 = Double.Parse(grid1.CurrentCell.Value.ToString());
+        Double grd1;
+        if (!Double.TryParse(grid1.CurrentCell.Value.ToString(), out grd1)) {
+          grid1.CurrentCell.Value = "";
+          return;
+        }
         // For example, with a maximum of 50 an entry of 60 shows the warning and the cell is reset
         // to 50. An entry equal to the maximum is accepted.
         if (grd1 > grd) {
@@ -481,10 +485,14 @@ namespace DorsaLia {
     private void Save_Click(object sender, EventArgs e) {
       Cursor = Cursors.WaitCursor;
       Item term = (Item)Term.SelectedItem;
+      if (term == null || Rooms.Text == "") {
+        Cursor = Cursors.Default;
+        return;
+      }
       string sb = DataBase.GetComboSelection(Subject);
       string rm = Int32.Parse(Rooms.Text).ToString();
       System.Collections.Generic.List<string> sqls = new System.Collections.Generic.List<string>();
-      sqls.Add("delete from Degrees where term=" + term.Ref + " and typed=" + term.Price + " and room=" + rm + " and subject=" + sb);
+      sqls.Add("delete from Degrees where term=" + term.Ref + " and typed=" + term.Price + (term.Price == "0" ? " and room=" + rm : "") + " and subject=" + sb);
       for (int i = 0; i < grid1.Rows.Count; i ++) {
         string st = Int64.Parse(grid1.Rows[i].Cells[0].Value.ToString()).ToString();
         for (int x = 2; x < grid1.Columns.Count - 1; x ++) {
