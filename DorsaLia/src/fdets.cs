@@ -487,10 +487,9 @@ namespace DorsaLia
             // so mont becomes 0 and DaysInMonth throws.
             int mont = Cmonth.SelectedIndex + 1;
             int year = Sdate.Value.Year;
-            // The string is built as day/month/year and parsed with the current culture, so it
-            // reads correctly only where that culture puts the day first.
-            Sdate.Value = DateTime.Parse("1/" + mont.ToString() + "/" + year.ToString());
-            Edate.Value = DateTime.Parse(DateTime.DaysInMonth(year, mont).ToString() + "/" + mont.ToString() + "/" + year.ToString());
+            // The dates are built from their parts, so the result does not depend on the culture.
+            Sdate.Value = new DateTime(year, mont, 1);
+            Edate.Value = new DateTime(year, mont, DateTime.DaysInMonth(year, mont));
         }
         /// <summary>
         /// Wraps a value as a SQL string literal and doubles embedded quotes, for example O'Hara
@@ -610,13 +609,15 @@ namespace DorsaLia
             int ndays = 0;
             DateTime d1 = Sdate.Value;
             DateTime d2 = Edate.Value;
-            // Counts the days from Sdate up to Edate by stepping one day at a time. The result is
-            // the divisor for both percentages below.
-            while (d1.Month <= d2.Month & d1.Day < d2.Day)
+            // Counts the days from Sdate up to Edate (the nights a stay inside the range can
+            // have) by stepping one day at a time; a single day counts as one. The result is the
+            // divisor for both percentages below.
+            while (d1.Date < d2.Date)
             {
                 ndays++;
                 d1 = d1.AddDays(1);
             }
+            if (ndays == 0) ndays = 1;
             grid1.Rows.Clear();
             int i;
             // Only stays with arrival and departure both inside the range are summed. A stay that
@@ -941,8 +942,8 @@ namespace DorsaLia
             Cmonth.SelectedIndex = DateTime.Now.Month - 1;
             DateTime dd1 = Sdate.Value;
             DateTime dd2 = Edate.Value;
-            // The loop stops before Edate, so the month's last day gets no column.
-            for (DateTime d = dd1; d < dd2; d = d.AddDays(1))
+            // The loop includes Edate, so the month's last day gets a column.
+            for (DateTime d = dd1; d.Date <= dd2.Date; d = d.AddDays(1))
             {
                 // The header text written here is parsed back into a date by DoChart.
                 i = grid1.Columns.Add("col",d.ToShortDateString());
@@ -972,7 +973,7 @@ namespace DorsaLia
             Cmonth.SelectedIndex = DateTime.Now.Month - 1;
             DateTime dd1 = Sdate.Value;
             DateTime dd2 = Edate.Value;
-            for (DateTime d = dd1; d < dd2; d = d.AddDays(1))
+            for (DateTime d = dd1; d.Date <= dd2.Date; d = d.AddDays(1))
             {
                 i = grid1.Columns.Add("col", d.ToShortDateString());
                 grid1.Columns[i].Width = 80;
