@@ -54,7 +54,8 @@ namespace DorsaLia
             {
                 if (grid1.Rows[i].Cells[1].Value != null)
                 {
-                    if (grid1.Rows[i].Cells[1].Value.ToString() != "") d += double.Parse(grid1.Rows[i].Cells[1].Value.ToString());
+                    double v;
+                    if (grid1.Rows[i].Cells[1].Value.ToString() != "" && double.TryParse(grid1.Rows[i].Cells[1].Value.ToString(), out v)) d += v;
                 }
             }
             // The "#####.##" format drops leading and trailing zeros, so 0.3 shows ".3", 12.50
