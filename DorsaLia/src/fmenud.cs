@@ -316,6 +316,8 @@ namespace DorsaLia
                 Description.Text = Description.Text.Trim();
                 if (Menu[1][1] == "-1")
                     DataBase.SetComboSelection(Cmenu, Menu[1][2]);
+                else
+                    checkBox1.Checked = Menu[1][2].Trim() == "1";
             }
             List<List<string>> Acc = DataAccess.ExecQuary("select acc,calc,cons from sheetd where serial=" + Serial
                 + " and typed=" + Type + " and rowd=" + Row, App.DataName);
@@ -378,7 +380,7 @@ namespace DorsaLia
                     int counter = 0;
                     for (int i = 0; i < Options.Count; i++)
                     {
-                        if (Grid1.CurrentCell.Value.ToString() == Options[i])
+                        if (Convert.ToString(Grid1.CurrentCell.Value) == Options[i])
                         {
                             if (i == Options.Count - 1)
                                 Grid1.CurrentCell.Value = Options[0];
@@ -392,7 +394,7 @@ namespace DorsaLia
                         Grid1.CurrentCell.Value = Options[0];
                     break;
                 case 3:
-                    if (Grid1.CurrentCell.Value.ToString() == Cons[0])
+                    if (Convert.ToString(Grid1.CurrentCell.Value) == Cons[0])
                         Grid1.CurrentCell.Value = Cons[1];
                     else
                         Grid1.CurrentCell.Value = Cons[0];
