@@ -70,6 +70,7 @@ namespace DorsaLia
             frm.KeyPreview = true;
             frm.KeyPress += new KeyPressEventHandler(KeyPreview);
             frm.Disposed += new EventHandler(FormClose);
+            SetCapture(frm);
             for (int i = 0; i < frm.Controls.Count; i++)
             {
                 frm.Controls[i].Font = new Font("Courier New", 8, FontStyle.Bold);
