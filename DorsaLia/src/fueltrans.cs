@@ -813,8 +813,6 @@ namespace DorsaLia
             for (int j = 1; j < Grid2.ColumnCount; j++)
             {
                  Pumb p = (Pumb)Grid2.Columns[j].Tag;
-                tprice.Add(p.Price);
-                tnames.Add(p.Descx);
                 try
                 {
                     // Row 0 is the end counter, row 1 the start counter, row 2 the difference and
@@ -828,6 +826,8 @@ namespace DorsaLia
                     Grid2.Rows[4].Cells[j].Value = sl.ToString();
                     // Only columns whose counters parsed contribute a sale.
                     Sals.Add(sl);
+                    tprice.Add(p.Price);
+                    tnames.Add(p.Descx);
                 }
                 catch (Exception ex)
                 {
@@ -1153,12 +1153,15 @@ namespace DorsaLia
                 string c1 = "0";
                 if (Grid2.Rows[0].Cells[j].Value != null)
                     c1 = Grid2.Rows[0].Cells[j].Value.ToString();
+                if (c1 == "") c1 = "0";
                 string c2 = "0";
                 if (Grid2.Rows[1].Cells[j].Value != null)
                     c2 = Grid2.Rows[1].Cells[j].Value.ToString();
+                if (c2 == "") c2 = "0";
                 string c3 = "0";
                 if (Grid2.Rows[2].Cells[j].Value != null)
                     c3 = Grid2.Rows[2].Cells[j].Value.ToString();
+                if (c3 == "") c3 = "0";
                 string c4 = "0";
                 if (Grid2.Rows[3].Cells[j].Value != null)
                     c4 = Grid2.Rows[3].Cells[j].Value.ToString();
@@ -1166,6 +1169,7 @@ namespace DorsaLia
                 if (c4 == "") c4 = "0";
                 if (Grid2.Rows[4].Cells[j].Value != null)
                     c5 = Grid2.Rows[4].Cells[j].Value.ToString();
+                if (c5 == "") c5 = "0";
                 // The pump keys come from the column's Pumb, not its position, so a row still
                 // matches its pump if the columns change order.
                 q = "insert into pumbs(edate,id,shift,ref,ser,tank,[end],[start],dif,ret,sales) values(" + ddate + "," + Id + "," + sh + "," + p.Pid + "," + p.Gid + "," + p.Tid + "," + SqlNum(c1) + "," + SqlNum(c2) + "," + SqlNum(c3) + "," + SqlNum(c4) + "," + SqlNum(c5) + ")";
