@@ -114,6 +114,7 @@ namespace DorsaLia
             // enterprise rows whose profile equals the current code.
             if (App.PosClass ==1)
             {
+                CurGroups = new List<Item>();
                 int start = CurGroup[level].Length + 4;
                 List<List<string>> original = new List<List<string>>();
                 original = DataAccess.ExecQuary("select ref,code,descx from itemtypes where code like '"
@@ -196,6 +197,7 @@ namespace DorsaLia
 
                 // Row 0 of each result is never read, so Count > 1 is the test for at least one
                 // returned row.
+                CurGroups = new List<Item>();
                 if (original.Count > 1)
                 {
                     CurGroups = new List<Item>();
