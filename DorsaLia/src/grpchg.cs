@@ -46,9 +46,11 @@ namespace DorsaLia {
       // Row 0 of every ExecQuary result is skipped by the loops below, so data rows start at index
       // 1; a missing serial makes res[1] throw.
       List<List<string>> res=DataAccess.ExecQuary("select descx,pid from enterprise where serial="+SqlNum(Serial),App.DataName);
+      if (type==0 || type==15 || type==25) {
       Name.Text=res[1][0];
       Grp.Text=DataAccess.ExecVal("select descx from enterprise where code='"+SqlText(res[1][1])+"'",App.DataName);
       Grp.Tag=res[1][1];
+      }
       switch(type) {
        case 0 :
        res=DataAccess.ExecQuary("select code,descx from enterprise where type=0",App.DataName);
