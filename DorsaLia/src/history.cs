@@ -76,9 +76,10 @@ namespace DorsaLia
             // chosen subject is appended as a new row with just its name filled.
             if (this.grid1.CurrentCell.ColumnIndex == 0)
             {
+                App.Choices = new List<Item>();
                 dbro dbro = new dbro("subjects", App.SchoolName);
                 dbro.ShowDialog();
-                // App.Choices is not reset here before the dialog, unlike in Browse_Click.
+                // App.Choices is reset before the dialog, as in Browse_Click.
                 for (int index = 0; index < App.Choices.Count; ++index)
                 {
                     int row = this.grid1.Rows.Add();
@@ -214,8 +215,7 @@ namespace DorsaLia
                 // the delete and the inserts both use whatever the semester combo reports when
                 // nothing is selected.
                 string semesterFilter = " and semister=" + DataBase.GetComboSelection(this.Semister);
-                // Rows are removed before any insert runs, so if the insert batch then fails, this
-                // student's rows for the certificate and semester are already gone.
+                // Rows are removed before the inserts run, so every insert must stay valid SQL.
                 DataAccess.Exec("delete from historyd where student=" + this.Student.Text + " and certificate=" + DataBase.GetComboSelection(this.Certificate) + semesterFilter, this.DbName);
                 List<string> inserts = new List<string>();
                 for (int row = 0; row < this.grid1.Rows.Count; ++row)
@@ -240,9 +240,11 @@ namespace DorsaLia
                             this.grid1.Rows[row].Cells[6].Value = "";
                         string subject = SqlText(this.grid1.Rows[row].Cells[0].Value.ToString());
                         // The subject reference is looked up by exact description for each row,
-                        // one query per row; a name typed by hand that matches no subject leaves
-                        // that value to whatever ExecVal returns.
-                        inserts.Add("insert into historyd(student,certificate,semister,subject,sdesc,hours,degree,maxd,mind,yeard,comment,result) values(" + this.Student.Text + "," + DataBase.GetComboSelection(this.Certificate) + "," + DataBase.GetComboSelection(this.Semister) + "," + DataAccess.ExecVal("select reference from subjects where description='" + subject + "'", this.DbName) + ",'" + subject + "'," + SqlNumber(this.grid1.Rows[row].Cells[1].Value.ToString()) + "," + SqlNumber(this.grid1.Rows[row].Cells[2].Value.ToString()) + "," + SqlNumber(this.grid1.Rows[row].Cells[3].Value.ToString()) + "," + SqlNumber(this.grid1.Rows[row].Cells[4].Value.ToString()) + "," + SqlNumber(this.grid1.Rows[row].Cells[5].Value.ToString()) + ",'" + SqlText(this.grid1.Rows[row].Cells[6].Value.ToString()) + "',1)");
+                        // one query per row; a name typed by hand that matches no subject is
+                        // saved with a null subject reference, so its row is not lost.
+                        string subjectRef = DataAccess.ExecVal("select reference from subjects where description='" + subject + "'", this.DbName);
+                        if (subjectRef == "") subjectRef = "null";
+                        inserts.Add("insert into historyd(student,certificate,semister,subject,sdesc,hours,degree,maxd,mind,yeard,comment,result) values(" + this.Student.Text + "," + DataBase.GetComboSelection(this.Certificate) + "," + DataBase.GetComboSelection(this.Semister) + "," + subjectRef + ",'" + subject + "'," + SqlNumber(this.grid1.Rows[row].Cells[1].Value.ToString()) + "," + SqlNumber(this.grid1.Rows[row].Cells[2].Value.ToString()) + "," + SqlNumber(this.grid1.Rows[row].Cells[3].Value.ToString()) + "," + SqlNumber(this.grid1.Rows[row].Cells[4].Value.ToString()) + "," + SqlNumber(this.grid1.Rows[row].Cells[5].Value.ToString()) + ",'" + SqlText(this.grid1.Rows[row].Cells[6].Value.ToString()) + "',1)");
                     }
                 }
                 DataAccess.Exec(inserts, this.DbName);
