@@ -72,13 +72,13 @@ namespace DorsaLia
         if (this.Cmonth.SelectedIndex == -1) return;
         int intMonth = this.Cmonth.SelectedIndex + 1;
         int iy = this.Sdate.Value.Year;
-        // The quick pick keeps the year of the start date and only replaces the month. The text is
-        // built as day/month/year and parsed with the current culture. For example, index 1 in
-        // 2024 gives "1/2/2024" and "29/2/2024".
-        this.Sdate.Value = DateTime.Parse("1"  + "/" + intMonth.ToString() + "/" + iy.ToString());
+        // The quick pick keeps the year of the start date and only replaces the month. The dates
+        // are built from year, month and day directly. For example, index 1 in
+        // 2024 gives 1 February 2024 and 29 February 2024.
+        this.Sdate.Value = new DateTime(iy, intMonth, 1);
         // DaysInMonth makes the end date the last day of the month, including leap years, so a
         // whole-month range is inclusive at both ends.
-        this.Edate.Value = DateTime.Parse(System.DateTime.DaysInMonth(iy, intMonth).ToString() + "/" + intMonth.ToString() + "/" + iy.ToString());
+        this.Edate.Value = new DateTime(iy, intMonth, System.DateTime.DaysInMonth(iy, intMonth));
     }//Cmonth_SelectedIndexChanged
 
     private void Ctype_SelectedIndexChanged(object sender, EventArgs e)
