@@ -517,18 +517,22 @@ namespace DorsaLia
                 // first three characters are a property ref and the rest is the item code. For
                 // example "007ABC12" gives property ref "7" after the int parse, and item code
                 // "ABC12".
-                if (App.UseProp == 1 & cd.Length > 5)
+                int pref;
+                if (App.UseProp == 1 & cd.Length > 5 && int.TryParse(cd.Substring(0, 3), out pref))
                 {
-                    // int.Parse throws if the first three characters are not digits, and
-                    // SetComboSelection must find that ref in Cprop, or SelectedItem is null on
-                    // the next line.
-                    string ref1 = cd.Substring(0, 3); ref1 = int.Parse(ref1).ToString();
-                    cd = cd.Substring(3);
+                    // The prefix is used only when the first three characters are digits and
+                    // SetComboSelection finds that ref in Cprop; otherwise the whole code is kept.
+                    string ref1 = pref.ToString();
+                    Cprop.SelectedIndex = -1;
                     DataBase.SetComboSelection(Cprop, ref1);
                     Item item = (Item)Cprop.SelectedItem;
-                    Grid1.CurrentRow.Cells["prop"].Tag = item.Serial; 
-                    Grid1.CurrentRow.Cells["prop"].Value = item.Descx;
-                    Grid1.CurrentCell.Value = cd;
+                    if (item != null)
+                    {
+                        cd = cd.Substring(3);
+                        Grid1.CurrentRow.Cells["prop"].Tag = item.Serial; 
+                        Grid1.CurrentRow.Cells["prop"].Value = item.Descx;
+                        Grid1.CurrentCell.Value = cd;
+                    }
                 }
                 Item item1 = Item.GetByRef(cd, 0);
                 Grid1.CurrentRow.Tag = item1.Serial;
@@ -722,12 +726,12 @@ namespace DorsaLia
                 {
                     AdjustDets dt = new AdjustDets();
                     // Every real row must carry an item serial in its Tag and values in the name
-                    // and qty cells. With a property column, the property cell must carry a Tag
-                    // too, or ToString throws.
+                    // and qty cells. With a property column, a property cell without a Tag
+                    // keeps property 0.
                     dt.Item = (Grid1.Rows[i].Tag).ToString();
                     dt.Descx = (Grid1.Rows[i].Cells[1].Value).ToString();
                     dt.Qty = (Grid1.Rows[i].Cells[2].Value).ToString();
-                    if (App.UseProp == 1) dt.Prop = Grid1.Rows[i].Cells[3].Tag.ToString();
+                    if (App.UseProp == 1 && Grid1.Rows[i].Cells[3].Tag != null) dt.Prop = Grid1.Rows[i].Cells[3].Tag.ToString();
                     adj.Items.Add(dt);
                 }
                 adj.Save();
