@@ -208,8 +208,8 @@ namespace DorsaLia
                 {
                     // When the grid has no current cell, a row is added before the value is
                     // written.
-                    this.Grid.Rows.Add();
-                    this.Grid.CurrentCell.Value = Itemd.Text;
+                    int r = this.Grid.Rows.Add();
+                    this.Grid.Rows[r].Cells[0].Value = Itemd.Text;
                 }
                 // Commits the edited value to the grid before this form closes.
                 this.Grid.EndEdit();
