@@ -323,7 +323,7 @@ namespace DorsaLia
             {
                 if (Grid1.SelectedRows[0].Index > 0)
                 {
-                    Grid1.Rows[Grid1.SelectedRows[0].Index - 1].Selected = true;
+                    Grid1.CurrentCell = Grid1.Rows[Grid1.SelectedRows[0].Index - 1].Cells[0];
                 }
             }
         }
@@ -334,7 +334,7 @@ namespace DorsaLia
             {
                 if (Grid1.SelectedRows[0].Index < Grid1.Rows.Count - 1)
                 {
-                    Grid1.Rows[Grid1.SelectedRows[0].Index + 1].Selected = true;
+                    Grid1.CurrentCell = Grid1.Rows[Grid1.SelectedRows[0].Index + 1].Cells[0];
                 }
             }
         }
