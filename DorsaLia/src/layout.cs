@@ -360,7 +360,7 @@ namespace DorsaLia
 
         public void GetRec()
         {
-            All.Controls.Clear();
+            while (All.Controls.Count > 0) All.Controls[0].Dispose();
             List<List<string>> s = DataAccess.ExecQuary("select xcor,ycor,width,height,typed,ref,flag,packs from layout where secd=" + Secd + " and id=" + IdValue(), App.DataName);
             // Starts at 1 because row 0 of the result is skipped; the loop assumes that row holds
             // no item.
@@ -462,7 +462,10 @@ namespace DorsaLia
             else
             {
                 tablemgr t = new tablemgr(f);
+                // The reload disposes the item the dialog reads, so the timer waits for it.
+                timer1.Enabled = false;
                 t.ShowDialog();
+                timer1.Enabled = true;
                 GetRec();
             }
         }
@@ -480,7 +483,10 @@ namespace DorsaLia
             else
             {
                 tablemgr t = new tablemgr(f);
+                // The reload disposes the item the dialog reads, so the timer waits for it.
+                timer1.Enabled = false;
                 t.ShowDialog();
+                timer1.Enabled = true;
                 GetRec();
             }
         }
