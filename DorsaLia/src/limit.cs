@@ -172,7 +172,7 @@ namespace DorsaLia
                     // With no purchase lines at all, the whole balance is dated from 1 January of
                     // the year held in App.TransName. If that does not parse, the age cell is left
                     // empty.
-                    if (dd.Count == 0)
+                    if (dd.Count <= 1)
                     {
                         int n = Grid1.Rows.Add();
                         Grid1.Rows[n].Cells[0].Value = I.Ref;
@@ -189,8 +189,8 @@ namespace DorsaLia
                             ;
                         }
                     }
-                    // Row 0 of dd is never used. If dd holds exactly one row, neither branch runs
-                    // and nothing is written for this item.
+                    // Row 0 of dd is never used. If dd holds exactly one row, the loop does not run
+                    // and only the fallback row above is written.
                     for (int j = 1; j < dd.Count; j++)
 
                         if (Double.Parse(dd[j][1]) >= bal)
@@ -263,7 +263,7 @@ namespace DorsaLia
                     List<List<string>> dd = DataAccess.ExecQuary("select date,qty from pinvd where item=" + data[i][0] + " order by date desc", App.TransName);
                     // The same fallback is used as in DoAge. All of the balance counts as bought
                     // on 1 January of the App.TransName year.
-                    if (dd.Count == 0)
+                    if (dd.Count <= 1)
                     {
                         qty += bal;
                         try
