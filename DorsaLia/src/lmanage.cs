@@ -113,7 +113,7 @@ private void ShowNotice(object sender, System.EventArgs e)
             +DataBase.GetComboSelection(Cteacher)+" and wday="+WD+" and lect="+Lect.ToString()
             ,App.TransName);
 
-            if (Rec.Count>0)
+            if (Rec.Count>1)
             {
 
              label3.Text = DataAccess.ExecVal("select description from terms where reference="+Rec[1][2]+" and typed="+Rec[1][4],App.TransName);
@@ -293,8 +293,8 @@ private void ldown(object sender, MouseEventArgs e)
         {
           l.BackColor = Color.LightPink;
 
-          DataAccess.Exec("insert into Absence(edate,reference,description,semister,certificate) values('"
-            +Edate.Value.ToShortDateString()+"',"+l.Tag.ToString()+",'"+l.Text.Replace("'", "''")+"',"+
+          DataAccess.Exec("insert into Absence(edate,reference,description,semister,certificate) values("
+            +App.PrepDate(Edate.Value)+","+l.Tag.ToString()+",'"+l.Text.Replace("'", "''")+"',"+
             this.Semister+","+this.Certificate+")",App.TransName); 
         }
         else
@@ -316,8 +316,8 @@ private void mdown(object sender, MouseEventArgs e)
         {
           l.BackColor = Color.LightPink;
 
-          DataAccess.Exec("insert into Absence(edate,reference,description,semister,certificate,room) values('"
-            +Edate.Value.ToShortDateString()+"',"+l.Tag.ToString()+",'"+l.Text.Replace("'", "''")+"',"+
+          DataAccess.Exec("insert into Absence(edate,reference,description,semister,certificate,room) values("
+            +App.PrepDate(Edate.Value)+","+l.Tag.ToString()+",'"+l.Text.Replace("'", "''")+"',"+
             this.Semister+","+this.Certificate+","+this.Room+")",App.TransName); 
         }
         else
