@@ -729,6 +729,8 @@ namespace DorsaLia
             if (Pcode.Tag == null) b = false;
             if (Amount.Text == "" || Install.Text == "" || Cmonth.SelectedIndex == -1||Ctype.SelectedIndex == -1) b = false;
             if (Reference.Text != "" && !int.TryParse(Reference.Text, out no)) b = false;
+            double amt;
+            if (!double.TryParse(Amount.Text, out amt) || !int.TryParse(Install.Text, out no)) b = false;
             if (!b)
             {
                 var s = "خطأ بالبيانات";
