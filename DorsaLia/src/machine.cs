@@ -136,6 +136,7 @@ namespace DorsaLia
             Date.Text = DateTime.Now.ToShortDateString();
             grid1.Rows.Clear();
             Cprod.SelectedIndex = -1;
+            checkBox1.Checked = false;
         }
         private void LoadGroup()
         {
@@ -228,11 +229,12 @@ namespace DorsaLia
             string PG = "";
             // Loads the group code (pid) from the stored row, so the group combo can be matched by
             // code below.
-            List<List<string>> RXG = DataAccess.ExecQuary("select pid,edate,profile from enterprise where serial=" + x.Serial, App.DataName);
+            List<List<string>> RXG = DataAccess.ExecQuary("select pid,edate,profile,status from enterprise where serial=" + x.Serial, App.DataName);
             if (RXG.Count > 1)
             {
                 PG = RXG[1][0];
                 Date.Text = RXG[1][1];
+                checkBox1.Checked = RXG[1][3] == "1" || RXG[1][3] == "True";
             }
             // If no group code matches, the previous selection is left as it is, because Clear
             // does not reset Cgroup.
