@@ -61,13 +61,13 @@ namespace DorsaLia {
             DataBase.SetComboSelection(Cmac, ser);
         }
         /// <summary>
-        /// Sets both dates to the first day of month m. DateTime.Parse uses the current culture to
-        /// read the day and month order.
+        /// Sets both dates to the first day of month m. The date is built from its parts, so the
+        /// result does not depend on the culture.
         /// </summary>
         public void SetMonth(string m) {
-            string s = "01/" + m + "/" + App.TransName;
-            Fdate.Value = DateTime.Parse(s);
-            Tdate.Value = DateTime.Parse(s);
+            DateTime s = new DateTime(int.Parse(App.TransName), int.Parse(m), 1);
+            Fdate.Value = s;
+            Tdate.Value = s;
         }
         private void Clear() {
             Ref.Text = "";
@@ -75,6 +75,7 @@ namespace DorsaLia {
             Fdate.Value = DateTime.Now;
             Tdate.Value = DateTime.Now;
             Pcode.Text = "";
+            Pcode.Tag = null;
             Pdescription.Text = "";
             Amount.Text = "";
             Rate.Text = "1";
@@ -113,7 +114,8 @@ namespace DorsaLia {
                 // Only "1" means Done. Otherwise the Plan choice from Clear stays.
                 if (dt[1][3] == "1") Radio2.Checked = true;
                 if (dt[1][4] != "0") {
-                    Pcode.Text = DataAccess.ExecVal("select descx from enterprise where serial=" + dt[1][4], App.DataName);
+                    Pdescription.Text = DataAccess.ExecVal("select descx from enterprise where serial=" + dt[1][4], App.DataName);
+                    Pcode.Tag = dt[1][4];
                 }
                 Amount.Text = dt[1][5];
                 DataBase.SetComboSelection(this.Curr, dt[1][6]);
