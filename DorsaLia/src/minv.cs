@@ -1460,7 +1460,11 @@ namespace DorsaLia
                     if (Ctype.SelectedIndex == 1) Deposit.Text = Amount.Text;
                     else Deposit.Text = "0";
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                Stotal.Text = "";
+                Amount.Text = "";
+            }
             
         }
         private void SaveRec()
@@ -1522,6 +1526,9 @@ namespace DorsaLia
                 int ck = 0;
                 for (int a = 0; a < x.Items.Count; a++)
                 {
+                    // The labour line may have no hours when the invoice has items; it is kept so
+                    // the invoice stays marked as a maintenance invoice.
+                    if (x.Items[a].Item == "9999991" && x.Items.Count > 1) continue;
                     if (x.Items[a].Qty == "0" || x.Items[a].Qty == "")
                     {
                         string s = "خطأ بالكمبة";
@@ -1565,6 +1572,13 @@ namespace DorsaLia
             {
                 string s = "Choose Client";
                 if (App.Lang == 0) s = "إختار العميل";
+                ret = false;
+                MessageBox.Show(s);
+            }
+            if (ret && Amount.Text == "")
+            {
+                string s = "Invalid value";
+                if (App.Lang == 0) s = "قيمة غير صحيحة";
                 ret = false;
                 MessageBox.Show(s);
             }
