@@ -483,7 +483,11 @@ namespace DorsaLia
                 {
                     if (op.FileName != "*.jpg")
                     {
-                        pb.Image = Image.FromFile(op.FileName);
+                        try
+                        {
+                            pb.Image = Image.FromFile(op.FileName);
+                        }
+                        catch (Exception) { return; }
                         pb.Tag = op.FileName;
                     }
                     if (pb.Image != null)
