@@ -1837,12 +1837,13 @@ namespace DorsaLia
 
         }
         /// <summary>
-        /// A discount below 1 is a fraction of the subtotal, for example 0.1 * 200 = 20.00. Unlike
-        /// the tax helpers, a parse error here is not caught.
+        /// A discount below 1 is a fraction of the subtotal, for example 0.1 * 200 = 20.00. A
+        /// non-numeric discount is left as it is.
         /// </summary>
         private void CalcDisc()
         {
-            double pers = double.Parse(Disc.Text);
+            double pers;
+            if (!double.TryParse(Disc.Text, out pers)) return;
             if (pers < 1)
             {
                 double total = double.Parse(Stotal.Text);
