@@ -592,6 +592,7 @@ namespace DorsaLia
                 if (I.Limit != "" & I.Limit != "0")
                 {
                     Amount.Tag =I.Limit;
+                    if (Cbal.Text == "") Cbal.Text = "0";
                     if (double.Parse(Cbal.Text) >= double.Parse(I.Limit))
                     {
                         string Ms = "تخطي حد الإئتمان";
