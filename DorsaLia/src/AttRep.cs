@@ -105,14 +105,14 @@ namespace DorsaLia
 			string vac="";
 			int month=Cmonth.SelectedIndex +1;
 			Grid1.Rows.Clear();
-			DateTime dt=DateTime.Parse("01/"+month+"/"+App.TransName);
+			DateTime dt=new DateTime(int.Parse(App.TransName),month,1);
 			DateTime tt=dt.AddMonths(1);tt=tt.AddDays(-1);
 	   		List<List<string>> res=DataAccess.ExecQuary("select serial,descx from person where dep="+DataBase.GetComboSelection(Cunit),App.UserName);
 	   	for (int i=1; i< res.Count ;i++){
 	   		double absence=0;double ltime=0;double minutes=0;
 	   		t=0;
 	   		string emp=res[i][0];
-			for (  DateTime dd=DateTime.Parse("01/"+month+"/"+App.TransName); dd.Month==month;dd=dd.AddDays(1)){
+			for (  DateTime dd=new DateTime(int.Parse(App.TransName),month,1); dd.Month==month;dd=dd.AddDays(1)){
 					if(!vacdays.Contains(dd.DayOfWeek.ToString())){
 						vac=DataAccess.ExecVal("select descx from gvac where date="+App.PrepDate(dd),App.TransName);
 						if(vac==""){
@@ -155,7 +155,7 @@ namespace DorsaLia
 			
 			int month=Cmonth.SelectedIndex +1;
 			Grid1.Rows.Clear();
-			for (  DateTime dd=DateTime.Parse("01/"+month+"/"+App.TransName); dd.Month==month;dd=dd.AddDays(1)){
+			for (  DateTime dd=new DateTime(int.Parse(App.TransName),month,1); dd.Month==month;dd=dd.AddDays(1)){
 				if(!vacdays.Contains(dd.DayOfWeek.ToString())){
 					string vac=DataAccess.ExecVal("select descx from gvac where date="+App.PrepDate(dd),App.TransName);
 					if(vac==""){
@@ -217,7 +217,7 @@ namespace DorsaLia
 			
 			int month=Cmonth.SelectedIndex +1;
 			Grid1.Rows.Clear();
-			for (  DateTime dd=DateTime.Parse("01/"+month+"/"+App.TransName); dd.Month==month;dd=dd.AddDays(1)){
+			for (  DateTime dd=new DateTime(int.Parse(App.TransName),month,1); dd.Month==month;dd=dd.AddDays(1)){
 				if(!vacdays.Contains(dd.DayOfWeek.ToString())){
 					string vac=DataAccess.ExecVal("select descx from gvac where date="+App.PrepDate(dd),App.TransName);
 					if(vac==""){
