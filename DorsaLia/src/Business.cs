@@ -184,23 +184,20 @@ namespace DorsaLia
             switch (week)
             {
                 case 1:
-                    // The date text is built as day/month/App.TransName and read by DateTime.Parse
-                    // under the current culture. The day-first order therefore depends on that
-                    // culture reading the first part as the day.
-                    D1 = DateTime.Parse("01/"+m+"/"+App.TransName);
-                    D2 = DateTime.Parse("08/"+m+"/"+App.TransName);
+                    D1 = new DateTime(int.Parse(App.TransName), int.Parse(m), 1);
+                    D2 = new DateTime(int.Parse(App.TransName), int.Parse(m), 8);
                     break;
                 case 2:
-                    D1 = DateTime.Parse("09/" + m + "/" + App.TransName);
-                    D2 = DateTime.Parse("16/" + m + "/" + App.TransName);
+                    D1 = new DateTime(int.Parse(App.TransName), int.Parse(m), 9);
+                    D2 = new DateTime(int.Parse(App.TransName), int.Parse(m), 16);
                     break;
                 case 3:
-                    D1 = DateTime.Parse("17/" + m + "/" + App.TransName);
-                    D2 = DateTime.Parse("24/" + m + "/" + App.TransName);
+                    D1 = new DateTime(int.Parse(App.TransName), int.Parse(m), 17);
+                    D2 = new DateTime(int.Parse(App.TransName), int.Parse(m), 24);
                     break;
                 case 4:
-                    D1 = DateTime.Parse("25/" + m + "/" + App.TransName);
-                    D2 = DateTime.Parse("28/" + m + "/" + App.TransName);
+                    D1 = new DateTime(int.Parse(App.TransName), int.Parse(m), 25);
+                    D2 = new DateTime(int.Parse(App.TransName), int.Parse(m), 28);
                     // Moves the end date forward from the 28th one day at a time until the next
                     // day would fall in another month. For example, for month 2 it stays at 28 or
                     // moves to 29 depending on the year part, and for month 1 it ends on the 31st.
