@@ -29,10 +29,8 @@ namespace DorsaLia
                 // Day slot 0 is a placeholder, so a date's Day value 1 to 31 indexes Days
                 // directly.
                 m = new Month(); m.Days.Add(new Day());
-                // The string is built as day/month/year with App.TransName as the year, so it
-                // relies on the current culture reading the first field as the day. The loop stops
-                // when AddDays rolls into the next month, giving 28 to 31 days.
-                for (dt = DateTime.Parse("01/" + j + "/" + App.TransName); dt.Month == j; dt = dt.AddDays(1))
+                // The loop stops when AddDays rolls into the next month, giving 28 to 31 days.
+                for (dt = new DateTime(int.Parse(App.TransName), j, 1); dt.Month == j; dt = dt.AddDays(1))
                 {
                     System.Windows.Forms.Application.DoEvents();
                     d = new Day(); d.Date = dt; m.Days.Add(d);
