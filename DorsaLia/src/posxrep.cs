@@ -459,8 +459,8 @@ namespace DorsaLia
                 {
                     int p = Cmonth.SelectedIndex + 1;
                     int q = Sdate.Value.Year;
-                    Sdate.Value = DateTime.Parse("1/" + p.ToString() + "/" + q.ToString());
-                    Edate.Value = DateTime.Parse(DateTime.DaysInMonth(q, p).ToString() + "/" + p.ToString() + "/" + q.ToString());
+                    Sdate.Value = new DateTime(q, p, 1);
+                    Edate.Value = new DateTime(q, p, DateTime.DaysInMonth(q, p));
 
                 }
                 catch (Exception ex) { }
