@@ -184,10 +184,8 @@ namespace DorsaLia
             // The month index is zero-based, so 0 maps to month 1. The year always comes from the
             // current Sdate, so picking a month never changes the year.
             int mon = Cmonth.SelectedIndex + 1, year = Sdate.Value.Year;
-            // The date text is built day first, so the parse depends on a culture that reads
-            // day/month/year.
-            Sdate.Value = DateTime.Parse("1/" + mon + "/" + year);
-            Edate.Value = DateTime.Parse(DateTime.DaysInMonth(year, mon) + "/" + mon + "/" + year);
+            Sdate.Value = new DateTime(year, mon, 1);
+            Edate.Value = new DateTime(year, mon, DateTime.DaysInMonth(year, mon));
         }
 
         private void Go_Click(object sender, EventArgs e)
