@@ -205,11 +205,8 @@ namespace DorsaLia
                 {
                    int  M = Cmonth.SelectedIndex + 1;
                     int Y = Sdate.Value.Year;
-                    // The date is built as "day/month/year" and parsed with the current culture.
-                    // Under a month-first culture, day 1 still parses, but the end day, such as
-                    // 31, fails. The empty catch then leaves the dates unchanged.
-                    Sdate.Value = DateTime.Parse("1/"+ M.ToString() + "/"+Y.ToString());
-                    Edate.Value = DateTime.Parse(DateTime.DaysInMonth(Y,M).ToString() + "/" + M.ToString() + "/" + Y.ToString());
+                    Sdate.Value = new DateTime(Y, M, 1);
+                    Edate.Value = new DateTime(Y, M, DateTime.DaysInMonth(Y,M));
                 }  
             
                 catch (Exception) {}
