@@ -592,11 +592,9 @@ namespace BrineNor.Labs
                 // Cmonth index 0 is January. The year is kept from the current start date.
                 int m = Cmonth.SelectedIndex + 1;
                 int y = Sdate.Value.Year;
-                // The strings are built day/month/year, so the result depends on the current
-                // culture reading that order. Any parse failure is swallowed and leaves both
-                // pickers unchanged. For February in a non-leap year the range is 1/2 to 28/2.
-                Sdate.Value = DateTime.Parse("1/" + m + "/" + y);
-                Edate.Value = DateTime.Parse(DateTime.DaysInMonth(y, m) + "/" + m + "/" + y);
+                // For February in a non-leap year the range is 1/2 to 28/2.
+                Sdate.Value = new DateTime(y, m, 1);
+                Edate.Value = new DateTime(y, m, DateTime.DaysInMonth(y, m));
             }
             catch (Exception)
             {
