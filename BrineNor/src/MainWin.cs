@@ -1866,7 +1866,7 @@ namespace BrineNor
                     }
                     // dstx is the first day of the current month. The empty loop below steps dedx
                     // day by day until the month changes.
-                    DateTime dstx = DateTime.Parse("01/"+DateTime.Now.Month+"/"+DateTime.Now.Year);
+                    DateTime dstx = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
                     DateTime dedx=dstx;
                     for (; dedx.Month == DateTime.Now.Month; dedx = dedx.AddDays(1))
                     {
@@ -5751,7 +5751,7 @@ namespace BrineNor
         private void MentLabel_Click(object sender, EventArgs e)
         {
             MentLabel.Visible = false;
-            DateTime dstx = DateTime.Parse("01/" + DateTime.Now.Month + "/" + DateTime.Now.Year);
+            DateTime dstx = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
             DateTime dedx = dstx;
             for (; dedx.Month == DateTime.Now.Month; dedx = dedx.AddDays(1))
             {
