@@ -239,6 +239,10 @@ namespace Tests
             Click(f, "Go");
             // Room, type, beds, nights, share of the days, income.
             Assert.Equal(new[] { "101 Suite 1 1 100 150" }, Rows(f, "grid1").Select(r => string.Join(" ", r[0], r[1], r[2], r[3], r[4], r[5])));
+            // Over a range that crosses a month's end the night is a share of all its 41 days.
+            Get<DateTimePicker>(f, "Sdate").Value = day.AddDays(-40);
+            Click(f, "Go");
+            Assert.Equal("2", Rows(f, "grid1")[0][4]);
             Stop();
         }
 

@@ -387,7 +387,7 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>The kitchen (414) lists the dishes with a recipe that a table ordered; Done takes a dish off the list.</summary>
+        /// <summary>The kitchen (414) lists the dishes with a recipe that the tables ordered; Down moves to the next dish, and Done takes the one picked off the list.</summary>
         [Fact]
         public void KitchenListsTheTablesDishes()
         {
@@ -396,13 +396,23 @@ namespace Tests
             var pos = Open("421");
             Get<TextBox>(pos, "Table").Text = "7";
             Pick(pos, "Pizza"); Pick(pos, "Tea");
+            Get<TextBox>(pos, "Table").Text = "8";
+            Pick(pos, "Pizza");
             var f = Open("414");
             var g = Get<DataGridView>(f, "Grid1");
-            Assert.Equal(new[] { "Pizza 1 7" }, g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value + " " + r.Cells[1].Value + " " + r.Cells[2].Value));
+            Func<string[]> dishes = () => Get<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells[0].Value + " " + r.Cells[1].Value + " " + r.Cells[2].Value).ToArray();
+            Assert.Equal(new[] { "Pizza 1 7", "Pizza 1 8" }, dishes());
+            // Down moves to table 8's dish, which Done takes off.
+            g.CurrentCell = g.Rows[0].Cells[0];
+            Click(f, "Down");
+            Click(f, "Done");
+            f = Open("414");
+            Assert.Equal(new[] { "Pizza 1 7" }, dishes());
+            g = Get<DataGridView>(f, "Grid1");
             g.CurrentCell = g.Rows[0].Cells[0];
             Click(f, "Done");
             f = Open("414");
-            Assert.Empty(Get<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow));
+            Assert.Empty(dishes());
             Stop();
         }
 
@@ -605,7 +615,12 @@ namespace Tests
             var f = Opened(() => Click(Bought(), "Salesb"));
             Get<TextBox>(f, "Pcode").Text = Cus;
             Dialogs(() => Fill(f, Pen, "3", Ink, "2"));
-            Get<TextBox>(f, "Disc").Text = "5";
+            // A discount typed wrong stays as typed on Enter.
+            var disc = Get<TextBox>(f, "Disc");
+            disc.Text = "5%";
+            Raise(disc, "KeyPress", new KeyPressEventArgs('\r'));
+            Assert.Equal("5%", disc.Text);
+            disc.Text = "5";
             var stax = Get<TextBox>(f, "Stax");
             stax.Text = "0.14";
             typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(stax, new object[] { new KeyPressEventArgs('\r') });

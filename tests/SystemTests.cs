@@ -102,10 +102,11 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>Hires an employee on 9914 with a monthly salary; returns the employee's reference.</summary>
-        static string Hire(string name, string salary, string insured = "")
+        /// <summary>Hires an employee on 9914 with a monthly salary (and the code typed, if any); returns the employee's reference.</summary>
+        static string Hire(string name, string salary, string insured = "", string code = "")
         {
             Form f = Menu(1, "9914");
+            Get<TextBox>(f, "Reference").Text = code;
             Get<TextBox>(f, "Description").Text = name;
             Get<TextBox>(f, "Sal").Text = salary;
             Get<TextBox>(f, "Fixed").Text = insured;
@@ -124,6 +125,7 @@ namespace Tests
         {
             Start(99, 1, 1);
             string rf = Hire("Ann", "3000");
+            Assert.Equal("B7", Hire("Bob", "2000", code: "B7"));
             // Attendance by month (one that the screen does not open on): Ann comes on the first two days.
             int m = DateTime.Now.Month % 12;
             Form f = Menu(2, "9921");
@@ -133,6 +135,10 @@ namespace Tests
             var g = Get<DataGridView>(f, "Grid1");
             for (int r = 0; r < 2; r++) { Type(g, r, 2, "9.5"); Type(g, r, 3, "17"); }
             Click(f, "Save");
+            // Picking Bob shows his month, so Save writes none of Ann's times under him.
+            Pick(Get<ComboBox>(f, "Choices"), "Bob");
+            Click(f, "Save");
+            Assert.Equal("2", DataAccess.ExecVal("select count(*) from timed", App.TransName));
             f.Close();
             // Overtime of today: 17 to 20 at 25 an hour.
             f = Menu(2, "9922");
