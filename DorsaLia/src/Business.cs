@@ -181,28 +181,28 @@ namespace DorsaLia
         {
             DateTime D1 = DateTime.Now;
             DateTime D2 = DateTime.Now;
+            int year = int.Parse(App.TransName), month = int.Parse(m);
             switch (week)
             {
                 case 1:
-                    D1 = new DateTime(int.Parse(App.TransName), int.Parse(m), 1);
-                    D2 = new DateTime(int.Parse(App.TransName), int.Parse(m), 8);
+                    D1 = new DateTime(year, month, 1);
+                    D2 = new DateTime(year, month, 8);
                     break;
                 case 2:
-                    D1 = new DateTime(int.Parse(App.TransName), int.Parse(m), 9);
-                    D2 = new DateTime(int.Parse(App.TransName), int.Parse(m), 16);
+                    D1 = new DateTime(year, month, 9);
+                    D2 = new DateTime(year, month, 16);
                     break;
                 case 3:
-                    D1 = new DateTime(int.Parse(App.TransName), int.Parse(m), 17);
-                    D2 = new DateTime(int.Parse(App.TransName), int.Parse(m), 24);
+                    D1 = new DateTime(year, month, 17);
+                    D2 = new DateTime(year, month, 24);
                     break;
                 case 4:
-                    D1 = new DateTime(int.Parse(App.TransName), int.Parse(m), 25);
-                    D2 = new DateTime(int.Parse(App.TransName), int.Parse(m), 28);
+                    D1 = new DateTime(year, month, 25);
+                    D2 = new DateTime(year, month, 28);
                     // Moves the end date forward from the 28th one day at a time until the next
                     // day would fall in another month. For example, for month 2 it stays at 28 or
                     // moves to 29 depending on the year part, and for month 1 it ends on the 31st.
-                    // The loop needs m to be a valid integer, otherwise int.Parse throws.
-                    while (D2.AddDays(1).Month==(int.Parse(m)))
+                    while (D2.AddDays(1).Month==month)
                     {
                         D2 = D2.AddDays(1);
                     }

@@ -88,11 +88,12 @@ namespace DorsaLia
             if (mm.Length == 1) mm = "0" + mm;
             Std = mm + dd;
             if (Comment == null) Comment = "";
-            Refout = DataAccess.ExecVal("select type from enterprise where serial=" + long.Parse(Payee, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture), App.DataName);
-            Refin = DataAccess.ExecVal("select type from enterprise where serial=" + long.Parse(Payeex, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture), App.DataName);
+            string payee = long.Parse(Payee, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture), payeex = long.Parse(Payeex, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+            Refout = DataAccess.ExecVal("select type from enterprise where serial=" + payee, App.DataName);
+            Refin = DataAccess.ExecVal("select type from enterprise where serial=" + payeex, App.DataName);
             string sql = "insert into "+Table+"(";
                 sql += "id,ref,payee,payeex,amount,comment,[desc],pdesc,[date],[month],[day],std,curr,rate,sales,refout,refin) values(";
-            sql += Id + ",'" + Ref + "'," + long.Parse(Payee, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture) + "," + long.Parse(Payeex, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture) + "," + decimal.Parse(Amount, NumberStyles.Float, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture) + ",'" + Comment.Replace("'", "''") + "','" + (Desc ?? "").Replace("'", "''") + "','" + (Pdesc ?? "").Replace("'", "''") + "','" + Date.Replace("'", "''") + "'," + int.Parse(Month, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture) + "," + int.Parse(Day, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture) + ",'"+Std.Replace("'", "''")+"'," + this.Curr + "," + Rate + "," + Sales+","+Refout+","+Refin + ")";
+            sql += Id + ",'" + Ref + "'," + payee + "," + payeex + "," + decimal.Parse(Amount, NumberStyles.Float, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture) + ",'" + Comment.Replace("'", "''") + "','" + (Desc ?? "").Replace("'", "''") + "','" + (Pdesc ?? "").Replace("'", "''") + "','" + Date.Replace("'", "''") + "'," + int.Parse(Month, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture) + "," + int.Parse(Day, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture) + ",'"+Std.Replace("'", "''")+"'," + this.Curr + "," + Rate + "," + Sales+","+Refout+","+Refin + ")";
             lst.Add(sql);
             DataAccess.Exec(lst, DbName);
             Business.UpdateMony(Ref, Id,Type);
