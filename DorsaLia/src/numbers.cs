@@ -75,16 +75,18 @@ public class numbers : System.Windows.Forms.Form
 			if(Paid.Text!="")
 			{
 				double x=0;
+				bool ok=false;
 				try
 				{
 					x=double.Parse(Paid.Text);
+					ok=true;
 				}catch (Exception)
 				{
 						
 				}
-				// An operand that parses to zero, or fails to parse, is ignored, so the pending
+				// An operand that fails to parse, or a zero divisor, is ignored, so the pending
 				// operator stays and the division case never sees a zero divisor.
-				if(x!=0)
+				if(ok && (x!=0 || LastOper!="/"))
 				{
 					Button btn=(Button)sender;
 					switch (LastOper)
@@ -153,9 +155,9 @@ public class numbers : System.Windows.Forms.Form
 		
 		private void Go()
 		{
-		// With nothing typed, the caption shown in label1 is used instead, and it can end in the
-		// pending operator, as in "8+".
-		if(Paid.Text=="")Paid.Text=label1.Text;
+		// With nothing typed, the caption shown in label1 is used instead, without the pending
+		// operator it can end in, as in "8+".
+		if(Paid.Text=="")Paid.Text=label1.Text.TrimEnd('+','-','*','/');
 						// Index picks the target set by the constructor: 0 is the button caption,
 						// 1 is the grid's current cell, 2 is the text box.
 						switch (Index)
@@ -727,6 +729,7 @@ public class numbers : System.Windows.Forms.Form
 			Paid.Text="";
 			label1.Text="";
 			LastValue=0;
+			LastOper="";
 		}
 
 		
