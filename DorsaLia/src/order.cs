@@ -41,8 +41,8 @@ namespace DorsaLia
                 Grid1.Rows[j].Tag = Items[i].Serial;
                 Grid1.Rows[j].Cells[0].Value = Items[i].Qty;
                 Grid1.Rows[j].Cells[1].Value = Items[i].Descx;
-                Grid1.Rows[j].Cells[2].Value = Item.GetPrice(Items[i],type);
-                Grid1.Rows[j].Cells[3].Value = "1";
+                Grid1.Rows[j].Cells["price"].Value = Item.GetPrice(Items[i],type);
+                Grid1.Rows[j].Cells["qty"].Value = "1";
             }
             Calc();
             Grid1.CellEndEdit += new DataGridViewCellEventHandler(GridEdit);
@@ -331,7 +331,7 @@ namespace DorsaLia
         bool CheckData()
         {
             bool OK = true;
-            if (Pcode.Text == "")
+            if ((Pcode.Text == "") || (Pcode.Tag == null) || (Pcode.Tag.ToString() == ""))
             {
                 MessageBox.Show("Choose Customer Or Supplier");
                 OK = false;
@@ -423,7 +423,7 @@ namespace DorsaLia
                         ord.Cqty = Grid1.Rows[i].Cells["Cancel"].Value.ToString();
                         }
                     }   
-                        if(offerid!="0")
+                        if((offerid!="0") && (Grid1.Rows[i].Cells["qty"].Tag != null))
                         {
                             ord.Ofr=offerid;
                             ord.OfrId=offer;
@@ -577,6 +577,7 @@ namespace DorsaLia
         {
             Item I = Item.GetByRef(Pcode.Text, 0);
             Pcode.Tag = null;
+            Amount.Tag = null;
             Pdescription.Text = "";
             Cbal.Text = "";
             if (I.Flag == "1")
@@ -734,16 +735,16 @@ namespace DorsaLia
                 Grid1.Rows[j].Tag = Vl[i].Serial;
                 Grid1.Rows[j].Cells[0].Value = Vl[i].Ref;
                 Grid1.Rows[j].Cells[1].Value = Vl[i].Descx;
-                Grid1.Rows[j].Cells[2].Value = Vl[i].Price;
-                Grid1.Rows[j].Cells[3].Value = Vl[i].Qty;
-                Grid1.Rows[j].Cells[3].Tag = Vl[i].Qty;
+                Grid1.Rows[j].Cells["price"].Value = Vl[i].Price;
+                Grid1.Rows[j].Cells["qty"].Value = Vl[i].Qty;
+                Grid1.Rows[j].Cells["qty"].Tag = Vl[i].Qty;
             }
             Calc();
         }
 
         private void Nextx_Click(object sender, EventArgs e)
         {
-            string Rs = DataAccess.ExecVal("select max(ref) from " + Table + " where id=" + App.CurInvId, App.TransName);
+            string Rs = DataAccess.ExecVal("select max(ref) from " + Table + " where id=" + Id, App.TransName);
             if (Rs != "")
             {
                 CurRef = int.Parse(Rs) - 9;
