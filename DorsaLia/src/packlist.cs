@@ -117,6 +117,15 @@ namespace DorsaLia
                 string Ref = DataBase.GetComboSelection(this.Conts);
                 Item Code = (Item)this.Custs.SelectedItem;
                 var dt = DataAccess.ExecQuary("select ref,reference,pack,ordref from packs where cont=" + Ref + " and payee=" + Code.Serial + " order by ref", App.TransName);
+                if (dt.Count > 1)
+                {
+                    var tm = DataAccess.ExecQuary("select curr,rate from orders where typed=3 and reference=" + dt[1][3],App.TransName);
+                    if (tm.Count > 1)
+                    {
+                        this.Curr = tm[1][0];
+                        this.Rate = tm[1][1];
+                    }
+                }
                 for (int i = 1; i < dt.Count; i++)
                 {
                     int found = 0;
@@ -152,7 +161,7 @@ namespace DorsaLia
                     {
                         var row = this.grid1.Rows.Add();
                         this.grid1.Rows[row].Tag = packs[i].Items[x].Item;
-                        this.grid1.Rows[row].Cells[0].Tag = DataAccess.ExecVal("select qty from ordersd where typed=3 and reference=" + packs[i].OrdRef + " and item=" + packs[i].Items[x].Item,App.TransName);
+                        this.grid1.Rows[row].Cells[0].Tag = DataAccess.ExecVal("select price from ordersd where typed=3 and reference=" + packs[i].OrdRef + " and item=" + packs[i].Items[x].Item,App.TransName);
                         string refs = "";
                         refs += packs[i].Refs[0];
                         if (packs[i].Refs.Count > 1) refs = refs + "-" + packs[i].Refs[packs[i].Refs.Count - 1];
