@@ -425,8 +425,8 @@ namespace DorsaLia {
                     if (!TryNum(li[r][0], out item) || !TryNum(li[r][1], out qty) || !TryNum(li[r][2], out ordref)) continue;
                     DataAccess.Exec("update ordersd set done=done-(" + qty +") where typed=3 and item=" + item + " and reference=" + ordref, App.TransName);
                 }
-                DataAccess.Exec("delete from packs where ref="+reference ,App.TransName);
-                DataAccess.Exec("delete from packsd where ref=" + reference, App.TransName);
+                DataAccess.Exec("delete from packs where reference="+reference ,App.TransName);
+                DataAccess.Exec("delete from packsd where reference=" + reference, App.TransName);
             }                
         }
       
