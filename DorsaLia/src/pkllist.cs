@@ -172,7 +172,7 @@ namespace DorsaLia
                     {
                         indx = grid1.Rows.Add();
                         grid1.Rows[indx].Tag = pks[i].Items[i2].Item;
-                        grid1.Rows[indx].Cells[0].Tag = DataAccess.ExecVal("select qty from ordersd where typed=3 and reference=" + pks[i].OrdRef + " and item=" + pks[i].Items[i2].Item, App.TransName);
+                        grid1.Rows[indx].Cells[0].Tag = DataAccess.ExecVal("select price from ordersd where typed=3 and reference=" + pks[i].OrdRef + " and item=" + pks[i].Items[i2].Item, App.TransName);
                         string tx = "";
                         tx += pks[i].Refs[0];
                         if (pks[i].Refs.Count > 1) tx += "-" + pks[i].Refs[pks[i].Refs.Count - 1];
@@ -194,6 +194,7 @@ namespace DorsaLia
         }
         private void button1_Click(object sender, EventArgs e)
         {
+            if (Custs.SelectedItem == null) return;
             this.Cursor = Cursors.WaitCursor;
             Trans f = new Trans(3, new List<Item>(), "", "");
             Item ac = (Item)Custs.SelectedItem;
@@ -219,6 +220,7 @@ namespace DorsaLia
                     {
                         int indx = f.Grid1.Rows.Add();
                         f.Grid1.Rows[indx].Cells[0].Value = DT[1][0];
+                        f.Grid1.Rows[indx].Cells[0].Tag = grid1.Rows[i].Tag;
                         f.Grid1.CurrentCell = f.Grid1.Rows[indx].Cells[0];
                         f.Grid1.Rows[indx].Cells[2].Value = grid1.Rows[i].Cells[3].Value.ToString();
                         f.Grid1.Rows[indx].Cells[3].Value = grid1.Rows[i].Cells[6].Value.ToString();
@@ -409,6 +411,7 @@ namespace DorsaLia
             this.Print.Tag = "طباعة";
             this.Print.Text = "Print";
             this.Print.UseVisualStyleBackColor = false;
+            this.Print.Click += new System.EventHandler(this.button1_Click);
             // 
             // Go
             // 
