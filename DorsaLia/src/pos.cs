@@ -1877,7 +1877,7 @@ namespace DorsaLia
 
             if (System.IO.File.Exists("dcopy.txt")) Copy = 2;
 
-            Id = id;
+            if (id != "") Id = id;
             InvType = invtype;
             this.Disposed += CheckOut;
             if (App.Lang == 0)
@@ -2159,7 +2159,9 @@ namespace DorsaLia
             }
             if ((Price.Text != "") & (Price.Text != "0"))
             {
-                Total.Text = ((double.Parse(Qty.Text)) * double.Parse(Price.Text)).ToString();
+                double qv, pv;
+                if (double.TryParse(Qty.Text, out qv) && double.TryParse(Price.Text, out pv))
+                    Total.Text = (qv * pv).ToString();
             }
         }
         void gridclick(object sender, EventArgs e)
@@ -2228,6 +2230,8 @@ namespace DorsaLia
             if (App.PosClass == 1)
             {
                 int l = (CurGroup[level].Length) + 4;
+                List<Item> prev = CurGroups;
+                CurGroups = new List<Item>();
                 List<List<String>> li = DataAccess.ExecQuary("select ref,code,descx from itemtypes where code like '" + CurGroup[level] + "%' order by descx", App.DataName);
                 if (li.Count > 1)
                 {
@@ -2250,7 +2254,7 @@ namespace DorsaLia
                     i.Qty = li[k][4];
                     CurGroups.Add(i);
                 }
-                if (CurGroups.Count == 0) level--;
+                if (CurGroups.Count == 0) { level--; CurGroups = prev; }
                 else DrawGroups();
             }
             else
@@ -2639,8 +2643,10 @@ namespace DorsaLia
                         {
                             if (Items[i].Item == Itemd.Tag.ToString())
                             {
+                                DataAccess.Exec("delete from invd where id=" + Idx.Text + " and userd='" + Userd + "' and serial=" + Items[i].Serial, App.PrnName);
                                 Items.RemoveAt(i);
                                 Grid1.Rows.RemoveAt(i);
+                                i--;
                                 CalcTot();
                             }
                         }
@@ -2648,7 +2654,7 @@ namespace DorsaLia
                 }
                 if (e.KeyData == Keys.Insert)
                 {
-                    bro b = new bro("2", "enterprirse");
+                    bro b = new bro("2", "enterprise");
                     b.ShowDialog();
                     for (int i = 0; i < App.Choices.Count; i++)
                     {
@@ -2722,7 +2728,7 @@ namespace DorsaLia
                 Item.Id = Idx.Text;
 
                 string Itid = Itemd.Text;
-                if (App.UseProp == 1) Itid = Itid.Substring(3);
+                if ((App.UseProp == 1) & Itid.Length > 5) Itid = Itid.Substring(3);
                 Item.Iref = Itid;
 
                 Item.Item = Itemd.Tag.ToString();
@@ -3137,6 +3143,7 @@ namespace DorsaLia
         {
             double qd;
             if (!double.TryParse(q, out qd)) return;
+            if (Grid1.SelectedRows.Count == 0) return;
             int index = Grid1.SelectedRows[0].Index;
             if (Items[index].Prom == "1")
             {
@@ -3155,7 +3162,7 @@ namespace DorsaLia
                 if ((of != "") & (of != "0"))
                 {
                     String bprice = DataAccess.ExecVal("select pprice from item where serial=" + Items[index].Item, App.DataName);
-                    if (bprice != "")
+                    if (App.OfferPercent == 1 && bprice != "")
                     {
                         of = (double.Parse(bprice) + double.Parse(bprice) * (double.Parse(of))).ToString(App.Format);
                     }
