@@ -882,6 +882,7 @@ namespace DorsaLia
         /// </summary>
         private void showinv(object sender, EventArgs e)
         {
+            if (Grid1.CurrentRow == null || Grid1.CurrentRow.Tag == null) return;
             if (Type.Tag.ToString() == "0" || Type.Tag.ToString() == "1")
             {
                 Cursor = Cursors.WaitCursor;
@@ -1073,7 +1074,7 @@ namespace DorsaLia
             Grid1.Rows.Clear();
             String where0 = "";
             if (User.Tag != null) where0 = where0 + " and sales=" + User.Tag.ToString();
-            if (Unit.Tag != null) where0 = where0 + " and id=" + Unit.Tag.ToString();
+            if (Unit.Tag != null && Unit.Tag.ToString() != "0") where0 = where0 + " and id=" + Unit.Tag.ToString();
             if (Prop.Tag != null)
             {
                 where0 = where0 + " and prop=" + Prop.Tag.ToString();
@@ -1121,7 +1122,7 @@ namespace DorsaLia
             Grid1.Rows.Clear();
             String where = "";
             if (User.Tag != null) where = where + " and sales=" + User.Tag.ToString();
-            if (Unit.Tag != null) where = where + " and id=" + Unit.Tag.ToString();
+            if (Unit.Tag != null && Unit.Tag.ToString() != "0") where = where + " and id=" + Unit.Tag.ToString();
             if (Itemd.Tag != null) where = where + " and item=" + Itemd.Tag.ToString();
             // Profit is computed in SQL as sum(total*rate)-sum(cost), and value uses the same
             // rate.
@@ -1153,8 +1154,8 @@ namespace DorsaLia
                         Grid1.Rows[i].Cells[4].Value = vals[r][3];
                         Grid1.Rows[i].Cells[5].Value = profit.ToString(App.Format);
                     }
-                    if (vals[r][2] != "") tot = tot + double.Parse(vals[r][2]);
                 }
+                if (vals[r][2] != "") tot = tot + double.Parse(vals[r][2]);
                 System.Windows.Forms.Application.DoEvents();
                 p = p + profit;
             }
@@ -1172,7 +1173,7 @@ namespace DorsaLia
             Grid1.Rows.Clear();
             String where = "";
             if (User.Tag != null) where = where + " and sales=" + User.Tag.ToString();
-            if (Unit.Tag != null) where = where + " and id=" + Unit.Tag.ToString();
+            if (Unit.Tag != null && Unit.Tag.ToString() != "0") where = where + " and id=" + Unit.Tag.ToString();
             if (Itemd.Tag != null) where = where + " and item=" + Itemd.Tag.ToString();
             // Rows are grouped by sales serial, and each serial is resolved through
             // Item.GetBySerial for its ref and name.
@@ -1200,8 +1201,8 @@ namespace DorsaLia
                         Grid1.Rows[i].Cells[4].Value = vals[r][3];
                         Grid1.Rows[i].Cells[5].Value = profit.ToString(App.Format);
                     }
-                    if (vals[r][2] != "") tot = tot + double.Parse(vals[r][2]);
                 }
+                if (vals[r][2] != "") tot = tot + double.Parse(vals[r][2]);
                 System.Windows.Forms.Application.DoEvents();
                 p = p + profit;
             }
@@ -1218,7 +1219,7 @@ namespace DorsaLia
             Grid1.Rows.Clear();
             String where = "";
             if (User.Tag != null) where = where + " and sales=" + User.Tag.ToString();
-            if (Unit.Tag != null) where = where + " and id=" + Unit.Tag.ToString();
+            if (Unit.Tag != null && Unit.Tag.ToString() != "0") where = where + " and id=" + Unit.Tag.ToString();
             if (Itemd.Tag != null) where = where + " and item=" + Itemd.Tag.ToString();
             // Each item gets one row per property, with its best-selling property first.
             List<List<String>> vals = DataAccess.ExecQuary("select item,prop,sum(qty),sum(total*rate),sum(cost),sum(total*rate)-sum(cost) from sinvd where date>=" + App.PrepDate(d1) + " and date<=" + App.PrepDate(d2) + where + " group by item,prop order by item,sum(qty) desc", App.TransName);
@@ -1270,6 +1271,7 @@ namespace DorsaLia
             Credit.Text = "";
             Profit.Text = "";
             Visa.Text = "";
+            Discount.Text = "";
             switch (Type.Tag.ToString())
             {
                 case "0":
@@ -1308,7 +1310,7 @@ namespace DorsaLia
             DateTime d1 = DateTime.Parse(Sdate.Text);
             DateTime d2 = DateTime.Parse(Edate.Text);
             string where = "";
-            if (Unit.Tag != null) where = " and id=" + Unit.Tag.ToString();
+            if (Unit.Tag != null && Unit.Tag.ToString() != "0") where = " and id=" + Unit.Tag.ToString();
             string v = DataAccess.ExecVal("select sum(discv) from sinv where " + App.PrepGdate(d1, d2) + where, App.TransName);
             if (v != "") Discount.Text = double.Parse(v).ToString(App.Format);
             Cursor = Cursors.Default;
@@ -1341,7 +1343,7 @@ namespace DorsaLia
             DateTime d1 = DateTime.Parse(Sdate.Text);
             DateTime d2 = DateTime.Parse(Edate.Text);
             string where = "";
-            if (Unit.Tag != null) where = " and id=" + Unit.Tag.ToString();
+            if (Unit.Tag != null && Unit.Tag.ToString() != "0") where = " and id=" + Unit.Tag.ToString();
 
 
             // The shift report sums amount without the rate and does not use the user or shift
@@ -1407,7 +1409,7 @@ namespace DorsaLia
             DateTime d1 = DateTime.Parse(Sdate.Text);
             DateTime d2 = DateTime.Parse(Edate.Text);
             string where = "";
-            if (Unit.Tag != null) where = " and id=" + Unit.Tag.ToString();
+            if (Unit.Tag != null && Unit.Tag.ToString() != "0") where = " and id=" + Unit.Tag.ToString();
             // Sales are grouped per sales point per day and ordered by date first, so every unit
             // appears under each day.
             List<List<String>> vals = DataAccess.ExecQuary("select id,date,sum(qty),sum(total*rate) from sinvd where date>=" + App.PrepDate(d1) + " and date<=" + App.PrepDate(d2) + where + " group by id,date order by date,id", App.TransName);
@@ -1456,7 +1458,7 @@ namespace DorsaLia
             DateTime d1 = DateTime.Parse(Sdate.Text);
             DateTime d2 = DateTime.Parse(Edate.Text);
             string where = "";
-            if (Unit.Tag != null) where = where + " and id=" + Unit.Tag.ToString();
+            if (Unit.Tag != null && Unit.Tag.ToString() != "0") where = where + " and id=" + Unit.Tag.ToString();
             List<List<String>> classes = DataAccess.ExecQuary("select ref,descx,code from itemtypes where type=2", App.DataName);
             for (int c = 1; c < classes.Count; c++)
             {
@@ -1517,7 +1519,7 @@ namespace DorsaLia
             if (type == "payee") ser = "5";
             List<Item> groups = App.GetItemGroups(ser);
             string where = "";
-            if (Unit.Tag != null) where = where + " and id=" + Unit.Tag.ToString();
+            if (Unit.Tag != null && Unit.Tag.ToString() != "0") where = where + " and id=" + Unit.Tag.ToString();
 
 
             // The type argument is placed directly into the select and group by as a column name.
@@ -1573,6 +1575,7 @@ namespace DorsaLia
                     Grid1.Rows[i].Cells[1].Value = groups[g].Descx;
                     Grid1.Rows[i].Cells[2].Value = groups[g].Qty;
                     Grid1.Rows[i].Cells[3].Value = groups[g].Total;
+                    if (groups[g].Price == "") groups[g].Price = "0";
                     if (App.CurUser == null)
                     {
                         Grid1.Rows[i].Cells[4].Value = groups[g].Price;
@@ -1706,15 +1709,15 @@ namespace DorsaLia
         }
 
         /// <summary>
-        /// The user and sales point filters are reset before a new type is chosen, so an earlier
+        /// The unlocked user and sales point filters are reset before a new type is chosen, so an earlier
         /// selection does not carry into another report.
         /// </summary>
         private void Type_Click(object sender, EventArgs e)
         {
-            User.Tag = null;
-            User.Text = "";
-            Unit.Tag = null;
-            Unit.Text = "";
+            if (User.Enabled) User.Tag = null;
+            if (User.Enabled) User.Text = "";
+            if (Unit.Enabled) Unit.Tag = null;
+            if (Unit.Enabled) Unit.Text = "";
             Choices ds = new Choices(Chos, Type);
             ds.ShowDialog();
             // Columns are rebuilt only when a type is set, because ShapAll reads Type.Tag.
@@ -1777,11 +1780,12 @@ namespace DorsaLia
         }
 
         /// <summary>
-        /// Every keystroke clears the salesperson and looks the code up by ref again. With no
+        /// Unless the salesperson is locked, every keystroke clears it and looks the code up by ref again. With no
         /// match, User stays empty and the reports do not filter by salesperson.
         /// </summary>
         private void scode_TextChanged(object sender, EventArgs e)
         {
+            if (!User.Enabled) return;
             User.Tag = null;
             User.Text = "";
             // Single quotes are doubled so the typed code stays inside the string literal.
