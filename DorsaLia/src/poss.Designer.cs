@@ -1791,7 +1791,7 @@ namespace DorsaLia
             } 
             if (Cpos.SelectedIndex == -1) Cpos.SelectedIndex = 0;
             if(File.Exists("dcopy.txt")) Copy = 2;
-            Id = id;
+            if (id != "") Id = id;
             InvType = invtype;
             Disposed += CheckOut;
             if (App.Lang == 0)
@@ -2060,7 +2060,9 @@ namespace DorsaLia
             }
             if (Qty.Text != "" & Qty.Text != "0" & Price.Text != "" & Price.Text != "0")
             {
-                Total.Text = (double.Parse(Qty.Text) * double.Parse(Price.Text)).ToString();
+                double qv, pv;
+                if (double.TryParse(Qty.Text, out qv) && double.TryParse(Price.Text, out pv))
+                    Total.Text = (qv * pv).ToString();
             }
         }
 
@@ -2146,6 +2148,8 @@ namespace DorsaLia
             if (App.PosClass == 1)
             {
                 int l = CurGroup[level].Length + 4;
+                List<Item> prev = CurGroups;
+                CurGroups = new List<Item>();
                 List<List<string>> gg = DataAccess.ExecQuary("select ref,code,descx from itemtypes where code like '" + CurGroup[level] + "%' order by descx", App.DataName);
                 if (gg.Count > 1)
                 {
@@ -2168,7 +2172,7 @@ namespace DorsaLia
                     jj.Qty = gg[k][4];
                     CurGroups.Add(jj);
                 }
-                if (CurGroups.Count == 0) level--; else DrawGroups();
+                if (CurGroups.Count == 0) { level--; CurGroups = prev; } else DrawGroups();
             }
             else
             {
@@ -2479,7 +2483,7 @@ namespace DorsaLia
             if(e.KeyChar == '*')
             {
                 e.Handled = true;
-                Qty.SelectedText = Qty.Text;
+                Qty.SelectAll();
                 Qty.Focus();
             }
             if(e.KeyChar == '\\')
@@ -2557,10 +2561,11 @@ namespace DorsaLia
                         }
                     }else
                     {
-                        for (int j = 0; j < Items.Count; j++)
+                        for (int j = Items.Count - 1; j >= 0; j--)
                         {
                             if (Items[j].Item == Itemd.Tag.ToString())
                             {
+                                DataAccess.Exec("delete from invd where id=" + Idx.Text + " and userd='" + Userd + "' and serial=" + Items[j].Serial, App.PrnName);
                                 Items.RemoveAt(j);
                                 Grid1.Rows.RemoveAt(j);
                                 CalcTot();
@@ -2642,7 +2647,7 @@ namespace DorsaLia
                 o.Date = Edate.Value.ToShortDateString();
                 o.Id = Idx.Text;
                 string klm = Itemd.Text;
-                if (App.UseProp == 1) klm = klm.Substring(3);
+                if (App.UseProp == 1 & klm.Length > 5) klm = klm.Substring(3);
                 o.Iref = klm;
                 o.Item = Itemd.Tag.ToString();
                 o.Descx = Description.Text;
@@ -3071,6 +3076,7 @@ namespace DorsaLia
 
         private void UpdateQty(string q)
         {
+            if (Grid1.SelectedRows.Count == 0) return;
             string qn = double.Parse(q, NumberStyles.Float, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
             int g = Grid1.SelectedRows[0].Index;
             if (Items[g].Prom == "1")
@@ -3089,7 +3095,7 @@ namespace DorsaLia
                 if (er != "" & er != "0")
                 {
                     string kk = DataAccess.ExecVal("select pprice from item where serial=" + Items[g].Item, App.DataName);
-                    if (kk != "")
+                    if (App.OfferPercent == 1 && kk != "")
                     {
                         er = (double.Parse(kk) + double.Parse(kk) * (double.Parse(er))).ToString(App.Format);
                     }
