@@ -55,11 +55,10 @@ namespace DorsaLia
         {
             if (App.CurUser.Serial == "99999"||App.Adminf==1)
             {
-                if (Ctype.SelectedIndex == 0 || Ctype.SelectedIndex == 1)
+                if ((Ctype.SelectedIndex == 0 || Ctype.SelectedIndex == 1) && Grid1.CurrentRow.Tag != null)
                 {
                     this.Cursor = Cursors.WaitCursor;
-                    // In mode 1 rows get no Tag, so Tag.ToString() there depends on a Tag being
-                    // present.
+                    // In mode 1 rows get no Tag, so only rows that carry a Tag are opened.
                     string str = Grid1.CurrentRow.Tag.ToString();
                     Trans tn = new Trans(3, new List<Item>(), str, "");
                     formgen.Show(tn);
@@ -261,8 +260,9 @@ namespace DorsaLia
                             }
                         }
                         // cost is the cost of one unit of the sold item, so every sinvd line for
-                        // that item gets cost = its own qty times that figure. This changes stored
-                        // data each time the Consumables report is run.
+                        // an item with component rows gets cost = its own qty times that figure.
+                        // This changes stored data each time the Consumables report is run.
+                        if (lop1.Count > 1)
                         DataAccess.Exec("update sinvd set cost=qty*" + cost.ToString(App.Format) +
                             " where item=" + lop[x][0], App.TransName);
                     }
