@@ -602,7 +602,7 @@ namespace DorsaLia
                 // when Rooms holds a number. They are ordered by name.
                 List<List<string>> stu = DataAccess.ExecQuary(
                     "select reference,description from assign where certificate=" + DataBase.GetComboSelection(Certificates) +
-                    " and semister=" +sm.Ref + rm 
+                    (sm != null ? " and semister=" + sm.Ref : "") + rm 
                     +" order by Description", App.TransName);
                 for (int i = 1; i < stu.Count; i++)
                 {
@@ -725,6 +725,8 @@ namespace DorsaLia
             if (checkBox1.Checked)
                 wd = 120;
             Item sm=(Item)Semister.SelectedItem;
+            if (sm == null)
+                return;
             Semister se = new Semister(sm.Code,sm.Ref);
             if (se.Terms.Count > 0)
             {
@@ -790,11 +792,13 @@ namespace DorsaLia
                     rm = " and room=" + room.ToString();
 
                 Item tm = (Item)Semister.SelectedItem;
-                List<List<string>> stu = DataAccess.ExecQuary("select reference,description from assign where semister=" + tm.Ref + rm
+                List<List<string>> stu = DataAccess.ExecQuary("select reference,description from assign where semister=" + tm.Ref + " and certificate=" + tm.Code + rm
                     , App.TransName);
                 for (int id = 1; id < stu.Count; id++)
                 {
                     double p = 0;
+                    double tmx = 0;
+                    double tmi = 0;
 
                     col = grid1.Rows.Add();
                     if (checkBox3.Checked)
@@ -847,7 +851,25 @@ namespace DorsaLia
                             else
                                 grid1.Rows[col].Cells[j].Value = (p2 / 2).ToString("####.##");
                             p += p2/2;
+                            tmx += mx / 2;
+                            tmi += mi / 2;
                         }
+                    }
+                    grid1.Rows[col].Cells[grid1.ColumnCount - 3].Value = p.ToString("####.##");
+                    grid1.Rows[col].Cells[grid1.ColumnCount - 2].Value = ((p / tmx) * 100).ToString("####.##");
+                    if (p < tmi)
+                    {
+                        if (App.Lang == 0)
+                            grid1.Rows[col].Cells[grid1.ColumnCount - 1].Value = "راسب";
+                        else
+                            grid1.Rows[col].Cells[grid1.ColumnCount - 1].Value = "Failed";
+                    }
+                    else
+                    {
+                        if (App.Lang == 0)
+                            grid1.Rows[col].Cells[grid1.ColumnCount - 1].Value = "ناجح";
+                        else
+                            grid1.Rows[col].Cells[grid1.ColumnCount - 1].Value = "Success";
                     }
                 }
             }
