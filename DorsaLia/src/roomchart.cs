@@ -385,8 +385,8 @@ namespace DorsaLia
             {
                 PictureBox c = new PictureBox();
                 c.BackgroundImageLayout = ImageLayout.Stretch;
-                // Tag holds the room ref. Manage passes it to the details dialog, and Save writes
-                // it back as the typed column.
+                // Tag holds the room ref. Manage passes it to the details dialog. The label's Tag
+                // holds the typed column, which Save writes back.
                 c.Tag = s[i][5];
                 c.Size = new Size(Int32.Parse(s[i][2]), Int32.Parse(s[i][3]));
                 c.Location = new Point(Int32.Parse(s[i][0]), Int32.Parse(s[i][1]));
@@ -395,6 +395,7 @@ namespace DorsaLia
                 z.ForeColor = Color.White;
                 z.Size = new Size(Int32.Parse(s[i][2]), Int32.Parse(s[i][3]));
                 z.Text = s[i][5];
+                z.Tag = s[i][4];
                 z.TextAlign = ContentAlignment.MiddleCenter;
                 z.Location = new Point(0, 0);
                 z.Font = new Font("Tahoma", 10, FontStyle.Bold);
@@ -476,11 +477,12 @@ namespace DorsaLia
                          Id + ",'" + (d[k][0] ?? "").Replace("'", "''") + "'," + xleft.ToString() + "," + ytop.ToString() + "," + wid + "," + hei + "," + l[i][0] + "," + d[k][1] + ")";
                         xleft += 85;
                         j += 1;
-                        // After ten boxes the row drops 50 pixels. xleft is not reset, so later
-                        // boxes keep moving right.
+                        // After ten boxes the row drops 50 pixels and xleft returns to the left
+                        // edge.
                         if (j > 9)
                         {
                             ytop += 50;
+                            xleft = 5;
                             j = 0;
                         }
                         cmd.Add(c);
@@ -514,7 +516,7 @@ namespace DorsaLia
             for (int i = 0; i < All.Controls.Count; i++)
             {
                 string c = "insert into layout(id,ref,xcor,ycor,width,height,typed,flag) values(" +
-                     Id + ",'" + All.Controls[i].Controls[0].Text.Replace("'", "''") + "'," + All.Controls[i].Left.ToString() + "," + All.Controls[i].Top.ToString() + "," + All.Controls[i].Width.ToString() + "," + All.Controls[i].Height.ToString() + "," + All.Controls[i].Tag.ToString() + ",0)";
+                     Id + ",'" + All.Controls[i].Controls[0].Text.Replace("'", "''") + "'," + All.Controls[i].Left.ToString() + "," + All.Controls[i].Top.ToString() + "," + All.Controls[i].Width.ToString() + "," + All.Controls[i].Height.ToString() + "," + All.Controls[i].Controls[0].Tag.ToString() + ",0)";
                 cmd.Add(c);
             }
             DataAccess.Exec(cmd, App.DataName);
