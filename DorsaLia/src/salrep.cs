@@ -51,6 +51,7 @@ namespace DorsaLia
             Payroll.Init();
             ShapGrid();
             Check1.CheckedChanged += new EventHandler(check);
+            Check2.CheckedChanged += new EventHandler(check);
         }
 
         /// <summary>
@@ -61,6 +62,8 @@ namespace DorsaLia
         {
             Att = 0;
             if (Check1.Checked) Att = 1;
+            Ign = 0;
+            if (Check2.Checked) Ign = 1;
         }
 
         /// <summary>
