@@ -195,6 +195,11 @@ namespace DorsaLia
                 Payee.Text = DataAccess.ExecVal("select descx from enterprise where serial=" + Data[1][3], App.DataName);
                 Edate.Text = Data[1][4];
             }
+            else
+            {
+                Payee.Tag = null;
+                Payee.Text = "";
+            }
             int j = 1;
             int rn;
             string Iname;
@@ -263,7 +268,7 @@ namespace DorsaLia
         private void Save_Click(object sender, EventArgs e)
         {
             Cursor = Cursors.WaitCursor;
-            if (RefNumber(Invoices.Text) != null)
+            if (RefNumber(Invoices.Text) != null && Payee.Tag != null)
             {
                 if (Flag == 1)
                 {
