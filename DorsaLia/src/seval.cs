@@ -466,6 +466,8 @@ namespace DorsaLia
             Term.Items.Clear();
             Subjects.Items.Clear();
             Rooms.Items.Clear();
+            grid1.Rows.Clear();
+            Subject = "";
             if (Cteacher.SelectedItem != null)
             {
                 Item T=(Item)Cteacher.SelectedItem;
