@@ -156,9 +156,9 @@ namespace DorsaLia
                
             double Exps = GetExpenses();
             Expenses.Text = Exps.ToString("#########");
-            // Net profit is computed from sum, cost and expenses. It does not subtract the sales
-            // discount, so NProfit is not GProfit minus Expenses. Example: 2000 - 820 - 300 = 880.
-            double ncro = sum - cost - Exps;
+            // Net profit is computed from sum, cost, the sales discount and expenses, so NProfit is
+            // GProfit minus Expenses. Example: 2000 - 820 - 40 - 300 = 840.
+            double ncro = sum - cost - ADebit - Exps;
             NProfit.Text = ncro.ToString("#########");
             // Net profit goes on the credit side of the balance.
             CreditSum += ncro;
@@ -388,7 +388,7 @@ namespace DorsaLia
         public double GetDebitors()
         {
             double Val = 0;
-            string v = DataAccess.ExecVal("select sum(amount*rate) from papin where paid=0" + App.PrepDate(Edate.Value), App.TransName);
+            string v = DataAccess.ExecVal("select sum(amount*rate) from papin where paid=0 and date<=" + App.PrepDate(Edate.Value), App.TransName);
             if (v != "") Val += double.Parse(v);
             List<List<string>> exps = DataAccess.ExecQuary("select serial from balexpense where type=2", App.UserName);
 
@@ -406,7 +406,7 @@ namespace DorsaLia
         public double GetCreditors()
         {
             double Val = 0;
-            string v = DataAccess.ExecVal("select sum(amount*rate) from papout where paid=0" + App.PrepDate(Edate.Value), App.TransName);
+            string v = DataAccess.ExecVal("select sum(amount*rate) from papout where paid=0 and date<=" + App.PrepDate(Edate.Value), App.TransName);
             if (v != "") Val += double.Parse(v);
             List<List<string>> exps = DataAccess.ExecQuary("select serial from balexpense where type=3",App.UserName);
 
@@ -417,14 +417,13 @@ namespace DorsaLia
             return Val;
         }
         /// <summary>
-        /// Uses the configured balexpense type 1 list. Only when that query returns no rows at all
-        /// does it fall back to every enterprise of type 7. A result that holds only row 0 does not
-        /// trigger the fallback and gives 0.
+        /// Uses the configured balexpense type 1 list. When that query returns no data rows (only
+        /// row 0, or nothing at all) it falls back to every enterprise of type 7.
         /// </summary>
         public double GetExpenses()
         {
             List<List<string>> exps = DataAccess.ExecQuary("select serial from balexpense where type=1", App.UserName);
-            if (exps.Count == 0)
+            if (exps.Count <= 1)
             {
                 exps = DataAccess.ExecQuary("select serial from enterprise where type=7", App.DataName);
             }
@@ -597,8 +596,8 @@ namespace DorsaLia
                     r = frm.grid1.Rows.Add();
                     Item it = Item.GetBySerial(res[i][0]);
                     // CurType is overwritten with each added row's type, so after the loop it
-                    // holds the type of the last row added. ShowState opens every row with that
-                    // value.
+                    // holds the type of the last row added. ShowState sets it again from the
+                    // clicked row.
                     CurType = int.Parse(it.Type);
                     frm.grid1.Rows[r].Tag = res[i][0];
                     frm.grid1.Rows[r].Cells[0].Value = it.Ref;
@@ -997,14 +996,16 @@ namespace DorsaLia
 
         /// <summary>
         /// Opens a statement for cell 0 of the clicked row, from 1 January of the year in
-        /// App.TransName up to this form's Edate. The statement type comes from CurType as it was
-        /// last set.
+        /// App.TransName up to this form's Edate. The statement type comes from the clicked row's
+        /// item when it has a type, otherwise from CurType as it was last set.
         /// </summary>
         public void ShowState(object sender, EventArgs e)
         {
             DataGridView grid = (DataGridView)sender;
 
             string Code = grid.CurrentRow.Cells[0].Value.ToString();
+            Item rowItem = Item.GetBySerial(grid.CurrentRow.Tag.ToString());
+            if (rowItem.Type != null) CurType = int.Parse(rowItem.Type);
 
             state frm = new state(CurType.ToString());
 
@@ -1066,9 +1067,9 @@ namespace DorsaLia
             ShapGrid(frm.grid1);
             int r;
 
-            // Groups by payee, not by the item in the clicked row, so every click gives the same
-            // list.
-            List<List<string>> res = DataAccess.ExecQuary("select payee,sum(total-cost) from sinvd group by payee", App.TransName);
+            // Groups by payee the sales of the item in the clicked row.
+            string Code = ((DataGridView)sender).CurrentRow.Tag.ToString();
+            List<List<string>> res = DataAccess.ExecQuary("select payee,sum(total-cost) from sinvd where item=" + Code + " group by payee", App.TransName);
             for (int i = 1; i < res.Count; i++)
             {
                 double cb = double.Parse(res[i][1]);
