@@ -249,9 +249,8 @@ namespace DorsaLia
                     grid1.Columns[y].Width = 70;
                     y = grid1.Columns.Add("", "سعر");
                     grid1.Columns[y].Width = 70;
-                    // With properties on, only the Lang 0 branch adds a fifth column. In the other
-                    // language the code that writes Cells[4] would have no such column. Keep both
-                    // branches in step when changing column layout.
+                    // With properties on, both language branches add a fifth column for the
+                    // property. Keep both branches in step when changing column layout.
                     if (App.UseProp == 1)
                     {
                         y = grid1.Columns.Add("", "خاصية");
@@ -290,6 +289,11 @@ namespace DorsaLia
                     grid1.Columns[y].Width = 70;
                     y = grid1.Columns.Add("", "Price");
                     grid1.Columns[y].Width = 70;
+                    if (App.UseProp == 1)
+                    {
+                        y = grid1.Columns.Add("", "Property");
+                        grid1.Columns[y].Width = 120;
+                    }
                 }
                 else
                 {
@@ -325,9 +329,9 @@ namespace DorsaLia
             DataBase.FillItemGroups(X.Type, Cgroup);
             if (X.Type == "02")
             {
-                // Index 0 assumes Cstore has at least one entry. Setting it raises
+                // Index 0 is set only when Cstore has at least one entry. Setting it raises
                 // Cstore_SelectedIndexChanged.
-                Cstore.SelectedIndex = 0;
+                if (Cstore.Items.Count > 0) Cstore.SelectedIndex = 0;
                 Cstore.Visible = true;
                 label1.Visible = true;
                 if (App.Lang == 0)
@@ -611,15 +615,17 @@ namespace DorsaLia
                     grid1.Rows[j].Cells[1].Value = X[i][2];
                     if (DI.Type == "02")
                     {
-                        // Without properties, last year's closing values bal and balv are loaded
-                        // into the quantity and price cells. The property branch above loads start
-                        // and sprice instead.
+                        // Without properties, last year's closing bal is loaded into the quantity
+                        // cell and balv divided by bal into the price cell. The property branch
+                        // above loads start and sprice instead.
                         List<List<string>> L = DataAccess.ExecQuary("select bal,balv from bal where serial=" + X[i][0] + " and store=" + St, PrevTrans);
                         if (L.Count > 1)
                         {
                             grid1.Rows[j].Cells[2].Tag = "1";
                             grid1.Rows[j].Cells[2].Value = L[1][0];
-                            grid1.Rows[j].Cells[3].Value = L[1][1];
+                            double q, v;
+                            if (double.TryParse(L[1][0], out q) && double.TryParse(L[1][1], out v) && q != 0)
+                                grid1.Rows[j].Cells[3].Value = (v / q).ToString(CultureInfo.InvariantCulture);
                         }
                     }
 
@@ -818,8 +824,8 @@ namespace DorsaLia
                                 // New property rows are inserted only when the quantity is not
                                 // "0", so untouched empty rows do not create bal entries. Only the
                                 // exact string "0" is skipped, so "0.0" still inserts.
-                                if (Qty != "0") X.Add("insert into bal(serial,code,pid,typed,store,start,sprice,bal,prop,unit) values(" + grid1.Rows[i].Tag.ToString() + ",'" + SqlText(Y[1][0]) + "','" + SqlText(Y[1][1]) + "'," + SqlNumber(Y[1][2]) + "," + St
-                                + "," + Qty + "," + Cost + "," + Qty + "," + prp + "," + unit + ")");
+                                if (Qty != "0") X.Add("insert into bal(serial,code,pid,typed,store,start,sprice,bal,balv,prop,unit) values(" + grid1.Rows[i].Tag.ToString() + ",'" + SqlText(Y[1][0]) + "','" + SqlText(Y[1][1]) + "'," + SqlNumber(Y[1][2]) + "," + St
+                                + "," + Qty + "," + Cost + "," + Qty + "," + Bal + "," + prp + "," + unit + ")");
                             }
                         }
                     }
@@ -878,11 +884,13 @@ namespace DorsaLia
 
         /// <summary>
         /// Reloads only when a group is selected, so setting the store during setup or type change
-        /// does not trigger a load.
+        /// does not trigger a load. Otherwise the grid rows are cleared so rows of the previous
+        /// store are not kept under the new one.
         /// </summary>
         private void Cstore_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (Cgroup.SelectedItem != null) GetRec();
+            else grid1.Rows.Clear();
         }
 
         private void Cgroup_SelectedIndexChanged(object sender, EventArgs e)
