@@ -177,7 +177,8 @@ namespace DorsaLia
             {
                 if (grid2.Rows[j].Cells[2].Value.ToString() != "" & grid2.Rows[j].Cells[2].Value.ToString() != "0")
                 {
-                    if (int.Parse(grid2.Rows[j].Cells[2].Value.ToString()) > int.Parse(grid2.Rows[j].Cells[1].Value.ToString()))
+                    int val;
+                    if (!int.TryParse(grid2.Rows[j].Cells[2].Value.ToString(), out val) || val > int.Parse(grid2.Rows[j].Cells[1].Value.ToString()))
                     {
                         inv = 1;
                         MessageBox.Show("Invalid Allocation");
