@@ -571,6 +571,11 @@ namespace DorsaLia
                 return;
 
             if (Reference.Text == "") Reference.Text = "1";
+            if (Table.Text == "" | Table.Text == Pic.Controls[0].Text)
+            {
+                MessageBox.Show("Choose New Table");
+                return;
+            }
             DataAccess.Exec("update invd set userd='" + Quote(Table.Text)  + "' where userd='" + Quote(Pic.Controls[0].Text) + "'", App.PrnName);
             DataAccess.Exec("update layout set flag=0,packs=" + Number(Reference.Text) + " where ref='" + Quote(Pic.Controls[0].Text) + "'", App.DataName);
             DataAccess.Exec("update layout set flag=2,packs=" + Number(Reference.Text) + " where ref='" + Quote(Table.Text) + "'", App.DataName);
