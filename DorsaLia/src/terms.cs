@@ -95,10 +95,9 @@ namespace DorsaLia
             {
                 dbro data = new dbro("teachers", App.SchoolName);
                 data.ShowDialog();
-                // Each further choice goes to the next row; this assumes enough rows exist below
-                // the current one.
+                // Each further choice goes to the next row; choices past the last row are dropped.
                 int currow=grid1.CurrentRow.Index;
-                for (int n = 0; n < App.Choices.Count; n++)
+                for (int n = 0; n < App.Choices.Count && currow < grid1.Rows.Count; n++)
                 {
                     grid1.Rows[currow].Cells[1].Value = App.Choices[n].Descx;
                     currow += 1;
