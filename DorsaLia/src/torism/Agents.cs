@@ -124,6 +124,7 @@ namespace DorsaLia.torism
 
             Reference.Text = "";
             Description.Text = "";
+            checkBox1.Checked = false;
 
             grid1.Rows.Clear();
         }
@@ -149,10 +150,11 @@ namespace DorsaLia.torism
             string Pid = "";
 
             List<List<string>> x = DataAccess.ExecQuary(
-                          "select pid,edate,profile from enterprise where serial=" + dets.Serial, App.DataName);
+                          "select pid,edate,profile,status from enterprise where serial=" + dets.Serial, App.DataName);
             if (x.Count > 1)
             {
                 Pid = x[1][0];
+                checkBox1.Checked = x[1][3] == "1";
 
             }
 
@@ -220,7 +222,7 @@ namespace DorsaLia.torism
             sqls.Add("delete from agentd where serial=" + Serial.Text);
             for (int i = 0; i < grid1.Rows.Count - 1; i++)
             {
-                if (grid1.Rows[i].Cells[0].Value != null)
+                if (grid1.Rows[i].Cells[0].Value != null && grid1.Rows[i].Cells[0].Tag != null)
                 {
                     string Ser = grid1.Rows[i].Cells[0].Tag.ToString();
                     string rec = grid1.Rows[i].Cells[1].Tag.ToString();
@@ -256,8 +258,8 @@ namespace DorsaLia.torism
                 {
                     DataAccess.Exec("delete from enterprise where serial=" + Serial.Text, App.DataName);
                     DataAccess.Exec("delete from agentd where serial=" + Serial.Text, App.DataName);
+                    Clear();
                 }
-                Clear();
             }
             Cursor = Cursors.Default;
         }
