@@ -644,7 +644,7 @@ namespace DorsaLia.torism
         {
             if (e.ColumnIndex == 0)
             {
-                string rf = Grid1.CurrentCell.Value.ToString();
+                string rf = Convert.ToString(Grid1.CurrentCell.Value);
                 string sc = "0"; if (Scode.Tag != null) sc = Scode.Tag.ToString();
                 string pc = "0"; if (Pcode.Tag != null) pc = Pcode.Tag.ToString();
                 int j = 0;
@@ -731,6 +731,7 @@ namespace DorsaLia.torism
                 {
                     if (Grid1.Rows[k].Cells[3].Value == null) Grid1.Rows[k].Cells[3].Value = "0";
                     if (Grid1.Rows[k].Cells[4].Value == null) Grid1.Rows[k].Cells[4].Value = "0";
+                    if (Grid1.Rows[k].Cells[5].Value == null) Grid1.Rows[k].Cells[5].Value = "1";
                     double j = 0.00;
                     try
                     {
@@ -847,11 +848,13 @@ namespace DorsaLia.torism
             else
             {
                 string oamt = DataAccess.ExecVal("select amount from serexec  where id=" + Id + " and ref=" + SqlNum(Reference.Text), App.TransName);
+                string opay = DataAccess.ExecVal("select payee from serexec where id=? and ref=?", App.TransName, new object[] { Id, SqlNum(Reference.Text) });
                 if (oamt != "" & oamt != "0")
-                    RecSet.Add(Item.GetUpdateBal(Pcode.Tag.ToString(), oamt, "+"));
+                    RecSet.Add(Item.GetUpdateBal(opay, oamt, "+"));
             }
             if (Disc.Text == "") Disc.Text = "0";
             if (Stax.Text == "") Stax.Text = "0";
+            Calc();
             RecSet.Add("delete from serexec where id=" + Id + " and ref=" + SqlNum(Reference.Text));
             RecSet.Add("delete from serexecd where id=" + Id + " and ref=" + SqlNum(Reference.Text));
             string qury = "insert into serexec(id,ref,payee,[date],service,comment,total,discv,staxv,amount,curr,rate) values("
@@ -960,8 +963,9 @@ namespace DorsaLia.torism
             {
                 List<string> RecSet = new List<string>();
                 string oamt = DataAccess.ExecVal("select amount from serexec  where id=" + Id + " and ref=" + SqlNum(Reference.Text), App.TransName);
+                string opay = DataAccess.ExecVal("select payee from serexec where id=? and ref=?", App.TransName, new object[] { Id, SqlNum(Reference.Text) });
                 if (oamt != "" & oamt != "0")
-                    RecSet.Add(Item.GetUpdateBal(Pcode.Tag.ToString(), oamt, "+"));
+                    RecSet.Add(Item.GetUpdateBal(opay, oamt, "+"));
                 RecSet.Add("delete from serexec where id=" + Id + " and ref=" + SqlNum(Reference.Text));
                 RecSet.Add("delete from serexecd where id=" + Id + " and ref=" + SqlNum(Reference.Text));
                 DataAccess.Exec(RecSet, App.TransName);
