@@ -340,8 +340,8 @@ namespace DorsaLia.torism
         }
         void grid2click(object sender, EventArgs e)
         {
-            if (grid2.SelectedRows.Count > 0)
-                grid2.Rows.Remove(grid2.SelectedRows[0]);
+            if (grid2.CurrentRow != null)
+                grid2.Rows.Remove(grid2.CurrentRow);
         }
 
         /// <summary>
