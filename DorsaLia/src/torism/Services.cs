@@ -63,7 +63,19 @@ namespace DorsaLia.torism
 
         private void Save_Click(object sender, EventArgs e)
         {
-
+            decimal chk;
+            for (int i = 0; i < asgrid.Rows.Count - 1; i++)
+            {
+                if (asgrid.Rows[i].Cells[0].Value == null) continue;
+                for (int c = 1; c <= 2; c++)
+                {
+                    if (asgrid.Rows[i].Cells[c].Value != null && !TryNumber(asgrid.Rows[i].Cells[c].Value, out chk))
+                    {
+                        MessageBox.Show("Invalid number");
+                        return;
+                    }
+                }
+            }
 
             Cursor = Cursors.WaitCursor;
 
@@ -92,6 +104,7 @@ namespace DorsaLia.torism
             Serial.Text = "";
             Reference.Text = "";
             Description.Text = "";
+            checkBox1.Checked = false;
             asgrid.Rows.Clear();
         }
 
@@ -103,10 +116,11 @@ namespace DorsaLia.torism
             Description.Text = o.Description;
             Serial.Text = o.Serial;
             string grp = "";
-            List<List<string>> rs = DataAccess.ExecQuary("select pid,edate,profile from enterprise where serial=" + o.Serial, App.DataName);
+            List<List<string>> rs = DataAccess.ExecQuary("select pid,edate,profile,status from enterprise where serial=" + o.Serial, App.DataName);
             if (rs.Count > 1)
             {
                 grp = rs[1][0];
+                checkBox1.Checked = rs[1][3] == "1";
             }
 
             for (int i = 0; i < Cgroup.Items.Count; i++)
@@ -144,8 +158,16 @@ namespace DorsaLia.torism
 
         private static string SqlNumber(object value)
         {
-            decimal d = decimal.Parse(value.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture);
+            decimal d;
+            TryNumber(value, out d);
             return d.ToString(CultureInfo.InvariantCulture);
+        }
+
+        private static bool TryNumber(object value, out decimal d)
+        {
+            string s = value.ToString();
+            return decimal.TryParse(s, NumberStyles.Float, CultureInfo.InvariantCulture, out d)
+                || decimal.TryParse(s, NumberStyles.Float, CultureInfo.CurrentCulture, out d);
         }
 
         void GetServiceDets()
@@ -186,8 +208,8 @@ namespace DorsaLia.torism
                     DataAccess.Exec("delete from enterprise where serial=" + Serial.Text, App.DataName);
                     DataAccess.Exec("delete from services where serial=" + Serial.Text, App.DataName);
                     DataAccess.Exec("delete from servicesd where serial=" + Serial.Text, App.DataName);
+                    Clear();
                 }
-                Clear();
             }
 
             Cursor = Cursors.Default;
