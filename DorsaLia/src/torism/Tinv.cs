@@ -757,7 +757,7 @@ namespace DorsaLia.torism
 
             Clear();
 
-            List<List<string>> allrec = DataAccess.ExecQuary("select payee,branch,sales,comment,total,discv,staxv,amount,curr,rate from tinv where ref=" + rf + " and id=" + Id, App.TransName);
+            List<List<string>> allrec = DataAccess.ExecQuary("select payee,branch,sales,comment,total,discv,staxv,amount,curr,rate,fileno from tinv where ref=" + rf + " and id=" + Id, App.TransName);
             if (allrec.Count > 1)
             {
                 Reference.Text = rf;
@@ -771,6 +771,7 @@ namespace DorsaLia.torism
                 Amount.Text = allrec[1][7];
                 DataBase.SetComboSelection(Curr, allrec[1][8]);
                 Rate.Text = allrec[1][9];
+                Cfile.Text = allrec[1][10];
 
                 allrec = DataAccess.ExecQuary("select service,sid,price,qty,nights,total,fileno from tinvd where ref=" + rf + " and id=" + Id, App.TransName);
                 for (int i = 1; i < allrec.Count; i++)
@@ -886,9 +887,13 @@ namespace DorsaLia.torism
             if (!decimal.TryParse(Rate.Text, out d))
                 return false;
             for (int i = 0; i < Grid1.Rows.Count - 1; i++)
+            {
+                if (Grid1.Rows[i].Cells[1].Tag == null || Grid1.Rows[i].Cells[2].Tag == null)
+                    return false;
                 for (int c = 3; c <= 6; c++)
                     if (!decimal.TryParse(Convert.ToString(Grid1.Rows[i].Cells[c].Value), out d))
                         return false;
+            }
             return true;
         }
         private static string Num(string text)
@@ -912,15 +917,17 @@ namespace DorsaLia.torism
             }
             else
             {
-                tempRef = DataAccess.ExecVal("select amount from tinv  where id=" + Id + " and ref=" + Num(Reference.Text), App.TransName);
-                if (tempRef != "" & tempRef != "0")
-                    allSql.Add(Item.GetUpdateBal(Pcode.Tag.ToString(), tempRef, "-"));
+                List<List<string>> oldRec = DataAccess.ExecQuary("select amount,payee from tinv  where id=" + Id + " and ref=" + Num(Reference.Text), App.TransName);
+                if (oldRec.Count > 1 && oldRec[1][0] != "" && oldRec[1][0] != "0")
+                    allSql.Add(Item.GetUpdateBal(oldRec[1][1], oldRec[1][0], "-"));
             }
 
             if (Disc.Text == "")
                 Disc.Text = "0";
             if (Stax.Text == "")
                 Stax.Text = "0";
+
+            Calc();
 
             string refNo = Num(Reference.Text);
 
@@ -936,10 +943,10 @@ namespace DorsaLia.torism
                 + DataBase.GetComboSelection(cbranch) + ","
                 + DataBase.GetComboSelection(csales) + ",'"
                 + Comment.Text.Replace("'", "''") + "',"
-                + Total.Text + ","
+                + Num(Total.Text) + ","
                 + Num(Disc.Text) + ","
                 + Num(Stax.Text) + ","
-                + Amount.Text + ","
+                + Num(Amount.Text) + ","
                 + DataBase.GetComboSelection(Curr) + ","
                 + Num(Rate.Text) + ")");
 
@@ -956,9 +963,9 @@ namespace DorsaLia.torism
                 + Num(Grid1.Rows[i].Cells[4].Value.ToString()) + ","
                 + Num(Grid1.Rows[i].Cells[5].Value.ToString()) + ","
                 + Num(Grid1.Rows[i].Cells[6].Value.ToString()) + ",'"
-                + Grid1.Rows[i].Cells[7].Value.ToString().Replace("'", "''") + "')");
+                + Convert.ToString(Grid1.Rows[i].Cells[7].Value).Replace("'", "''") + "')");
 
-            allSql.Add(Item.GetUpdateBal(Pcode.Tag.ToString(), Amount.Text, "+"));
+            allSql.Add(Item.GetUpdateBal(Pcode.Tag.ToString(), Num(Amount.Text), "+"));
 
             DataAccess.Exec(allSql, App.TransName);
         }
@@ -981,9 +988,9 @@ namespace DorsaLia.torism
             {
                 List<string> allSql = new List<string>();
 
-                string tempRef = DataAccess.ExecVal("select amount from tinv  where id=" + Id + " and ref=" + refNo.ToString(CultureInfo.InvariantCulture), App.TransName);
-                if (tempRef != "" & tempRef != "0")
-                    allSql.Add(Item.GetUpdateBal(Pcode.Tag.ToString(), tempRef, "-"));
+                List<List<string>> oldRec = DataAccess.ExecQuary("select amount,payee from tinv  where id=" + Id + " and ref=" + refNo.ToString(CultureInfo.InvariantCulture), App.TransName);
+                if (oldRec.Count > 1 && oldRec[1][0] != "" && oldRec[1][0] != "0")
+                    allSql.Add(Item.GetUpdateBal(oldRec[1][1], oldRec[1][0], "-"));
 
                 allSql.Add("delete from tinv where id=" + Id + " and ref=" + refNo.ToString(CultureInfo.InvariantCulture));
                 allSql.Add("delete from tinvd where id=" + Id + " and ref=" + refNo.ToString(CultureInfo.InvariantCulture));
