@@ -955,6 +955,7 @@ namespace DorsaLia.torism
         {
             Cursor = Cursors.WaitCursor;
             // Nothing is written unless a customer is set and at least one service row exists.
+            Calc();
             if (CheckData()) SaveRec();
             Cursor = Cursors.Default;
         }
@@ -965,6 +966,10 @@ namespace DorsaLia.torism
             // The grid always has its placeholder row, so a count under 2 means no services have
             // been entered.
             if (Grid1.Rows.Count < 2) { string msg = "Complete Data"; if (App.Lang == 0) msg = "أكمل البيانات"; MessageBox.Show(msg); res = false; }
+            for (int i = 0; res && i < Grid1.Rows.Count - 1; i++)
+            {
+                if (Grid1.Rows[i].Cells[1].Tag == null || Grid1.Rows[i].Cells[2].Tag == null || Grid1.Rows[i].Cells[8].Tag == null) { string msg = "Complete Data"; if (App.Lang == 0) msg = "أكمل البيانات"; MessageBox.Show(msg); res = false; }
+            }
             return res;
         }
 
