@@ -6,6 +6,7 @@ namespace DorsaLia
 {
     public partial class userep : Form
     {
+        private int goRun;
         public userep()
         {
             InitializeComponent();
@@ -99,6 +100,7 @@ namespace DorsaLia
         private void Go_Click(object sender, EventArgs e)
         {
             Cursor = Cursors.WaitCursor;
+            var run = ++goRun;
             // Old rows are cleared first, so each click shows only the current filter's results.
             Grid1.Rows.Clear();
             var filt = "";
@@ -122,6 +124,7 @@ namespace DorsaLia
                     + App.PrepDate(Sdate.Value) + " and date<=" + App.PrepDate(Edate.Value) + filt, App.UserName);
             for (var i = 1; i < DA.Count; i++)
             {
+                if (run != goRun) return;
                 // Coper lists Save, Update, Delete in that order, so SelectedIndex + 1 gives the
                 // codes "1", "2", "3" that the oper column holds and the switch below reads.
                 // Adding or reordering items in the constructor shifts this mapping.
