@@ -273,9 +273,9 @@ namespace DorsaLia
       if (Res.Count>1)ShowDrc();
       // With SqlClient on SQL Server, adding a number to a datetime adds days. An invoice dated
       // the 1st with credit 30 comes due on the 31st.
-      Res= DataAccess.ExecQuary("select ref,amount,payee,date from sinv where date+credit="+App.PrepDate(Date), App.TransName);
+      Res= DataAccess.ExecQuary("select ref,amount,payee,date from sinv where credit>0 and date+credit="+App.PrepDate(Date), App.TransName);
       if (Res.Count>1)ShowDsi();
-      Res= DataAccess.ExecQuary("select ref,amount,payee,date from pinv where date+credit="+App.PrepDate(Date), App.TransName);
+      Res= DataAccess.ExecQuary("select ref,amount,payee,date from pinv where credit>0 and date+credit="+App.PrepDate(Date), App.TransName);
       if (Res.Count>1)ShowDpi();
       }
 
