@@ -404,6 +404,7 @@ namespace DorsaLia
         {
           DataAccess.Exec("delete from way where serial="+Reference.Text,App.DataName);
           Clear();
+          FillAll();
         }
       }
     }
