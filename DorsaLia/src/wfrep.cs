@@ -376,7 +376,7 @@ namespace DorsaLia
                 Grid1.Rows[i].Cells[4].Value = DataAccess.ExecVal("select descx from enterprise where serial=" + dx[ix][4], App.DataName);
                 Grid1.Rows[i].Cells[5].Value = dx[ix][5];
                 if(dx[ix][6] != "") Cact.SelectedIndex = Int32.Parse(dx[ix][6]) - 1;
-                Grid1.Rows[i].Cells[6].Value = Cact.Text;
+                Grid1.Rows[i].Cells[6].Value = dx[ix][6] != "" ? Cact.Text : "";
                 Grid1.Rows[i].Cells[7].Value = dx[ix][7];
             }
 
