@@ -188,9 +188,11 @@ namespace DorsaLia
                 Double v = 0, total = 0;
                 for (int c = 0; c < Eqgrid.Rows.Count - 1; c++)
                 {
-                    if (Eqgrid.Rows[c].Cells[2].Value != null && Eqgrid.Rows[c].Cells[3].Value != null)
+                    Double d, p;
+                    if (Eqgrid.Rows[c].Cells[2].Value != null && Eqgrid.Rows[c].Cells[3].Value != null
+                        && Double.TryParse(Eqgrid.Rows[c].Cells[2].Value.ToString(), out d) && Double.TryParse(Eqgrid.Rows[c].Cells[3].Value.ToString(), out p))
                     {
-                        v = Double.Parse(Eqgrid.Rows[c].Cells[2].Value.ToString()) * Double.Parse(Eqgrid.Rows[c].Cells[3].Value.ToString());
+                        v = d * p;
                         Eqgrid.Rows[c].Cells[4].Value = v.ToString(App.Format); total += v;
                     }
                 }
@@ -238,9 +240,11 @@ namespace DorsaLia
                 Double v = 0, total = 0;
                 for (int c = 0; c < Wgrid.Rows.Count - 1; c++)
                 {
-                    if (Wgrid.Rows[c].Cells[2].Value != null && Wgrid.Rows[c].Cells[3].Value != null)
+                    Double d, p;
+                    if (Wgrid.Rows[c].Cells[2].Value != null && Wgrid.Rows[c].Cells[3].Value != null
+                        && Double.TryParse(Wgrid.Rows[c].Cells[2].Value.ToString(), out d) && Double.TryParse(Wgrid.Rows[c].Cells[3].Value.ToString(), out p))
                     {
-                        v = Double.Parse(Wgrid.Rows[c].Cells[2].Value.ToString()) * Double.Parse(Wgrid.Rows[c].Cells[3].Value.ToString());
+                        v = d * p;
                         Wgrid.Rows[c].Cells[4].Value = v.ToString(App.Format); total += v;
                     }
                 }
@@ -288,9 +292,8 @@ namespace DorsaLia
                 Double v = 0, total = 0;
                 for (int c = 0; c < Exgrid.Rows.Count - 1; c++)
                 {
-                    if (Exgrid.Rows[c].Cells[2].Value != null)
+                    if (Exgrid.Rows[c].Cells[2].Value != null && Double.TryParse(Exgrid.Rows[c].Cells[2].Value.ToString(), out v))
                     {
-                        v = Double.Parse(Exgrid.Rows[c].Cells[2].Value.ToString());
                         total += v;
                     }
                 }
@@ -351,9 +354,11 @@ namespace DorsaLia
                 Double v = 0, total = 0;
                 for (int c = 0; c < Mgrid.Rows.Count - 1; c++)
                 {
-                    if (Mgrid.Rows[c].Cells[2].Value != null && Mgrid.Rows[c].Cells[3].Value != null)
+                    Double d, p;
+                    if (Mgrid.Rows[c].Cells[2].Value != null && Mgrid.Rows[c].Cells[3].Value != null
+                        && Double.TryParse(Mgrid.Rows[c].Cells[2].Value.ToString(), out d) && Double.TryParse(Mgrid.Rows[c].Cells[3].Value.ToString(), out p))
                     {
-                        v = Double.Parse(Mgrid.Rows[c].Cells[2].Value.ToString()) * Double.Parse(Mgrid.Rows[c].Cells[3].Value.ToString());
+                        v = d * p;
                         Mgrid.Rows[c].Cells[4].Value = v.ToString(App.Format); total += v;
                     }
                 }
@@ -611,7 +616,7 @@ namespace DorsaLia
                     // the typed code text is stored.
                     if (Mgrid.Rows[c].Tag != null) trans.Item = Mgrid.Rows[c].Tag.ToString();
                     else trans.Item = Mgrid.Rows[c].Cells[0].Value.ToString();
-                    trans.Descx = Mgrid.Rows[c].Cells[1].Value.ToString(); trans.Price = Mgrid.Rows[c].Cells[2].Value.ToString();
+                    trans.Descx = Convert.ToString(Mgrid.Rows[c].Cells[1].Value); trans.Price = Mgrid.Rows[c].Cells[2].Value.ToString();
                     trans.Qty = Mgrid.Rows[c].Cells[3].Value.ToString(); trans.Total = Mgrid.Rows[c].Cells[4].Value.ToString();
                     Inv.Items.Items.Add(trans);
                 }
@@ -624,7 +629,7 @@ namespace DorsaLia
                     if (Eqgrid.Rows[c].Cells[0].Value == null) Eqgrid.Rows[c].Cells[0].Value = (c + 1).ToString();
                     if (Eqgrid.Rows[c].Tag != null) everec.Serial = Eqgrid.Rows[c].Tag.ToString();
                     else everec.Serial = Eqgrid.Rows[c].Cells[0].Value.ToString();
-                    everec.Descx = Eqgrid.Rows[c].Cells[1].Value.ToString(); everec.Days = Eqgrid.Rows[c].Cells[2].Value.ToString();
+                    everec.Descx = Convert.ToString(Eqgrid.Rows[c].Cells[1].Value); everec.Days = Eqgrid.Rows[c].Cells[2].Value.ToString();
                     everec.Price = Eqgrid.Rows[c].Cells[3].Value.ToString(); everec.Total = Eqgrid.Rows[c].Cells[4].Value.ToString();
                     Inv.Equips.Equips.Add(everec);
                 }
@@ -639,7 +644,7 @@ namespace DorsaLia
                     else money.Code = Exgrid.Rows[c].Cells[0].Value.ToString();
                     // Each expense record takes the work order's end date, not a date of its own.
                     money.Date = Edate.Value.ToString(App.DateFormat); 
-                    money.Descx = Exgrid.Rows[c].Cells[1].Value.ToString(); 
+                    money.Descx = Convert.ToString(Exgrid.Rows[c].Cells[1].Value); 
                     money.Amount = Exgrid.Rows[c].Cells[2].Value.ToString();
                     Inv.Monyrs.Recs.Add(money);
                 }
@@ -653,7 +658,7 @@ namespace DorsaLia
                     Worker Mrec = new Worker(); 
                      if (Wgrid.Rows[c].Tag != null) Mrec.Serial = Wgrid.Rows[c].Tag.ToString();
                     else Mrec.Serial = Wgrid.Rows[c].Cells[0].Value.ToString();
-                    Mrec.Descx = Wgrid.Rows[c].Cells[1].Value.ToString(); Mrec.Day = Wgrid.Rows[c].Cells[2].Value.ToString();
+                    Mrec.Descx = Convert.ToString(Wgrid.Rows[c].Cells[1].Value); Mrec.Day = Wgrid.Rows[c].Cells[2].Value.ToString();
                     Mrec.Days = Wgrid.Rows[c].Cells[3].Value.ToString(); Mrec.Total = Wgrid.Rows[c].Cells[4].Value.ToString();
                     Inv.Workers.Workers.Add(Mrec);
                 }
@@ -671,7 +676,7 @@ namespace DorsaLia
 
             WorkOrder Inv = new WorkOrder(); Inv.Id = Id; Inv.Type = InvType; Inv.GetTrans(rf,Id);  Reference.Text = Inv.Ref; 
             Endate.Value = DateTime.Parse(Inv.Date); Sdate.Value = DateTime.Parse(Inv.Sdate); Edate.Value = DateTime.Parse(Inv.Edate);
-            Work.Text = Inv.Work; Executed.Text = Inv.Executed;
+            Work.Text = Inv.Work;
             // A stored value of "0" means the field was never set, so the combo or payee is left
             // as Clear() reset it.
             if(Inv.Curr!="0")DataBase.SetComboSelection(Curr, Inv.Curr); Rate.Text = Inv.Rate;
@@ -683,6 +688,7 @@ namespace DorsaLia
             // refills Cphase, so the phase list is not there until this runs.
             if (Inv.Proj != "0") DataBase.SetComboSelection(Cproj, Inv.Proj);
             if (Inv.Phase != "0") DataBase.SetComboSelection(Cphase, Inv.Phase);
+            Executed.Text = Inv.Executed;
             Labour.Text = Inv.Labour; Equipment.Text = Inv.Equipment; Material.Text = Inv.Material; Expense.Text = Inv.Expense;
             Total.Text = Inv.Total; Follow.Text = Inv.Follow; 
             Stax.Text = Inv.Stax; Dtax.Text = Inv.Dtax; Net.Text = Inv.Amount; 
