@@ -153,7 +153,7 @@ namespace BrineNor
 
         public void NodeExpand(Object sender, TreeViewEventArgs e)
         {
-            if (Tree1.SelectedNode != null) LoadNodes(Tree1.SelectedNode);
+            if (e.Node != null) LoadNodes(e.Node);
         }
         public void NodeClick(Object sender, TreeNodeMouseClickEventArgs e)
         {
@@ -313,7 +313,7 @@ namespace BrineNor
                 string line = "تحت ";
                 if (DorsaLia.App.Lang == 1)
                 { head = "Change Description"; line = "Under "; }
-                ip.textBox1.Text = Tree1.SelectedNode.Text;
+                ip.textBox1.Text = di.Description;
                 tb.Tag = di.Type;
                 ip.Headx.Text = head;
                 for (int i = 0; i < ip.Ctype.Items.Count; i++)
