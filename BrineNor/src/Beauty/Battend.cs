@@ -122,6 +122,7 @@ namespace BrineNor.Beauty
             // Builds one column per session slot from 9.00, each Mins long and Egoul apart. Hours
             // run 12-hour style: past 12 the hour wraps to 1 once (N becomes 1). With Mins=60 and
             // Egoul=0 the slots are 9-10, 10-11, 11-12, 12-13, then 1-2 up to 10-11.
+            if (Mins + Egoul > 0)
             do
             {
                 int a = H, b = 0;
