@@ -108,12 +108,12 @@ namespace BrineNor.Beauty
                         " and date>=" + sdate + " and date<=" + edate, App.TransName);
                 Grid1.Rows[i].Cells[3].Value = val;
                 var net = 0.0;
-                // If either figure fails to parse, for example a subscriber with no payments,
-                // Pending stays 0 rather than showing the full amount.
+                // A subscriber with no payments counts as 0 paid; if either figure otherwise fails
+                // to parse, Pending stays 0 rather than showing the full amount.
                 try
                 {
                     // Pending = amount - paid; for example 500 - 200 gives 300.
-                    net = double.Parse(dt[j][1]) - double.Parse(val);
+                    net = double.Parse(dt[j][1]) - (string.IsNullOrWhiteSpace(val) ? 0 : double.Parse(val));
                 }
                 catch (Exception)
                 {
@@ -186,7 +186,7 @@ namespace BrineNor.Beauty
                 var net = 0.0;
                 try
                 {
-                    net = double.Parse(dt[j][1]) - double.Parse(val);
+                    net = double.Parse(dt[j][1]) - (string.IsNullOrWhiteSpace(val) ? 0 : double.Parse(val));
                 }
                 catch (Exception)
                 {
