@@ -207,7 +207,7 @@ namespace BrineNor.Beauty
                 // The ref is matched together with machine, session and date, so only this booking
                 // is flagged.
                 DataAccess.Exec("update subscribed set flag=1 where ref=" + this.grid1.CurrentRow.Tag.ToString() + " and mac=" + this.Mac + " and sessid=" + this.SessId + " and date=" + App.PrepDate(DateTime.Parse(this.Date)), App.TransName);
-                this.grid1.CurrentCell.Style.BackColor = this.Done;
+                this.grid1.CurrentRow.Cells[1].Style.BackColor = this.Done;
                 // Clearing the current cell removes the selection colour so the new back colour
                 // shows at once.
                 this.grid1.CurrentCell = null;
