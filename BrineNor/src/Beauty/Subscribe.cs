@@ -90,7 +90,8 @@ namespace BrineNor.Beauty
         private void GetRec(string rf)
         {
             // Clear sets Cmac.SelectedIndex to -1, which empties the grid and Cprog before the
-            // record loads. Only one matching row is read, and its slots are not re-marked.
+            // record loads. Only one matching row is read, then its slots shown in the grid are
+            // re-marked as chosen.
             Clear();
             List<List<string>> retval = DataAccess.ExecQuary("select sref,payee,date,sdate,edate,sessions,amount,mac,prog from subscribe where ref=" + rf+" and id="+Id, App.TransName);
             if (retval.Count > 1)
@@ -109,6 +110,17 @@ namespace BrineNor.Beauty
                 DataBase.SetComboSelection(Cprog, retval[1][8]);
                 Sessions.Text = retval[1][5];
                 Fees.Text = retval[1][6];
+                List<List<string>> slots = DataAccess.ExecQuary("select [date],sessid from subscribed where ref=? and id=?", App.TransName, new object[] { long.Parse(rf), long.Parse(Id) });
+                for (int s = 1; s < slots.Count; s++)
+                {
+                    string day = DateTime.Parse(slots[s][0]).ToShortDateString();
+                    int col = int.Parse(slots[s][1]);
+                    for (int r = 0; r < grid1.Rows.Count; r++)
+                    {
+                        if (col >= 2 && col < grid1.Columns.Count && day == (string)grid1.Rows[r].Cells[0].Value)
+                            grid1.Rows[r].Cells[col].Style.BackColor = Choice;
+                    }
+                }
             }
         }
 
@@ -214,8 +226,8 @@ namespace BrineNor.Beauty
             // between slots. On reaching 13 in the first pass, the hour wraps to 1 and sts becomes
             // 1, so later columns read as afternoon hours 1 to 12. The loop stops when a slot
             // would start at 13 in that pass, or after adding a slot that ends past 10 in it. With
-            // dur 0 and interd 0 it never advances and never ends.
-            while (true)
+            // dur and interd summing to 0 or less, no slot columns are built.
+            while (dur + interd > 0)
             {
                 eth = sth;//15:30-16:40
                 etm = 0;
