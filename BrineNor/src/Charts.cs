@@ -40,7 +40,7 @@ namespace BrineNor
         public static List<GraphPoint> GetMonthlyIncomePoint()
         {
             List<GraphPoint> l = new List<GraphPoint>();
-            List<List<string>> lst = DataAccess.ExecQuary("select month(edate),sum(amount*rate) from feespay group by month(date) order by Month(date)", App.TransName);
+            List<List<string>> lst = DataAccess.ExecQuary("select month(edate),sum(amount*rate) from feespay group by month(edate) order by Month(edate)", App.TransName);
             for (int i = 1; i < lst.Count; i++)
             {
                 float b = 0;
@@ -182,7 +182,7 @@ namespace BrineNor
         public static List<float> GetDailyIncome(int Month)
         {
             List<float> l = new List<float>();
-            List<List<string>> lst = DataAccess.ExecQuary("select day(edate),sum(amount*rate) from feespay where month(date)=" + Month + " group by day(date) order by day(date)", App.TransName);
+            List<List<string>> lst = DataAccess.ExecQuary("select day(edate),sum(amount*rate) from feespay where month(edate)=" + Month + " group by day(edate) order by day(edate)", App.TransName);
             for (int i = 1; i < lst.Count; i++)
             {
                 float b = 0;
