@@ -100,7 +100,7 @@ namespace BrineNor.Clean
             Gr11.Click += GrClick;
             Gr12.Click += GrClick;            
 
-            // Only Gs1 to Gs7 get the remove-on-tap handler.
+            // Every basket slot, Gs1 to Gs10, gets the remove-on-tap handler.
             Gs1.Click +=GsClick; 
             Gs2.Click +=GsClick; 
             Gs3.Click +=GsClick; 
@@ -108,6 +108,9 @@ namespace BrineNor.Clean
             Gs5.Click +=GsClick; 
             Gs6.Click +=GsClick; 
             Gs7.Click +=GsClick;
+            Gs8.Click +=GsClick;
+            Gs9.Click +=GsClick;
+            Gs10.Click +=GsClick;
            
             LoadWays() ;
             LoadColors() ;
@@ -272,9 +275,9 @@ namespace BrineNor.Clean
                 }
                 else 
                 {
-                    // Only slots Gs1 to Gs9 are tried. When all nine are visible, nothing is
+                    // Slots Gs1 to Gs10 are tried. When all ten are visible, nothing is
                     // added, but the inputs below are still reset.
-                    for (int j = 1; j < 10; j++)
+                    for (int j = 1; j < 11; j++)
                     {
                         string Nm = "Gs" + j.ToString();
                         Button G = (Button)panel1.Controls[Nm];
