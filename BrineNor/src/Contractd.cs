@@ -475,7 +475,7 @@ namespace BrineNor
 
             public void NodeExpand(object sender, TreeViewEventArgs e)
             {
-                if (Tree1.SelectedNode != null) LoadNodes(Tree1.SelectedNode);
+                if (e.Node != null) LoadNodes(e.Node);
             }
 
             private void NewPR_Click(object sender, EventArgs e)
@@ -524,7 +524,7 @@ namespace BrineNor
                 D.Work = Work.Text;
                 D.Store = "0";
 
-                if (Pcode.Tag != null) D.Payee = Pcode.Tag.ToString();
+                if (Wpcode.Tag != null) D.Payee = Wpcode.Tag.ToString();
                 if (Qty.Text == "") Qty.Text = "0";
                 if (Executed.Text == "") Executed.Text = "0";
 
@@ -591,7 +591,7 @@ namespace BrineNor
             {
                 Cphase.Items.Clear();
                 Cphase.Text = "";
-                Qty.Text = "";
+                Qtyx.Text = "";
                 Executed.Text = "";
                 if (Cproj.SelectedItem != null)
                 {
@@ -636,7 +636,7 @@ namespace BrineNor
                     Work.Text = D.Work;
                     if (D.Curr != "0") DataBase.SetComboSelection(Wcurr, D.Curr);
                     Wrate.Text = D.Rate;
-                    if (D.Payee != "0") Pcode.Text = DataAccess.ExecVal("select ref from enterprise where serial=" + D.Payee, App.DataName);
+                    if (D.Payee != "0") Wpcode.Text = DataAccess.ExecVal("select ref from enterprise where serial=" + D.Payee, App.DataName);
                     if (D.Proj != "0") DataBase.SetComboSelection(Cproj, D.Proj);
                     if (D.Phase != "0") DataBase.SetComboSelection(Cphase, D.Phase);
                     Labour.Text = D.Labour;
@@ -741,6 +741,8 @@ namespace BrineNor
             {
                 if (ChkFlag == 0)
                 {
+                  try
+                  {
                     double totalall = 0.0;
                     for (int i = 0; i < Grid1.Rows.Count - 1; i++)
                     {
@@ -808,6 +810,8 @@ namespace BrineNor
                     totalall = totalall - double.Parse(Insure.Text);
 
                     Amount.Text = totalall.ToString(App.Format);
+                  }
+                  catch (Exception) { }
                 }
             }
 
