@@ -24,10 +24,10 @@ namespace BrineNor
                 {
                     Double Div = 1;
                     if (int.Parse(Part[i][2]) > int.Parse(Part[i][3]))
-                        Div = (int.Parse(Part[i][2]) / Contain.Height); 
+                        Div = (double.Parse(Part[i][2]) / Contain.Height); 
                     else
                         Div = (double.Parse(Part[i][3]) / Heig);
-                    Scale = Convert.ToInt16(Math.Abs(Div));
+                    Scale = Convert.ToInt16(Math.Ceiling(Math.Abs(Div)));
                     int ScalX = 0;
                     int ScalY = 0;
                     int lenx = Convert.ToInt16(int.Parse(Part[i][2]) / Scale);
