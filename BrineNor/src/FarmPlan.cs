@@ -357,6 +357,8 @@ namespace BrineNor
         }
         private void Dets(object sender, EventArgs e)
         {
+            if (Grid1.CurrentRow == null || Grid1.CurrentRow.Tag == null || Grid1.CurrentRow.Cells[0].Tag == null || Grid1.CurrentRow.Cells[1].Tag == null)
+                return;
             LoadDets(Grid1.CurrentRow.Tag.ToString(), Grid1.CurrentRow.Cells[0].Tag.ToString(), Grid1.CurrentRow.Cells[0].Value.ToString()); 
         }
         private void LoadDets(string serx,  string rf, string descx)
