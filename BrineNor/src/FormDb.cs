@@ -163,6 +163,7 @@ namespace BrineNor
             CheckBox cLoan = FormDb.FindCheck(Frm, "Loan");
             DataGridView grid = FormDb.FindGrid(Frm, "Grid2");
             FormDb.ClearCashTrans(Frm);
+            grid.Rows.Clear();
             Pay pt = new Pay(Ctype, App.TransName);
             pt.GetTrans(rf, Id);
             // An empty or null Ref means no record was found, and the form stays cleared.
@@ -391,6 +392,8 @@ namespace BrineNor
             }
             catch (Exception)
             {
+                ltotal.Text = "";
+                lnet.Text = "";
             }
         }
         /// <summary>
@@ -468,6 +471,8 @@ namespace BrineNor
             if (tRate.Text != "")
                 iv.Rate = tRate.Text;
             int Res = 0;
+            if (lnet.Text == "")
+                Res = 1;
             for (int i = 0; i < iv.Items.Count; i++)
             {
                 // Any line with quantity "0" or empty stops the save with a message. Quantities
