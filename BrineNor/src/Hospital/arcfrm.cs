@@ -356,8 +356,8 @@ namespace BrineNor.Hospital {
 
         void Clear() {
             name.Text = "";
-            // This paints white over the picture box surface once. The Image property is left set,
-            // so a repaint can show the old image again.
+            // The Image property is cleared so a repaint does not show the old image again.
+            pictureBox1.Image = null;
             pictureBox1.CreateGraphics().Clear(Color.White);
         }
 
@@ -404,6 +404,7 @@ namespace BrineNor.Hospital {
                 App.SaveImage("pictures","patpictures","reference",Patient.Text,pictureBox1,name.Text);
                 // The image is disposed only after SaveImage has read it.
                 if (pictureBox1.Image != null) pictureBox1.Image.Dispose();
+                pictureBox1.Image = null;
                 Clear();
                 var tmp = Patient.Text;
                 // Blanking and restoring the patient reference makes TextChanged fire twice, which
