@@ -203,7 +203,7 @@ namespace BrineNor.Hospital
             // Deleting before inserting makes Save act as insert-or-replace for the same ref.
             DataAccess.Exec("delete from labrec where ref=" + Ref.Text, App.TransName);
             string sql = "insert into labrec(ref,id,chk,patient,descx,payee,edate,amount,"
-                                                                    + "curr,rate,room,chkin) values(" 
+                                                                    + "curr,rate,room,chkin,doctor) values(" 
                                                                     + Ref.Text + ",0," 
                                                                     + DataBase.GetComboSelection(Ccheck) + "," 
                                                                     + Pat.Text + ",'" 
@@ -214,7 +214,8 @@ namespace BrineNor.Hospital
                                                                     + DataBase.GetComboSelection(Curr) + "," 
                                                                     + Rate.Text + ",'" 
                                                                     + Quote(Room.Text) + "'," 
-                                                                    + Room.Tag.ToString() + ")";
+                                                                    + Room.Tag.ToString() + "," 
+                                                                    + DataBase.GetComboSelection(Cdoctors) + ")";
             DataAccess.Exec(sql,  App.TransName);
             this.Cursor = Cursors.Default;
         }
@@ -235,9 +236,10 @@ namespace BrineNor.Hospital
         /// </summary>
         private void Room_TextChanged(object sender, EventArgs e)
         {
-            // Description.Tag is reset first, so an unmatched room does not keep the patient from
-            // an earlier match.
+            // Description.Tag and Room.Tag are reset first, so an unmatched room does not keep the
+            // patient or check-in from an earlier match.
             Description.Tag = null;
+            Room.Tag = null;
             List<List<string>> data = DataAccess.ExecQuary("select descx,ref,patient from roomchkin where leave=0 and unit='"
                                                                                             + Quote(Room.Text) + "'", App.AlDataName);
             if (data.Count > 1)
