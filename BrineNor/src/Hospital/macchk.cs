@@ -241,6 +241,11 @@ namespace BrineNor.Hospital
         {
             this.Cursor = Cursors.WaitCursor;
             Item selectedItem = (Item) this.Cmac.SelectedItem;
+            if (selectedItem == null)
+            {
+                this.Cursor = Cursors.Default;
+                return;
+            }
             // Saving replaces all of the machine's rows: they are deleted, then every row with a
             // description is inserted again.
             DataAccess.Exec("delete from macchk where serial=" + selectedItem.Serial, App.AlDataName);
