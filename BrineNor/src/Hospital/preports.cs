@@ -368,8 +368,8 @@ namespace BrineNor.Hospital {
           if (lstatus.Text !="")
           {
               // Quotes are doubled so text containing apostrophes stays inside the string
-              // literals; the date goes in as the picker's display text.
-              DataAccess.Exec("insert into reports(patient,edate,valued) values(" +SqlNumber(Pat)+ ",'" + ldate.Text.Replace("'", "''") + "','" + lstatus.Text.Replace("'", "''") + "')", App.AlDataName);
+              // literals; the date goes in as the picker's value in yyyy-MM-dd form.
+              DataAccess.Exec("insert into reports(patient,edate,valued) values(" +SqlNumber(Pat)+ ",'" + ldate.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture) + "','" + lstatus.Text.Replace("'", "''") + "')", App.AlDataName);
               GetRec();
           
           }
