@@ -108,9 +108,9 @@ namespace BrineNor.Hospital
             grid1.Click += new EventHandler(gridclick);
             grid1.CellEndEdit += new DataGridViewCellEventHandler(gride);
             // Setting SelectedIndex raises Cdoctors_SelectedIndexChanged. That loads the
-            // reservations, Spec, the clinic and the lab list, and it replaces the selection made
-            // from the doctor argument above.
-            if (Cdoctors.Items.Count > 0)
+            // reservations, Spec, the clinic and the lab list. It runs only when the doctor
+            // argument above selected nothing.
+            if (Cdoctors.Items.Count > 0 && Cdoctors.SelectedIndex == -1)
                 Cdoctors.SelectedIndex = 0;
             grid3.DoubleClick += new EventHandler(grid3click);
             listBox1.DoubleClick += new EventHandler(ProcessRes);
@@ -186,6 +186,8 @@ namespace BrineNor.Hospital
             Reference.Text = "";
             Description.Text = "";
             Age.Text = "";
+            Place.Tag = null;
+            Place.Text = "";
             grid1.Rows.Clear();
             grid3.Rows.Clear();
             if (Patient.Text != "" && IsInteger(Patient.Text))
@@ -264,7 +266,7 @@ namespace BrineNor.Hospital
         /// <summary>
         /// Saves the visit under Reference. A new visit takes max(ref)+1, or 1 when the table is
         /// empty. An existing reference is deleted and then inserted again, together with its drug
-        /// and lab rows, so saving twice replaces the visit instead of duplicating it.
+        /// and lab rows. Reference is cleared after the save, so the next visit takes a new ref.
         /// </summary>
         private void SaveRec()
         {
@@ -320,6 +322,7 @@ namespace BrineNor.Hospital
             }
             // GetAll clears the entry fields and reloads the history. GetRes drops the now-flagged
             // reservation.
+            Reference.Text = "";
             GetAll();
             GetRes();
 
