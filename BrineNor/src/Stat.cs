@@ -111,7 +111,7 @@ namespace BrineNor
                 {
                     // The first grid row is the opening-balance row; double-clicking it opens the
                     // balance details of the chosen account.
-                    if (RepGrid.CurrentRow.Index == 0)
+                    if (RepGrid.CurrentRow.Index == 0 & Payee.Tag != null)
                     {
                        DorsaLia.BalDets m = new DorsaLia.BalDets(Payee.Tag.ToString());
                        m.MdiParent = MdiParent;
@@ -140,6 +140,7 @@ namespace BrineNor
             // Group listings put a code and a name column in front, so every column index read
             // from the row moves right by two.
             if (Group.Tag != null) more = 2;
+            if (RepGrid.CurrentRow.Tag == null) return;
             int m = int.Parse(RepGrid.CurrentRow.Tag.ToString());
             if (m == 1 & DorsaLia.App.CurUser.Serial != "99999")
             {
@@ -181,9 +182,9 @@ namespace BrineNor
 						if (Type == "2")
                         {ms1.Edate.Text=RepGrid.CurrentRow.Cells[4+more].Value.ToString();}
                         else{
-                        	// This statement branch reads the date from column 5 without the group
+                        	// This statement branch reads the date from column 5 plus the group
                         	// offset.
-                        	ms1.Edate.Text=RepGrid.CurrentRow.Cells[5].Value.ToString();}
+                        	ms1.Edate.Text=RepGrid.CurrentRow.Cells[5+more].Value.ToString();}
                           ms1.GetRec(st);
                           ms1.MdiParent = MdiParent;
                           DorsaLia.formgen.Show(ms1);
@@ -642,6 +643,7 @@ namespace BrineNor
         }
         private void Cheques_Click(object sender, EventArgs e)
         {
+            if (Payee.Tag == null) return;
             string tr = Payee.Tag.ToString();
             DorsaLia.ShowStat m = new DorsaLia.ShowStat(tr,"Checks");
             m.ShowDialog();
