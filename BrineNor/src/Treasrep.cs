@@ -245,14 +245,14 @@ namespace BrineNor
                         }   
                         else
                         {
-                            if (Tp == 3 & Program.CurRights.RepRight.Statement == false)
+                            if (Tp == 3 & Program.CurRights.RepRight.Expenses == false)
                             {
                                 MessageBox.Show(TExt);
 
                             }   
                             else
                             {
-                                if (Tp == 4 & Program.CurRights.RepRight.Expenses  == false)
+                                if (Tp == 4 & Program.CurRights.RepRight.Statement  == false)
                                 {
                                     MessageBox.Show(TExt);
 
