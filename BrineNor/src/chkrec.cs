@@ -233,9 +233,10 @@ namespace BrineNor
 			
 			void Room_TextChanged(object sender, System.EventArgs e)
 			{
-				// Cleared first so a room with no open row (leave=0) keeps no patient from an
-				// earlier match.
+				// Cleared first so a room with no open row (leave=0) keeps no patient or check-in
+				// from an earlier match.
 				this.Description.Tag = null;
+				this.Room.Tag = null;
 				System.Collections.Generic.List<System.Collections.Generic.List<string>> res = DorsaLia.DataAccess.ExecQuary(("select descx,ref,patient from roomchkin where leave=0 and unit=\'" + (Esc(this.Room.Text) + "\'")), DorsaLia.App.AlDataName);
 				if (res.Count > 1) {
 					this.Description.Text = res[1][0];
@@ -247,6 +248,7 @@ namespace BrineNor
 			void comboBox1_SelectedIndexChanged(object sender, System.EventArgs e)
 			{
 				DorsaLia.Item it = ((DorsaLia.Item)(comboBox1.SelectedItem));
+				if (it == null) return;
 				DorsaLia.Patient pt = new DorsaLia.Patient(it.Serial);
 				Pat.Text = pt.Ref;
 				Description.Text = pt.Descx;
