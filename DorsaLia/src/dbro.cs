@@ -135,7 +135,7 @@ namespace DorsaLia
                 this.comboBox1.Items.Clear();
                 // Reference must start with the typed text. Unlike the Enter search, this one uses
                 // the column names chosen in the constructor.
-                var list = DataAccess.ExecQuary("select " +Ref +","+Descx+ " from " + this.Table + " where reference like '"
+                var list = DataAccess.ExecQuary("select " +Ref +","+Descx+ " from " + this.Table + " where " + Ref + " like '"
                     + this.comboBox1.Text.Replace("'", "''") + "%'", this.DbName);
                 for (var i = 1; i < list.Count; i++)
                 {
