@@ -205,7 +205,7 @@ namespace BrineNor
             List<List<String>> Q;
             // The position query uses Serial.Text, so when GetBySerial finds nothing the serial
             // stays empty and the object and spec reads return no rows.
-            Q = DataAccess.ExecQuary("Select xcor,ycor,typed,width,length,price,edate,color,flag from partobjs where serial=" + Part + " and serx=" + Parts + " and ref=" + Serial.Text, App.DataName);
+            Q = DataAccess.ExecQuary("Select xcor,ycor,typed,width,length,price,edate,color,flag from partobjs where serial=" + Part + " and serx=" + Parts + " and ref=" + Num(Serial.Text), App.DataName);
             if (Q.Count > 1)
             {
                 Xcor.Text = Q[1][0]; Ycor.Text = Q[1][1];
@@ -217,7 +217,7 @@ namespace BrineNor
                 if (Q[1][8] == "1") Stop.Checked = true;
 
             }
-            Q = DataAccess.ExecQuary("select refx,descx,specs from objsspecs where serial=" + Part + " and serx=" + Parts + " and ref=" + Serial.Text + " order by refx", App.DataName);
+            Q = DataAccess.ExecQuary("select refx,descx,specs from objsspecs where serial=" + Part + " and serx=" + Parts + " and ref=" + Num(Serial.Text) + " order by refx", App.DataName);
             for (int i = 1; i < Q.Count; i++)
             {
                 int r = Grid1.Rows.Add();
