@@ -39,6 +39,7 @@ namespace DorsaLia
             App.LoadTheme(this);
             App.FillMonth(Cmonth);
             Print.Click += new EventHandler(Print_Click);
+            Go.Click += new EventHandler(Go_Click);
             // The default range gives seven day columns, today through six days ahead, because
             // Edate itself is excluded.
             Sdate.Value = DateTime.Now;
@@ -105,7 +106,7 @@ namespace DorsaLia
             ShapGrid();
             grid1.Rows.Clear();
             // package name and qty will be on service
-            List<List<string>> results = DataAccess.ExecQuary("select distinct package from " + Table + " where dep<=" + App.PrepDate(Edate.Value), App.TransName);
+            List<List<string>> results = DataAccess.ExecQuary("select distinct package from " + Table + " where arr<" + App.PrepDate(Edate.Value) + " and dep>" + App.PrepDate(Sdate.Value), App.TransName);
             int c, r, k;
             // Loops start at index 1, so row 0 of every ExecQuary result never becomes a grid row.
             for (int i = 1; i < results.Count; i++)
@@ -185,7 +186,8 @@ namespace DorsaLia
             // current Sdate, so picking a month never changes the year.
             int mon = Cmonth.SelectedIndex + 1, year = Sdate.Value.Year;
             Sdate.Value = new DateTime(year, mon, 1);
-            Edate.Value = new DateTime(year, mon, DateTime.DaysInMonth(year, mon));
+            // Edate is the first day of the next month because the range excludes Edate.
+            Edate.Value = Sdate.Value.AddMonths(1);
         }
 
         private void Go_Click(object sender, EventArgs e)
