@@ -327,6 +327,10 @@ namespace BrineNor
 					this.LoadGroups();
 					return;
 				}
+				if (this.Choices == null)
+				{
+					return;
+				}
 				// There are selection slots 1 to 9. If the item is already shown, nothing is
 				// added; otherwise it goes into the first hidden slot. When all nine slots are
 				// full, nothing happens.
