@@ -745,7 +745,7 @@ namespace BrineNor.Labs
                     int id = grid1.Rows.Add();
                     grid1.Rows[id].Cells[0].Value = Rs[i][0];
                     grid1.Rows[id].Cells[1].Value = DataAccess.ExecVal("select descx from tests where ref=" + Rs[i][0], App.AlDataName);
-                    grid1.Rows[id].Cells[2].Value = DataAccess.ExecVal("select count(*) from requestd where test=" + Rs[i][0], App.TransName);
+                    grid1.Rows[id].Cells[2].Value = DataAccess.ExecVal("select count(*) from requestd" + where + " and test=" + Rs[i][0], App.TransName);
                     grid1.Rows[id].Cells[3].Value = Rs[i][1];
                     t += double.Parse(Rs[i][1]);
                 }
