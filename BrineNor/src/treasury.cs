@@ -278,7 +278,7 @@ namespace BrineNor
                 // Users whose serial is not 99999 are limited to the cash boxes listed for them in
                 // usetypes. If none are listed, the first enterprise row of type 54 is used, but
                 // Ids stays empty.
-                if (App.CurUser.Serial != "99999")
+                if (App.CurUser != null && App.CurUser.Serial != "99999")
                 {
                     this.Ids = new List<Item>();
                     List<List<string>> values = DataAccess.ExecQuary("select id,descx from usetypes where type=54 and serial=" + App.CurUser.Serial, App.UserName);
@@ -321,7 +321,7 @@ namespace BrineNor
                 return;
             double total = 0.0;
             for (int index = 0; index < this.Grid2.Rows.Count - 1; ++index)
-                total += Convert.ToDouble(this.Grid2.Rows[index].Cells[2].Value.ToString());
+                total += Convert.ToDouble(this.Grid2.Rows[index].Cells[2].Value);
             this.Amount.Text = total.ToString();
         }
 
@@ -926,12 +926,19 @@ namespace BrineNor
 
         /// <summary>
         /// Choices writes the chosen serial into Cash.Tag. If the dialog is closed without a
-        /// choice, the first allowed box is used. Changing boxes clears the form and restarts the
-        /// strip at 1.
+        /// choice, the first allowed box is used, or the previous box when none is allowed.
+        /// Changing boxes clears the form and restarts the strip at 1.
         /// </summary>
         private void Cash_Click(object sender, EventArgs e)
         {
+            object prevTag = this.Cash.Tag;
+            string prevText = this.Cash.Text;
             new Choices(this.Ids, this.Cash).ShowDialog();
+            if (this.Cash.Tag == null && this.Ids.Count == 0)
+            {
+                this.Cash.Tag = prevTag;
+                this.Cash.Text = prevText;
+            }
             if (this.Cash.Tag == null)
             {
                 this.Cash.Tag = this.Ids[0].Serial;
@@ -1026,7 +1033,7 @@ namespace BrineNor
                     break;
             }
             new numbers(this.Code).ShowDialog();
-            if (!(this.Amount.Text == ""))
+            if (!(this.Code.Text != ""))
                 return;
             string val = DataAccess.ExecVal("select ref from " + table + " where lc='" + this.Code.Text.Replace("'", "''") + "'", App.TransName);
             if (!(val != ""))
