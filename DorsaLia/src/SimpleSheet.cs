@@ -698,9 +698,9 @@ namespace DorsaLia
 		public double GetExpenses()
 		{
 		  List<List<string>> l = DataAccess.ExecQuary("select serial from balexpense where type=1", App.UserName);
-		  // The fallback to enterprise type=7 runs only when the query returns no rows at all
-		  // (Count == 0). A result with Count 1 produces zero expenses without falling back.
-		  if (l.Count == 0)
+		  // The fallback to enterprise type=7 runs when the query returns no data rows (only
+		  // row 0, or nothing at all).
+		  if (l.Count <= 1)
 		  {
               l = DataAccess.ExecQuary("select serial from enterprise where type=7", App.DataName);
 		  }
