@@ -259,12 +259,11 @@ namespace DorsaLia
                 if (dialogResult.ToString() == "Yes")
                 {
                     // The enterprise row and both detail tables are removed by the same serial.
-                    // The form is cleared even when the user answers No.
                     DataAccess.Exec("delete from enterprise where serial=" + Serial.Text, App.DataName);
                     DataAccess.Exec("delete from machine where serial=" + Serial.Text, App.DataName);
                     DataAccess.Exec("delete from machined where serial=" + Serial.Text, App.DataName);
+                    Clear();
                 }
-                Clear();
             }
             this.Cursor = Cursors.Default;
         }
