@@ -238,7 +238,7 @@ namespace DorsaLia
 
         public void NodeExpand(Object sender, TreeViewEventArgs e)
         {
-            if (Tree1.SelectedNode != null) LoadNodes(Tree1.SelectedNode);
+            if (e.Node != null) LoadNodes(e.Node);
         }
         public void NodeClick(Object sender, TreeNodeMouseClickEventArgs e)
         {

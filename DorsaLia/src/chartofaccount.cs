@@ -345,9 +345,7 @@ namespace DorsaLia
 
         public void NodeExpand(object sender, TreeViewEventArgs e)
         {
-            // The node reloaded is the selected one, not e.Node, so expanding an unselected node
-            // leaves its placeholder in place.
-            if (Tree1.SelectedNode != null) LoadNodes(Tree1.SelectedNode);
+            if (e.Node != null) LoadNodes(e.Node);
         }
 
         public void NodeClick(object sender, TreeNodeMouseClickEventArgs e)

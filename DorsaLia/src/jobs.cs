@@ -447,12 +447,12 @@ grid1.Rows[rn].Cells[2].Value=DataAccess.ExecVal("select count(*) from person wh
  }
 }
 /// <summary>
-/// Expansion reloads the selected node, not necessarily the node being expanded.
+/// Expansion reloads the node being expanded.
 /// </summary>
 public void NodeExpand(object sender,TreeViewEventArgs e)
   {
-if(Tree1.SelectedNode!=null)
-	LoadNodes(Tree1.SelectedNode);
+if(e.Node!=null)
+	LoadNodes(e.Node);
       
     }
  public void LoadNodes(System.Windows.Forms.TreeNode Tr)
