@@ -520,7 +520,6 @@ namespace DorsaLia
             Gr8.Click += new EventHandler(GrClick);
             Gr9.Click += new EventHandler(GrClick);
 
-            // Only Gs1..Gs7 are wired here, so Gs8 and Gs9 cannot be removed by clicking.
             Gs1.Click += new EventHandler(GsClick);
             Gs2.Click += new EventHandler(GsClick);
             Gs3.Click += new EventHandler(GsClick);
@@ -528,6 +527,8 @@ namespace DorsaLia
             Gs5.Click += new EventHandler(GsClick);
             Gs6.Click += new EventHandler(GsClick);
             Gs7.Click += new EventHandler(GsClick);
+            Gs8.Click += new EventHandler(GsClick);
+            Gs9.Click += new EventHandler(GsClick);
 
             Gs1.MouseEnter += new EventHandler(GrEnter);
             Gs2.MouseEnter += new EventHandler(GrEnter);
