@@ -231,6 +231,29 @@ namespace Tests
             Stop();
         }
 
+        /// <summary>The doctor's visit screen keeps a second visit of the same patient as a new one, and charges no company for a patient of none seen after one of Allianz.</summary>
+        [Fact]
+        public void NextVisitsAreNewAndChargedToTheirOwnCompany()
+        {
+            Start(5, 1, 1);
+            Seed();
+            DataAccess.Exec("insert into patient(ref,descx,place) values(3,'Sara Nour',0)", App.AlDataName);
+            var f = Menu(2, "525");
+            Pick(Get<ComboBox>(f, "Cdoctors"), "Dr Hany");
+            Get<TextBox>(f, "Patient").Text = "1";
+            Get<TextBox>(f, "Status").Text = "Angina";
+            Click(f, "Save");
+            Get<TextBox>(f, "Status").Text = "Follow-up";
+            Click(f, "Save");
+            Assert.Equal(new[] { "Follow-up", "Angina" }, Rows(Get<DataGridView>(f, "grid1")));
+            Get<TextBox>(f, "Patient").Text = "3";
+            Get<TextBox>(f, "Status").Text = "Flu";
+            Get<TextBox>(f, "Fees").Text = "100";
+            Click(f, "Save");
+            Assert.Equal("0", DataAccess.ExecVal("select count(*) from visits", App.TransName));
+            Stop();
+        }
+
         /// <summary>A surgery package with its allowances is saved; a surgery invoice takes it, adds lines and the surgeon's fee, less a discount, and comes back by number.</summary>
         [Fact]
         public void SurgeryPackagesAndInvoices()

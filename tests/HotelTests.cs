@@ -200,6 +200,19 @@ namespace Tests
             Stop();
         }
 
+        /// <summary>The meal plan (Go) counts each day's adults with breakfast, from today for a week; the departure day is not counted.</summary>
+        [Fact]
+        public void MealPlanCountsTheGuests()
+        {
+            Start(7, 0, 1);
+            DataAccess.Exec("insert into chkin(adults,arr,dep,breakfast,lunch,dinner) values(?,?,?,?,?,?)", "Guest",
+                new object[] { 2, System.DateTime.Today.ToString(App.DateFormat), System.DateTime.Today.AddDays(2).ToString(App.DateFormat), 1, 0, 0 });
+            var f = Menu(3, "732");
+            Click(f, "Go");
+            Assert.Equal(new[] { "Breakfast 2 2 ", "Lunch   ", "Dinner   " }, Rows(f, "grid1").Select(r => string.Join(" ", r.Take(4))));
+            Stop();
+        }
+
         /// <summary>The front-office reports show the arrivals, the guest leaving today, the departure with its occupancy, and the night audit; arrivals, departures and occupancy name the room type saved on the room types screen.</summary>
         [Fact]
         public void FrontOfficeReportsShowTheStays()
@@ -609,7 +622,7 @@ namespace Tests
             return s;
         }
 
-        /// <summary>A member is added and found again by name; her subscription books two sessions that show as taken.</summary>
+        /// <summary>A member is added and found again by name; her subscription books two sessions that show as taken, and keeps them when saved again.</summary>
         [Fact]
         public void MembersAndSubscriptions()
         {
@@ -631,6 +644,10 @@ namespace Tests
             s = Subscription();
             Assert.Equal("4 200", Get<TextBox>(s, "Sessions").Text + " " + Get<TextBox>(s, "Fees").Text);
             Assert.Equal("1 200", string.Join(" ", DataAccess.ExecQuary("select sref,amount from subscribe", App.TransName)[1]));
+            Assert.Equal("2", Tr("select count(*) from subscribed where descx='Mona'"));
+            // Found again and saved once more, it keeps its sessions.
+            Dialogs(() => Click(s, "Searchx"), f => Click(f, "Gr1"));
+            Click(s, "Save");
             Assert.Equal("2", Tr("select count(*) from subscribed where descx='Mona'"));
             // A third booking cannot take a taken session.
             s = Menu(4, "24112");
@@ -683,19 +700,26 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>The subscriptions report shows each member's subscription, what is paid and pending, and each machine's.</summary>
+        /// <summary>The subscriptions report shows each member's subscription, what is paid and pending, and each machine's, before and after a payment.</summary>
         [Fact]
         public void SubscriptionReport()
         {
             Start(24, 1, 1);
             Centre();
             Subscription();
+            // With no payment yet the whole amount is pending, per machine and per member.
+            var r = Menu(4, "24115");
+            Click(r, "Go");
+            Assert.Equal(new[] { "Laser 200  200" }, Rows(r, "Grid1").Select(x => string.Join(" ", x.Skip(1))));
+            Pick(Get<ComboBox>(r, "Cmac"), "Laser");
+            Click(r, "Go");
+            Assert.Equal(new[] { "1 Mona 200  200" }, Rows(r, "Grid1").Select(x => string.Join(" ", x)));
             var p = Menu(4, "24114");
             Get<TextBox>(p, "Scode").Text = "1";
             Pick(Get<ComboBox>(p, "Cmac"), "Laser");
             Get<TextBox>(p, "Amount").Text = "50";
             Click(p, "Save");
-            var r = Menu(4, "24115");
+            r = Menu(4, "24115");
             Click(r, "Go");
             Assert.Equal(new[] { "Laser 200 50 150" }, Rows(r, "Grid1").Select(x => string.Join(" ", x.Skip(1))));
             Pick(Get<ComboBox>(r, "Cmac"), "Laser");

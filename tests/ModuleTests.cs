@@ -224,6 +224,13 @@ namespace Tests
             var s = Open("311");
             Pick(Get<ListBox>(s, "listBox1"), "Nile cruise");
             Assert.Equal("Cabin 100 150; Suite 200 320", Rows(Get<DataGridView>(s, "asgrid"), 0, 1, 2));
+            // A stopped service stays stopped when it is opened again and saved.
+            Get<CheckBox>(s, "checkBox1").Checked = true;
+            Click(s, "Save");
+            s = Open("311");
+            Pick(Get<ListBox>(s, "listBox1"), "Nile cruise");
+            Click(s, "Save");
+            Assert.Equal("1", Val("select status from enterprise where serial=" + ser));
             Dialogs(() => Click(s, "Delete"), Answer(DialogResult.Yes));
             Assert.Equal("0", Val("select count(*) from servicesd where serial=" + ser));
             Assert.Equal("", Val("select descx from enterprise where serial=" + ser));
@@ -339,6 +346,7 @@ namespace Tests
             Assert.Equal("Cabin 840; Suite 300", Rows(Get<DataGridView>(f, "Grid1"), 2, 6));
             Click(f, "Save");
             Assert.Equal("1140", Bal(Client));
+            Assert.Equal("1", Val("select fileno from tinv where ref=1", App.TransName));
             Stop();
         }
 

@@ -211,7 +211,7 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>A sales order saves for a customer; once an invoice is drawn from it, it cannot be deleted.</summary>
+        /// <summary>A sales order of an item picked on the hub saves for a customer and refuses a code that is none; once an invoice is drawn from it, it cannot be deleted.</summary>
         [Fact]
         public void SalesOrderWithInvoicesCannotBeDeleted()
         {
@@ -220,6 +220,10 @@ namespace Tests
             var hub = Menu(1);
             Pick(hub, "Pen");
             var f = Opened(() => Click(hub, "SalesOrdersb"));
+            // The hub's item shows its code, price and qty 1; a code that is no account's is refused as no customer.
+            Assert.Equal(new[] { Pen, "Pen", "3", "1" }, new[] { "ref", "descx", "price", "qty" }.Select(c => Get<DataGridView>(f, "Grid1").Rows[0].Cells[c].Value.ToString()));
+            Assert.Equal(new[] { "Choose Customer Or Supplier" }, Enter(f, "999", null, "5"));
+            Assert.Equal("0", DataAccess.ExecVal("select count(*) from sorder", App.TransName));
             Assert.Empty(Enter(f, Cus, null, "5"));
             Assert.Equal("15", Text(f, "Amount"));
             var inv = Opened(() => Click(hub, "Salesb"));
@@ -228,6 +232,9 @@ namespace Tests
             Enter(inv, null);
             Assert.Equal(new[] { "Order Have Invoices" }, Dialogs(() => Click(f, "Delete")));
             Assert.Equal("1", DataAccess.ExecVal("select count(*) from sorder", App.TransName));
+            // The number pad starts afresh after CE: 8 * CE 5 = gives the discount 5.
+            Dialogs(() => Click(f, "button3"), p => { foreach (var b in new[] { "Gr2", "Op3", "button20", "Gr5", "Op5", "Gr13" }) Click(p, b); });
+            Assert.Equal("5", Text(f, "Disc"));
             Stop();
         }
 
@@ -265,6 +272,29 @@ namespace Tests
             Assert.Equal(new[] { "Paid is less than the amount due" }, said);
             Assert.Equal("20.5", DataAccess.ExecVal("select amount from sinv where id=" + App.CurPosId + " and ref=1", App.TransName));
             Assert.Equal(new[] { "8", "3" }, items.Select(Bal));
+            Stop();
+        }
+
+        /// <summary>On the POS, Delete with an item's code typed takes its line out for good (it stays out when the window is activated again); on the short POS, '*' in the code box selects the quantity (1) to type over.</summary>
+        [Fact]
+        public void PosDeleteByCodeAndStarForQty()
+        {
+            Start(0, 1, 1);
+            string[] items = MasterDataTests.Items("Stapler:9:6", "Folder:2.5:1.5");
+            var hub = Menu(1);
+            var f = Opened(() => Click(hub, "Posb"));
+            Pick(f, "Stapler"); Pick(f, "Folder");
+            var code = Get<TextBox>(f, "Itemd");
+            code.Text = items[0];
+            Raise(code, "KeyDown", new KeyEventArgs(Keys.Delete));
+            Raise(f, "Activated", EventArgs.Empty);
+            Assert.Equal(new[] { "2.5" }, Get<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["total"].Value));
+            Assert.Equal("2.5", Text(f, "Amount"));
+            File.WriteAllText("shortpos.txt", "");
+            f = Opened(() => Click(hub, "Posb"));
+            Raise(Get<TextBox>(f, "Itemd"), "KeyPress", new KeyPressEventArgs('*'));
+            var qty = Get<TextBox>(f, "Qty");
+            Assert.Equal(new[] { "1", "1" }, new[] { qty.Text, qty.SelectedText });
             Stop();
         }
 

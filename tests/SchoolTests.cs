@@ -571,6 +571,12 @@ namespace Tests
             Get<ComboBox>(f, "Term").SelectedIndex = 0;
             Click(f, "Go");
             Assert.Equal("Mona Adel 40 40 Failed,Omar Adel 90 90 Success", Rows(Get<DataGridView>(f, "grid1"), 1, 3, 5, 6));
+            // With no term the whole grade's result counts each term's marks at half, with the total, percent and result.
+            f = Menu(4, "6232");
+            Pick(Get<ComboBox>(f, "Certificates"), "Primary");
+            Get<ComboBox>(f, "Semister").SelectedIndex = 0;
+            Click(f, "Go");
+            Assert.Equal("Mona Adel 20 20 40 Failed,Omar Adel 45 45 90 Success", Rows(Get<DataGridView>(f, "grid1"), 1, 3, 4, 5, 6));
             Stop();
         }
 
