@@ -1714,10 +1714,16 @@ namespace DorsaLia
         /// </summary>
         private void Type_Click(object sender, EventArgs e)
         {
-            if (User.Enabled) User.Tag = null;
-            if (User.Enabled) User.Text = "";
-            if (Unit.Enabled) Unit.Tag = null;
-            if (Unit.Enabled) Unit.Text = "";
+            if (User.Enabled)
+            {
+                User.Tag = null;
+                User.Text = "";
+            }
+            if (Unit.Enabled)
+            {
+                Unit.Tag = null;
+                Unit.Text = "";
+            }
             Choices ds = new Choices(Chos, Type);
             ds.ShowDialog();
             // Columns are rebuilt only when a type is set, because ShapAll reads Type.Tag.

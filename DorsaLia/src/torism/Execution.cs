@@ -847,10 +847,9 @@ namespace DorsaLia.torism
             }
             else
             {
-                string oamt = DataAccess.ExecVal("select amount from serexec  where id=" + Id + " and ref=" + SqlNum(Reference.Text), App.TransName);
-                string opay = DataAccess.ExecVal("select payee from serexec where id=? and ref=?", App.TransName, new object[] { Id, SqlNum(Reference.Text) });
-                if (oamt != "" & oamt != "0")
-                    RecSet.Add(Item.GetUpdateBal(opay, oamt, "+"));
+                List<List<string>> oldRec = DataAccess.ExecQuary("select amount,payee from serexec  where id=" + Id + " and ref=" + SqlNum(Reference.Text), App.TransName);
+                if (oldRec.Count > 1 && oldRec[1][0] != "" && oldRec[1][0] != "0")
+                    RecSet.Add(Item.GetUpdateBal(oldRec[1][1], oldRec[1][0], "+"));
             }
             if (Disc.Text == "") Disc.Text = "0";
             if (Stax.Text == "") Stax.Text = "0";
@@ -962,10 +961,9 @@ namespace DorsaLia.torism
             if (Reference.Text != "")
             {
                 List<string> RecSet = new List<string>();
-                string oamt = DataAccess.ExecVal("select amount from serexec  where id=" + Id + " and ref=" + SqlNum(Reference.Text), App.TransName);
-                string opay = DataAccess.ExecVal("select payee from serexec where id=? and ref=?", App.TransName, new object[] { Id, SqlNum(Reference.Text) });
-                if (oamt != "" & oamt != "0")
-                    RecSet.Add(Item.GetUpdateBal(opay, oamt, "+"));
+                List<List<string>> oldRec = DataAccess.ExecQuary("select amount,payee from serexec  where id=" + Id + " and ref=" + SqlNum(Reference.Text), App.TransName);
+                if (oldRec.Count > 1 && oldRec[1][0] != "" && oldRec[1][0] != "0")
+                    RecSet.Add(Item.GetUpdateBal(oldRec[1][1], oldRec[1][0], "+"));
                 RecSet.Add("delete from serexec where id=" + Id + " and ref=" + SqlNum(Reference.Text));
                 RecSet.Add("delete from serexecd where id=" + Id + " and ref=" + SqlNum(Reference.Text));
                 DataAccess.Exec(RecSet, App.TransName);
