@@ -2146,9 +2146,8 @@ namespace DorsaLia
                         M.Options[i].Sys = "95";
                     }
                     break;
-                // Visits. Code 923 appears twice with different captions. There is no Sys stamping
-                // loop and M.Sys is not set, so options keep whatever Sys the Mitem constructor
-                // gives them.
+                // Visits. There is no Sys stamping loop and M.Sys is not set, so options keep
+                // whatever Sys the Mitem constructor gives them.
                 case 96:
                     ////////visits
                     if (Lang == 1)
@@ -2162,7 +2161,7 @@ namespace DorsaLia
                         M.Options.Add(MI);
                         MI = new Mitem("923", "1", "الكشف");
                         M.Options.Add(MI);
-                        MI = new Mitem("923", "1", "تقارير المرضي");
+                        MI = new Mitem("929", "1", "تقارير المرضي");
                         M.Options.Add(MI);
                     }
                     else
@@ -2171,7 +2170,7 @@ namespace DorsaLia
                         M.Options.Add(MI);
                         MI = new Mitem("923", "1", "Visits");
                         M.Options.Add(MI);
-                        MI = new Mitem("923", "1", "Patient Report");
+                        MI = new Mitem("929", "1", "Patient Report");
                         M.Options.Add(MI);
                     }
                     break;
