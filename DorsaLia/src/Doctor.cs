@@ -36,7 +36,7 @@ namespace DorsaLia
         /// <summary>
         /// An empty Ref takes max(ref)+1, or 1 when the table is empty. Saving deletes and
         /// reinserts the row; speciality and Section must parse as long or this throws before the
-        /// insert.
+        /// row is deleted.
         /// </summary>
         public string Save()
         {
@@ -50,8 +50,8 @@ namespace DorsaLia
                 if (no != "")
                     Ref = (int.Parse(no) + 1).ToString();
             }
-            DataAccess.Exec("delete from doctors where ref=" + Num(Ref), App.AlDataName);
             string s = "insert into doctors(ref,descx,speciality,phone,sec) values(" + long.Parse(Ref).ToString() + ",'" + (this.Descx ?? "").Replace("'", "''") + "'," + long.Parse(this.speciality).ToString() + ",'" + this.phone.Replace("'", "''") + "'," + long.Parse(this.Section).ToString() + ")";
+            DataAccess.Exec("delete from doctors where ref=" + Num(Ref), App.AlDataName);
             DataAccess.Exec(s, App.AlDataName);
             return Ref;
         }
