@@ -35,7 +35,7 @@ namespace DorsaLia
         /// <summary>
         /// An empty Ref takes max(ref)+1, or 1 when the table is empty, and empty Beds defaults to
         /// 1. The row is deleted and reinserted with chkin and status reset to 0. Utype, Uview and
-        /// Section must parse as long.
+        /// Section must parse as long, or this throws before the row is deleted.
         /// </summary>
         public string Save()
         {
@@ -48,12 +48,12 @@ namespace DorsaLia
             }
             if (Beds == "")
                 Beds = "1";
-            DataAccess.Exec("delete from rooms where ref=" + Num(Ref), App.AlDataName);
             // Arrival and departure are both set to 1 January of the year taken from
             // App.TransName, which must therefore parse as part of a date.
             DateTime d = DateTime.Parse("01/01/" + App.TransName);
             string s1 = "'" + d.ToString(App.DateFormat) + "'";
             string s = "insert into rooms(ref,descx,utype,uview,build,floor,beds,[ext],chkin,[status],[section],[arr],[dep]) values(" + long.Parse(Ref).ToString() + ",'" + (this.Descx ?? "").Replace("'", "''") + "'," + long.Parse(this.Utype).ToString() + "," + long.Parse(this.Uview).ToString() + ",'" + (this.Build ?? "").Replace("'", "''") + "','" + (this.Floor ?? "").Replace("'", "''") + "'," + long.Parse(this.Beds).ToString() + ",'" + (this.Ext ?? "").Replace("'", "''") + "',0,0," + long.Parse(this.Section).ToString() + "," + s1 + "," + s1 + ")";
+            DataAccess.Exec("delete from rooms where ref=" + Num(Ref), App.AlDataName);
             DataAccess.Exec(s, App.AlDataName);
             return Ref;
         }
