@@ -130,6 +130,40 @@ namespace Tests
             Stop();
         }
 
+        /// <summary>From the financial sheet's customer balances a customer's statement opens; its Adjust joins a payee's balance rows with the balance Go showed for that payee only, a zero balance too.</summary>
+        [Fact]
+        public void StatementAdjustWritesItsOwnPayeesBalance()
+        {
+            Books();
+            long shop = long.Parse(New("5", "Corner Shop"));
+            var e = DataAccess.ExecQuary("select code,pid from enterprise where serial=?", App.DataName, new object[] { shop })[1];
+            DataAccess.Exec("delete from bal where serial=?", App.TransName, new object[] { shop });
+            for (int i = 0; i < 2; i++)
+                DataAccess.Exec("insert into bal(serial,code,pid,typed,start,bal,store) values(?,?,?,5,5,5,0)", App.TransName, new object[] { shop, e[0], e[1] });
+            // He pays his opening balance.
+            Voucher(2, shop.ToString(), 5);
+            Func<string[]> bals = () => DataAccess.ExecQuary("select bal from bal where serial=?", App.TransName, new object[] { shop }).Skip(1).Select(r => r[0]).ToArray();
+            string[] before = bals();
+            App.GadAll = App.GadFinal = 1;
+            try
+            {
+                Form sheet = Opened(() => Click(Win, "Pic5"));
+                var g = Get<DataGridView>(Opened(() => Click(sheet, "button14")), "grid1");
+                g = Get<DataGridView>(Opened(() => DoubleClick(g, g[0, 0])), "grid1");
+                Form st = Opened(() => DoubleClick(g, g.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "Green Grocer").Cells[0]));
+                Assert.Equal("8", Text(st, "Bal"));
+                // Another payee picked: Adjust waits for his Go.
+                Get<TextBox>(st, "Payee").Text = Item.GetBySerial(shop.ToString()).Ref;
+                Click(st, "Adj");
+                Assert.Equal(before, bals());
+                Click(st, "Go");
+                Click(st, "Adj");
+                Assert.Equal(new[] { "0" }, bals());
+            }
+            finally { App.GadAll = App.GadFinal = 0; }
+            Stop();
+        }
+
         /// <summary>Statements: the customer's invoice and payments with the running balance; it prints.</summary>
         [Fact]
         public void StatementShowsTheCustomersDocuments()

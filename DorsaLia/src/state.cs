@@ -281,6 +281,8 @@ namespace DorsaLia
             if (Payee.Tag != null)
                 {
                 string payeeid = Payee.Tag.ToString() ;
+                // Bal.Tag names the payee whose balance Bal shows; Adjust writes it for that payee only.
+                Bal.Tag = payeeid;
                 Item itx = (Item)Cpayee.SelectedItem;
                 // Type "2" payees are stock items and get the card, filtered by store when one is
                 // chosen. All others get a statement filtered by currency.
@@ -571,8 +573,10 @@ namespace DorsaLia
 
         private void Adj_Click(object sender, EventArgs e)
             {
-            if (Payee.Tag != null)
+            if (Payee.Tag != null && Payee.Tag.Equals(Bal.Tag))
                 {
+                // A zero balance shows as empty text; it is written as 0.
+                App.CheckNull(Bal);
                 int T = int.Parse(Typex);
 
                 if (T == 2)
