@@ -483,11 +483,12 @@ namespace Tests
                 Assert.Equal(new[] { "Name Not Defined" }, Dialogs(() => Click(p, "Save")));
                 Get<TextBox>(p, "Description").Text = "North field";
                 Row(Get<DataGridView>(p, "Grid1"), null, "Plot A", "0", "0", "300", "200", "6");
+                Row(Get<DataGridView>(p, "Grid1"), null, "Plot B", "500", "0", "300", "200", "6");
                 Click(p, "Save");
             });
             var contain = Get<Panel>(l, "Contain");
             Click(contain.Controls.Cast<Control>().Single(c => c.Name.StartsWith("Part")));
-            Click(contain.Controls.Cast<Control>().Single());
+            Click(contain.Controls.Cast<Control>().First());
             Dialogs(() => Click(l, "Well"), o =>
             {
                 Get<TextBox>(o, "Description").Text = "Well 1";
@@ -496,6 +497,15 @@ namespace Tests
                 Click(o, "Save");
             });
             Assert.Equal("1", Val("select typed from partobjs where descx='Well 1'"));
+            // A water path's own colour stays on its segments: back on the section, both plots keep the section's colour.
+            Dialogs(() => Click(l, "WaterPath"), o =>
+            {
+                Get<TextBox>(o, "Description").Text = "Canal";
+                Row(Get<DataGridView>(o, "Grid1"), "0", "0", "100", "10");
+                Click(o, "Save");
+            });
+            Click(l, "Back");
+            Assert.Equal(new[] { "ff696969", "ff696969" }, contain.Controls.Cast<Control>().Select(c => c.BackColor.ToArgb().ToString("x")));
             var e = Open("1002");
             Assert.Equal(new[] { "Object Not Selected" }, Dialogs(() => Click(e, "Save")));
             Pick(Get<ComboBox>(e, "Cpart"), "North field");

@@ -424,9 +424,9 @@ namespace BrineNor
             {
                 PictureBox DrawP = new PictureBox();
                 App.ReadImage("pictures", "students", "reference", ld[n][0], DrawP, string.Empty);
-                // An empty colour keeps the TempColor in force, either from an earlier object or
-                // from the section. This pass also changes the colour that Pout restores.
-                if (ld[n][1] != string.Empty) this.TempColor = Color.FromArgb(int.Parse(ld[n][1]));
+                // An empty colour takes the TempColor, the section's colour. The object's own
+                // colour is kept for its segments alone, so later plots keep the section colour.
+                Color Oc = ld[n][1] != string.Empty ? Color.FromArgb(int.Parse(ld[n][1])) : this.TempColor;
                 List<List<string>> lo = DataAccess.ExecQuary("select xcor,ycor,length,width,refx from objspath where serial=" + part + " and serx=" + parts + " and ref=" + ld[n][0], App.DataName);
                 for (int i = 1; i < lo.Count; i++)
                 {
@@ -441,7 +441,7 @@ namespace BrineNor
                     // The segment index is appended so that segments of the same object get
                     // different names.
                     Draw.Name = lo[i][4] + i.ToString();
-                    Draw.BackColor = this.TempColor;
+                    Draw.BackColor = Oc;
                     Draw.BackgroundImageLayout = ImageLayout.Stretch;
                     Draw.BackgroundImage = DrawP.Image;
                     Draw.Size = new Size(width, height);
