@@ -287,6 +287,11 @@ namespace Tests
             Click(f, "Go");
             Assert.Equal(new[] { Ref(Tea) + "|Green tea|5|10" }, Rows(f, "Grid1"));
             Assert.Equal(new[] { "Code,Name,Balance,Limit", Ref(Tea) + ",Green tea,5,10" }, Excel(f, "Excel"));
+            // Inventory Age Days: a rice lot dated two days ahead counts back (-3), within a month as across its end.
+            Invoice(1, Sup, DateTime.Now.AddDays(2), Rice, 1, 2.5, 0);
+            Get<ComboBox>(f, "Ctype").SelectedIndex = 2;
+            Click(f, "Go");
+            Assert.Equal(new[] { Ref(Tea) + "|Green tea|5|-1", Ref(Rice) + "|Rice|1|-3", Ref(Rice) + "|Rice|15|-1" }, Rows(f, "Grid1"));
             Stop();
         }
 

@@ -399,11 +399,10 @@ namespace DorsaLia
         {
             int d = 0;
             int switchf = 0;
-            // Reverse order is decided by year and month only, so two dates in the same month
-            // always take the forward branch.
+            // Reverse order is decided by year, then month, then day within the same month.
             if (sd.Year > ed.Year)
                 switchf = 1;
-            if (sd.Year == ed.Year & sd.Month > ed.Month)
+            if (sd.Year == ed.Year & (sd.Month > ed.Month | (sd.Month == ed.Month & sd.Day > ed.Day)))
                 switchf = 1;
             if (switchf == 0)
             {
@@ -413,8 +412,8 @@ namespace DorsaLia
                         break;
                     if (sd.Year == ed.Year & sd.Month > ed.Month)
                         break;
-                    // Within the same month, reaching or passing the end day stops the count, so a
-                    // start day later than the end day counts 0.
+                    // Within the same month, reaching the end day stops the count, so equal dates
+                    // count 0.
                     if (sd.Year == ed.Year & sd.Month == ed.Month & sd.Day >= ed.Day)
                         break;
                     d++;
