@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Management;
@@ -19,11 +20,13 @@ namespace DorsaLia
 
             string cond1 = "";
             string cond2 = "";
+            object[] args = new object[0];
 
             if (wfield != "")
             {
-                cond1 = " where " + wfield + "=" + wvalue;
-                cond2 = " and " + wfield + "=" + wvalue;
+                cond1 = " where " + wfield + "=?";
+                cond2 = " and " + wfield + "=?";
+                args = new object[] { double.Parse(wvalue, CultureInfo.InvariantCulture) };
             }
 
             int smonth = DateTime.Now.Month;
@@ -32,7 +35,7 @@ namespace DorsaLia
             List<string> inrp = new List<string>();
             string dataname;
 
-            List<System.Collections.Generic.List<System.String>> datasum1 = DataAccess.ExecQuary("select " + Field + ",sum(total*rate),sum(qty+bonus) from sinvd " + cond1 + " group by " + Field + " order by sum(total*rate) desc", App.TransName);
+            List<System.Collections.Generic.List<System.String>> datasum1 = DataAccess.ExecQuary("select " + Field + ",sum(total*rate),sum(qty+bonus) from sinvd " + cond1 + " group by " + Field + " order by sum(total*rate) desc", App.TransName, args);
 
 
             //متغير العداد لاحتواء صفوف المخطط الواحد بناء علي عدد المجموعات
@@ -65,7 +68,7 @@ namespace DorsaLia
             }
 
             // الاصناف الاكثر مبيعا حسب المبلغ خلال الشهر
-            datasum1 = DataAccess.ExecQuary("select " + Field + ",sum(total*rate),sum(qty+bonus) from sinvd where month(date)=" + smonth + cond2 + " group by " + Field + " order by sum(total*rate) desc", App.TransName);
+            datasum1 = DataAccess.ExecQuary("select " + Field + ",sum(total*rate),sum(qty+bonus) from sinvd where month(date)=" + smonth + cond2 + " group by " + Field + " order by sum(total*rate) desc", App.TransName, args);
 
             //جمع القوائم المتوفرة الأصناف الاكثر مبيعا وجمعها في مصفوفة واحدة لرسمها
 
@@ -112,11 +115,13 @@ namespace DorsaLia
 
             string cond1 = "";
             string cond2 = "";
+            object[] args = new object[0];
 
             if (wfield != "")
             {
-                cond1 = " where " + wfield + "=" + wvalue;
-                cond2 = " and " + wfield + "=" + wvalue;
+                cond1 = " where " + wfield + "=?";
+                cond2 = " and " + wfield + "=?";
+                args = new object[] { double.Parse(wvalue, CultureInfo.InvariantCulture) };
             }
 
             int smonth = DateTime.Now.Month;
@@ -125,7 +130,7 @@ namespace DorsaLia
             List<string> inrp = new List<string>();
             string dataname;
 
-            List<System.Collections.Generic.List<System.String>> datasum1 = DataAccess.ExecQuary("select " + Field + ",sum(amount*rate) from sinv " + cond1 + " group by " + Field + " order by sum(amount*rate) desc", App.TransName);
+            List<System.Collections.Generic.List<System.String>> datasum1 = DataAccess.ExecQuary("select " + Field + ",sum(amount*rate) from sinv " + cond1 + " group by " + Field + " order by sum(amount*rate) desc", App.TransName, args);
 
 
             //متغير العداد لاحتواء صفوف المخطط الواحد بناء علي عدد المجموعات
@@ -155,7 +160,7 @@ namespace DorsaLia
             }
 
             // الاصناف الاكثر مبيعا حسب المبلغ خلال الشهر
-            datasum1 = DataAccess.ExecQuary("select " + Field + ",sum(amount*rate) from sinv where month(date)=" + smonth + cond2 + " group by " + Field + " order by sum(amount*rate) desc", App.TransName);
+            datasum1 = DataAccess.ExecQuary("select " + Field + ",sum(amount*rate) from sinv where month(date)=" + smonth + cond2 + " group by " + Field + " order by sum(amount*rate) desc", App.TransName, args);
 
             //جمع القوائم المتوفرة الأصناف الاكثر مبيعا وجمعها في مصفوفة واحدة لرسمها
 
