@@ -181,7 +181,10 @@ namespace DorsaLia
         {
             string sign = "";
             List<string> q = new List<string>();
-            List<List<string>> qw = DataAccess.ExecQuary("select store,item,qty,type,prop,unit from iteme where ref=" + rf + " and id=" + id, App.TransName);
+            long r, n;
+            long.TryParse(rf, out r);
+            long.TryParse(id, out n);
+            List<List<string>> qw = DataAccess.ExecQuary("select store,item,qty,type,prop,unit from iteme where ref=? and id=?", App.TransName, new object[] { r, n });
             for (int s = 1; s < qw.Count; s++)
             {
                 if (qw[s][3] == "1")
@@ -193,8 +196,8 @@ namespace DorsaLia
                 else
                     q.Add("update bal set bal=bal" + sign + qw[s][2] + " where store=" + qw[s][0] + " and serial=" + qw[s][1] + " and prop="+qw[s][4] + " and unit="+qw[s][5]);
             }
-            q.Add("delete from iteme where ref=" + rf + " and id=" + id);
             DataAccess.Exec(q,App.TransName);
+            DataAccess.Exec("delete from iteme where ref=? and id=?", App.TransName, new object[] { r, n });
             if(opt==0)
             LogAction.Add("62", "0", id, rf, "", "3");
         }
@@ -202,7 +205,10 @@ namespace DorsaLia
         {
             string sign = "";
             List<string> q = new List<string>();
-            List<List<string>> qw = DataAccess.ExecQuary("select store,item,qty,type,prop,unit from iteme where ref=" + rf + " and id=" + id, App.TransName);
+            long r, n;
+            long.TryParse(rf, out r);
+            long.TryParse(id, out n);
+            List<List<string>> qw = DataAccess.ExecQuary("select store,item,qty,type,prop,unit from iteme where ref=? and id=?", App.TransName, new object[] { r, n });
             for (int s = 1; s < qw.Count; s++)
             {
                 if (qw[s][3] == "1")

@@ -20,7 +20,10 @@ namespace DorsaLia
         }
         public void GetTrans(string rf,string id)
         {
-            List<List<string>> lst = DataAccess.ExecQuary("select store,item,descx,qty,date,type,prop from iteme where ref=" + rf + " and id=" + id, App.TransName);
+            long r, n;
+            long.TryParse(rf, out r);
+            long.TryParse(id, out n);
+            List<List<string>> lst = DataAccess.ExecQuary("select store,item,descx,qty,date,type,prop from iteme where ref=? and id=?", App.TransName, new object[] { r, n });
             if (lst.Count > 1)
             {
                 Ref = rf;
