@@ -162,7 +162,10 @@ namespace DorsaLia
         {
             //----Order
             string sqlD = "ref,date,odate,ddate,payee,comment,total,amount,sales,curr,rate,discp,discv,staxp,staxv,deposit,branch,time,code,ataxp,ataxv,shift";
-            List<List<string>> t = DataAccess.ExecQuary("select " + sqlD + " from " + Table + " where ref=" + rf + " and id=" + Id, DbName);
+            long r, n;
+            long.TryParse(rf, out r);
+            long.TryParse(Id, out n);
+            List<List<string>> t = DataAccess.ExecQuary("select " + sqlD + " from " + Table + " where ref=? and id=?", DbName, new object[] { r, n });
             if (t.Count > 1)
             {
                 Ref = t[1][0];
@@ -206,6 +209,11 @@ namespace DorsaLia
                 Itm.Payee = lines[i][9];
                 Itm.Prop = lines[i][17];
                 Itm.Unit = lines[i][18];
+                Itm.Ofr = lines[i][19];
+                Itm.OfrId = lines[i][20];
+                Itm.OfrQty = lines[i][21];
+                Itm.BkOfr = lines[i][22];
+                Itm.Flag = lines[i][23];
                 Items.Add(Itm);
             }
         }
