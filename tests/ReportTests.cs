@@ -475,6 +475,35 @@ namespace Tests
             Stop();
         }
 
+        /// <summary>The ages report of one customer shows a clerk only the invoices of his own sales, as it does for all customers.</summary>
+        [Fact]
+        public void AgesReportOfACustomerKeepsAClerkToHisSales()
+        {
+            Books();
+            Form pin = Opened(() => Click(Win, "MC9"));
+            Get<TextBox>(pin, "New1").Text = Get<TextBox>(pin, "New2").Text = "4711";
+            Click(pin, "Save");
+            string clerk = Item.SaveNew("00010007", "Clerk", "13", "", "enterprise", App.DataName);
+            // A sale of one rice at 4 to Green Grocer by the clerk, beside Books' sale to him by nobody.
+            var inv = new Invoice(3, App.TransName, "") { Date = Today, Ref = "", Payee = Cus, Pdesc = "Green Grocer", Store = Store, Sales = clerk };
+            inv.Items.Add(new ItemDets { Item = Rice, Iref = Ref(Rice), Descx = "Rice", Qty = "1", Price = "4", Total = "4", Store = Store, Tax = "0", Basic = "4" });
+            inv.Total = inv.Amount = "4";
+            inv.Save("", App.CurCashId);
+            Restart(1, 1, f =>
+            {
+                var users = Get<ComboBox>(f, "Cusers");
+                users.SelectedItem = users.Items.Cast<Item>().Single(i => i.Descx == "Clerk");
+                Click(f, "Go");
+            });
+            // No gadget button lists the report (tag 10): it is made as MainWin's GadShow makes it.
+            var a = new ages { MdiParent = Win };
+            a.Show();
+            Get<TextBox>(a, "Pcode").Text = Ref(Cus);
+            Click(a, "Go");
+            Assert.Equal(new[] { inv.Ref }, Get<DataGridView>(a, "Grid1").Rows.Cast<DataGridViewRow>().Where(r => r.Cells[0].Value != null).Select(r => r.Cells[0].Value.ToString()));
+            Stop();
+        }
+
         /// <summary>A statement starts from the balance of the documents before its dates: a sale of a month ago.</summary>
         [Fact]
         public void StatementStartsFromEarlierDocuments()

@@ -266,7 +266,7 @@ namespace DorsaLia
 				Monitor mn=new Monitor();
 				mn.Show();mn.TopMost=true;
 				var lists=DataAccess.ExecQuary("select distinct payee from sinv where date>="+App.PrepDate(dat)+" and date<="+App.PrepDate(Edate.Value),App.TransName);
-				// Starts at index 1, so the first payee the query returns is never processed.
+				// Starts at index 1: row 0 of the query's list holds the column names.
 				for (int i=1;i<lists.Count;i++)
 				{
 					mn.label1.Text="Processing "+i.ToString()+"/"+lists.Count.ToString();mn.Refresh();
@@ -350,13 +350,14 @@ namespace DorsaLia
 			else
 			{
 				{
-					// Same processing for the one customer picked in Pcode. Month, salesperson and
-					// user filters are not applied here.
+					// Same processing for the one customer picked in Pcode. Month and salesperson
+					// filters are not applied here; the user filter is.
 					var cu=new CustAge(Pcode.Tag.ToString(),dat,Edate.Value,nb,wx,ncs);
 					for (int j=0;j<cu.Invs.Count;j++)
 					{
 						Application.DoEvents();
 						if (cu.Invs[j].Date<Sdate.Value) continue;
+						if (App.CurUser.Serial!="99999" & App.CurUser.Serial!=cu.Invs[j].Sales) continue;
 						if (Ctype.SelectedIndex==0 && cu.Invs[j].Amount-cu.Invs[j].Paid<1) continue;
 						if (Ctype.SelectedIndex==1 && cu.Invs[j].Amount-cu.Invs[j].Paid>1) continue;
 						int days=0;DateTime d=cu.Invs[j].Date;
