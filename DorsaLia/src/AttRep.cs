@@ -117,7 +117,7 @@ namespace DorsaLia
 						vac=DataAccess.ExecVal("select descx from gvac where date="+App.PrepDate(dd),App.TransName);
 						if(vac==""){
 							l++;
-							vac=DataAccess.ExecVal("select ref from vac where person="+emp+" and sdate>="+App.PrepDate(dd) +" and edate<="+App.PrepDate(dd),App.TransName);
+							vac=DataAccess.ExecVal("select ref from vac where person="+emp+" and sdate<="+App.PrepDate(dd) +" and edate>="+App.PrepDate(dd),App.TransName);
 							if(vac!=""){
 								 a++;
 							}else{
@@ -160,7 +160,7 @@ namespace DorsaLia
 					string vac=DataAccess.ExecVal("select descx from gvac where date="+App.PrepDate(dd),App.TransName);
 					if(vac==""){
 						t++;
-						vac=DataAccess.ExecVal("select ref from vac where serial="+emp+" and sdate>="+App.PrepDate(dd) +" and edate<="+App.PrepDate(dd),App.TransName);
+						vac=DataAccess.ExecVal("select ref from vac where serial="+emp+" and sdate<="+App.PrepDate(dd) +" and edate>="+App.PrepDate(dd),App.TransName);
 						if(vac!=""){
 							v++;
 						}else{
@@ -225,7 +225,7 @@ namespace DorsaLia
 						List<List<string>> res=DataAccess.ExecQuary("select serial,descx from person where dep="+DataBase.GetComboSelection(Cunit),App.UserName);
 						for (int i=1; i< res.Count ;i++){
 							emp=res[i][0];
-							vac=DataAccess.ExecVal("select ref from vac where person="+emp+" and sdate>="+App.PrepDate(dd) +" and edate<="+App.PrepDate(dd),App.TransName);
+							vac=DataAccess.ExecVal("select ref from vac where person="+emp+" and sdate<="+App.PrepDate(dd) +" and edate>="+App.PrepDate(dd),App.TransName);
 							if(vac!=""){
 								v++;
 							}else{
