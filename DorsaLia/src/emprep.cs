@@ -577,7 +577,7 @@ namespace DorsaLia
                 if (bval != "" & bval != "0") vac = int.Parse(bval);
 
                 Grid1.Rows[j].Cells[2].Value = vac.ToString();
-                bval = DataAccess.ExecVal("select sum(days) from vac where person=" + ma[i][0], App.UserName);
+                bval = DataAccess.ExecVal("select sum(days) from vac where person=" + ma[i][0], App.TransName);
                 int consumed = 0;
                 if (bval != "" & bval != "0") consumed = int.Parse(bval);
                 Grid1.Rows[j].Cells[3].Value = consumed.ToString();
@@ -588,11 +588,11 @@ namespace DorsaLia
                     Grid1.Rows[j].Cells[4].Value = (vac - consumed).ToString();
                 }
                 // Month m goes into column m + 4 because columns 0 to 4 are ref, name, vacation,
-                // consumed and pending. The monthly sums ignore the year, so the same month of
-                // every year is added together. Empty months stay blank.
+                // consumed and pending. Each vacation counts in the month of its start date, whatever
+                // its year. Empty months stay blank.
                 for (int m = 1; m <= 12; m++)
                 {
-                    Grid1.Rows[j].Cells[m + 4].Value = DataAccess.ExecVal("select sum(days) from vac where person=" + ma[i][0] + " and month(date)=" + m.ToString(), App.UserName);
+                    Grid1.Rows[j].Cells[m + 4].Value = DataAccess.ExecVal("select sum(days) from vac where person=" + ma[i][0] + " and month(sdate)=" + m.ToString(), App.TransName);
                 }
             }
         }
