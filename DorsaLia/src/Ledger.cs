@@ -344,14 +344,14 @@ namespace DorsaLia
                 sql = "select id,ref,serial,date,debit,credit,descx from daily where curr=" + SqlNumber(Cur)+ " and " + App.PrepGdate(Sdate, Edate) + cc;
                 DailyList = DataAccess.ExecQuary(sql, DbName);
             }
-            // This block runs whether or not a currency was given, so its query replaces the list
-            // fetched just above.
+            // A given id replaces the list fetched just above with that id's rows; with no id the
+            // list is fetched again only when no currency was given, so a currency's list stays.
             if (id != "")
             {
                 sql = "select id,ref,serial,date,debit*rate,credit*rate,descx from daily where id=" + SqlNumber(id) + " and " + App.PrepGdate(Sdate, Edate) + cc;
                 DailyList = DataAccess.ExecQuary(sql, DbName);
             }
-            else
+            else if (Cur == "")
             {
                 sql = "select id,ref,serial,date,debit*rate,credit*rate,descx from daily where " + App.PrepGdate(Sdate, Edate) + cc;
                 DailyList = DataAccess.ExecQuary(sql, DbName);
@@ -437,14 +437,15 @@ namespace DorsaLia
                 start = DataAccess.ExecVal(sql, DbName);
             }
 
-            // This block runs whether or not a currency was given, so its result replaces the sum
-            // computed just above before it is added to the balance.
+            // A given id replaces the sum computed just above with that id's sum before it is added
+            // to the balance; with no id the sum is computed again only when no currency was
+            // given, so a currency's sum stays.
             if (id != "")
             {
                 sql = "select sum(debit-credit) from daily where code='" + SqlText(D.Code) + "' and " + App.PrepGdates(Sdate, "<") + " and id=" + SqlNumber(id) + cc;
                 start = DataAccess.ExecVal(sql, DbName);
             }
-            else 
+            else if (Cur == "")
             {
                 sql = "select sum(debit*rate-credit*rate) from daily where code='" + SqlText(D.Code) + "' and " + App.PrepGdates(Sdate, "<")+cc;
                 start = DataAccess.ExecVal(sql, DbName);
@@ -482,15 +483,16 @@ namespace DorsaLia
                 sql = "select debit,credit,id,ref,date,descx from daily where code='" + SqlText(D.Code) + "' and curr=" + SqlNumber(Cur) + " and " + App.PrepGdate(Sdate, Edate) + cc + " order by date,ref";
                 TransList = DataAccess.ExecQuary(sql, DbName);
             }
-            // This block runs whether or not a currency was given, so its query replaces the list
-            // fetched just above; the rows are ordered by date and then ref, and that order
-            // decides the running balance at each row.
+            // A given id replaces the list fetched just above with that id's rows; with no id the
+            // list is fetched again only when no currency was given, so a currency's list stays.
+            // The rows are ordered by date and then ref, and that order decides the running
+            // balance at each row.
             if (id != "")
             {
                 sql = "select debit,credit,id,ref,date,descx from daily where code='" + SqlText(D.Code) + "' and id=" + SqlNumber(id) + " and " + App.PrepGdate(Sdate, Edate) + cc + " order by date,ref";
                 TransList = DataAccess.ExecQuary(sql, DbName);
             }
-            else
+            else if (Cur == "")
             {
                 sql = "select debit*rate,credit*rate,id,ref,date,descx from daily where code='" + SqlText(D.Code) + "' and " + App.PrepGdate(Sdate, Edate)+cc+" order by date,ref";
                 TransList = DataAccess.ExecQuary(sql, DbName);
