@@ -183,6 +183,15 @@ namespace Tests
             Click(f, "RepGo");
             int days = DateTime.DaysInMonth(int.Parse(App.TransName), m + 1);
             Assert.Equal(new[] { days.ToString(), (days - 2).ToString(), "2", "1" }, new[] { "Days", "Abstxt", "Lattxt", "Latvtxt" }.Select(n => Get<Control>(f, n).Text));
+            // A vacation from the 10th to the 12th is counted as vacation on each of its three days.
+            Form v = Menu(3, "9931");
+            Pick(Get<ComboBox>(v, "Cemp"), "Ann");
+            Get<DateTimePicker>(v, "Sdate").Value = new DateTime(int.Parse(App.TransName), m + 1, 10);
+            Get<DateTimePicker>(v, "Edate").Value = new DateTime(int.Parse(App.TransName), m + 1, 12);
+            Click(v, "Save");
+            v.Close();
+            Click(f, "RepGo");
+            Assert.Equal(new[] { "3", (days - 5).ToString() }, new[] { "Vactxt", "Abstxt" }.Select(n => Get<Control>(f, n).Text));
             Stop();
         }
 
@@ -211,6 +220,13 @@ namespace Tests
             g = Get<DataGridView>(f, "grid1");
             typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(g, new object[] { new DataGridViewCellEventArgs(0, 0) });
             Assert.Equal(new[] { "3", "Unpaid", "Mar." }, new[] { "Days", "Ctype", "Cmonth" }.Select(n => Get<Control>(f, n).Text));
+            f.Close();
+            // The vacations report reads them from the same file: three days consumed, in March.
+            f = Menu(4, "9943");
+            Get<ComboBox>(f, "Ctype").SelectedIndex = 1;
+            Click(f, "Go");
+            g = Get<DataGridView>(f, "Grid1");
+            Assert.Equal(new object[] { "Ann", "3", "3" }, new[] { g[1, 0].Value, g[3, 0].Value, g[7, 0].Value });
             f.Close();
             f = Menu(3, "9932");
             Pick(Get<ComboBox>(f, "Cemp"), "Ann");

@@ -434,6 +434,24 @@ namespace Tests
             Assert.Equal(3, g.Rows.Count);
             Assert.Equal(new[] { "100", "100", "1" }, new[] { Cell(g, 1, 0), Cell(g, 1, 2), Cell(g, 1, 4) });
             Assert.Equal(new[] { "70", "30", "2" }, new[] { Cell(g, 2, 0), Cell(g, 2, 3), Cell(g, 2, 4) });
+            // An entry of 50 dollars at 3: the ledger in dollars shows only it, at its own amount.
+            DataAccess.Exec("insert into curr(code,descx,rate) values(1,'Pound',1),(2,'Dollar',3)", App.DataName);
+            var j = Opened(() => Click(l, "Journal"));
+            Click(j, "NewInv");
+            var jg = Get<DataGridView>(j, "Grid1");
+            Type(jg, 0, 0, Acc("Treasury")); Type(jg, 0, 2, "50");
+            Type(jg, 1, 0, Acc("Sales")); Type(jg, 1, 3, "50");
+            for (int r = 0; r < 2; r++) { Type(jg, r, 7, "Dollar"); Type(jg, r, 8, "3"); }
+            Assert.Empty(Dialogs(() => Click(j, "Save")));
+            l = Menu(4);
+            acc = Get<ComboBox>(l, "Cacc");
+            acc.SelectedItem = acc.Items.Cast<Item>().First(i => i.Descx == "Treasury");
+            var curr = Get<ComboBox>(l, "Curr");
+            curr.SelectedItem = curr.Items.Cast<Item>().First(i => i.Descx == "Dollar");
+            Click(l, "LedgerRep");
+            g = Get<DataGridView>(l, "Grid1");
+            Assert.Equal(2, g.Rows.Count);
+            Assert.Equal(new[] { "50", "50" }, new[] { Cell(g, 1, 0), Cell(g, 1, 2) });
             Stop();
         }
 
