@@ -364,16 +364,17 @@ namespace DorsaLia
         }
 
         /// <summary>
-        /// Moves CurDate by four days. ShapCal reads Sdate, not CurDate, so the redraw does not
-        /// follow the new date.
+        /// Moves the calendar's start (Sdate, which ShapCal reads) by four days.
         /// </summary>
         private void Shift(object sender, EventArgs e)
         {
             Button B = (Button)sender;
+            CurDate = DateTime.Parse(Sdate.Text);
             if (B.Text == "<")
                 CurDate = CurDate.AddDays(-4);
             else
                 CurDate = CurDate.AddDays(4);
+            Sdate.Text = CurDate.ToShortDateString();
             ShapCal();
         }
         private void Mshow_Click(object sender, EventArgs e)
