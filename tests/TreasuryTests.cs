@@ -308,7 +308,8 @@ namespace Tests
         {
             var f = Treasury();
             Click(f, "Recieve");
-            Voucher(f, NewPayee(f, 5, "Green Grocer"), "1375");
+            string cust = NewPayee(f, 5, "Green Grocer");
+            Voucher(f, cust, "1375");
             string def = new PrinterSettings().PrinterName;
             string[] before = PrintTests.Pdfs(def);
             var p = Opened(() => Click(f, "CashPrint"));
@@ -316,6 +317,13 @@ namespace Tests
             string t = PrintTests.Printed(def, before, "Green Grocer");
             Assert.Contains("1375", t);
             Assert.Contains("Only One Thousand Three Hundred Seventy Five", System.Text.RegularExpressions.Regex.Replace(t, " +", " "));
+            // A tens digit of one is written as ten.
+            p.Close();
+            Voucher(f, cust, "310");
+            before = PrintTests.Pdfs(def);
+            Click(Opened(() => Click(f, "CashPrint")), "button1");
+            t = PrintTests.Printed(def, before, "Green Grocer");
+            Assert.Matches(@"Only Three Hundred Ten\b", System.Text.RegularExpressions.Regex.Replace(t, " +", " "));
             Stop();
         }
 

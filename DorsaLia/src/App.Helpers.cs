@@ -528,7 +528,7 @@ namespace DorsaLia
                     {
                         case "1":
                             if (Lang == 0) s = "عشرة";
-                            else s = "Tenth";
+                            else s = "Ten";
                             break;
                         case "2":
                             if (Lang == 0) s = "عشرون";
