@@ -317,13 +317,13 @@ namespace Tests
             string t = PrintTests.Printed(def, before, "Green Grocer");
             Assert.Contains("1375", t);
             Assert.Contains("Only One Thousand Three Hundred Seventy Five", System.Text.RegularExpressions.Regex.Replace(t, " +", " "));
-            // A tens digit of one is written as ten.
+            // A tens digit of one is written as ten, and with a ones digit as one word.
             p.Close();
-            Voucher(f, cust, "310");
+            Voucher(f, cust, "315");
             before = PrintTests.Pdfs(def);
             Click(Opened(() => Click(f, "CashPrint")), "button1");
             t = PrintTests.Printed(def, before, "Green Grocer");
-            Assert.Matches(@"Only Three Hundred Ten\b", System.Text.RegularExpressions.Regex.Replace(t, " +", " "));
+            Assert.Matches(@"Only Three Hundred Fifteen\b", System.Text.RegularExpressions.Regex.Replace(t, " +", " "));
             Stop();
         }
 

@@ -475,6 +475,15 @@ namespace DorsaLia
             s = s.Replace("إثنين عشرة", "إثنا عشر");
             s = s.Replace("واحد و عشرة", "إحدى عشر");
             s = s.Replace("و عشرة", "عشرة");
+            s = s.Replace("Ten One", "Eleven");
+            s = s.Replace("Ten Two", "Twelve");
+            s = s.Replace("Ten Three", "Thirteen");
+            s = s.Replace("Ten Four", "Fourteen");
+            s = s.Replace("Ten Five", "Fifteen");
+            s = s.Replace("Ten Six", "Sixteen");
+            s = s.Replace("Ten Seven", "Seventeen");
+            s = s.Replace("Ten Eight", "Eighteen");
+            s = s.Replace("Ten Nine", "Nineteen");
             return s;
         }
         static string Fakat(string Num, int Id)
