@@ -169,6 +169,28 @@ namespace Tests
             Stop();
         }
 
+        /// <summary>A sale's lines cost the item's purchase price at its date: a later sale, after a dearer purchase, leaves the earlier sale's cost as it was.</summary>
+        [Fact]
+        public void SalesCostStaysWithItsInvoice()
+        {
+            Start(0, 1, 1);
+            Stock();
+            var hub = Menu(1);
+            void Dated(string button, string day, string payee, string qty, string price = null)
+            {
+                var f = Opened(() => Click(hub, button));
+                Get<TextBox>(f, "Edate").Text = day + "/" + App.TransName;
+                Get<TextBox>(f, "Pcode").Text = payee;
+                Dialogs(() => { Fill(f, Pen, qty); if (price != null) Type(Get<DataGridView>(f, "Grid1"), 0, "price", price); Click(f, "Save"); });
+            }
+            Dated("Purchaseb", "01/01", Sup, "10");
+            Dated("Salesb", "02/01", Cus, "3");
+            Dated("Purchaseb", "03/01", Sup, "10", "4");
+            Dated("Salesb", "03/01", Cus, "1");
+            Assert.Equal(new[] { "1 6", "2 4" }, DataAccess.ExecQuary("select ref,cost from sinvd order by ref", App.TransName).Skip(1).Select(r => string.Join(" ", r)));
+            Stop();
+        }
+
         /// <summary>A sales return brings the goods back into stock and takes the customer's balance down.</summary>
         [Fact]
         public void SalesReturnBringsStockBack()

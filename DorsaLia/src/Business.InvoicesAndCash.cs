@@ -253,9 +253,9 @@ namespace DorsaLia
                         Qurry.Add("update bal set balv=bal*" + av + " where serial=" + Outlet[i][0]);
                         if (Type == 3 || Type == 4)
                         {
-                            // For sales and sales returns, this sets cost on every line of this
-                            // item in the table, across all invoices, not just this one.
-                            Qurry.Add("update " + TableD + " set cost=qty*" + av + " where item=" + Outlet[i][0]);
+                            // For sales and sales returns, this sets cost on this invoice's lines
+                            // of this item.
+                            Qurry.Add("update " + TableD + " set cost=qty*" + av + " where item=" + Outlet[i][0] + " and ref=" + Ref + " and id=" + Id + umonth);
                         }
                     }
                 }
