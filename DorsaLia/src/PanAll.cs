@@ -56,9 +56,9 @@ namespace DorsaLia
                 mon.label1.Text = " Processing Months " + q.ToString();
                 System.Windows.Forms.Application.DoEvents();
                 Months[q].Current = new List<StockItem>();
-                // These are the same StockItem objects, not copies, so Qty changes made through
-                // Current also show in Start.
-                for (int p = 0; p < Months[q].Start.Count; p++) Months[q].Current.Add(Months[q].Start[p]);
+                // These are copies, not the same StockItem objects, so Qty changes made through
+                // Current leave Start (and the month before's Current, which it shares) as it was.
+                for (int p = 0; p < Months[q].Start.Count; p++) Months[q].Current.Add(new StockItem { Ref = Months[q].Start[p].Ref, Qty = Months[q].Start[p].Qty, Price = Months[q].Start[p].Price, Total = Months[q].Start[p].Total });
                 // Within a day, the order is purchases, purchase returns, sales, then sales
                 // returns. For example, a start of 10, a purchase of 5, a sale of 3 and a sales
                 // return of 1 end at 13.
