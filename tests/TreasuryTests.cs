@@ -387,6 +387,13 @@ namespace Tests
         {
             var l = Ledger();
             var j = Opened(() => Click(l, "Journal"));
+            // A new number typed into Reference lets the user move on to the lines.
+            var r = Get<TextBox>(j, "Reference");
+            var g = Get<DataGridView>(j, "Grid1");
+            r.Focus();
+            r.Text = "5";
+            Assert.Empty(Dialogs(() => g.Focus()));
+            Assert.Equal(new[] { false, true }, new[] { r.Focused, g.ContainsFocus });
             Assert.Empty(Entry(j, "Treasury", "100", "", "Sales", "", "100"));
             Assert.Equal("1", Text(j, "Reference"));
             Assert.Empty(Entry(j, "Office Expenses", "30", "", "Treasury", "", "30"));
@@ -394,7 +401,6 @@ namespace Tests
             Assert.Equal(new[] { "Invalid Record Balance" }, Entry(j, "Treasury", "10", "", "Sales", "", "9"));
             Assert.Equal("2", DataAccess.ExecVal("select count(distinct ref) from daily", App.TransName));
             Click(j, "Rf1");
-            var g = Get<DataGridView>(j, "Grid1");
             Assert.Equal(new[] { "Treasury", "100", "Sales", "100" }, new[] { Cell(g, 0, 1), Cell(g, 0, 2), Cell(g, 1, 1), Cell(g, 1, 3) });
             Assert.Equal("100", Text(j, "Debit"));
             Click(j, "Rf2");

@@ -820,8 +820,10 @@ namespace DorsaLia
         		if (App.Lang==0)
         		str="رقم موجود من قبل";
         		if (num!="")
+        		{
         		MessageBox.Show(str);
         		Reference.Focus();
+        		}
         		}
         }
         void chkk(object sender, KeyPressEventArgs e)
