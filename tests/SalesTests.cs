@@ -426,8 +426,15 @@ namespace Tests
             Dialogs(() => Click(pos, "Plan"), d => Click(Get<Control>(d, "All").Controls.Cast<Control>().First(c => c.Controls[0].Text == "1")));
             Assert.Equal("1", Text(pos, "Table"));
             Assert.Equal("2", DataAccess.ExecVal("select flag from layout where ref='1'", App.DataName));
+            // A bill with a line of quantity 0 is refused, and the table keeps its order.
+            Pick(pos, "Pizza");
+            var g = Get<DataGridView>(pos, "Grid1");
+            Type(g, 0, "qty", "0");
+            Assert.Equal(new[] { "خطأ بالكمبة" }, Dialogs(() => Click(pos, "Save")));
+            Assert.Equal(new[] { "1", "2" }, new[] { DataAccess.ExecVal("select count(*) from invd where userd='1'", App.PrnName), DataAccess.ExecVal("select flag from layout where ref='1'", App.DataName) });
+            Type(g, 0, "qty", "1");
             // A dish ordered twice is one line of the bill.
-            Pick(pos, "Pizza"); Pick(pos, "Tea"); Pick(pos, "Tea");
+            Pick(pos, "Tea"); Pick(pos, "Tea");
             string printer = new System.Drawing.Printing.PrinterSettings().PrinterName;
             string[] before = PrintTests.Pdfs(printer);
             Assert.Empty(Dialogs(() => Click(pos, "Save")));

@@ -2538,8 +2538,8 @@ namespace DorsaLia
 
         /// <summary>
         /// Builds the invoice from every non-empty grid line, saves it, then clears the table's
-        /// held rows and frees the table in layout. This runs in that order even when the quantity
-        /// check blocks the save.
+        /// held rows and frees the table in layout. When the quantity check blocks the save, the
+        /// table and its held rows stay as they were.
         /// </summary>
         void SaveRec()
         {
@@ -2628,6 +2628,7 @@ namespace DorsaLia
                 cst.Save("", App.CurInvId);
                 Reference.Text = cst.Ref;
             }
+            else return;
             DataAccess.Exec("delete from invd where userd='" + SqlText(Table.Text) + "'", App.PrnName);
             DataAccess.Exec("update layout set flag=0,packs=0 where ref='" + SqlText(Table.Text) + "'", App.DataName);
             if (App.Demo == 0) PrintIt();
