@@ -399,6 +399,10 @@ namespace Tests
             Assert.Empty(Entry(j, "Office Expenses", "30", "", "Treasury", "", "30"));
             Assert.Equal("2", Text(j, "Reference"));
             Assert.Equal(new[] { "Invalid Record Balance" }, Entry(j, "Treasury", "10", "", "Sales", "", "9"));
+            // An amount typed with no account code leaves the line undated: the save is refused, not crashed.
+            Click(j, "NewInv");
+            Type(g, 0, 2, "10");
+            Assert.Equal(new[] { "Invalid Record Balance", "Invalid Date" }, Dialogs(() => Click(j, "Save")));
             Assert.Equal("2", DataAccess.ExecVal("select count(distinct ref) from daily", App.TransName));
             Click(j, "Rf1");
             Assert.Equal(new[] { "Treasury", "100", "Sales", "100" }, new[] { Cell(g, 0, 1), Cell(g, 0, 2), Cell(g, 1, 1), Cell(g, 1, 3) });

@@ -1261,7 +1261,7 @@ namespace DorsaLia
 			}
 			for (int i = 0; i < Grid1.Rows.Count-1  ; i++) {
 				DateTime o;
-				if (!DateTime.TryParse( Grid1.Rows[i].Cells[6].Value.ToString(),out o))
+				if (!DateTime.TryParse( Convert.ToString(Grid1.Rows[i].Cells[6].Value),out o))
 				{
 				MessageBox.Show("Invalid Date");
 				ch=false;
