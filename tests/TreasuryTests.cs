@@ -365,6 +365,7 @@ namespace Tests
             Action<Form> name(string n) => d => { Get<TextBox>(d, "textBox1").Text = n; Click(d, "button1"); };
             Assert.Empty(Dialogs(() => Click(c, "Tnew"), name("Petty Cash")));
             Assert.Equal("000100090001", DataAccess.ExecVal("select pid from enterprise where type=15 and descx='Petty Cash'", App.DataName));
+            Assert.Same(tree.SelectedNode, Assert.Single(tree.Nodes[0].Nodes[0].Nodes.Cast<TreeNode>(), n => n.Text == "Petty Cash"));
             tree.SelectedNode = tree.Nodes[0].Nodes[0];
             Assert.Equal(new[] { "Name Already Exists" }, Dialogs(() => Click(c, "Tnew"), name("Petty Cash")));
             c.Close();

@@ -330,9 +330,12 @@ namespace DorsaLia
                         TreeNode nitem = new TreeNode(ds.Description);
                         nitem.Tag = ds;
                         // The parent is expanded before the new node is added, so the expand
-                        // reload cannot clear the new node.
+                        // reload cannot clear the new node. A collapsed parent's expand reloads
+                        // its children from the table, the new row among them, so that node is
+                        // taken and the new node is added only when the expand did not bring it.
                         Tree1.SelectedNode.ExpandAll();
-                        Tree1.SelectedNode.Nodes.Add(nitem);
+                        foreach (TreeNode n in Tree1.SelectedNode.Nodes) if (n.Text == ds.Description) nitem = n;
+                        if (nitem.Parent == null) Tree1.SelectedNode.Nodes.Add(nitem);
                         Tree1.SelectedNode = nitem;
                     }
                 }
