@@ -304,6 +304,10 @@ namespace Tests
             // A number typed over a row's number brings that student's name and type.
             Type(g, 0, 0, "2");
             Assert.Equal("Omar Adel Male", g.Rows[0].Cells[1].Value + " " + g.Rows[0].Cells[2].Value);
+            // Ctrl+D on the new row removes nothing.
+            g.CurrentCell = g[0, g.NewRowIndex];
+            Raise(g, "KeyPress", new KeyPressEventArgs((char)4));
+            Assert.Equal(4, g.Rows.Count);
             Stop();
         }
 

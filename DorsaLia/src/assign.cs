@@ -365,9 +365,9 @@ namespace DorsaLia
 
         private void gridk(object sender, KeyPressEventArgs e)
         {
-            // Character 4 is Ctrl+D, which removes the current row. It is not checked against the
-            // new-row placeholder.
-            if (e.KeyChar == ((char)4))
+            // Character 4 is Ctrl+D, which removes the current row. The new-row placeholder is
+            // not a row to remove, so Ctrl+D there does nothing.
+            if (e.KeyChar == ((char)4) && grid1.CurrentRow != null && !grid1.CurrentRow.IsNewRow)
             {
                 grid1.Rows.Remove(grid1.CurrentRow);
             }
