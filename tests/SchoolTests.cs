@@ -308,6 +308,12 @@ namespace Tests
             g.CurrentCell = g[0, g.NewRowIndex];
             Raise(g, "KeyPress", new KeyPressEventArgs((char)4));
             Assert.Equal(4, g.Rows.Count);
+            // A number with no such student is saved with an empty name and type 0.
+            Type(g, 3, 0, "9");
+            Click(f, "Save");
+            Get<ComboBox>(f, "Rooms").SelectedIndex = 0;
+            Get<ComboBox>(f, "Rooms").SelectedIndex = 1;
+            Assert.Equal("9  Female", Rows(g, 0, 1, 2).Split(',').Last());
             Stop();
         }
 

@@ -468,13 +468,13 @@ namespace DorsaLia
                     // Gender is stored as 1 for the male label in either language and 0 for
                     // anything else, including an empty cell.
                     string Z = "0";
-                    if (grid1.Rows[i].Cells[2].Value.ToString() == "ذكر") Z = "1";
-                    if (grid1.Rows[i].Cells[2].Value.ToString() == "Male") Z = "1";
+                    if (Convert.ToString(grid1.Rows[i].Cells[2].Value) == "ذكر") Z = "1";
+                    if (Convert.ToString(grid1.Rows[i].Cells[2].Value) == "Male") Z = "1";
                     // Every row is written with the same certificate, semester and room as the
                     // delete above, so a save replaces the whole placement of that room. Student
                     // names have single quotes doubled; numeric parts are only written after they
                     // parse as long.
-                    Q.Add("insert into assign(certificate,semister,room,reference,description,mtype) values(" + x + "," + y + "," + l + "," + reference.ToString() + ",'" + grid1.Rows[i].Cells[1].Value.ToString().Replace("'", "''") + "'," + Z + ")");
+                    Q.Add("insert into assign(certificate,semister,room,reference,description,mtype) values(" + x + "," + y + "," + l + "," + reference.ToString() + ",'" + Convert.ToString(grid1.Rows[i].Cells[1].Value).Replace("'", "''") + "'," + Z + ")");
                 }
                 // The delete and all inserts go in one call. An empty grid still sends the delete,
                 // which clears the room.
