@@ -587,6 +587,22 @@ namespace Tests
             Get<ComboBox>(f, "Semister").SelectedIndex = 0;
             Click(f, "Go");
             Assert.Equal("Mona Adel 20 20 40 Failed,Omar Adel 45 45 90 Success", Rows(Get<DataGridView>(f, "grid1"), 1, 3, 4, 5, 6));
+            // Math's first section (Algebra) with a Midterm of 40 and a Final of 60: its exams are listed once, the Final with its maximum.
+            f = Menu(2, "6224");
+            Get<ComboBox>(f, "Term").SelectedIndex = 0;
+            Pick(Get<ComboBox>(f, "Subject"), "Math");
+            g = Get<DataGridView>(f, "grid1");
+            g.CurrentCell = g.Rows[0].Cells[0];
+            Dialogs(() => Raise(g, "DoubleClick", EventArgs.Empty), Choose("Midterm", "Final"));
+            Type(g, 0, 1, "40");
+            Type(g, 1, 1, "60");
+            Click(f, "Save");
+            f.Close();
+            f = Menu(3);
+            Get<ComboBox>(f, "Term").SelectedIndex = 0;
+            Pick(Get<ComboBox>(f, "Subject"), "Math");
+            Pick(Get<ComboBox>(f, "Exam"), "Final");
+            Assert.Equal("Midterm,Final Max : 60", string.Join(",", Get<ComboBox>(f, "Exam").Items.Cast<Item>().Select(i => i.Descx)) + " " + Get<Label>(f, "label6").Text);
             Stop();
         }
 

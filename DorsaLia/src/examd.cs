@@ -547,6 +547,7 @@ namespace DorsaLia
 
                 if (Sections.SelectedIndex != -1)
                 {
+                    Exam.Items.Clear();
                     dt = DataAccess.ExecQuary("select exam,serial from termexams where reference=" + itt.Ref + " and certificate=" + itt.Type + " and semister=" + itt.Serial + " and subject=" + DataBase.GetComboSelection(Subject) + " and secd=" + DataBase.GetComboSelection(Sections), App.TransName);
 
 
@@ -609,7 +610,7 @@ namespace DorsaLia
             if (Sections.SelectedItem != null)
             {
 
-                pQ = " and serial=" + DataBase.GetComboSelection(Sections);
+                pQ = " and secd=" + DataBase.GetComboSelection(Sections);
             }
             List<List<String>> dt =
                 DataAccess.ExecQuary("select maxd,mind from termexams "
@@ -686,12 +687,14 @@ namespace DorsaLia
         private void Sections_SelectedIndexChanged(object sender, EventArgs e)
         {
             Exam.Items.Clear();
-            if (Sections.SelectedIndex != -1)
+            Item itt = (Item)Term.SelectedItem;
+            if (Sections.SelectedIndex != -1 && itt != null)
             {
-                List<List<String>> dt = DataAccess.ExecQuary("select exam from termexams "
-                    + "where reference=" + DataBase.GetComboSelection(Term)
+                List<List<String>> dt = DataAccess.ExecQuary("select exam,serial from termexams "
+                    + "where reference=" + itt.Ref
+                    + " and certificate=" + itt.Type + " and semister=" + itt.Serial
                     + " and subject=" + DataBase.GetComboSelection(Subject)
-                    + " and serial=" + DataBase.GetComboSelection(Sections), App.TransName);
+                    + " and secd=" + DataBase.GetComboSelection(Sections), App.TransName);
 
 
                 for (int i = 1; i < dt.Count; i++)
@@ -699,7 +702,8 @@ namespace DorsaLia
 
                     Item item = new Item();
 
-                    item.Ref = dt[i][0];
+                    item.Serial = dt[i][0];
+                    item.Ref = dt[i][1];
                     item.Descx = DataAccess.ExecVal("select description from exams where reference=" + dt[i][0], App.SchoolName);
 
                     this.Exam.Items.Add(item);
