@@ -1253,8 +1253,8 @@ namespace DorsaLia
                 if (res.ToString() == "Yes")
                 {
                     Item it = (Item)Terms.SelectedItem;
-                    // This deletes by term only, unlike Save, which also filters by certificate.
-                    DataAccess.Exec("delete from lects where term=" + it.Serial, App.TransName);
+                    // This deletes by certificate and term, as Save does.
+                    DataAccess.Exec("delete from lects where certificate=" + it.Ref + " and term=" + it.Serial, App.TransName);
                     ShapGrid();
                     GetRec();
                 }
