@@ -587,22 +587,37 @@ namespace Tests
             Get<ComboBox>(f, "Semister").SelectedIndex = 0;
             Click(f, "Go");
             Assert.Equal("Mona Adel 20 20 40 Failed,Omar Adel 45 45 90 Success", Rows(Get<DataGridView>(f, "grid1"), 1, 3, 4, 5, 6));
-            // Math's first section (Algebra) with a Midterm of 40 and a Final of 60: its exams are listed once, the Final with its maximum.
+            // Math's sections Geometry and Algebra, each with a Midterm of 40 and a Final of 60.
             f = Menu(2, "6224");
             Get<ComboBox>(f, "Term").SelectedIndex = 0;
             Pick(Get<ComboBox>(f, "Subject"), "Math");
             g = Get<DataGridView>(f, "grid1");
-            g.CurrentCell = g.Rows[0].Cells[0];
-            Dialogs(() => Raise(g, "DoubleClick", EventArgs.Empty), Choose("Midterm", "Final"));
-            Type(g, 0, 1, "40");
-            Type(g, 1, 1, "60");
-            Click(f, "Save");
+            foreach (int s in new[] { 1, 0 })
+            {
+                Get<ComboBox>(f, "Sections").SelectedIndex = s;
+                g.CurrentCell = g.Rows[0].Cells[0];
+                Dialogs(() => Raise(g, "DoubleClick", EventArgs.Empty), Choose("Midterm", "Final"));
+                Type(g, 0, 1, "40");
+                Type(g, 1, 1, "60");
+                Click(f, "Save");
+            }
             f.Close();
+            // Algebra's exams are listed once, the Final with its maximum; Geometry's Final degrees leave Algebra's.
             f = Menu(3);
             Get<ComboBox>(f, "Term").SelectedIndex = 0;
             Pick(Get<ComboBox>(f, "Subject"), "Math");
             Pick(Get<ComboBox>(f, "Exam"), "Final");
             Assert.Equal("Midterm,Final Max : 60", string.Join(",", Get<ComboBox>(f, "Exam").Items.Cast<Item>().Select(i => i.Descx)) + " " + Get<Label>(f, "label6").Text);
+            g = Get<DataGridView>(f, "grid1");
+            Type(g, 0, 2, "50");
+            Click(f, "Save");
+            Get<ComboBox>(f, "Sections").SelectedIndex = 1;
+            Pick(Get<ComboBox>(f, "Exam"), "Final");
+            Type(g, 0, 2, "20");
+            Click(f, "Save");
+            Get<ComboBox>(f, "Sections").SelectedIndex = 0;
+            Pick(Get<ComboBox>(f, "Exam"), "Final");
+            Assert.Equal("50", g.Rows[0].Cells[2].Value);
             Stop();
         }
 

@@ -650,7 +650,7 @@ namespace DorsaLia
                     if (grid1.Columns.Count == 3)
                     {
                         DataGridViewCell c = grid1.Rows[ind].Cells[2];
-                        c.Value = DataAccess.ExecVal("select degree from degrees where student=" + Stu[i][0] + " and exam=" + item.Serial + " and serial=" + item.Ref + " and term=" + itt.Ref + " and certificate=" + itt.Type + " and semister=" + itt.Serial + " and subject=" + DataBase.GetComboSelection(Subject), App.TransName);
+                        c.Value = DataAccess.ExecVal("select degree from degrees where student=" + Stu[i][0] + " and exam=" + item.Serial + " and serial=" + item.Ref + " and term=" + itt.Ref + " and certificate=" + itt.Type + " and semister=" + itt.Serial + " and subject=" + DataBase.GetComboSelection(Subject) + pQ, App.TransName);
                     }
                     else
                     {
@@ -677,7 +677,7 @@ namespace DorsaLia
                     grid1.Rows[ind].Cells[0].Value = Stu[i][0];
                     grid1.Rows[ind].Cells[1].Value = DataAccess.ExecVal("select description from student where reference=" + Stu[i][0], App.SchoolName);
                     DataGridViewCell c = grid1.Rows[ind].Cells[2];
-                    c.Value = DataAccess.ExecVal("select degree from degrees where student=" + Stu[i][0] + " and exam=" + item.Serial + " and serial=" + item.Ref + " and term=" + itt.Ref + " and certificate=" + itt.Type + " and semister=" + itt.Serial + " and subject=" + DataBase.GetComboSelection(Subject), App.TransName);
+                    c.Value = DataAccess.ExecVal("select degree from degrees where student=" + Stu[i][0] + " and exam=" + item.Serial + " and serial=" + item.Ref + " and term=" + itt.Ref + " and certificate=" + itt.Type + " and semister=" + itt.Serial + " and subject=" + DataBase.GetComboSelection(Subject) + pQ, App.TransName);
                 }
 
             }
@@ -737,7 +737,7 @@ namespace DorsaLia
             List<String> sq = new List<String>();
             sq.Add("delete from Degrees where certificate=" + itt.Type + " and semister="
                 + itt.Serial + " and term=" + itt.Ref + " and room=" + rm + " and exam=" + ite.Serial + " and serial="
-                + ite.Ref + " and subject=" + sub);
+                + ite.Ref + " and subject=" + sub + " and secd=" + sub2);
             for (int i = 0; i < grid1.Rows.Count; i++)
             {
                 if (grid1.Columns.Count == 3)
