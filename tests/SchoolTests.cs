@@ -314,6 +314,11 @@ namespace Tests
             Get<ComboBox>(f, "Rooms").SelectedIndex = 0;
             Get<ComboBox>(f, "Rooms").SelectedIndex = 1;
             Assert.Equal("9  Female", Rows(g, 0, 1, 2).Split(',').Last());
+            // With a row that has only its type, Mona (out of the room since her number was typed over) is picked in.
+            Type(g, 4, 2, "Male");
+            g.CurrentCell = g[1, 5];
+            Dialogs(() => Click(g), c => { Get<CheckBox>(c, "All").Checked = true; Click(c, "Ok"); });
+            Assert.Equal("3 Mona Adel Female", Rows(g, 0, 1, 2).Split(',').Last());
             Stop();
         }
 

@@ -580,7 +580,7 @@ namespace DorsaLia
                 int found = 0;
                 for (f = 0; f < grid1.Rows.Count - 1; f++)
                 {
-                    if (grid1.Rows[f].Cells[0].Value.ToString() == Help[i][0])
+                    if (Convert.ToString(grid1.Rows[f].Cells[0].Value) == Help[i][0])
                     {
                         found = 1; ;
                         break;
