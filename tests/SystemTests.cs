@@ -147,6 +147,8 @@ namespace Tests
             Type(g, 0, 2, "17"); Type(g, 0, 3, "20"); Type(g, 0, 5, "25");
             Assert.Equal("Ann", g[1, 0].Value);
             Assert.Equal("3", g[4, 0].Value);
+            // Hours typed on the new line before any code: that line is not saved, Ann's is.
+            Type(g, 1, 2, "18");
             Click(f, "Save");
             Click(f, "Go");
             Assert.Equal(new object[] { "Ann", "3", "25" }, new[] { g[1, 0].Value, g[4, 0].Value, g[5, 0].Value });

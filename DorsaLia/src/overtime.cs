@@ -158,6 +158,8 @@ namespace DorsaLia
             // for user entry; Calc skips it for the same reason.
             for (Int32 i = 0; i < grid1.Rows.Count - 1; i++)
             {
+                // A row with no employee (hours typed before any code) has no Tag and is not saved.
+                if (grid1.Rows[i].Tag == null) continue;
                 // Empty hour cells are written back to the grid as "0" before building the insert,
                 // so after saving the user sees zeros where cells were blank.
                 if (grid1.Rows[i].Cells[2].Value == null) grid1.Rows[i].Cells[2].Value = "0";
@@ -168,8 +170,7 @@ namespace DorsaLia
                 if (grid1.Rows[i].Cells[4].Value.ToString() == "") grid1.Rows[i].Cells[4].Value = "0";
                 if (grid1.Rows[i].Cells[5].Value == null) grid1.Rows[i].Cells[5].Value = "0";
                 if (grid1.Rows[i].Cells[5].Value.ToString() == "") grid1.Rows[i].Cells[5].Value = "0";
-                // Every row needs a Tag, set on code entry, on picking from the list or on
-                // loading; a row with no Tag fails at Tag.ToString() and nothing is saved.
+                // The Tag is set on code entry, on picking from the list or on loading.
                 string Qx = "insert into overtime(serial,hf,ht,hn,hv,[day],[month],std) values(" + grid1.Rows[i].Tag.ToString() + "," +
                             SqlNum(grid1.Rows[i].Cells[2].Value) + "," +
                             SqlNum(grid1.Rows[i].Cells[3].Value) + "," +
