@@ -239,17 +239,18 @@ namespace DorsaLia
 
 	public class OrgJob
 	{
-		public Job Ojob;
+		public OJob Ojob;
 		public string Description;
 		public string Years;
 		public string Qty = "1";
 
 		/// <summary>
-		/// Only descx and qty are stored. The ojob and years arguments are not kept on the
-		/// instance.
+		/// The ojob, years, descx and qty arguments are all kept on the instance.
 		/// </summary>
 		public OrgJob(OJob ojob, string years, string descx, string qty)
 		{
+			Ojob = ojob;
+			Years = years;
 			Description = descx;
 			Qty = qty;
 		}
