@@ -662,6 +662,9 @@ namespace Tests
                 pg.Rows[1].Cells[2].Value = "B-100"; pg.Rows[1].Cells[3].Value = "55";
                 Click(p, "Save");
             });
+            // Only Beta prices the chair.
+            g.CurrentCell = g.Rows[1].Cells[0];
+            Dialogs(() => Click(f, "Compt"), p => { Get<DataGridView>(p, "Grid1").Rows[1].Cells[3].Value = "18"; Click(p, "Save"); });
             var r = Open("185");
             Click(r, "Go");
             Assert.Equal("1 Ministry School desks Open 9000", Rows(Get<DataGridView>(r, "Grid1"), 0, 1, 2, 4, 5));
@@ -669,9 +672,12 @@ namespace Tests
             Click(m, "Go");
             var mg = Get<DataGridView>(m, "Grid1");
             Assert.Equal("Alpha Co Beta Co", mg.Columns[4].HeaderText + " " + mg.Columns[5].HeaderText);
-            Assert.Equal("D1 50 45 55; C1 20", Rows(mg, 0, 3, 4, 5));
+            Assert.Equal("D1 50 45 55; C1 20 18", Rows(mg, 0, 3, 4, 5));
+            Assert.Equal("D1 55; C1 18", Rows(mg, 0, 5));
             Assert.Equal(System.Drawing.Color.LightGreen, mg.Rows[0].Cells[4].Style.BackColor);
             // Each competitor's price comes back on its own row.
+            Dialogs(() => Click(f, "Compt"), p => Assert.Equal("Alpha Co; Beta Co 18", Rows(Get<DataGridView>(p, "Grid1"), 1, 3)));
+            g.CurrentCell = g.Rows[0].Cells[0];
             Dialogs(() => Click(f, "Compt"), p => Assert.Equal("Alpha Co AX-2 45; Beta Co B-100 55", Rows(Get<DataGridView>(p, "Grid1"), 1, 2, 3)));
             Stop();
         }

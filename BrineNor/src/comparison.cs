@@ -57,13 +57,15 @@ namespace BrineNor
                 int r = Grid1.Rows.Add(dt[i][0], dt[i][1], dt[i][2], dt[i][3]);
                 int low = 3;
                 double best = Num(dt[i][3]);
-                // Competitor prices are kept per product, as ComptPrice saves them.
-                List<List<string>> pr = DataAccess.ExecQuary("select price from tenderdc where id=? and ref=? and part=? and product=?",
+                // Competitor prices are kept per product and competitor, as ComptPrice saves them.
+                List<List<string>> pr = DataAccess.ExecQuary("select price,comp from tenderdc where id=? and ref=? and part=? and product=?",
                     App.TransName, new object[] { id, rf, Num(dt[i][4]), dt[i][0] });
-                for (int k = 1; k < pr.Count && k < cm.Count; k++)
+                for (int k = 1; k < pr.Count; k++)
                 {
-                    Grid1.Rows[r].Cells[3 + k].Value = pr[k][0];
-                    if (Num(pr[k][0]) > 0 && Num(pr[k][0]) < best) { best = Num(pr[k][0]); low = 3 + k; }
+                    int c = cm.FindIndex(x => x[0] == pr[k][1]);
+                    if (c < 1) continue;
+                    Grid1.Rows[r].Cells[3 + c].Value = pr[k][0];
+                    if (Num(pr[k][0]) > 0 && Num(pr[k][0]) < best) { best = Num(pr[k][0]); low = 3 + c; }
                 }
                 Grid1.Rows[r].Cells[low].Style.BackColor = Color.LightGreen;
             }

@@ -214,12 +214,12 @@ namespace DorsaLia
                     "select descx from enterprise where serial=" + l[i][0], App.DataName);
                 var m = DataAccess.ExecQuary(
                     "select model,price,comment from tenderdc where ref="+
-                    Ref + " and id=" + Id+" and Part="+Part+" and product='"+Sql(Product)+"'", App.TransName);
-                if(m.Count>i)
+                    Ref + " and id=" + Id+" and Part="+Part+" and product='"+Sql(Product)+"' and comp=?", App.TransName, new object[] { long.Parse(l[i][0]) });
+                if(m.Count>1)
                 {
-                    Grid1.Rows[n].Cells[2].Value = m[i][0];
-                    Grid1.Rows[n].Cells[3].Value = m[i][1];
-                    Grid1.Rows[n].Cells[4].Value = m[i][2];
+                    Grid1.Rows[n].Cells[2].Value = m[1][0];
+                    Grid1.Rows[n].Cells[3].Value = m[1][1];
+                    Grid1.Rows[n].Cells[4].Value = m[1][2];
                 }
             }
         }
@@ -282,8 +282,8 @@ namespace DorsaLia
                     if (!decimal.TryParse(Grid1.Rows[i].Cells[3].Value.ToString(), NumberStyles.Number,
                             CultureInfo.InvariantCulture, out price)) continue;
 
-                    var s = "insert into tenderdc(ref,id,part,product,model,price,comment) values("+
-                        Ref+","+Id+","+Part+",'"+Sql(Product)+"','";
+                    var s = "insert into tenderdc(ref,id,part,product,comp,model,price,comment) values("+
+                        Ref+","+Id+","+Part+",'"+Sql(Product)+"',"+Grid1.Rows[i].Tag+",'";
                     s += Sql(Grid1.Rows[i].Cells[2].Value) + "'," + price.ToString(CultureInfo.InvariantCulture) + ",'" +
                             Sql(Grid1.Rows[i].Cells[4].Value) + "')";
                     l.Add(s);
