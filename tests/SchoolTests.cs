@@ -703,6 +703,11 @@ namespace Tests
         public void PlannedCourses()
         {
             Training();
+            // The training menus list no Currencies (1000): the screen is made as MainWin makes it.
+            var c = new Curr { MdiParent = Win };
+            c.Show();
+            Get<DataGridView>(c, "Grid1").Rows.Add(null, "Euro", "3");
+            Click(c, "Save");
             var f = Menu(3);
             Assert.Equal(new[] { "Course Should Be Selected" }, Dialogs(() => Click(f, "Save")));
             var l = Get<ListBox>(f, "listBox1");
@@ -710,12 +715,14 @@ namespace Tests
             // The plan gets a new client from the client button.
             l.SelectedIndex = 0;
             NewObj(() => Click(f, "button1"), "Acme Ltd");
+            Pick(Get<ComboBox>(f, "Curr"), "Euro");
             Click(f, "Save");
             f.Close();
             f = Menu(3);
             Get<ListBox>(f, "listBox1").SelectedIndex = 0;
             Assert.Equal("Acme Ltd", Get<ComboBox>(f, "Cclient").Text);
-            Assert.Equal("Excel Sami Nour Hall A 1500 5", string.Join(" ", new[] { "Ccourses", "Cteacher", "Croom" }.Select(n => Get<ComboBox>(f, n).Text).Concat(new[] { "Price", "Days" }.Select(n => Get<TextBox>(f, n).Text))));
+            Assert.Equal("3", DataAccess.ExecVal("select rate from pcourses", App.TransName));
+            Assert.Equal("Excel Sami Nour Hall A Euro 1500 5", string.Join(" ", new[] { "Ccourses", "Cteacher", "Croom", "Curr" }.Select(n => Get<ComboBox>(f, n).Text).Concat(new[] { "Price", "Days" }.Select(n => Get<TextBox>(f, n).Text))));
             f = Menu(1, "2011");
             Get<ListBox>(f, "listBox1").SelectedIndex = 0;
             Assert.Equal(new[] { "Course Is Used In Planned Courses" }, Dialogs(() => Click(f, "Delete")));

@@ -127,6 +127,7 @@ namespace DorsaLia
 				// find the entry.
 				this.Croom.Items.Add(new Item(list[j][0], list[j][0], list[j][1]));
 			}
+			DataBase.FillCurr(this.Curr);
 		}
 
 		private void button1_Click(object sender, EventArgs e)
