@@ -501,6 +501,10 @@ namespace Tests
             Get<TextBox>(a, "Pcode").Text = Ref(Cus);
             Click(a, "Go");
             Assert.Equal(new[] { inv.Ref }, Get<DataGridView>(a, "Grid1").Rows.Cast<DataGridViewRow>().Where(r => r.Cells[0].Value != null).Select(r => r.Cells[0].Value.ToString()));
+            // Days from 1 with To left empty keeps the unpaid sale of today.
+            Get<TextBox>(a, "Fx").Text = "1";
+            Click(a, "Go");
+            Assert.Equal(new[] { inv.Ref }, Get<DataGridView>(a, "Grid1").Rows.Cast<DataGridViewRow>().Where(r => r.Cells[0].Value != null).Select(r => r.Cells[0].Value.ToString()));
             Stop();
         }
 

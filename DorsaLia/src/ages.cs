@@ -297,13 +297,13 @@ namespace DorsaLia
 						{
 							d=d.AddDays(1);days++;
 						}
-						// The day range is applied only when From or To is filled in. With only
-						// From set, tx stays 0, so every row with days above 0 is dropped.
+						// The day range is applied only when From or To is filled in; an empty To
+						// leaves the range open above From.
 						if (fx+tx!=0)
 						{
 							if (cu.Invs[j].Amount-cu.Invs[j].Paid<=0) continue;
 							if (days<fx) continue;
-							if (days>tx) continue;
+							if (Tx.Text!="" && days>tx) continue;
 						}
 						int l=Grid1.Rows.Add();
 						// The row Tag holds the invoice's payments list, which ShowPay reads back.
@@ -369,7 +369,7 @@ namespace DorsaLia
 						{
 							if (cu.Invs[j].Amount-cu.Invs[j].Paid<=0) continue;
 							if (days<fx) continue;
-							if (days>tx) continue;
+							if (Tx.Text!="" && days>tx) continue;
 						}
 
 						int l=Grid1.Rows.Add();
