@@ -506,6 +506,10 @@ namespace Tests
             });
             Click(l, "Back");
             Assert.Equal(new[] { "ff696969", "ff696969" }, contain.Controls.Cast<Control>().Select(c => c.BackColor.ToArgb().ToString("x")));
+            // Zooming the overview in seven times starts its box again at 300 px.
+            Click(l, "Back");
+            for (int i = 0; i < 7; i++) Click(l, "Pluso");
+            Assert.Equal(300, contain.Controls.Cast<Control>().Single(c => c.Name.StartsWith("Part")).Width);
             var e = Open("1002");
             Assert.Equal(new[] { "Object Not Selected" }, Dialogs(() => Click(e, "Save")));
             Pick(Get<ComboBox>(e, "Cpart"), "North field");

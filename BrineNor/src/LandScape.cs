@@ -252,9 +252,9 @@ namespace BrineNor
             this.Scale /= 2;
             // ScaleP only sizes the section boxes on level 0. At 0.5 a box is 600 by 400 px.
             this.ScaleP /= 2;
-            // If repeated halving ever reaches zero, ScaleP goes back to 1 so the divisions on
-            // level 0 never divide by zero.
-            if (this.ScaleP == 0) this.ScaleP = 1;
+            // If repeated halving makes the 300 px box wider than Int16 holds (or reaches zero),
+            // ScaleP goes back to 1 so the box sizes on level 0 always convert.
+            if (300 / this.ScaleP > short.MaxValue) this.ScaleP = 1;
             if (this.Level == 0) this.DrawParts();
             if (this.Level == 1) this.DrawPartsDets(this.CurPart);
             if (this.Level == 2) this.DrawOnePart(this.CurPart, this.CurParts);
