@@ -361,6 +361,14 @@ namespace Tests
             Click(x, "Rf1");
             Assert.Equal("Fuser replaced 120", Get<TextBox>(x, "Work").Text + " " + Get<Control>(x, "Total").Text);
             Assert.Equal("S1 2 10", string.Join(" ", Rows(x, "Grid1")[0][0], Rows(x, "Grid1")[0][2], Rows(x, "Grid1")[0][3]));
+            // A quantity that is not a number counts nothing, and the line after it still counts and is saved.
+            var g = Get<DataGridView>(x, "Grid1");
+            g.Rows.Add();
+            Type(g, 1, 0, "S1");
+            Type(g, 0, 2, "x");
+            Assert.Equal("110", Get<Control>(x, "Total").Text);
+            Click(x, "Save");
+            Assert.Equal("110", Tr("select total from mexec where ref=1"));
             Stop();
         }
 

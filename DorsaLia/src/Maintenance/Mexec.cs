@@ -1254,8 +1254,9 @@ namespace DorsaLia.Maintenance
 				{
 					if (Grid1.Rows[i].Cells[2].Value == null) Grid1.Rows[i].Cells[2].Value = "0";
 					if (Grid1.Rows[i].Cells[3].Value == null) Grid1.Rows[i].Cells[3].Value = "0";
-					double qty = double.Parse(Grid1.Rows[i].Cells[2].Value.ToString());
-					double price = double.Parse(Grid1.Rows[i].Cells[3].Value.ToString());
+					double qty, price;
+					double.TryParse(Grid1.Rows[i].Cells[2].Value.ToString(), out qty);
+					double.TryParse(Grid1.Rows[i].Cells[3].Value.ToString(), out price);
 					double total = qty * price;
 					sqlst = "insert into mexecd(id,ref,cref,cid,payee,item,descx,qty,price,total) values(" + Id + "," +
 						Reference.Text + "," + Reference.Tag.ToString() + "," + Ct.Tag.ToString() + "," +
@@ -1357,7 +1358,8 @@ namespace DorsaLia.Maintenance
 			{
 				for (int i = 0; i < Grid1.Rows.Count - 1; i++)
 				{
-					ttval += (double.Parse(Grid1.Rows[i].Cells[2].Value.ToString()) * double.Parse(Grid1.Rows[i].Cells[3].Value.ToString()));
+					double qty, price;
+					if (double.TryParse(Convert.ToString(Grid1.Rows[i].Cells[2].Value), out qty) & double.TryParse(Convert.ToString(Grid1.Rows[i].Cells[3].Value), out price)) ttval += qty * price;
 				}
 			}
 			catch (Exception)
