@@ -369,6 +369,12 @@ namespace Tests
             Assert.Equal("110", Get<Control>(x, "Total").Text);
             Click(x, "Save");
             Assert.Equal("110", Tr("select total from mexec where ref=1"));
+            // An execution with nothing to charge is saved, with a total of 0.
+            Click(x, "New");
+            Get<TextBox>(x, "Call").Text = "1";
+            Get<TextBox>(x, "Work").Text = "Checked";
+            Click(x, "Save");
+            Assert.Equal("0", Tr("select total from mexec where ref=2"));
             Stop();
         }
 

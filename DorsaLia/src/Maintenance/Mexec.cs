@@ -1240,6 +1240,7 @@ namespace DorsaLia.Maintenance
 			if (!double.TryParse(Price.Text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out num)) Price.Text = "0";
 			if (Gr.Text == "") Gr.Text = "0";
 			if (Ct.Text == "") Ct.Text = "0";
+			if (Total.Text == "") Total.Text = "0";
 			string prev = "0";
 			if (Radio2.Checked) prev = "1";
 			sqlst = "insert into mexec(id,ref,cref,cid,payee,item,serial,edate,hours,price,gaurantee,mcontract,workd," +
