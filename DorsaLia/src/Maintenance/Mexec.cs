@@ -1247,7 +1247,7 @@ namespace DorsaLia.Maintenance
 				"person,prev,total) values(" + Id + "," + Reference.Text + "," + Reference.Tag.ToString() + "," +
 				Ct.Tag.ToString() + "," + Status.Tag.ToString() + "," + Product.Tag.ToString() + ",'" + Serial.Text.Replace("'", "''") +
 				"','" + Edate.Value.ToString(App.DateFormat) + "'," + Hours.Text + "," + Price.Text + "," + Gr.Text + "," +
-				Ct.Text + ",'" + Work.Text.Replace("'", "''") + "'," + DataBase.GetComboSelection(Cperson) + "," + prev + "," + Total.Text + ")";
+				Ct.Text + ",'" + Work.Text.Replace("'", "''") + "'," + DataBase.GetComboSelection(Cperson) + "," + prev + "," + double.Parse(Total.Text).ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 			lstqury.Add(sqlst);
 			for (int i = 0; i < Grid1.Rows.Count - 1; i++)
 			{
@@ -1262,7 +1262,7 @@ namespace DorsaLia.Maintenance
 					sqlst = "insert into mexecd(id,ref,cref,cid,payee,item,descx,qty,price,total) values(" + Id + "," +
 						Reference.Text + "," + Reference.Tag.ToString() + "," + Ct.Tag.ToString() + "," +
 						Status.Tag.ToString() + "," + Grid1.Rows[i].Tag.ToString() + ",'" + Grid1.Rows[i].Cells[1].Value.ToString().Replace("'", "''") +
-						"'," + qty.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + price.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + total.ToString() + ")";
+						"'," + qty.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + price.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + total.ToString(System.Globalization.CultureInfo.InvariantCulture) + ")";
 					lstqury.Add(sqlst);
 				}
 			}
