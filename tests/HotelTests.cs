@@ -193,6 +193,12 @@ namespace Tests
             Get<TextBox>(p, "Amount").Text = "80";
             Click(p, "Save");
             Assert.Equal("80", Al("select sum(amount) from paid"));
+            // A room with no guest in it is refused, also right after a room that has one.
+            Click(p, "New");
+            Get<TextBox>(p, "Room").Text = "101";
+            Get<TextBox>(p, "Room").Text = "103";
+            Get<TextBox>(p, "Amount").Text = "5";
+            Assert.Equal(new[] { "Complete Data" }, Dialogs(() => Click(p, "Save")));
             var f = Menu(2, "723");
             Pick(Get<ComboBox>(f, "Croom"), "101 Room 101");
             Assert.Equal("125.5", Get<Label>(f, "Balance").Text);

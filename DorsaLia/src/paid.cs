@@ -106,9 +106,10 @@ namespace DorsaLia
         private void Room_TextChanged(object sender, EventArgs e)
         {
             Description.Tag = null;
+            Room.Tag = null;
             // The result's row 0 is skipped and row 1 is read as the first match, so Count > 1
-            // means at least one checked-in guest was found. Description.Tag is cleared first so
-            // that when nothing matches, the previous guest's value is not kept.
+            // means at least one checked-in guest was found. Description.Tag and Room.Tag are
+            // cleared first so that when nothing matches, the previous guest's values are not kept.
             List<List<string>> db = DataAccess.ExecQuary("select descx,ref,patient from roomchkin where leave=0 and unit='" + Sql(Room.Text) + "'", App.AlDataName);
             // Outside the hospital the open stay is the hotel arrival (chkin) of the room.
             if (App.CurApplication != App.ApplicationType.Hospital) db = DataAccess.ExecQuary("select name,ref,guest from chkin where leave=0 and [unit]=?", App.AlDataName, new object[] { Room.Text });
@@ -183,8 +184,8 @@ namespace DorsaLia
 
         private void Save_Click(object sender, EventArgs e)
         {
-            // Both an amount and a room are required before anything is written.
-            if (Amount.Text == "" || Room.Text=="")
+            // An amount and a room with a checked-in guest are required before anything is written.
+            if (Amount.Text == "" || Room.Text=="" || Room.Tag == null)
             {
                 MessageBox.Show("Complete Data");
             }
