@@ -203,6 +203,12 @@ namespace Tests
             Pick(Get<ComboBox>(f, "Croom"), "101 Room 101");
             Assert.Equal("125.5", Get<Label>(f, "Balance").Text);
             Assert.Equal(4, Get<DataGridView>(f, "Grid1").Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            // After the guest has left, the payment is still corrected on his stay.
+            Dialogs(() => Click(f, "Checkout"), Answer(DialogResult.OK), Answer(DialogResult.Yes));
+            Dialogs(() => Click(p, "Search"), Input("1"));
+            Get<TextBox>(p, "Amount").Text = "90";
+            Assert.Empty(Dialogs(() => Click(p, "Save")));
+            Assert.Equal("1", Al("select chkin from paid where amount=90"));
             Stop();
         }
 

@@ -161,13 +161,15 @@ namespace DorsaLia
             Clear();
             int refNo;
             if (!int.TryParse(rf, out refNo)) return;
-            List<List<string>> db = DataAccess.ExecQuary("select edate,unit,descx,amount,comment,curr,rate from paid where ref=" + rf + " and typed=" + Type, App.AlDataName);
+            List<List<string>> db = DataAccess.ExecQuary("select edate,unit,descx,amount,comment,curr,rate,chkin from paid where ref=" + rf + " and typed=" + Type, App.AlDataName);
             if (db.Count > 1)
             {
                 Reference.Text = rf;
                 // The stored date is parsed with the current culture.
                 Edate.Value = DateTime.Parse(db[1][0]);
                 Room.Text = db[1][1];
+                // Setting Room.Text looks up the room's current stay; the entry keeps its own.
+                Room.Tag = db[1][7];
                 Description.Text = db[1][2];
                 Amount.Text = db[1][3];
                 Comments.Text = db[1][4];
