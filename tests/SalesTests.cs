@@ -443,6 +443,14 @@ namespace Tests
             Assert.Equal("0", DataAccess.ExecVal("select flag from layout where ref='1'", App.DataName));
             // pdftotext spaces out the Arabic receipt's figures.
             Assert.Contains("44.8", PrintTests.Printed(printer, before, "Table /").Replace(" ", ""));
+            // A marked line refused for quantity 0 prints no receipt.
+            Dialogs(() => Click(pos, "Plan"), d => Click(Get<Control>(d, "All").Controls.Cast<Control>().First(c => c.Controls[0].Text == "1")));
+            Pick(pos, "Tea");
+            Type(g, 0, "qty", "0");
+            Click(pos, "Row");
+            before = PrintTests.Pdfs(printer);
+            Assert.Equal(new[] { "خطأ بالكمبة" }, Dialogs(() => Click(pos, "Ppay")));
+            Assert.Throws<System.TimeoutException>(() => PrintTests.Printed(printer, before, ""));
             Stop();
         }
 

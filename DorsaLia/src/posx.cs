@@ -2719,7 +2719,7 @@ namespace DorsaLia
             {
                 cst.Save("", App.CurInvId);
             }
-            if (App.Demo == 0) PrintPart();
+            if (fl == 0 & App.Demo == 0) PrintPart();
             // Reloading from invd drops the paid lines from the grid and recomputes the footer.
             GetTable(Table.Text);
 
