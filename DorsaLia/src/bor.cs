@@ -469,12 +469,12 @@ namespace DorsaLia
 				// loaded them all; the inserts below then store the grid rows in their place.
 				Comd.Add("delete from iphase where serial=" + itm + " and ref=" + form + Grid1.Tag);
 				for (int i = 0; i < Grid1.Rows.Count; i++) {
-					 // Saving stops at the first row with no line tag or no code, so rows after an
-					 // unfilled one are never written. The new-row placeholder at the bottom has
-					 // no tag, which ends the loop there.
-					 if (Grid1.Rows[i].Tag == null) break;
-					 if (Grid1.Rows[i].Cells[0].Value == null) break;
-					 if (Grid1.Rows[i].Cells[0].Value.ToString() == "") break;
+					 // A row with no line tag (a code typed without the phase picker) or no code
+					 // is skipped, and the rows after it are still written. The new-row
+					 // placeholder at the bottom has no tag, so it is skipped too.
+					 if (Grid1.Rows[i].Tag == null) continue;
+					 if (Grid1.Rows[i].Cells[0].Value == null) continue;
+					 if (Grid1.Rows[i].Cells[0].Value.ToString() == "") continue;
 					 // Blank time or cost is stored as 1, not 0, and the default is also written
 					 // back into the grid cell.
 					 if (Grid1.Rows[i].Cells[2].Value == null) Grid1.Rows[i].Cells[2].Value = "1";
