@@ -114,7 +114,7 @@ namespace DorsaLia
                                     break;
                                 case 5:
                                 case 6:
-                                    if (Typex == "2")
+                                    if (Sys == "2")
                                     {
                                         // Types 5–8 map to notes kinds 1–4 by subtracting 4. For
                                         // example, type 6 opens notes kind "2".
@@ -143,7 +143,7 @@ namespace DorsaLia
                                 case 7:
                                 case 8:
                                     // On statements, types 7 and 8 open nothing.
-                                    if (Typex != "2")
+                                    if (Sys != "2")
                                     {
                                       
                                     }
