@@ -1245,6 +1245,9 @@ namespace DorsaLia
         }
         public static void SaveAddress(string Serial, List<string> Address)
         {
+            // The stored branches are read before the delete, so each one is written back with its
+            // new address and keeps its name, phones, faxes, contacts, e-mail, number, area and type.
+            List<List<string>> Old = DataAccess.ExecQuary("select descx,phone1,phone2,phone3,fax1,fax2,ctc1,ctc2,email,branch,area,typed from custb where serial=?", App.DataName, new object[] { long.Parse(Serial) });
             DataAccess.Exec("delete from custb where serial=" + Serial, App.DataName);
             string dscr = "فرع ";
             if (App.Lang == 1) dscr = "Branch ";
@@ -1252,7 +1255,14 @@ namespace DorsaLia
             for (int i = 0; i < Address.Count; i++)
             {
                 com = "insert into custb(serial,descx,address) values(" + Serial +",'"+ dscr+ (i+1).ToString() + "','"+ SqlText(Address[i]) + "')";
-                DataAccess.Exec(com, App.DataName);
+                if (i + 1 < Old.Count)
+                {
+                    List<object> v = Old[i + 1].ConvertAll(x => x == "" ? null : (object)x);
+                    v.Add(Address[i]);
+                    v.Add(long.Parse(Serial));
+                    DataAccess.Exec("insert into custb(descx,phone1,phone2,phone3,fax1,fax2,ctc1,ctc2,email,branch,area,typed,address,serial) values(?,?,?,?,?,?,?,?,?,?,?,?,?,?)", App.DataName, v.ToArray());
+                }
+                else DataAccess.Exec(com, App.DataName);
             }
 
         }
