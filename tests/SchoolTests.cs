@@ -375,7 +375,19 @@ namespace Tests
             Primary();
             Pupils();
             Area("Nasr City");
-            var f = Menu(2, "621");
+            // In the areas tree an area moves under another one.
+            Area("Heliopolis");
+            var f = Menu(1, "612");
+            Dialogs(() => Click(f, "button6"), c =>
+            {
+                var t = Get<TreeView>(c, "Tree1");
+                t.SelectedNode = t.Nodes[0].Nodes[0];
+                Dialogs(() => Click(c, "Tmove"), g => { var cg = Get<ComboBox>(g, "Cgroup"); cg.SelectedIndex = cg.FindStringExact("Heliopolis"); Click(g, "Save"); });
+            });
+            f.Close();
+            string val(string name, string col) => DataAccess.ExecVal("select " + col + " from enterprise where descx=?", App.DataName, new object[] { name });
+            Assert.Equal(val("Heliopolis", "code"), val("Nasr City", "pid"));
+            f = Menu(2, "621");
             Assert.Equal(new[] { "Name Not Defined" }, Dialogs(() => Click(f, "Save")));
             foreach (string b in new[] { "Bus One", "Bus Two" })
             {

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 
 namespace DorsaLia {
   /// <summary>
-  /// Moves one enterprise record (types 0, 15, 25) or one itemtypes record (any other type) under a
+  /// Moves one enterprise record (types 0, 14, 15, 25) or one itemtypes record (any other type) under a
   /// new parent and gives it a new code under that parent.
   /// </summary>
   public class grpchg : Form {
@@ -46,7 +46,7 @@ namespace DorsaLia {
       // Row 0 of every ExecQuary result is skipped by the loops below, so data rows start at index
       // 1; a missing serial makes res[1] throw.
       List<List<string>> res=DataAccess.ExecQuary("select descx,pid from enterprise where serial="+SqlNum(Serial),App.DataName);
-      if (type==0 || type==15 || type==25) {
+      if (type==0 || type==14 || type==15 || type==25) {
       Name.Text=res[1][0];
       Grp.Text=DataAccess.ExecVal("select descx from enterprise where code='"+SqlText(res[1][1])+"'",App.DataName);
       Grp.Tag=res[1][1];
@@ -54,6 +54,15 @@ namespace DorsaLia {
       switch(type) {
        case 0 :
        res=DataAccess.ExecQuary("select code,descx from enterprise where type=0",App.DataName);
+         for (int i=1; i<res.Count;i++) {
+          DataItem item=new DataItem();
+          item.Code=res[i][0];
+          item.Description=res[i][1];
+          Cgroup.Items.Add(item);
+         }
+         break;
+       case 14 :
+       res=DataAccess.ExecQuary("select code,descx from enterprise where type=14 order by code",App.DataName);
          for (int i=1; i<res.Count;i++) {
           DataItem item=new DataItem();
           item.Code=res[i][0];
@@ -127,6 +136,7 @@ namespace DorsaLia {
       this.Cursor=Cursors.WaitCursor;
       switch(Type) {
        case 0 :
+       case 14 :
        case 15 :
        case 25 :
        // The enterprise record is rewritten before the daily rows so both take the same new code.
