@@ -293,7 +293,7 @@ namespace BrineNor
                 DataAccess.Exec("delete from vac where ref=?", App.TransName, new object[] { rf });
             }
             long emp = long.Parse(DataBase.GetComboSelection(Cemp));
-            // The attendance report looks the employee up by person and, in one place, by serial.
+            // The attendance reports and payroll look the employee up by person; serial holds him too.
             DataAccess.Exec("insert into vac(ref,person,serial,typex,sdate,edate,days,[month]) values(?,?,?,?,?,?,?,?)", App.TransName,
                 new object[] { rf, emp, emp, Ctype.SelectedIndex, Sdate.Value.Date, Edate.Value.Date, days, Cmonth.SelectedIndex + 1 });
             Reference.Text = rf.ToString();

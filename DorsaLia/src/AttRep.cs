@@ -160,7 +160,7 @@ namespace DorsaLia
 					string vac=DataAccess.ExecVal("select descx from gvac where date="+App.PrepDate(dd),App.TransName);
 					if(vac==""){
 						t++;
-						vac=DataAccess.ExecVal("select ref from vac where serial="+emp+" and sdate<="+App.PrepDate(dd) +" and edate>="+App.PrepDate(dd),App.TransName);
+						vac=DataAccess.ExecVal("select ref from vac where person="+emp+" and sdate<="+App.PrepDate(dd) +" and edate>="+App.PrepDate(dd),App.TransName);
 						if(vac!=""){
 							v++;
 						}else{
