@@ -62,16 +62,8 @@ namespace DorsaLia {
          }
          break;
        case 14 :
-       res=DataAccess.ExecQuary("select code,descx from enterprise where type=14 order by code",App.DataName);
-         for (int i=1; i<res.Count;i++) {
-          DataItem item=new DataItem();
-          item.Code=res[i][0];
-          item.Description=res[i][1];
-          Cgroup.Items.Add(item);
-         }
-         break;
        case 15 :
-       res=DataAccess.ExecQuary("select code,descx from enterprise where type=15 order by code",App.DataName);
+       res=DataAccess.ExecQuary("select code,descx from enterprise where type="+type+" order by code",App.DataName);
          for (int i=1; i<res.Count;i++) {
           DataItem item=new DataItem();
           item.Code=res[i][0];
