@@ -834,7 +834,7 @@ namespace DorsaLia
 
             Colors = new List<List<Color>>();
             Random rn = new Random();
-            // Builds a 100 × 100 table of random colours, indexed [subject][teacher] in Calc.
+            // Builds a 100 × 100 table of random colours, indexed [subject % 100][teacher % 100] in Calc.
             // Components start at 1 and stay below 255, so black is never produced.
             for (int i = 0; i < 100; i++)
             {
@@ -961,10 +961,10 @@ namespace DorsaLia
                             {
                                 Lect lc = (Lect)grid1.Rows[m].Cells[n].Value;
                                 if (lc.Subject == rec2[i][0]) cnt++;
-                                // Colors is indexed by subject then teacher reference, so both
-                                // must be numeric and below 100 or this throws. A pair keeps the
-                                // same colour only while the form is open.
-                                grid1.Rows[m].Cells[n].Style.BackColor = Colors[int.Parse(lc.Subject)][int.Parse(lc.Teacher)];
+                                // Colors is indexed by subject then teacher reference, each
+                                // taken modulo 100, so references of 100 and above reuse a colour.
+                                // A pair keeps the same colour only while the form is open.
+                                grid1.Rows[m].Cells[n].Style.BackColor = Colors[int.Parse(lc.Subject) % 100][int.Parse(lc.Teacher) % 100];
                             }
 
                         }
