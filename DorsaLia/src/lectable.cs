@@ -1174,9 +1174,9 @@ namespace DorsaLia
             if (Terms.SelectedItem != null)
             {
                 Item it = (Item)Terms.SelectedItem;
-                // Clears the whole table for this certificate and term before re-inserting every
-                // non-empty cell. An unsaved empty grid therefore wipes the stored table.
-                DataAccess.Exec("delete from lects where certificate=" + it.Ref + " and term=" + it.Serial, App.TransName);
+                // Clears the whole table for this certificate, term and type before re-inserting
+                // every non-empty cell. An unsaved empty grid therefore wipes the stored table.
+                DataAccess.Exec("delete from lects where certificate=" + it.Ref + " and term=" + it.Serial + " and typed=" + it.Qty, App.TransName);
                 List<string> exQ = new List<string>();
                 for (int i = 0; i < grid1.Rows.Count; i++)
                 {
@@ -1253,8 +1253,8 @@ namespace DorsaLia
                 if (res.ToString() == "Yes")
                 {
                     Item it = (Item)Terms.SelectedItem;
-                    // This deletes by certificate and term, as Save does.
-                    DataAccess.Exec("delete from lects where certificate=" + it.Ref + " and term=" + it.Serial, App.TransName);
+                    // This deletes by certificate, term and type, as Save does.
+                    DataAccess.Exec("delete from lects where certificate=" + it.Ref + " and term=" + it.Serial + " and typed=" + it.Qty, App.TransName);
                     ShapGrid();
                     GetRec();
                 }
