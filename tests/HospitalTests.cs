@@ -342,12 +342,14 @@ namespace Tests
             Pick(Get<ComboBox>(f, "Cservice"), "Oxygen");
             Click(f, "Save");
             f = Menu(3, "537");
-            Get<TextBox>(f, "Room").Text = "1";
+            Get<TextBox>(f, "Room").Text = "2";
             Dialogs(() => DoubleClick(Get<DataGridView>(f, "Grid1")), d =>
             {
                 Get<ComboBox>(d, "comboBox1").Text = "Syringe";
                 Click(d, "Sr"); Click(d, "Dn"); Click(d, "button1"); Click(d, "button4");
             });
+            Assert.Equal(new[] { "Choose Room" }, Dialogs(() => Click(f, "Save")));
+            Get<TextBox>(f, "Room").Text = "1";
             Click(f, "Save");
             Assert.Equal("15", Get<TextBox>(f, "Amount").Text);
             f = Menu(3, "538");

@@ -509,7 +509,7 @@ namespace BrineNor.hospital
 		private bool CheckData()
 		{
 			bool result = true;
-			if (this.Room.Text == "")
+			if (this.Room.Text == "" || this.Description.Tag == null)
 			{
 				MessageBox.Show("Choose Room");
 				result = false;
