@@ -193,6 +193,8 @@ namespace Tests
             Click(f, "Save");
             Assert.Empty(list.Items);
             Assert.Equal(new[] { "Angina" }, Rows(Get<DataGridView>(f, "grid1")));
+            Type(Get<DataGridView>(f, "grid1"), 0, 0, "Unstable angina");
+            Assert.Equal("Unstable angina", Al("select status from visits where patient=1"));
             Assert.Equal("3", Al("select days from visits where patient=1"));
             Assert.Equal("Aspirin|1 x 3", Al("select drugt||'|'||dose from visitd where patient=1"));
             Assert.Equal("Echo", Al("select descx from visitr where patient=1"));

@@ -362,7 +362,7 @@ namespace BrineNor.Hospital
             {
                 if (grid1.CurrentCell.Tag != null)
                 {
-                    DataAccess.Exec("update visits set status='" + SqlText(grid1.CurrentCell.Value.ToString()) + "' where reference=" + grid1.CurrentCell.Tag.ToString(), App.AlDataName);
+                    DataAccess.Exec("update visits set status='" + SqlText(grid1.CurrentCell.Value.ToString()) + "' where ref=" + grid1.CurrentCell.Tag.ToString(), App.AlDataName);
                 }
             }
             }
@@ -1015,7 +1015,7 @@ namespace BrineNor.Hospital
             this.grid1.Location = new Point(414, 349);
             this.grid1.MultiSelect = false;
             this.grid1.Name = "grid1";
-            this.grid1.ReadOnly = true;
+            this.grid1.ReadOnly = false;
             this.grid1.RowHeadersBorderStyle = DataGridViewHeaderBorderStyle.Sunken;
             dataGridViewCellStyle6.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle6.BackColor = Color.FromArgb(192, 255, 192);
