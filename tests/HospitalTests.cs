@@ -344,6 +344,7 @@ namespace Tests
             Pick(Get<ComboBox>(f, "Cservice"), "Oxygen");
             Click(f, "Save");
             f = Menu(3, "537");
+            Assert.NotEmpty(Get<ComboBox>(f, "Cstore").Items);
             Get<TextBox>(f, "Room").Text = "2";
             Dialogs(() => DoubleClick(Get<DataGridView>(f, "Grid1")), d =>
             {

@@ -49,6 +49,7 @@ namespace BrineNor.hospital
 			this.ShapGrid();
 			this.radioButton1.CheckedChanged += new EventHandler(this.Radio);
 			this.radioButton2.CheckedChanged += new EventHandler(this.Radio);
+			this.Radio(this.radioButton1, EventArgs.Empty);
 			this.Grid1.DoubleClick += new EventHandler(this.gridclick);
 		}
 		protected override void Dispose(bool disposing)
