@@ -177,6 +177,7 @@ namespace Tests
             Get<TextBox>(f, "Pat").Text = "1";
             Click(f, "Save");
             f = Menu(2, "525");
+            Click(f, "grid1");
             Pick(Get<ComboBox>(f, "Cdoctors"), "Dr Hany");
             var list = Get<ListBox>(f, "listBox1");
             Assert.Equal(new[] { "Omar Said" }, list.Items.Cast<Item>().Select(i => i.Descx));

@@ -368,6 +368,7 @@ namespace BrineNor.Hospital
             }
         private void gridclick(object sender, EventArgs e)
         {
+            if (grid1.CurrentRow == null) return;
             visitd frm = new visitd(grid1.CurrentRow.Cells[0].Tag.ToString());
             frm.ShowDialog();
         }
