@@ -404,6 +404,11 @@ namespace Tests
             Click(j, "NewInv");
             Type(g, 0, 2, "10");
             Assert.Equal(new[] { "Invalid Record Balance", "Invalid Date" }, Dialogs(() => Click(j, "Save")));
+            // Text that is no number, typed as an amount, is not taken.
+            Click(j, "NewInv");
+            Type(g, 0, 0, Acc("Treasury"));
+            Type(g, 0, 2, "ten");
+            Assert.Equal("", Cell(g, 0, 2));
             Assert.Equal("2", DataAccess.ExecVal("select count(distinct ref) from daily", App.TransName));
             Click(j, "Rf1");
             Assert.Equal(new[] { "Treasury", "100", "Sales", "100" }, new[] { Cell(g, 0, 1), Cell(g, 0, 2), Cell(g, 1, 1), Cell(g, 1, 3) });

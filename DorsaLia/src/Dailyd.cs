@@ -862,6 +862,11 @@ namespace DorsaLia
         		}
         		
         	}
+        	// Text that is not a number is not taken as an amount: the cell is left blank for Calc
+        	// and Save.
+        	double amt;
+        	if ((e.ColumnIndex==2 | e.ColumnIndex==3) && !double.TryParse(Convert.ToString(Grid1.CurrentCell.Value),out amt))
+        	Grid1.CurrentCell.Value=null;
         	// Debit and credit are kept exclusive: entering one blanks the other on the same row.
         	if (e.ColumnIndex==2)
         	{
