@@ -846,7 +846,7 @@ namespace DorsaLia
         	// currency defaults to the first entry in Curr, together with its rate.
         	if (e.ColumnIndex==0)
         	{
-        		string refx=Grid1.CurrentCell.Value.ToString();
+        		string refx=Convert.ToString(Grid1.CurrentCell.Value);
         		Item it=Item.GetByRef(refx,0);
         		Grid1.CurrentRow.Tag=it.Serial;
         		Grid1.CurrentRow.Cells[1].Value=it.Descx;
