@@ -409,6 +409,12 @@ namespace Tests
             Type(g, 0, 0, Acc("Treasury"));
             Type(g, 0, 2, "ten");
             Assert.Equal("", Cell(g, 0, 2));
+            // A balanced entry with a line whose account code was cleared is refused, not crashed on.
+            Type(g, 0, 2, "10");
+            Type(g, 1, 0, Acc("Sales"));
+            Type(g, 1, 3, "10");
+            Type(g, 1, 0, "");
+            Assert.Equal(new[] { "Account Not Defined" }, Dialogs(() => Click(j, "Save")));
             Assert.Equal("2", DataAccess.ExecVal("select count(distinct ref) from daily", App.TransName));
             Click(j, "Rf1");
             Assert.Equal(new[] { "Treasury", "100", "Sales", "100" }, new[] { Cell(g, 0, 1), Cell(g, 0, 2), Cell(g, 1, 1), Cell(g, 1, 3) });

@@ -1271,6 +1271,13 @@ namespace DorsaLia
 				MessageBox.Show("Invalid Date");
 				ch=false;
 				}
+				// Save stores the account serial that GridEdit keeps in the row's Tag; a code that is
+				// cleared or names no account leaves it blank. An undated line is reported once, above.
+				else if (Convert.ToString(Grid1.Rows[i].Tag)=="")
+				{
+				MessageBox.Show("Account Not Defined");
+				ch=false;
+				}
 			}
 			
 			return ch;
