@@ -415,6 +415,9 @@ namespace Tests
             Type(g, 1, 3, "10");
             Type(g, 1, 0, "");
             Assert.Equal(new[] { "Account Not Defined" }, Dialogs(() => Click(j, "Save")));
+            // Nor is a rate that is no number, which Save could not store.
+            Type(g, 0, 8, "x");
+            Assert.Equal("", Cell(g, 0, 8));
             Assert.Equal("2", DataAccess.ExecVal("select count(distinct ref) from daily", App.TransName));
             Click(j, "Rf1");
             Assert.Equal(new[] { "Treasury", "100", "Sales", "100" }, new[] { Cell(g, 0, 1), Cell(g, 0, 2), Cell(g, 1, 1), Cell(g, 1, 3) });

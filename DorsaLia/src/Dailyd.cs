@@ -862,10 +862,10 @@ namespace DorsaLia
         		}
         		
         	}
-        	// Text that is not a number is not taken as an amount: the cell is left blank for Calc
-        	// and Save.
+        	// Text that is not a number is not taken as an amount or a rate: the cell is left blank
+        	// for Calc and Save, and a blank rate counts as 1.
         	double amt;
-        	if ((e.ColumnIndex==2 | e.ColumnIndex==3) && !double.TryParse(Convert.ToString(Grid1.CurrentCell.Value),out amt))
+        	if ((e.ColumnIndex==2 | e.ColumnIndex==3 | e.ColumnIndex==8) && !double.TryParse(Convert.ToString(Grid1.CurrentCell.Value),out amt))
         	Grid1.CurrentCell.Value=null;
         	// Debit and credit are kept exclusive: entering one blanks the other on the same row.
         	if (e.ColumnIndex==2)
