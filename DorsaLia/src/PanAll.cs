@@ -175,8 +175,8 @@ namespace DorsaLia
                                 StockItem si = new StockItem();
                                 //no data bounds restriction
                                 si.Ref = int.Parse(dr[0].ToString());
-                                // Opening quantity and price are parsed as double here, unlike
-                                // Process, which uses int.
+                                // Opening quantity and price are parsed as double here, as in
+                                // Process.
                                 si.Qty = double.Parse(dr[1].ToString());
                                 si.Price = double.Parse(dr[2].ToString());
                                 // Total is quantity times price. For example, 4 at 2.5 gives 10.
@@ -267,10 +267,10 @@ namespace DorsaLia
                                 StockItem si = new StockItem();
                                 //no data bounds restriction
                                 si.Ref = int.Parse(dr[0].ToString());
-                                // Quantity and price are parsed as int, so a value like "2.5"
-                                // throws, and that row is dropped by the catch below.
-                                si.Qty = int.Parse(dr[1].ToString());
-                                si.Price = int.Parse(dr[2].ToString());
+                                // Quantity and price are parsed as double, as in LoadStart, so a
+                                // value like "2.5" counts.
+                                si.Qty = double.Parse(dr[1].ToString());
+                                si.Price = double.Parse(dr[2].ToString());
                                 // Only the day and month of the date are used. A row is filed
                                 // under its month and day whatever its year.
                                 day = DateTime.Parse(dr[3].ToString()).Day;
@@ -317,8 +317,8 @@ namespace DorsaLia
                                 StockItem si = new StockItem();
                                 //no data bounds restriction
                                 si.Ref = int.Parse(dr[0].ToString());
-                                si.Qty = int.Parse(dr[1].ToString());
-                                si.Price = int.Parse(dr[2].ToString());
+                                si.Qty = double.Parse(dr[1].ToString());
+                                si.Price = double.Parse(dr[2].ToString());
                                 day = DateTime.Parse(dr[3].ToString()).Day;
                                 month = DateTime.Parse(dr[3].ToString()).Month;
                                 switch (Table)
