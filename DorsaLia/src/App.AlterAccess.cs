@@ -786,7 +786,7 @@ namespace DorsaLia
             // kind of field.
             DataAccess.Exec("create table exprocd(id long,typed long,ref long,[date] datetime,[month] long,[day] long,std text(4),phase long,item long,itemx long,store long,payee long,qty double,deliver double,request double,tin double,tout double,shift double,price double,total double,amount double,curr long,rate double,comment nvarchar(250),serial long)", App.TransName);
             DataAccess.Exec("create table exprocq(id long,typed long,ref long,[date] datetime,[month] long,[day] long,std text(4),phase long,item long,itemx long,store long,payee long,qty double,deliver double,request double,tin double,tout double,shift double,price double,total double,amount double,curr long,rate double,comment nvarchar(250),serial long)", App.TransName);
-            DataAccess.Exec("create table expired(id long,ref long,[date] datetime,month long,day long,std text(4),comment text(250),store long,item long,descx text(100),price double,qty double,total double,prop long,unit long)", App.TransName);
+            DataAccess.Exec("create table expired(id long,ref long,[date] datetime,[month] long,[day] long,std text(4),comment text(250),store long,item long,descx text(100),price double,qty double,total double,prop long,unit long)", App.TransName);
 
             // prop and unit are added after the creates of exprocq and exprocd, whose create
             // statements do not include them.
