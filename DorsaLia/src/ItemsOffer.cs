@@ -404,7 +404,8 @@ namespace DorsaLia
                 {
                     Grid1.Rows[e.RowIndex].Cells["disc1"].Value = Res[1][0];
                     Grid1.Rows[e.RowIndex].Cells["disc1"].Tag = Res[1][0];
-                    if (Pcode.Tag != null) Grid1.Rows[e.RowIndex].Cells["disc2"].Value = Item.GetDisc(Grid1.Rows[e.RowIndex].Tag.ToString(), Pcode.Tag.ToString());
+                    Grid1.Rows[e.RowIndex].Cells["disc2"].Tag = null;
+                    if (Pcode.Tag != null) Grid1.Rows[e.RowIndex].Cells["disc2"].Value = Grid1.Rows[e.RowIndex].Cells["disc2"].Tag = Item.GetDisc(Grid1.Rows[e.RowIndex].Tag.ToString(), Pcode.Tag.ToString());
                 }
                 if (App.SalesTax == 1) Grid1.Rows[e.RowIndex].Cells["tax"].Value = Res[1][1];
             }
@@ -442,7 +443,7 @@ namespace DorsaLia
             if (App.DiscFlag == 2)
             {
                if (Grid1.Rows[e.RowIndex].Cells["disc1"].Tag!=null)   disc1 = double.Parse(Grid1.Rows[e.RowIndex].Cells["disc1"].Tag.ToString());             
-               if (Grid1.Rows[e.RowIndex].Cells["disc2"].Tag!=null)   disc2 = double.Parse(Grid1.Rows[e.RowIndex].Cells["disc2"].Tag.ToString());
+               if (Grid1.Rows[e.RowIndex].Cells["disc2"].Tag!=null && Grid1.Rows[e.RowIndex].Cells["disc2"].Tag.ToString()!="")   disc2 = double.Parse(Grid1.Rows[e.RowIndex].Cells["disc2"].Tag.ToString());
                if (disc1 < 1) disc1 = price * disc1;
                if (disc2 < 1) disc2 = (price - disc1) * disc2;
                Grid1.Rows[e.RowIndex].Cells["disc1"].Value = disc1.ToString(App.Format);
