@@ -197,6 +197,7 @@ namespace Tests
             Click(p, "New");
             Get<TextBox>(p, "Room").Text = "101";
             Get<TextBox>(p, "Room").Text = "103";
+            Assert.Equal("", Get<Label>(p, "Description").Text);
             Get<TextBox>(p, "Amount").Text = "5";
             Assert.Equal(new[] { "Complete Data" }, Dialogs(() => Click(p, "Save")));
             var f = Menu(2, "723");

@@ -105,10 +105,11 @@ namespace DorsaLia
 
         private void Room_TextChanged(object sender, EventArgs e)
         {
+            Description.Text = "";
             Description.Tag = null;
             Room.Tag = null;
             // The result's row 0 is skipped and row 1 is read as the first match, so Count > 1
-            // means at least one checked-in guest was found. Description.Tag and Room.Tag are
+            // means at least one checked-in guest was found. Description and Room.Tag are
             // cleared first so that when nothing matches, the previous guest's values are not kept.
             List<List<string>> db = DataAccess.ExecQuary("select descx,ref,patient from roomchkin where leave=0 and unit='" + Sql(Room.Text) + "'", App.AlDataName);
             // Outside the hospital the open stay is the hotel arrival (chkin) of the room.
