@@ -554,8 +554,10 @@ namespace BrineNor
                 tdate.Text = (DateTime.Parse(iv.Date)).ToString(App.DateFormat);
                 Item it = Item.GetBySerial(iv.Payee);
                 tpcode.Text = it.Ref;
-                // The invoice store is published through App.CurStoreId, not the store combo.
+                // The invoice store is published through App.CurStoreId and shown in the store
+                // combo, from which SaveTrans reads it back.
                 App.CurStoreId = iv.Store;
+                DataBase.SetComboSelection(cStore, iv.Store);
                 DataBase.SetComboSelection(cCurr, iv.Curr);
                 tRate.Text = iv.Rate;
                 for (int i = 0; i < iv.Items.Count; i++)
