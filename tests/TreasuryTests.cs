@@ -488,7 +488,7 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>The trial balance at level 1 shows the main groups' movements.</summary>
+        /// <summary>The trial balance at level 1 shows the main groups' movements, and in a std copy their opening balances.</summary>
         [Fact]
         public void TrialBalanceTotalsTheGroups()
         {
@@ -499,6 +499,19 @@ namespace Tests
             Assert.Equal(new[] { "100", "30" }, new[] { Cell(g, 0, 4), Cell(g, 0, 5) });
             Assert.Equal(new[] { "", "100" }, new[] { Cell(g, 2, 4), Cell(g, 2, 5) });
             Assert.Equal(new[] { "30", "" }, new[] { Cell(g, 3, 4), Cell(g, 3, 5) });
+            // Opening balances of 40 (Treasury debit, Sales credit) open the trial balance of a std copy.
+            var s = Menu(6, "997");
+            var t = Get<ComboBox>(s, "Ctype");
+            t.SelectedItem = t.Items.Cast<DataItem>().First(i => i.Description == "Chart Of Account");
+            Get<ComboBox>(s, "Cgroup").SelectedIndex = 0;
+            var sg = Get<DataGridView>(s, "grid1");
+            Type(sg, sg.Rows.Cast<DataGridViewRow>().First(r => Cell(sg, r.Index, 1) == "Treasury").Index, 2, "40");
+            Type(sg, sg.Rows.Cast<DataGridViewRow>().First(r => Cell(sg, r.Index, 1) == "Sales").Index, 3, "40");
+            Click(s, "Save");
+            App.Std = 1;
+            try { Click(l, "Trial"); }
+            finally { App.Std = 0; }
+            Assert.Equal(new[] { "40", "" }, new[] { Cell(g, 0, 2), Cell(g, 0, 3) });
             Stop();
         }
 

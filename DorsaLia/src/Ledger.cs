@@ -715,10 +715,9 @@ namespace DorsaLia
             List<List<string>> DailyList = DataAccess.ExecQuary("select start,code from bal where code like '" + SqlText(Code) + "%'", App.TransName);
             for (int i = 1; i < DailyList.Count; i++)
             {
-                // A start value is counted only when a daily row for that code matches the given
-                // id, so with an empty id the query has no number after "id=".
-                string ser = DataAccess.ExecVal("select serial from daily where id=" + SqlNumber(id) + " and code='" + SqlText(DailyList[i][1]) + "'", App.TransName);
-                if (ser != "")
+                // With no id every start value is counted; with an id, only when a daily row for
+                // that code matches it.
+                if (id == "" || DataAccess.ExecVal("select serial from daily where id=" + SqlNumber(id) + " and code='" + SqlText(DailyList[i][1]) + "'", App.TransName) != "")
                 {
                     double BC = double.Parse(DailyList[i][0]);
                     // A positive start is added to the debit side and any other value to the
