@@ -499,7 +499,7 @@ namespace Tests
             Assert.Equal(new[] { "100", "30" }, new[] { Cell(g, 0, 4), Cell(g, 0, 5) });
             Assert.Equal(new[] { "", "100" }, new[] { Cell(g, 2, 4), Cell(g, 2, 5) });
             Assert.Equal(new[] { "30", "" }, new[] { Cell(g, 3, 4), Cell(g, 3, 5) });
-            // Opening balances of 40 (Treasury debit, Sales credit) open the trial balance of a std copy.
+            // Opening balances of 40 (Treasury debit, Sales credit) open the trial balance of a std copy on their sides.
             var s = Menu(6, "997");
             var t = Get<ComboBox>(s, "Ctype");
             t.SelectedItem = t.Items.Cast<DataItem>().First(i => i.Description == "Chart Of Account");
@@ -511,7 +511,7 @@ namespace Tests
             App.Std = 1;
             try { Click(l, "Trial"); }
             finally { App.Std = 0; }
-            Assert.Equal(new[] { "40", "" }, new[] { Cell(g, 0, 2), Cell(g, 0, 3) });
+            Assert.Equal(new[] { "40", "", "", "40" }, new[] { Cell(g, 0, 2), Cell(g, 0, 3), Cell(g, 2, 2), Cell(g, 2, 3) });
             Stop();
         }
 

@@ -721,12 +721,11 @@ namespace DorsaLia
                 {
                     double BC = double.Parse(DailyList[i][0]);
                     // A positive start is added to the debit side and any other value to the
-                    // credit side with its sign kept, so credit starts are added to BCred as
-                    // negative numbers.
+                    // credit side turned positive, as in GetBald: -250 adds 250 to BCred.
                     if (BC > 0)
                         BBal += BC;
                     else
-                        BCred += BC;
+                        BCred -= BC;
                 }
             }
             List<List<string>> Temp;
