@@ -468,9 +468,14 @@ namespace DorsaLia
                     bqty = double.Parse(qList[1][0]);
                 if (qList[1][1] != "")
                     bcost = double.Parse(qList[1][1]);
-                dd.Add(bqty);
-                dd.Add(bcost);
             }
+            // Row 0 is the opening, with the four columns of the month rows: quantity and cost in,
+            // nothing out.
+            dd.Add(bqty);
+            dd.Add(bcost);
+            dd.Add(0);
+            dd.Add(0);
+            d.Add(dd);
             for (int i = 1; i < 13; i++)
             {
                 prqty = 0;prcost = 0;sqty = 0;scost = 0;
