@@ -185,7 +185,7 @@ namespace Tests
             Stop();
         }
 
-        /// <summary>Item Card: the tea's purchase, sale and delivery note with the running stock; the financial sheet's monthly card of it starts from the opening stock.</summary>
+        /// <summary>Item Card: the tea's purchase, sale and delivery note with the running stock; the financial sheet's card of it keeps each line's cost in date order, and its monthly card starts from the opening stock.</summary>
         [Fact]
         public void ItemCardFollowsTheItemsMoves()
         {
@@ -197,7 +197,7 @@ namespace Tests
             Assert.Equal(new[] { "|||||Start Balance|", "10|10||1|" + d + "| Tea House Purchase|", "7||3|1|" + d + "| Green Grocer Sales|", "5||2|1|" + d + "| Green Grocer Deliver|" }, Rows(f, "RepGrid"));
             Assert.Equal(new[] { "10", "5", "5", "5" }, new[] { "Debit", "Credit", "Net", "Bal" }.Select(n => Text(f, n)));
             Assert.Matches(@"7 +3 +1 +" + d, Print(f, "RepPrint", "Green tea"));
-            // An opening stock of 4 at 3, and a sale of a month ago: the financial sheet's monthly card of the item opens with the 4.
+            // An opening stock of 4 at 3, and a sale of a month ago: the financial sheet's card lists it first with its own cost, and the monthly card opens with the 4.
             var s = Menu(6, "997");
             var t = Get<ComboBox>(s, "Ctype");
             t.SelectedItem = t.Items.Cast<DataItem>().First(i => i.Description == "Products");
@@ -215,6 +215,7 @@ namespace Tests
                 var g = Get<DataGridView>(Opened(() => Click(Opened(() => Click(Win, "Pic5")), "CurStockb")), "grid1");
                 g = Get<DataGridView>(Opened(() => DoubleClick(g, g[0, 0])), "grid1");
                 Form st = Opened(() => DoubleClick(g, g.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "Green tea").Cells[0]));
+                Assert.Equal(new[] { "|Start Balance", "3| Green Grocer Sales", "12| Green Grocer Sales", "40| Tea House Purchase", "| Green Grocer Deliver" }, Rows(st, "grid1").Select(r => string.Join("|", r.Split('|').Skip(5))));
                 Assert.Equal(new[] { "Start|4|12|||4|12", "10|37" }, new[] { Rows(st, "grid2")[0], string.Join("|", Rows(st, "grid2").Last().Split('|').Skip(5)) });
             }
             finally { App.GadAll = App.GadFinal = 0; }

@@ -195,6 +195,7 @@ namespace DorsaLia
             z.Item = y.Item;
             z.Qty = y.Qty;
             z.Price = y.Price;
+            z.Cost = y.Cost;
 
             y.Date = x.Date;
             y.Credit = x.Credit;
@@ -209,6 +210,7 @@ namespace DorsaLia
             y.Item = x.Item;
             y.Qty = x.Qty;
             y.Price = x.Price;
+            y.Cost = x.Cost;
 
             x.Date = z.Date;
             x.Credit = z.Credit;
@@ -223,6 +225,7 @@ namespace DorsaLia
             x.Item = z.Item;
             x.Qty = z.Qty;
             x.Price = z.Price;
+            x.Cost = z.Cost;
         }
     }
 }
