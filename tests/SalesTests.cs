@@ -451,6 +451,9 @@ namespace Tests
             before = PrintTests.Pdfs(printer);
             Assert.Equal(new[] { "خطأ بالكمبة" }, Dialogs(() => Click(pos, "Ppay")));
             Assert.Throws<System.TimeoutException>(() => PrintTests.Printed(printer, before, ""));
+            // The refused line stays held for the table.
+            Func<string> teas = () => DataAccess.ExecVal("select count(*) from invd where userd='1' and descx='Tea'", App.PrnName);
+            Assert.Equal("1", teas());
             Stop();
         }
 

@@ -2636,8 +2636,8 @@ namespace DorsaLia
 
         }
         /// <summary>
-        /// Saves only marked lines as their own invoice and deletes each of them from invd as it is
-        /// added. The unmarked lines stay open on the table.
+        /// Saves only marked lines as their own invoice and, once it is saved, deletes them from
+        /// invd. The unmarked lines stay open on the table.
         /// </summary>
         void SavePart()
         {
@@ -2649,6 +2649,7 @@ namespace DorsaLia
                 ordr = it.Descx;
             }
             Invoice cst = new Invoice(3, App.TransName, "");
+            List<string> paid = new List<string>();
             for (int r = 0; r < Grid1.Rows.Count; r++)
             {
                 if (Grid1.Rows[r] != null)
@@ -2674,7 +2675,7 @@ namespace DorsaLia
                                     if (rq > 0) id.Bord = rq.ToString();
                                 }
                                 cst.Items.Add(id);
-                                DataAccess.Exec("delete from invd where serial=" + Grid1.Rows[r].Tag.ToString() + " and userd='" + SqlText(Table.Text) + "'", App.PrnName);
+                                paid.Add(Grid1.Rows[r].Tag.ToString());
                             }
                         }
                     }
@@ -2718,6 +2719,8 @@ namespace DorsaLia
             if (fl == 0)
             {
                 cst.Save("", App.CurInvId);
+                // Only a saved part bill takes its lines off the table's held order.
+                foreach (string sr in paid) DataAccess.Exec("delete from invd where serial=" + sr + " and userd='" + SqlText(Table.Text) + "'", App.PrnName);
             }
             if (fl == 0 & App.Demo == 0) PrintPart();
             // Reloading from invd drops the paid lines from the grid and recomputes the footer.
