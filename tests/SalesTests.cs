@@ -451,9 +451,11 @@ namespace Tests
             before = PrintTests.Pdfs(printer);
             Assert.Equal(new[] { "خطأ بالكمبة" }, Dialogs(() => Click(pos, "Ppay")));
             Assert.Throws<System.TimeoutException>(() => PrintTests.Printed(printer, before, ""));
-            // The refused line stays held for the table.
+            // The refused line stays held for the table, and a dish's code typed into a new row joins it.
             Func<string> teas = () => DataAccess.ExecVal("select count(*) from invd where userd='1' and descx='Tea'", App.PrnName);
             Assert.Equal("1", teas());
+            Type(g, g.NewRowIndex, "ref", DataAccess.ExecVal("select ref from enterprise where descx='Tea'", App.DataName));
+            Assert.Equal("2", teas());
             Stop();
         }
 

@@ -1342,7 +1342,7 @@ namespace DorsaLia
                     if (p != "")
                     {
                         if (Price == "2") it.Price = (double.Parse(p) - double.Parse(p) * double.Parse(it.Sprice1)).ToString(App.Format);
-                        else it.Price = (double.Parse(p) - double.Parse(p) * double.Parse(it.Sprice)).ToString(App.Format);
+                        else it.Price = (double.Parse(p) - double.Parse(p) * sp).ToString(App.Format);
                     }
                 }
                 else
@@ -1351,7 +1351,7 @@ namespace DorsaLia
                     if (p != "")
                     {
                         if (Price == "2") it.Price = (double.Parse(p) + double.Parse(p) * double.Parse(it.Pprice1)).ToString(App.Format);
-                        else it.Price = (double.Parse(p) + double.Parse(p) * double.Parse(it.Pprice)).ToString(App.Format);
+                        else it.Price = (double.Parse(p) + double.Parse(p) * pp).ToString(App.Format);
                     }
                 }                
                 it.Total = it.Price;

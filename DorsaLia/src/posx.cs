@@ -2289,7 +2289,7 @@ namespace DorsaLia
                 {
                     string c = Grid1.CurrentCell.Value.ToString();
                     Item d = Item.GetByRef(c, Type);
-                    Grid1.CurrentRow.Tag = d.Serial;
+                    Grid1.CurrentRow.Cells[0].Tag = d.Serial;
                     Grid1.CurrentRow.Cells[1].Value = d.Descx;
                     Grid1.CurrentRow.Cells[2].Value = d.Price;
                     Grid1.CurrentRow.Cells[3].Value = "1";
