@@ -502,6 +502,18 @@ namespace Tests
         public void AgesReportOfACustomerKeepsAClerkToHisSales()
         {
             Books();
+            // The administrator's Statement on the totals row opens nothing; on a sale it opens the customer's.
+            var a = new ages { MdiParent = Win };
+            a.Show();
+            Get<TextBox>(a, "Pcode").Text = Ref(Cus);
+            Click(a, "Go");
+            var g = Get<DataGridView>(a, "Grid1");
+            var menu = Field<ContextMenu>(a, "ctm").MenuItems;
+            g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Last(r => !r.IsNewRow).Cells[0];
+            menu[1].PerformClick();
+            Assert.Equal(Cursors.Default, a.Cursor);
+            g.CurrentCell = g[0, 0];
+            Assert.IsType<state>(Opened(() => menu[1].PerformClick()));
             Form pin = Opened(() => Click(Win, "MC9"));
             Get<TextBox>(pin, "New1").Text = Get<TextBox>(pin, "New2").Text = "4711";
             Click(pin, "Save");
@@ -518,7 +530,7 @@ namespace Tests
                 Click(f, "Go");
             });
             // No gadget button lists the report (tag 10): it is made as MainWin's GadShow makes it.
-            var a = new ages { MdiParent = Win };
+            a = new ages { MdiParent = Win };
             a.Show();
             Get<TextBox>(a, "Pcode").Text = Ref(Cus);
             Click(a, "Go");

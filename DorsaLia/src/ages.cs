@@ -89,7 +89,7 @@ namespace DorsaLia
 		
 		void ShowStat(object sender,EventArgs e)
 		{
-			if (Grid1.CurrentRow!=null)
+			if (Grid1.CurrentRow!=null && Grid1.CurrentRow.Cells[9].Tag!=null)
 			{
 				// The statement opens only for the user with serial 99999 or when Adminf is 1.
 				if (App.CurUser.Serial=="99999"||App.Adminf==1)
