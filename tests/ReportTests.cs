@@ -502,7 +502,7 @@ namespace Tests
         public void AgesReportOfACustomerKeepsAClerkToHisSales()
         {
             Books();
-            // The administrator's Statement on the totals row opens nothing; on a sale it opens the customer's.
+            // The administrator's Invoice and Statement on the totals row open nothing; on a sale Statement opens the customer's.
             var a = new ages { MdiParent = Win };
             a.Show();
             Get<TextBox>(a, "Pcode").Text = Ref(Cus);
@@ -510,7 +510,7 @@ namespace Tests
             var g = Get<DataGridView>(a, "Grid1");
             var menu = Field<ContextMenu>(a, "ctm").MenuItems;
             g.CurrentCell = g.Rows.Cast<DataGridViewRow>().Last(r => !r.IsNewRow).Cells[0];
-            menu[1].PerformClick();
+            menu[0].PerformClick(); menu[1].PerformClick();
             Assert.Equal(Cursors.Default, a.Cursor);
             g.CurrentCell = g[0, 0];
             Assert.IsType<state>(Opened(() => menu[1].PerformClick()));

@@ -79,7 +79,7 @@ namespace DorsaLia
 		
 		void ShowInv(object sender,EventArgs e)
 		{
-			if (Grid1.CurrentRow!=null)
+			if (Grid1.CurrentRow!=null && Grid1.CurrentRow.Cells[0].Tag!=null)
 			{
 				Trans n=new Trans(3,new System.Collections.Generic.List<Item>(),Grid1.CurrentRow.Cells[0].Tag.ToString(),"");
 				n.GetRec(Grid1.CurrentRow.Cells[0].Value.ToString());
