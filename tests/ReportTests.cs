@@ -274,12 +274,16 @@ namespace Tests
             Click(f, "Go");
             Assert.StartsWith("1|" + DateTime.Now.ToShortDateString() + "||38||0|", Rows(f, "Grid1").Single());
             Assert.Equal(new[] { "38", "", "38" }, new[] { "Total", "Cash", "Credit" }.Select(n => Text(f, n)));
+            Assert.Matches(@"1 +" + DateTime.Now.ToShortDateString() + " +38 +0 ", Print(f, "Print", "Visa"));
             Dialogs(() => Click(f, "Type"), Pick("Products"));
             Click(f, "Go");
             Assert.Equal(new[] { Ref(Tea) + "|Green tea|3|18|12|6", Ref(Rice) + "|Rice|5|20|12.5|7.5" }, Rows(f, "Grid1"));
             Assert.Equal(new[] { "38", "13.5" }, new[] { "Total", "Profit" }.Select(n => Text(f, n)));
             Assert.Equal(Ref(Rice) + ",Rice,5,20,12.5,7.5", Excel(f, "Excel")[2]);
             Assert.Matches(@"Green tea +3 +18 +12 +6", Print(f, "Print", "Green tea"));
+            Dialogs(() => Click(f, "Type"), Pick("Items Groups"));
+            Click(f, "Go");
+            Assert.Matches(@"Code +Name +Qty", Print(f, "Print", "Items Groups"));
             // The cafe (app 4) has its own POS report on MC6.
             Books(4);
             f = Menu(6, "306");

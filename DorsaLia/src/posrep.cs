@@ -1604,11 +1604,15 @@ namespace DorsaLia
             String rep = "";
             switch (int.Parse(Type.Tag.ToString()))
             {
+                case 0:
                 case 1:
                     rep = "aposd.xml";
                     if (App.Lang == 1) rep = "eposd.xml";
                     break;
                 case 2:
+                case 3:
+                case 4:
+                case 6:
                     rep = "apos.xml";
                     if (App.Lang == 1) rep = "epos.xml";
                     break;
