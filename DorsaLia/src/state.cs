@@ -88,7 +88,7 @@ namespace DorsaLia
 
        // Only rows filled from documents carry a Tag. The opening-balance row has none, so
        // double-clicking it does nothing.
-       if (grid1.CurrentRow.Tag != null)
+       if (grid1.CurrentRow != null && grid1.CurrentRow.Tag != null)
                 {
                     // Only serial 99999 or admins can open source documents. Everyone else gets no
                     // response to the double-click.
