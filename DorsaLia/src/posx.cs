@@ -3110,7 +3110,7 @@ namespace DorsaLia
         private void Delete_Click(object sender, EventArgs e)
         {
             Cursor = Cursors.WaitCursor;
-            if (App.CurUser.Serial == "99999" || App.Delf == 1)
+            if (App.CurUser == null || App.CurUser.Serial == "99999" || App.Delf == 1)
             {
                 if (Reference.Text != "" & Wind.Assert())
                 {
