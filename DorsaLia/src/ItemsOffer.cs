@@ -443,7 +443,7 @@ namespace DorsaLia
             if (App.DiscFlag == 2)
             {
                if (Grid1.Rows[e.RowIndex].Cells["disc1"].Tag!=null)   disc1 = double.Parse(Grid1.Rows[e.RowIndex].Cells["disc1"].Tag.ToString());             
-               if (Grid1.Rows[e.RowIndex].Cells["disc2"].Tag!=null && Grid1.Rows[e.RowIndex].Cells["disc2"].Tag.ToString()!="")   disc2 = double.Parse(Grid1.Rows[e.RowIndex].Cells["disc2"].Tag.ToString());
+               if (Convert.ToString(Grid1.Rows[e.RowIndex].Cells["disc2"].Tag)!="")   disc2 = double.Parse(Grid1.Rows[e.RowIndex].Cells["disc2"].Tag.ToString());
                if (disc1 < 1) disc1 = price * disc1;
                if (disc2 < 1) disc2 = (price - disc1) * disc2;
                Grid1.Rows[e.RowIndex].Cells["disc1"].Value = disc1.ToString(App.Format);
