@@ -156,6 +156,7 @@ private void LoadNotice()
      string N = "N" + t.ToString();
      this.panel1.Controls[N].Visible=false;
     }
+    if (this.Certificate == null) return;
 
     string Certificate = " (certificate="+this.Certificate+" or Certificate=0)";   
     string Semister = " (semister="+this.Semister+" or Semister=0)";      
