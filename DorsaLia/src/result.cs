@@ -817,6 +817,7 @@ namespace DorsaLia
                         double mx = 0;
                         double mi = 0;
                         double p2 = 0;
+                        int n = 0;
                         if (grid1.Columns[j].Tag != null)
                         {
                             Item x = (Item)grid1.Columns[j].Tag;
@@ -830,6 +831,7 @@ namespace DorsaLia
                                         mx += se.Terms[i].Subjects[sm2].Max;
                                         mi += se.Terms[i].Subjects[sm2].Min;
                                         p2 += se.Terms[i].Subjects[sm2].Degree;
+                                        n++;
                                         if(App.Lang==0)
                                             sb.AppendLine("فصل " + (i + 1).ToString() + " : " + se.Terms[i].Subjects[sm2].Degree.ToString("####.##"));
                                         else
@@ -840,19 +842,19 @@ namespace DorsaLia
                                     }
                                 }
                             }
-                            // The summed term marks are divided by 2 whatever the number of terms
-                            // that contain the subject.
+                            // The summed term marks are divided by the number of terms that
+                            // contain the subject: the degree is their average.
                             if (App.Lang == 0)
-                                sb.AppendLine("الدرجة  : " + (p2 / 2).ToString("####.##"));
+                                sb.AppendLine("الدرجة  : " + (p2 / n).ToString("####.##"));
                             else
-                                sb.AppendLine("Degree  : " + (p2 / 2).ToString("####.##"));
+                                sb.AppendLine("Degree  : " + (p2 / n).ToString("####.##"));
                             if (checkBox3.Checked)
                                 grid1.Rows[col].Cells[j].Value = sb;
                             else
-                                grid1.Rows[col].Cells[j].Value = (p2 / 2).ToString("####.##");
-                            p += p2/2;
-                            tmx += mx / 2;
-                            tmi += mi / 2;
+                                grid1.Rows[col].Cells[j].Value = (p2 / n).ToString("####.##");
+                            p += p2/n;
+                            tmx += mx / n;
+                            tmi += mi / n;
                         }
                     }
                     grid1.Rows[col].Cells[grid1.ColumnCount - 3].Value = p.ToString("####.##");
