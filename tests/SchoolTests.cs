@@ -497,6 +497,18 @@ namespace Tests
             g.Rows[1].Cells[1].Selected = g.Rows[2].Cells[3].Selected = true;
             Click(f, "Swap");
             Assert.Equal(" Math\nHoda Fathy", g.Rows[1].Cells[1].Value + " " + g.Rows[2].Cells[3].Value);
+            // A term saved with Science but no grade has no room count: the timetable shows it with a need of 0.
+            f = Menu(2, "6122");
+            Get<TextBox>(f, "Description").Text = "Term 2";
+            DataBase.SetComboSelection(Get<ComboBox>(f, "Certificate"), "1");
+            g = Get<DataGridView>(f, "grid1");
+            g.CurrentCell = g.Rows[0].Cells[0];
+            Dialogs(() => Raise(g, "DoubleClick", EventArgs.Empty), Choose("Science"));
+            Click(f, "Save");
+            f.Close();
+            f = Menu(2, "6123");
+            Get<ComboBox>(f, "Terms").SelectedIndex = 1;
+            Assert.Equal("Science 0 0 0 0", Rows(Get<DataGridView>(f, "grid2"), 0, 1, 2) + " " + Get<Label>(f, "Rtot").Text + " " + Get<Label>(f, "Wtot").Text);
             Stop();
         }
 

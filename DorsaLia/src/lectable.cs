@@ -907,6 +907,7 @@ namespace DorsaLia
                     semister = rec2[1][1];
                 }
                 string rooms = DataAccess.ExecVal("select rooms from semisters where certificate=" + certificate + " and serial=" + semister, App.SchoolName);
+                if (rooms == "") rooms = "0";
 
                 rec2 = DataAccess.ExecQuary("select subject,lecture from termsd where reference=" + term + " and typed=" + type, App.TransName);
                 for (int i = 1; i < rec2.Count; i++)
@@ -917,7 +918,7 @@ namespace DorsaLia
                     string desc = DataAccess.ExecVal("select description from subjects where reference=" + rec2[i][0], App.SchoolName);
                     grid2.Rows[row].Cells[0].Value = desc;
                     // Need = rooms × weekly lectures for the subject. For example, 3 rooms × 4
-                    // lectures gives 12. int.Parse throws if rooms is empty.
+                    // lectures gives 12. A grade without a room count needs 0.
                     grid2.Rows[row].Cells[1].Value = (int.Parse(rooms) * int.Parse(rec2[i][1])).ToString();
                     Tot = Tot + (int.Parse(rooms) * int.Parse(rec2[i][1]));
 
@@ -1093,6 +1094,7 @@ namespace DorsaLia
                 Lects.Text = it.Type;
                 string rooms = DataAccess.ExecVal("select rooms from semisters where certificate=" + it.Ref
                     + " and serial=" + it.Code, App.SchoolName);
+                if (rooms == "") rooms = "0";
                 Rooms = rooms;
                 Room.Text = rooms;
                 // Rows are only built when the room count is non-empty, non-zero and Lects has
