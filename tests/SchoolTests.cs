@@ -610,12 +610,14 @@ namespace Tests
             Get<ComboBox>(f, "Term").SelectedIndex = 0;
             Click(f, "Go");
             Assert.Equal("Mona Adel 40 40 Failed,Omar Adel 90 90 Success", Rows(Get<DataGridView>(f, "grid1"), 1, 3, 5, 6));
-            // With no term the whole grade's result averages each subject over the terms that teach it (here one), with the total, percent and result; the transfer keeps Omar's 90 as a pass.
+            // With no term the whole grade's result averages each subject over the terms that teach it (here one), with the total, percent and result; the transfer, with the terms shown, keeps Omar's 90 as a pass.
             f = Menu(4, "6232");
             Pick(Get<ComboBox>(f, "Certificates"), "Primary");
             Get<ComboBox>(f, "Semister").SelectedIndex = 0;
             Click(f, "Go");
             Assert.Equal("Mona Adel 40 40 40 Failed,Omar Adel 90 90 90 Success", Rows(Get<DataGridView>(f, "grid1"), 1, 3, 4, 5, 6));
+            Get<CheckBox>(f, "checkBox3").Checked = true;
+            Click(f, "Go");
             Click(f, "button1");
             Assert.Equal("90", DataAccess.ExecVal("select degree from historyd where student=2 and result=1", App.SchoolName));
             // Math's sections Geometry and Algebra, each with a Midterm of 40 and a Final of 60.

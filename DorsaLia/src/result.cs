@@ -961,9 +961,13 @@ namespace DorsaLia
                         // (Tag Serial), else 0. An empty or "0" cell always gives 0.
                         int cm = 0;
                         Item x = (Item)grid1.Columns[j].Tag;
-                        if (grid1.Rows[i].Cells[j].Value.ToString() != "0" & grid1.Rows[i].Cells[j].Value.ToString() != "")
+                        // With the exams or terms shown the cell holds their lines; the degree
+                        // follows the last ':'.
+                        string v = grid1.Rows[i].Cells[j].Value.ToString();
+                        v = v.Substring(v.LastIndexOf(':') + 1).Trim();
+                        if (v != "0" & v != "")
                         {
-                            if (double.Parse(grid1.Rows[i].Cells[j].Value.ToString()) >= double.Parse(x.Serial))
+                            if (double.Parse(v) >= double.Parse(x.Serial))
                                 cm = 1;
                         }
                         // Each subject row for this student, certificate, grade and year is
@@ -975,7 +979,7 @@ namespace DorsaLia
                         q = "insert into historyd(student,certificate,semister,subject,sdesc,hours,degree,maxd,mind,yeard,comment,result) values(" +
                             grid1.Rows[i].Cells[0].Value.ToString() + "," +
                             sm.Code + "," + sm.Ref + "," + x.Ref + ",'" + (x.Descx ?? "").Replace("'", "''") + "'," + "0" + "," +
-                            (grid1.Rows[i].Cells[j].Value.ToString() == "" ? "0" : grid1.Rows[i].Cells[j].Value.ToString()) + "," + x.Code + "," +
+                            (v == "" ? "0" : v) + "," + x.Code + "," +
                             x.Serial + "," + Yeard.Text + ",'',"+cm.ToString()+")";
                         arr.Add(q);
                     }
@@ -998,9 +1002,13 @@ namespace DorsaLia
                     {
                         int cm = 0;
                         Item x = (Item)grid1.Columns[j].Tag;
-                        if (grid1.Rows[i].Cells[j].Value.ToString() != "0" & grid1.Rows[i].Cells[j].Value.ToString() != "")
+                        // With the exams or terms shown the cell holds their lines; the degree
+                        // follows the last ':'.
+                        string v = grid1.Rows[i].Cells[j].Value.ToString();
+                        v = v.Substring(v.LastIndexOf(':') + 1).Trim();
+                        if (v != "0" & v != "")
                         {
-                            if (double.Parse(grid1.Rows[i].Cells[j].Value.ToString()) >= double.Parse(x.Serial))
+                            if (double.Parse(v) >= double.Parse(x.Serial))
                                 cm = 1;
                         }
                         // Credit hours come from the term's subject definition and are written
@@ -1013,7 +1021,7 @@ namespace DorsaLia
                         q = "insert into historyd(student,certificate,semister,subject,sdesc,hours,degree,maxd,mind,yeard,comment,result) values(" +
                             grid1.Rows[i].Cells[0].Value.ToString() + "," +
                             sm.Code + "," + sm.Ref + "," + x.Ref + ",'" + (x.Descx ?? "").Replace("'", "''") + "'," + hr + "," +
-                            (grid1.Rows[i].Cells[j].Value.ToString() == "" ? "0" : grid1.Rows[i].Cells[j].Value.ToString()) + "," + x.Code + "," +
+                            (v == "" ? "0" : v) + "," + x.Code + "," +
                             x.Serial + "," + Yeard.Text + ",'',"+cm.ToString()+")";
                         arr.Add(q);
                     }
