@@ -194,6 +194,10 @@ namespace Tests
             v.Close();
             Click(f, "RepGo");
             Assert.Equal(new[] { "3", (days - 5).ToString() }, new[] { "Vactxt", "Abstxt" }.Select(n => Get<Control>(f, n).Text));
+            // A decimal allowance above one (1.5) is taken as typed: Ann's 0.5 is within it.
+            Get<TextBox>(f, "Late").Text = "1.5";
+            Click(f, "RepGo");
+            Assert.Equal(new[] { "1.5", "0" }, new[] { "Late", "Lattxt" }.Select(n => Get<Control>(f, n).Text));
             Stop();
         }
 

@@ -88,7 +88,7 @@ namespace DorsaLia
 			if(Late.Text=="") Late.Text="0";
 			if(s1s.Text=="") s1s.Text="9";
 			if(s1e.Text=="") s1e.Text="5";
-			if( double.Parse(Late.Text)>1)Late.Text="0."+Late.Text;
+			if( double.Parse(Late.Text)>1 && !Late.Text.Contains("."))Late.Text="0."+Late.Text;
 			if(Cemp.SelectedItem!=null) GetEmp();
 			else{
 				if( ( Cunit.SelectedItem!=null )){
