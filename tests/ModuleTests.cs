@@ -747,8 +747,10 @@ namespace Tests
             Assert.Equal("Yearly plan", Get<TextBox>(k, "Subject").Text);
             e = Opened(() => Click(k, "Event"));
             Assert.Equal("Draft sent; Approved", Rows(Get<DataGridView>(e, "Grid1"), 1));
+            // A third event with its date typed and no description is saved too.
+            Type(Get<DataGridView>(e, "Grid1"), 2, 0, System.DateTime.Today.ToShortDateString());
             Click(e, "Save");
-            Assert.Equal("2", Val("select count(*) from taskd where ref=1", "pictures"));
+            Assert.Equal("3", Val("select count(*) from taskd where ref=1", "pictures"));
             Stop();
         }
 

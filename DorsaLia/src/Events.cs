@@ -76,7 +76,7 @@ namespace DorsaLia
                 catch (Exception)
                 { }
                 string sq = "insert into taskd(id,ref,fperson,tperson,edate,descx,flag,[read]) values(" +
-                     Id + "," + Ref + "," + App.CurUser.Serial + "," + App.CurUser.Serial + ",'" + dt.ToString(App.DateFormat) + "','" + Grid1.Rows[i].Cells[1].Value.ToString().Replace("'", "''")
+                     Id + "," + Ref + "," + App.CurUser.Serial + "," + App.CurUser.Serial + ",'" + dt.ToString(App.DateFormat) + "','" + Convert.ToString(Grid1.Rows[i].Cells[1].Value).Replace("'", "''")
                     + "',0,0)";
                 sql.Add(sq);
             }
