@@ -298,7 +298,7 @@ namespace DorsaLia
         private void Go_Click(object sender, EventArgs e)
         {
             Cursor = Cursors.WaitCursor;
-            if (Groupd.Tag != null)
+            if (Convert.ToString(Groupd.Tag) != "")
             {
                 Grid1.Rows.Clear();
                 DataItem DI = (DataItem)Groupd.Tag;
