@@ -291,6 +291,9 @@ namespace Tests
             Assert.Equal(new[] { "Green tea 12.5 1 12.5", "Mint 4 1 4", "Gift box 30 1 30" }, g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => string.Join(" ", new[] { "descx", "price", "qty", "total" }.Select(c => r.Cells[c].Value))));
             Type(g, 1, g.Columns["qty"].Index, "3");
             Assert.Equal("12", g.Rows[1].Cells["total"].Value);
+            // A quantity typed into the blank row before an item code has no total yet.
+            Type(g, 3, g.Columns["qty"].Index, "2");
+            Assert.Null(g.Rows[3].Cells["total"].Value);
             f = Open("999");
             Get<TextBox>(f, "Itemd").Text = refs[2];
             g = Get<DataGridView>(f, "Grid1");

@@ -341,7 +341,7 @@ namespace DorsaLia
             }
             if (Grid1.Columns[e.ColumnIndex].Name == "qty")
             {
-                if (App.BonusFlag == 1 & Grid1.Rows[e.RowIndex].Cells["qty"].Value!=null)
+                if (App.BonusFlag == 1 & Grid1.Rows[e.RowIndex].Cells["qty"].Value!=null & Grid1.Rows[e.RowIndex].Tag!=null)
                     Grid1.Rows[e.RowIndex].Cells["bonus"].Value = Item.GetBonus(Grid1.Rows[e.RowIndex].Tag.ToString(), Grid1.Rows[e.RowIndex].Cells["qty"].Value.ToString());
             }
 
@@ -388,6 +388,9 @@ namespace DorsaLia
                     }
                 }
             }
+            // A row that has no item code yet (a cell edited before the code) has nothing to
+            // recompute.
+            if (Grid1.Rows[e.RowIndex].Tag == null) return;
             // This reloads the discount and tax rates from the item record. They overwrite what
             // the branch above set. The raw rate is also kept in the cell Tag, because the cell
             // Value is later replaced by the computed amount. Reading the rate back from Value
