@@ -294,6 +294,9 @@ namespace Tests
             // A quantity typed into the blank row before an item code has no total yet.
             Type(g, 3, g.Columns["qty"].Index, "2");
             Assert.Null(g.Rows[3].Cells["total"].Value);
+            // A price that is no number is taken as 0 (a total of 0 shows blank in App.Format).
+            Dialogs(() => Type(g, 0, g.Columns["price"].Index, "abc"));
+            Assert.Equal(new object[] { "0", "" }, new[] { g.Rows[0].Cells["price"].Value, g.Rows[0].Cells["total"].Value });
             f = Open("999");
             Get<TextBox>(f, "Itemd").Text = refs[2];
             g = Get<DataGridView>(f, "Grid1");

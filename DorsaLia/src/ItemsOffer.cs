@@ -322,6 +322,11 @@ namespace DorsaLia
         /// </summary>
         private void gride(object sender, DataGridViewCellEventArgs e)
         {
+            // Text that is no number in a cell after the code and the description (price,
+            // discount, quantity, bonus, tax) is taken as 0, as a blank tax or discount is.
+            double amt;
+            if (e.ColumnIndex > 1 && !double.TryParse(Convert.ToString(Grid1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value), out amt))
+                Grid1.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "0";
             // When the net price is edited, this warns if the value from Item.GetAvPrice is at or
             // above the entered price. It only warns and keeps the entered value.
             if (Grid1.Columns[e.ColumnIndex].Name == "price" & Grid1.CurrentRow.Tag != null & Grid1.CurrentCell.Value!=null)
