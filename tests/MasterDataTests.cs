@@ -504,7 +504,11 @@ namespace Tests
         {
             Start(0, 1, 1);
             Items("Green tea:12.5", "Mint:4");
-            var p = Opened(() => Click(Offer(), "Print"));
+            // A quantity typed into the blank row, with no item, is not an offer line.
+            var f = Offer();
+            var g = Get<DataGridView>(f, "Grid1");
+            Type(g, 2, g.Columns["qty"].Index, "2");
+            var p = Opened(() => Click(f, "Print"));
             string printer = new System.Drawing.Printing.PrinterSettings().PrinterName;
             string[] before = PrintTests.Pdfs(printer);
             Assert.Empty(Dialogs(() => Click(p, "button1")));

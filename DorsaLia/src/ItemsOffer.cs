@@ -495,6 +495,9 @@ namespace DorsaLia
             // The loop stops one row short of Rows.Count, so the grid's last row is not printed.
             for (int j = 0; j < Grid1.Rows.Count - 1; j++)
             {
+                // A row with no item (a cell typed before a code, or a code that names none) is
+                // not an offer line.
+                if (Convert.ToString(Grid1.Rows[j].Tag) == "") continue;
                 List<string> ss = new List<string>();
                 ss.Add(Grid1.Rows[j].Cells["iref"].Value.ToString());
                 ss.Add(Grid1.Rows[j].Cells["descx"].Value.ToString());
