@@ -282,12 +282,14 @@ namespace Tests
         {
             Start(0, 1, 1);
             string[] refs = Items("Green tea:12.5", "Mint:4", "Gift box:30");
-            // Go before a group is picked lists nothing.
+            // Go before a group is picked lists nothing; a double-click on the grid with no current cell opens nothing.
             var f = Open("998");
-            Click(f, "Go");
-            Assert.Equal(1, Get<DataGridView>(f, "Grid1").Rows.Count);
-            f = Offer();
             var g = Get<DataGridView>(f, "Grid1");
+            Click(f, "Go");
+            DoubleClick(g);
+            Assert.Equal(1, g.Rows.Count);
+            f = Offer();
+            g = Get<DataGridView>(f, "Grid1");
             Assert.Equal(new[] { "Green tea 12.5 1 12.5", "Mint 4 1 4", "Gift box 30 1 30" }, g.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => string.Join(" ", new[] { "descx", "price", "qty", "total" }.Select(c => r.Cells[c].Value))));
             Type(g, 1, g.Columns["qty"].Index, "3");
             Assert.Equal("12", g.Rows[1].Cells["total"].Value);

@@ -64,7 +64,7 @@ namespace DorsaLia
 
         private void gridclick(object sender, EventArgs e)
         {
-            if (Grid1.CurrentCell.ColumnIndex == 1) this.Browse();
+            if (Grid1.CurrentCell != null && Grid1.CurrentCell.ColumnIndex == 1) this.Browse();
         } 
 
         /// <summary>
