@@ -512,6 +512,15 @@ namespace Tests
             try { Click(l, "Trial"); }
             finally { App.Std = 0; }
             Assert.Equal(new[] { "40", "", "", "40" }, new[] { Cell(g, 0, 2), Cell(g, 0, 3), Cell(g, 2, 2), Cell(g, 2, 3) });
+            // Other Debitors deleted, level 4 holds Customers alone, and shows it.
+            var tree = Get<TreeView>(Opened(() => Click(l, "Accounts")), "Tree1");
+            var node = tree.Nodes[0];
+            foreach (var n in new[] { "Assets", "Current Assets", "Debitors", "Other Debitors" }) { node.Expand(); node = node.Nodes.Cast<TreeNode>().Single(x => x.Text == n); }
+            tree.SelectedNode = node;
+            Dialogs(() => Click(tree.FindForm(), "Tdel"), Answer(DialogResult.Yes));
+            Get<ComboBox>(l, "Clevel").SelectedIndex = 3;
+            Click(l, "Trial");
+            Assert.Equal(new[] { "Customers" }, g.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)));
             Stop();
         }
 

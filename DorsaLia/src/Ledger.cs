@@ -573,7 +573,7 @@ namespace DorsaLia
                     Accs.Add(AccsTemp[i]);
             }
             //Display All Accounts 
-            if (Accs.Count > 1)
+            if (Accs.Count > 0)
             {
                 //Display All Accounts                
                 DisplayBal(Accs, Sdate, Edate, Cur, cc, Grid,DbName,id);
