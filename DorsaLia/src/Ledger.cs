@@ -622,10 +622,11 @@ namespace DorsaLia
                 #endregion
             }
 
-            if (Accs.Count > 1)
+            if (Accs.Count > 0)
             {
-                //Remove first item (the series group)
-                Accs.RemoveAt(0);
+                //Remove first item (the header row, which only the all-accounts list has)
+                if (Type == (int)reports.balAll)
+                    Accs.RemoveAt(0);
                 //Display All Accounts                
                 DisplayBal(Accs, Sdate, Edate, Cur, cc, Grid, DbName, id);
             }
