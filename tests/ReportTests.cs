@@ -543,6 +543,10 @@ namespace Tests
             Get<TextBox>(a, "Fx").Text = "1";
             Click(a, "Go");
             Assert.Equal(new[] { inv.Ref }, Get<DataGridView>(a, "Grid1").Rows.Cast<DataGridViewRow>().Where(r => r.Cells[0].Value != null).Select(r => r.Cells[0].Value.ToString()));
+            // To typed as a word: the program's message, and the cursor back.
+            Get<TextBox>(a, "Tx").Text = "ten";
+            Assert.Equal(new[] { "Invalid Data" }, Dialogs(() => Click(a, "Go")));
+            Assert.Equal(Cursors.Default, a.Cursor);
             Stop();
         }
 

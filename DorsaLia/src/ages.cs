@@ -252,9 +252,14 @@ namespace DorsaLia
 			int cs=0;
 			int wx=0;
 			int fx=0;
-			if (Fx.Text!="") fx=int.Parse(Fx.Text);
 			int tx=0;
-			if (Tx.Text!="") tx=int.Parse(Tx.Text);
+			// A From or To that is no whole number stops the report with a message, the cursor back.
+			if ((Fx.Text!="" && !int.TryParse(Fx.Text,out fx)) || (Tx.Text!="" && !int.TryParse(Tx.Text,out tx)))
+			{
+				Cursor=Cursors.Default;
+				MessageBox.Show(App.Lang==0?"بيانات غير صحيحة":"Invalid Data");
+				return;
+			}
 			
 			if (checkBox1.Checked)							nb=1; // purchases
 			if (checkBox2.Checked)							wx=1; // cash
