@@ -524,6 +524,15 @@ namespace Tests
             Assert.Equal(new[] { "1", "30", "5 Nile St" }, DataAccess.ExecQuary("select ref,amount,comment from sorder", App.TransName)[1]);
             Assert.Equal(new[] { "Omar", "30", "5 Nile St" }, DataAccess.ExecQuary("select pdesc,amount,comment from sinv", App.TransName)[1]);
             Assert.Equal("30", Bal("0100"));
+            // At the POS, his order chosen from his orders joins a table's held Tea, and Pay bills both, the Pizza for his order.
+            var pos = Open("421");
+            Get<TextBox>(pos, "Table").Text = "7";
+            Pick(pos, "Tea");
+            Get<TextBox>(pos, "Pcode").Text = "0100";
+            Get<ComboBox>(pos, "Corder").SelectedIndex = 0;
+            Assert.Empty(Dialogs(() => Click(pos, "Save")));
+            Assert.Equal(new[] { "Pizza 0", "Pizza 1", "Tea 0" }, DataAccess.ExecQuary("select descx,ordref from sinvd order by id,descx", App.TransName).Skip(1).Select(r => string.Join(" ", r)));
+            Assert.Equal("1", DataAccess.ExecVal("select done from sorderd", App.TransName));
             Stop();
         }
 

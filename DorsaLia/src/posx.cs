@@ -2566,13 +2566,14 @@ namespace DorsaLia
                             id.Price = Grid1.Rows[r].Cells[2].Value.ToString();
                             id.Qty = Grid1.Rows[r].Cells[3].Value.ToString();
                             id.Total = Grid1.Rows[r].Cells[4].Value.ToString();
-                            if (ordr != "0")
+                            if (ordr != "0" & Grid1.Rows[r].Cells[3].Tag != null)
                             {
                                 id.Ordref = ordr;
-                                // With an order selected, the quantity Tag holds the ordered
-                                // quantity, and any excess over the quantity sold is recorded as
-                                // backorder (Bord). For example, ordered 5 and sold 3 gives a Bord
-                                // of 2.
+                                // With an order selected, the quantity Tag of the order's lines
+                                // holds the ordered quantity (the table's other lines have none
+                                // and are billed outside the order), and any excess over the
+                                // quantity sold is recorded as backorder (Bord). For example,
+                                // ordered 5 and sold 3 gives a Bord of 2.
                                 id.Ord = Grid1.Rows[r].Cells[3].Tag.ToString();
                                 double rq = double.Parse(id.Ord) - double.Parse(id.Qty);
                                 if (rq > 0) id.Bord = rq.ToString();
@@ -2667,7 +2668,7 @@ namespace DorsaLia
                                 id.Price = Grid1.Rows[r].Cells[2].Value.ToString();
                                 id.Qty = Grid1.Rows[r].Cells[3].Value.ToString();
                                 id.Total = Grid1.Rows[r].Cells[4].Value.ToString();
-                                if (ordr != "0")
+                                if (ordr != "0" & Grid1.Rows[r].Cells[3].Tag != null)
                                 {
                                     id.Ordref = ordr;
                                     id.Ord = Grid1.Rows[r].Cells[3].Tag.ToString();
@@ -3045,12 +3046,13 @@ namespace DorsaLia
         }
 
         /// <summary>
-        /// Selecting an order replaces the grid with the order's lines. The ordered quantity is
-        /// kept in the qty Tag for the backorder calculation in SaveRec.
+        /// Selecting an order adds the order's lines to the table's held lines, held for the table
+        /// as any added line is. The ordered quantity is kept in the qty Tag for the backorder
+        /// calculation in SaveRec.
         /// </summary>
         private void Corder_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Grid1.Rows.Clear();
+            GetTable(Table.Text);
             if (Corder.SelectedItem != null)
             {
                 Item it = (Item)Corder.SelectedItem;
@@ -3058,12 +3060,14 @@ namespace DorsaLia
                 for (int r = 0; r < cs.Count; r++)
                 {
                     int pos = Grid1.Rows.Add();
-                    Grid1.Rows[pos].Tag = cs[r].Serial;
+                    Grid1.Rows[pos].Cells[0].Tag = cs[r].Serial;
                     Grid1.Rows[pos].Cells[0].Value = cs[r].Ref;
                     Grid1.Rows[pos].Cells[1].Value = cs[r].Descx;
                     Grid1.Rows[pos].Cells[2].Value = cs[r].Price;
                     Grid1.Rows[pos].Cells[3].Value = cs[r].Qty;
                     Grid1.Rows[pos].Cells["qty"].Tag = cs[r].Qty;
+                    Calc();
+                    SaveItem(pos);
                 }
             }
             Calc();
