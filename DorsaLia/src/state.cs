@@ -393,11 +393,12 @@ namespace DorsaLia
 
         public void Go_Click(object sender, EventArgs e)
             {
-            if( App.Adminf == 1 || App.CurUser.Serial=="99999") Process();
+            // With no payee picked (Payee.Tag null) Process has nothing to show, as for an admin.
+            if( App.Adminf == 1 || App.CurUser.Serial=="99999" || Payee.Tag == null) Process();
             else
                 {
                 // For non-admins, an enterprise whose sprice is "1" is a private account and is
-                // not shown. Payee.Tag goes into the SQL as is, and a null Tag throws here.
+                // not shown. Payee.Tag goes into the SQL as is.
                 string val=DataAccess.ExecVal("select sprice from enterprise where serial=" + Payee.Tag.ToString(), App.DataName);
                 if (val != "1")
                     {
